@@ -38,7 +38,7 @@ namespace Welvevik.MODEL.DA
             theCommand.Parameters.AddWithValue("@SpeedInvoiceId", SpeedInvoiceId);
 
             // Only read errors are caught below; a failure in ExecuteReader itself reaches the
-            // caller. On a read error the rows read so far are still returned.
+            // caller. A read error is shown and then passed on to the caller as well.
             using (SqlDataReader reader = theCommand.ExecuteReader())
             {
                 try
@@ -87,6 +87,7 @@ namespace Welvevik.MODEL.DA
                 catch (Exception exp)
                 {
                     XtraMessageBox.Show(exp.Message);
+                    throw;
                 }
             }
             return theOldSpeedInvoiceAdjustmentDatas;
