@@ -47,7 +47,7 @@ namespace Welvevik.MODEL.DA
             {
                 try
                 {
-                    dr.Read();
+                    if (!dr.Read()) return OldSpeedInvoiceVasetehData;
                         int SanadId = dr.GetOrdinal("SanadId");
                         int VasetehId = dr.GetOrdinal("VasetehId");
                         int Darsad_Porsant = dr.GetOrdinal("Darsad_Porsant");
