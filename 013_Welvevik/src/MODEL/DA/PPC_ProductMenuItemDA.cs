@@ -334,7 +334,8 @@ namespace Welvevik.MODEL.DA
                         myConnection.Open();
                         using (SqlDataReader myReader = myCommand.ExecuteReader())
                         {
-                            myReader.Read();
+                            if (!myReader.Read())
+                                return null;
                             int PPC_ProductMenuId =
                               myReader.GetOrdinal("PPC_ProductMenuId");
                             int ButtonNo =
@@ -435,7 +436,8 @@ namespace Welvevik.MODEL.DA
                         myConnection.Open();
                         using (SqlDataReader myReader = myCommand.ExecuteReader())
                         {
-                            myReader.Read();
+                            if (!myReader.Read())
+                                return null;
                             int PPC_ProductMenuItemId =
                               myReader.GetOrdinal("PPC_ProductMenuItemId");
                             int Product_AnbarID =
