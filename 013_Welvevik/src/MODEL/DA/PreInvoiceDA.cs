@@ -260,6 +260,7 @@ namespace Welvevik.MODEL.DA
             {
 
                 P = null;
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             #endregion FijProperty
 
@@ -549,6 +550,10 @@ namespace Welvevik.MODEL.DA
                     catch (Exception ex)
                     {
                         Result = null;
+                        if (ex is SqlException)
+                        {
+                            DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
                     }
                 }// using command
             }// using Connction
@@ -809,6 +814,10 @@ namespace Welvevik.MODEL.DA
             if (Welvevik.WinUI.Forms.SplashForm._Network)
             {
                 PreInvoice_Data.PreInvoiceNumber = MaxPreInvoiceNumber(PreInvoice_Data.PreInvoiceType);
+                if (PreInvoice_Data.PreInvoiceNumber == 0)
+                {
+                    return 0;
+                }
             }
 
 
