@@ -418,7 +418,7 @@ namespace Welvevik.MODEL.DA
         public IList<PreInvoiceItemDATA> InvoiceItemGroup(IList<PreInvoiceItemDATA> myList, SqlCommand theCommand, SqlConnection theConnectoin)
         {
             theCommand.CommandType = CommandType.Text;
-            theCommand.CommandText = "Delete From InvoiceItemGroup ";
+            theCommand.CommandText = "Delete From PreInvoiceItemGroup ";
             theCommand.Connection = theConnectoin;
             theCommand.ExecuteNonQuery();
             theCommand.CommandType = CommandType.Text;
@@ -446,7 +446,7 @@ namespace Welvevik.MODEL.DA
             theCommand.CommandType = CommandType.Text;
             theCommand.CommandText = "SELECT     AnbarId,ProductId, UOMId, SUM(Few) AS few,  SUM(Few * Price) / SUM(Few) AS price, SUM(DiscountPercent) AS DiscountPercent,  " +
             "SUM(Few * Price) / SUM(Few)* SUM(DiscountPercent) AS DiscountValue,  SUM(Few * Price) AS SubtotalPrice, SUM(Few * Price) - SUM(Few * Price) / SUM(Few)  " +
-            " * SUM(DiscountPercent) AS TotalPrice, Description  FROM         dbo.InvoiceItemGroup  GROUP BY AnbarId,ProductId, UOMId, Description";
+            " * SUM(DiscountPercent) AS TotalPrice, Description  FROM         dbo.PreInvoiceItemGroup  GROUP BY AnbarId,ProductId, UOMId, Description";
             theCommand.Parameters.Clear();
             SqlDataReader Reader = theCommand.ExecuteReader();
             try
@@ -512,6 +512,7 @@ namespace Welvevik.MODEL.DA
             catch (Exception)
             {
                 Reader.Close();
+                throw;
             }
 
             return myGropList;
