@@ -171,10 +171,11 @@ namespace Welvevik.MODEL.DA.PrintDA
                                         Transaction.Commit();
                                                           
                                     }
-                                    catch (Exception)
+                                    catch (Exception exception)
                                     {
                                       
                           Transaction.Rollback();
+                                    XtraMessageBox.Show(exception.Message);
                                
                                     }
                 
@@ -385,8 +386,14 @@ public void  UpdateNameOfReport(int UserId,string ReportKey,string OldName,strin
                                    m_sqlcommand.Parameters.AddWithValue("@NewName",NewName );
 
                                    m_sqlconn.Open();
-                                m_sqlcommand.ExecuteReader();
+                                try
+                                {
+                                m_sqlcommand.ExecuteNonQuery();
+                                }
+                                finally
+                                {
                                 m_sqlconn.Close();
+                                }
 
 
 } 
