@@ -52,6 +52,7 @@ namespace Welvevik.MODEL.DA
                     {
                         flag = false;
                         XtraMessageBox.Show(ex.Message);
+                        throw;
                     }
                 }
             }
