@@ -218,7 +218,7 @@ namespace Welvevik.MODEL.DA
             List<ProductSearchInInvoiceFPopupContainerDapperDTO> Lst = new List<ProductSearchInInvoiceFPopupContainerDapperDTO>();
             
          
-            var partialProductNameArray = partialProductName.Split(' ');
+            var partialProductNameArray = partialProductName.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
             string FilterCondition = " WHERE ";
             var parameters = new DynamicParameters();
 
