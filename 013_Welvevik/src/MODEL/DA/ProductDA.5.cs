@@ -236,7 +236,7 @@ FROM         dbo.Product INNER JOIN
                         "SELECT  dbo.Product_Anbar.ProductId,  dbo.Product_Anbar.AnbarId, dbo.Anbar.AnbarName, dbo.ProductMainGroup.ProductMainGroupName,  dbo.ProductSubGroup.ProductSubGroupName, " +
                         "dbo.Product.ProductCode, ISNULL(dbo.Product.ProductFanniCode,'') AS ProductFanniCode , dbo.Product.ProductName,  " +
                         "ISNULL(dbo.Product.SalePrice, 0) AS SalePrice,  ISNULL(dbo.Product.PercentDiscount, 0) AS PercentDiscount , " +
-                        " ISNULL(dbo.Product.SalePrice, 0) - ISNULL(dbo.Product.SalePrice, 0) * ISNULL(dbo.Product.PercentDiscount, 0) / 100 AS SalePriceAfterDiscount,  " +
+                        " CASE WHEN ISNULL(dbo.Product.ForceDiscountByValue, 0) = 0 THEN ISNULL(dbo.Product.SalePrice, 0) - ISNULL(dbo.Product.SalePrice, 0) * ISNULL(dbo.Product.PercentDiscount, 0) / 100 ELSE ISNULL(dbo.Product.SalePrice, 0) - ISNULL(dbo.Product.DiscountValue, 0) END AS SalePriceAfterDiscount,  " +
                         "ISNULL(dbo.Product.PurchasePrice, 0) AS PurchasePrice  ,  " +
                         "ISNULL(dbo.Product.AvePurchasePrice, 0) AS AvePurchasePrice  ,  " +
                         "0 AS PhiTamamSodeh,  " +
