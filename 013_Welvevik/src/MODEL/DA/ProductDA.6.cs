@@ -338,7 +338,7 @@ namespace Welvevik.MODEL.DA
                     theCommand.CommandText =
                         "SELECT     dbo.Product.ProductId, dbo.ProductMainGroup.ProductMainGroupName,  dbo.ProductSubGroup.ProductSubGroupName, dbo.Product.ProductCode,   " +
                         "dbo.Product.ProductName, dbo.Product.SalePrice, ISNULL(dbo.Product.PercentDiscount, 0) AS PercentDiscount,   " +
-                        "ISNULL(dbo.Product.SalePrice - dbo.Product.SalePrice * dbo.Product.PercentDiscount / 100, 0) AS StorePrice   " +
+                        "ISNULL(dbo.Product.SalePrice - dbo.Product.SalePrice * ISNULL(dbo.Product.PercentDiscount, 0) / 100, 0) AS StorePrice   " +
                         "FROM         dbo.Product INNER JOIN  dbo.ProductSubGroup ON dbo.Product.ProductSubGroupId = dbo.ProductSubGroup.ProductSubGroupId " +
                         "INNER JOIN  dbo.ProductMainGroup ON dbo.ProductSubGroup.ProductMainGroupId = dbo.ProductMainGroup.ProductMainGroupId ";
 
