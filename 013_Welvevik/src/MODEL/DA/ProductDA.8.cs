@@ -735,11 +735,12 @@ namespace Welvevik.MODEL.DA
                         using (SqlDataReader objReader = cmd.ExecuteReader())
                         {
 
-                            // The result of Read is not checked. With no matching row, reading the
-                            // column throws, and the catch turns that into id 0, which gives null
-                            // below without a message. With several matching rows, only the first
-                            // is used.
-                            objReader.Read();
+                            // With no matching row, null is returned without a message. With
+                            // several matching rows, only the first is used.
+                            if (!objReader.Read())
+                            {
+                                return null;
+                            }
 
                             int columnNo = objReader.GetOrdinal("ProductId");
                             if (!objReader.IsDBNull(columnNo))
@@ -750,9 +751,10 @@ namespace Welvevik.MODEL.DA
 
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ed)
                     {
                         _ProductId = 0;
+                        XtraMessageBox.Show((ed.Message), "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                     }
                 }
             }
