@@ -170,7 +170,7 @@ namespace Welvevik.MODEL.DA
 
             catch (Exception ex)
             {
-                searchedProuct = null;
+                XtraMessageBox.Show(ex.Message);
             }
 
             return searchedProuct;
@@ -353,7 +353,7 @@ namespace Welvevik.MODEL.DA
 
             catch (Exception ex)
             {
-                searchedProuct = null;
+                XtraMessageBox.Show(ex.Message);
             }
 
             return searchedProuct;
