@@ -27,8 +27,8 @@ namespace Welvevik.MODEL.DA
 
         /// <summary>
         /// Loads one layout and its items by report name. Returns null after any error, and the
-        /// error is shown to the user. When the name has no row, Read returns false, the first
-        /// field read throws, and the catch turns that into a null result with a message.
+        /// error is shown to the user. When the name has no row, a layout with default values,
+        /// the given report name and an id of 0 is returned, and no message is shown.
         /// </summary>
         public Welvevik.MODEL.DATA.ProductDiscountCartDesignDATA GetByReportName(string _ReportName)
         {
@@ -48,9 +48,13 @@ namespace Welvevik.MODEL.DA
                         _con.Open();
                         using (SqlDataReader _Read = _com.ExecuteReader())
                         {
-                            // The return value of Read is not checked. Only the first row is used,
-                            // so if several rows share a report name, the rest are ignored.
-                            _Read.Read();
+                            // When there is no row, the default layout is returned. Only the first
+                            // row is used, so if several rows share a report name, the rest are ignored.
+                            if (!_Read.Read())
+                            {
+                                _ProductDiscountCartDesignDATA.ReportName = _ReportName;
+                                return _ProductDiscountCartDesignDATA;
+                            }
                             int _ProductDiscountCartDesignIdOrd = _Read.GetOrdinal("ProductDiscountCartDesignId");
                             int _TopMarginOrd = _Read.GetOrdinal("TopMargin");
                             int _RightMarginOrd = _Read.GetOrdinal("RightMargin");
