@@ -326,6 +326,7 @@ namespace Welvevik.MODEL.DA
                             }
                             catch (Exception e)
                             {
+                                NewId = 0;
                                 oTran.Rollback();
                                 XtraMessageBox.Show(e.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                             }
@@ -684,6 +685,7 @@ namespace Welvevik.MODEL.DA
                     }
                     catch (Exception e)
                     {
+                        ProductOrder_DATA = null;
                         XtraMessageBox.Show(e.Message);
                     }
                 }
@@ -735,9 +737,9 @@ namespace Welvevik.MODEL.DA
                 }
 
             }
-            catch (Exception)
+            catch (Exception e)
             {
-
+                XtraMessageBox.Show(e.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                 MyTimeStamp = null;
             }
 
