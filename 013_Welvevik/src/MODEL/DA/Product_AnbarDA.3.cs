@@ -243,12 +243,12 @@ namespace Welvevik.MODEL.DA
                                 item.SalePrice = Convert.ToDecimal(dr["SalePrice"]);
                                 item.PurchasePrice = Convert.ToDecimal(dr["PurchasePrice"]);
                                 item.AvePurchasePrice = Convert.ToDecimal(dr["AvePurchasePrice"]);
-                                item.FirstExist = Convert.ToDecimal(dr["FirstExist"]);
+                                if (dr["FirstExist"] != DBNull.Value) item.FirstExist = Convert.ToDecimal(dr["FirstExist"]);
                                 item.Exist = Convert.ToDecimal(dr["Exist"]);
-                                item.ReorderPoint = Convert.ToDecimal(dr["ReorderPoint"]);
-                                item.MinValue = Convert.ToDecimal(dr["MinValue"]);
-                                item.MaxValue = Convert.ToDecimal(dr["MaxValue"]);
-                                item.FirstDate = Convert.ToDateTime(dr["FirstDate"]);
+                                if (dr["ReorderPoint"] != DBNull.Value) item.ReorderPoint = Convert.ToDecimal(dr["ReorderPoint"]);
+                                if (dr["MinValue"] != DBNull.Value) item.MinValue = Convert.ToDecimal(dr["MinValue"]);
+                                if (dr["MaxValue"] != DBNull.Value) item.MaxValue = Convert.ToDecimal(dr["MaxValue"]);
+                                if (dr["FirstDate"] != DBNull.Value) item.FirstDate = Convert.ToDateTime(dr["FirstDate"]);
                                 item.IsActive = Convert.ToString(dr["IsActive"]);
                                 item.Model = Convert.ToString(dr["Model"]);
                                 item.P_Country = Convert.ToString(dr["P_Country"]);
