@@ -67,7 +67,7 @@ namespace Welvevik.MODEL.DA
                                     decimal firstExist = Convert.ToDecimal(myList[i].FirstExist);
                                     decimal firstPurchasePrice = Convert.ToDecimal(myList[i].FirstPurchasePrice);
 
-                                    cmd.CommandText = "update Product_Anbar  Set FirstExist=@FirstExist  Where AnbarId=@AnbarId AND ProductId=@ProductId";
+                                    cmd.CommandText = "update Product_Anbar  Set Exist=ISNULL(Exist,0)-ISNULL(FirstExist,0)+@FirstExist,FirstExist=@FirstExist  Where AnbarId=@AnbarId AND ProductId=@ProductId";
                                     cmd.Parameters.Clear();
                                     cmd.Parameters.AddWithValue("@FirstExist", firstExist);
                                     cmd.Parameters.AddWithValue("@AnbarId", anbarId);
