@@ -467,8 +467,10 @@ namespace Welvevik.MODEL.DA
                     List = conn.Query<ProductSimpleDTO>(sQuery, commandType: CommandType.Text).ToList();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK,
+                           MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 List.Clear();
             }
 
