@@ -191,7 +191,7 @@ namespace Welvevik.MODEL.DA
                     }
                     catch (Exception ex)
                     {
-
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(ex.Message);
                     }
                 }
