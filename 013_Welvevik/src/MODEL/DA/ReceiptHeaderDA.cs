@@ -64,7 +64,7 @@ namespace Welvevik.MODEL.DA
                         con.Open();
                         using (SqlDataReader dr = com.ExecuteReader())
                         {
-                            dr.Read();
+                            if (!dr.Read()) return null;
                             int i_RowID = dr.GetOrdinal("RowID");
                             int i_BeforeScaned = dr.GetOrdinal("BeforeScaned");
                             TheReceiptHeaderDATA.Receipt_no = Receipt_no;
@@ -131,7 +131,7 @@ namespace Welvevik.MODEL.DA
                         con.Open();
                         using (SqlDataReader dr = com.ExecuteReader())
                         {
-                            dr.Read();
+                            if (!dr.Read()) return null;
                             int i_Id = dr.GetOrdinal("Id");
                             TheRadinScale_MKII.InvoiceNo = Receipt_no;
                             TheRadinScale_MKII.InvoiceSerialNo = Serial_no;
