@@ -45,7 +45,8 @@ namespace Welvevik.MODEL.DA
 
                         using (SqlDataReader dr = TheSqlCommand.ExecuteReader())
                         {
-                            dr.Read();
+                            if (!dr.Read())
+                                return null;
 
                             int ordCustomerId = dr.GetOrdinal("CustomerId");
                             int ordOrderDate = dr.GetOrdinal("OrderDate");
@@ -180,8 +181,10 @@ FROM         dbo.RemoteOrder INNER JOIN
                                 TheRemoteOrderDTO.CustomerName = dr["CustomerName"].ToString();                                                               
                                 TheRemoteOrderDTO.OrderDate = Convert.ToDateTime(dr["OrderDate"]);
                                 TheRemoteOrderDTO.OrderTime = dr["OrderTime"].ToString();
-                                TheRemoteOrderDTO.TotalPrice = Convert.ToDecimal(dr["TotalPrice"]);
-                                TheRemoteOrderDTO.TotalProduct = Convert.ToDecimal(dr["TotalProduct"]);
+                                if (dr["TotalPrice"] != DBNull.Value)
+                                    TheRemoteOrderDTO.TotalPrice = Convert.ToDecimal(dr["TotalPrice"]);
+                                if (dr["TotalProduct"] != DBNull.Value)
+                                    TheRemoteOrderDTO.TotalProduct = Convert.ToDecimal(dr["TotalProduct"]);
                                 
                                
                                 ListOfRemoteOrderDTO.Add(TheRemoteOrderDTO);
