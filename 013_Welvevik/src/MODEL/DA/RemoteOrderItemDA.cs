@@ -180,6 +180,7 @@ FROM  dbo.RemoteOrderItem INNER JOIN
                     catch (Exception TheException)
                     {
                         XtraMessageBox.Show(TheException.Message);
+                        throw;
                     }
                 }
             }
