@@ -273,7 +273,7 @@ namespace Welvevik.MODEL.DA
                         using (SqlDataReader dr = theCommand.ExecuteReader())
                         {
 
-                            dr.Read();
+                            if (!dr.Read()) return null;
                             int RestInvoiceCommentMenuIdOrd = dr.GetOrdinal("RestInvoiceCommentMenuId");
                             int ButtonNoOrd = dr.GetOrdinal("ButtonNo");
                             int RestInvoiceCommentIdOrd = dr.GetOrdinal("RestInvoiceCommentId");
@@ -351,7 +351,7 @@ namespace Welvevik.MODEL.DA
                         using (SqlDataReader dr = theCommand.ExecuteReader())
                         {
 
-                            dr.Read();
+                            if (!dr.Read()) return null;
                             int RestInvoiceCommentMenuItemIdOrd = dr.GetOrdinal("RestInvoiceCommentMenuItemId");
                             int RestInvoiceCommentIdOrd = dr.GetOrdinal("RestInvoiceCommentId");
                             int CommentMinNameOrd = dr.GetOrdinal("CommentMinName");
