@@ -236,7 +236,7 @@ namespace Welvevik.MODEL.DA
                                  " dbo.Product ON dbo.Product_Anbar.ProductId = dbo.Product.ProductId " +
                                  " WHERE     (dbo.Rest_ProductMenuItem.Rest_ProductMenuId = @Rest_ProductMenuId) AND (dbo.Rest_ProductMenuItem.ButtonNo = @ButtonNo)";
 
-                    myRes = db.QuerySingle<Decimal>(sql, new { Rest_ProductMenuId = Rest_ProductMenuId, ButtonNo = ButtonNo });
+                    myRes = db.QuerySingleOrDefault<Decimal>(sql, new { Rest_ProductMenuId = Rest_ProductMenuId, ButtonNo = ButtonNo });
                 }
             }
 
@@ -283,9 +283,10 @@ namespace Welvevik.MODEL.DA
 
 
             }
-            catch (Exception)
+            catch (Exception Exp)
             {
                 myRest_ProductMenuItemData = null;
+                XtraMessageBox.Show(Exp.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
 
             return myRest_ProductMenuItemData;
