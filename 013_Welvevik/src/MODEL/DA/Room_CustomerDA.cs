@@ -229,6 +229,7 @@ namespace Welvevik.MODEL.DA
                             }
                             catch (Exception ex)
                             {
+                                Last_Room_CustomerId = 0;
                                 theSqlTransaction.Rollback();
                                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                             }
@@ -644,7 +645,7 @@ namespace Welvevik.MODEL.DA
                                                 "CheckInDate=@CheckInDate ,CheckOutDate=@CheckOutDate,GozarNameh=@GozarNameh ,Shenasnameh=@Shenasnameh," +
                                                 "Govahinameh=@Govahinameh ,CarteMelli=@CarteMelli,Sayer=@Sayer ,SayerText=@SayerText," +
                                                 "KhodroType=@KhodroType ,KhodroColor=@KhodroColor,KhodroPelak=@KhodroPelak ,GozarnamehNumber=@GozarnamehNumber," +
-                                                "GozarnamehExpireDate=@GozarnamehExpireDate ,VisaNumber=@VisaNumber,VisaType=@VisaType ," +
+                                                "GozarnamehType=@GozarnamehType ,GozarnamehExpireDate=@GozarnamehExpireDate ,VisaNumber=@VisaNumber,VisaType=@VisaType ," +
                                                 "VisaExpireDate=@VisaExpireDate,FNaghd=@FNaghd ,FCart=@FCart,FNesieh=@FNesieh,Discount=@Discount  ,CashId=@CashId,AccountId=@AccountId ," +
                                                 "PishPardakhtSanadId=@PishPardakhtSanadId,Description=@Description ,UserId=@UserId ,RoomPazireshTypeId=@RoomPazireshTypeId " +
                                            " where Room_CustomerId=@Room_CustomerId and myTimeStamp=@myTimeStamp";
@@ -679,6 +680,7 @@ namespace Welvevik.MODEL.DA
                     theCommand.Parameters.AddWithValue("@KhodroColor", Room_CustomerData.KhodroColor);
                     theCommand.Parameters.AddWithValue("@KhodroPelak", Room_CustomerData.KhodroPelak);
                     theCommand.Parameters.AddWithValue("@GozarnamehNumber", Room_CustomerData.GozarnamehNumber);
+                    theCommand.Parameters.AddWithValue("@GozarnamehType", Room_CustomerData.GozarnamehType);
                     theCommand.Parameters.AddWithValue("@GozarnamehExpireDate", Room_CustomerData.GozarnamehExpireDate);
                     theCommand.Parameters.AddWithValue("@VisaNumber", Room_CustomerData.VisaNumber);
                     theCommand.Parameters.AddWithValue("@VisaType", Room_CustomerData.VisaType);
