@@ -307,15 +307,15 @@ namespace Welvevik.MODEL.DA
             theCommand.Parameters.AddWithValue("@RowIndex", Room_Customer_HamrahData.RowIndex);
             theCommand.Parameters.AddWithValue("@NesbatId", Room_Customer_HamrahData.NesbatId);
             // AddWithValue with a null string makes a parameter that has no value, and SQL Server
-            // rejects it as not supplied. Text properties that the readers leave null therefore
-            // need a value before they are inserted.
-            theCommand.Parameters.AddWithValue("@CustomerName", Room_Customer_HamrahData.CustomerName);
-            theCommand.Parameters.AddWithValue("@MelliCode", Room_Customer_HamrahData.MelliCode);
-            theCommand.Parameters.AddWithValue("@Tel", Room_Customer_HamrahData.Tel);
-            theCommand.Parameters.AddWithValue("@Mobile", Room_Customer_HamrahData.Mobile);
-            theCommand.Parameters.AddWithValue("@FatherName", Room_Customer_HamrahData.FatherName);
+            // rejects it as not supplied. Text properties that the readers leave null are therefore
+            // sent as DBNull.Value.
+            theCommand.Parameters.AddWithValue("@CustomerName", (object)Room_Customer_HamrahData.CustomerName ?? DBNull.Value);
+            theCommand.Parameters.AddWithValue("@MelliCode", (object)Room_Customer_HamrahData.MelliCode ?? DBNull.Value);
+            theCommand.Parameters.AddWithValue("@Tel", (object)Room_Customer_HamrahData.Tel ?? DBNull.Value);
+            theCommand.Parameters.AddWithValue("@Mobile", (object)Room_Customer_HamrahData.Mobile ?? DBNull.Value);
+            theCommand.Parameters.AddWithValue("@FatherName", (object)Room_Customer_HamrahData.FatherName ?? DBNull.Value);
             theCommand.Parameters.AddWithValue("@Sex", Room_Customer_HamrahData.Sex);
-            theCommand.Parameters.AddWithValue("@SodoorLocation", Room_Customer_HamrahData.SodoorLocation);
+            theCommand.Parameters.AddWithValue("@SodoorLocation", (object)Room_Customer_HamrahData.SodoorLocation ?? DBNull.Value);
             theCommand.Parameters.AddWithValue("@MosaferType", Room_Customer_HamrahData.MosaferType);
             // DateTime properties that were never set are still DateTime.MinValue. With
             // AddWithValue they go out as datetime, whose range starts at 1753, so such a value
@@ -327,17 +327,17 @@ namespace Welvevik.MODEL.DA
             theCommand.Parameters.AddWithValue("@Govahinameh", Room_Customer_HamrahData.Govahinameh);
             theCommand.Parameters.AddWithValue("@CarteMelli", Room_Customer_HamrahData.CarteMelli);
             theCommand.Parameters.AddWithValue("@Sayer", Room_Customer_HamrahData.Sayer);
-            theCommand.Parameters.AddWithValue("@SayerText", Room_Customer_HamrahData.SayerText);
-            theCommand.Parameters.AddWithValue("@KhodroType", Room_Customer_HamrahData.KhodroType);
-            theCommand.Parameters.AddWithValue("@KhodroColor", Room_Customer_HamrahData.KhodroColor);
-            theCommand.Parameters.AddWithValue("@KhodroPelak", Room_Customer_HamrahData.KhodroPelak);
-            theCommand.Parameters.AddWithValue("@GozarnamehNumber", Room_Customer_HamrahData.GozarnamehNumber);
-            theCommand.Parameters.AddWithValue("@GozarnamehType", Room_Customer_HamrahData.GozarnamehType);
+            theCommand.Parameters.AddWithValue("@SayerText", (object)Room_Customer_HamrahData.SayerText ?? DBNull.Value);
+            theCommand.Parameters.AddWithValue("@KhodroType", (object)Room_Customer_HamrahData.KhodroType ?? DBNull.Value);
+            theCommand.Parameters.AddWithValue("@KhodroColor", (object)Room_Customer_HamrahData.KhodroColor ?? DBNull.Value);
+            theCommand.Parameters.AddWithValue("@KhodroPelak", (object)Room_Customer_HamrahData.KhodroPelak ?? DBNull.Value);
+            theCommand.Parameters.AddWithValue("@GozarnamehNumber", (object)Room_Customer_HamrahData.GozarnamehNumber ?? DBNull.Value);
+            theCommand.Parameters.AddWithValue("@GozarnamehType", (object)Room_Customer_HamrahData.GozarnamehType ?? DBNull.Value);
             theCommand.Parameters.AddWithValue("@GozarnamehExpireDate", Room_Customer_HamrahData.GozarnamehExpireDate);
-            theCommand.Parameters.AddWithValue("@VisaNumber", Room_Customer_HamrahData.VisaNumber);
-            theCommand.Parameters.AddWithValue("@VisaType", Room_Customer_HamrahData.VisaType);
+            theCommand.Parameters.AddWithValue("@VisaNumber", (object)Room_Customer_HamrahData.VisaNumber ?? DBNull.Value);
+            theCommand.Parameters.AddWithValue("@VisaType", (object)Room_Customer_HamrahData.VisaType ?? DBNull.Value);
             theCommand.Parameters.AddWithValue("@VisaExpireDate", Room_Customer_HamrahData.VisaExpireDate);
-            theCommand.Parameters.AddWithValue("@Description", Room_Customer_HamrahData.Description);
+            theCommand.Parameters.AddWithValue("@Description", (object)Room_Customer_HamrahData.Description ?? DBNull.Value);
 
 
             theCommand.ExecuteNonQuery();
