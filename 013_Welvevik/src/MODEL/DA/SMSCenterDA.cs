@@ -71,8 +71,8 @@ namespace Welvevik.MODEL.DA
                     theCommand.CommandType = CommandType.Text;
 
                     theCommand.CommandText = " Insert Into SMSCenter  " +
-                        "(UserId,Number,Message,SendSMS,InsertDate,InsertTime,CustomerId,ReturnCode) values    " +
-                        "(@UserId,@Number,@Message,@SendSMS,@InsertDate,@InsertTime,@CustomerId,@ReturnCode)";
+                        "(UserId,Number,Message,SendSMS,InsertDate,InsertTime,CustomerId,ReturnCode,GroupSending) values    " +
+                        "(@UserId,@Number,@Message,@SendSMS,@InsertDate,@InsertTime,@CustomerId,@ReturnCode,@GroupSending)";
 
 
                     theCommand.Parameters.Clear();
@@ -86,6 +86,7 @@ namespace Welvevik.MODEL.DA
                     theCommand.Parameters.AddWithValue("@InsertTime", SMS_Data.InsertTime);
                     theCommand.Parameters.AddWithValue("@CustomerId", SMS_Data.CustomerId);
                     theCommand.Parameters.AddWithValue("@ReturnCode", SMS_Data.ReturnCode);
+                    theCommand.Parameters.AddWithValue("@GroupSending", SMS_Data.GroupSending);
 
                    
                         theCommand.ExecuteNonQuery();
