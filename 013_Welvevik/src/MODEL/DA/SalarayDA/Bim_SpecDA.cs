@@ -38,7 +38,16 @@ namespace Welvevik.MODEL.DA.SalarayDA
             m_sqlcommand.Parameters.AddWithValue("@Per_ID", Per_ID);
 
             m_sqlconn.Open();
-            SqlDataReader dread = m_sqlcommand.ExecuteReader();
+            SqlDataReader dread;
+            try
+            {
+                dread = m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
             try
             {
                 dread.Read();
@@ -129,8 +138,15 @@ namespace Welvevik.MODEL.DA.SalarayDA
             m_sqlcommand.Parameters.AddWithValue("@Per_Nat", Bim_SpecData.Per_Nat);
             m_sqlcommand.Parameters.AddWithValue("@Job_Id", Bim_SpecData.Job_Id);
             m_sqlconn.Open();
-            long A = Convert.ToInt64(m_sqlcommand.ExecuteScalar());
-            m_sqlconn.Close();
+            long A;
+            try
+            {
+                A = Convert.ToInt64(m_sqlcommand.ExecuteScalar());
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
             return A;
         }
         public void Update(Bim_SpecDATA Bim_SpecData, out int NetWorkCode)
@@ -168,8 +184,14 @@ namespace Welvevik.MODEL.DA.SalarayDA
             m_sqlcommand.Parameters.AddWithValue("@Job_Id", Bim_SpecData.Job_Id);
             m_sqlcommand.Parameters.AddWithValue("@Per_ID", Bim_SpecData.Per_ID);
             m_sqlconn.Open();
-            m_sqlcommand.ExecuteNonQuery();
-            m_sqlconn.Close();
+            try
+            {
+                m_sqlcommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
 
         }
         public bool Delete(long Per_ID)
