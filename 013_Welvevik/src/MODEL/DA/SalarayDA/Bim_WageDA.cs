@@ -38,9 +38,10 @@ namespace Welvevik.MODEL.DA.SalarayDA
             this.m_sqlcommand.Parameters.AddWithValue("@Per_MM", (object)Per_MM ?? DBNull.Value);
 
             this.m_sqlconn.Open();
-            SqlDataReader datareader = this.m_sqlcommand.ExecuteReader();
+            SqlDataReader datareader = null;
             try
             {
+                datareader = this.m_sqlcommand.ExecuteReader();
                 datareader.Read();
 
                 int iPer_Wage = datareader.GetOrdinal("Per_Wage");
@@ -65,7 +66,8 @@ namespace Welvevik.MODEL.DA.SalarayDA
             }
             catch (Exception)
             {
-                datareader.Close();
+                if (datareader != null)
+                    datareader.Close();
                 Bim_WageData = null;
             }
             finally
@@ -97,6 +99,7 @@ namespace Welvevik.MODEL.DA.SalarayDA
             catch (Exception exp)
             {
                 XtraMessageBox.Show(exp.Message);
+                throw;
             }
             finally
             {
@@ -163,10 +166,11 @@ namespace Welvevik.MODEL.DA.SalarayDA
             this.m_sqlcommand.CommandText += Criteria;
 
            this.m_sqlconn.Open();
-            SqlDataReader datareader = this.m_sqlcommand.ExecuteReader();
+            SqlDataReader datareader = null;
 
             try
             {
+                datareader = this.m_sqlcommand.ExecuteReader();
                 while (datareader.Read())
                 {
                     Bim_WageDTO bim_wagedto = new Bim_WageDTO();
@@ -183,7 +187,9 @@ namespace Welvevik.MODEL.DA.SalarayDA
             catch (Exception exp)
             {
                 XtraMessageBox.Show(exp.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
-                datareader.Close();
+                if (datareader != null)
+                    datareader.Close();
+                throw;
             }
             finally
             {
