@@ -35,7 +35,16 @@ namespace Welvevik.MODEL.DA.SalarayDA
             this.m_sqlcommand.Parameters.AddWithValue("@ID", ID);
 
             this.m_sqlconn.Open();
-            SqlDataReader datareader = this.m_sqlcommand.ExecuteReader();
+            SqlDataReader datareader;
+            try
+            {
+                datareader = this.m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                this.m_sqlconn.Close();
+                throw;
+            }
             try
             {
                 datareader.Read();
@@ -170,8 +179,15 @@ namespace Welvevik.MODEL.DA.SalarayDA
 
                 this.m_sqlconn.Open();
 
-            long ID = Convert.ToInt64(this.m_sqlcommand.ExecuteScalar());
-            this.m_sqlconn.Close();
+            long ID;
+            try
+            {
+                ID = Convert.ToInt64(this.m_sqlcommand.ExecuteScalar());
+            }
+            finally
+            {
+                this.m_sqlconn.Close();
+            }
             
             return ID;
         }
