@@ -103,8 +103,15 @@ namespace Welvevik.MODEL.DA.SalarayDA
             m_sqlcommand.Parameters.AddWithValue("@Kar_Rate", KargahData.Kar_Rate);
 
             m_sqlconn.Open();
-            long newID = Convert.ToInt64(m_sqlcommand.ExecuteScalar());
-            m_sqlconn.Close();
+            long newID;
+            try
+            {
+                newID = Convert.ToInt64(m_sqlcommand.ExecuteScalar());
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
             return newID;
         }
 
@@ -141,8 +148,14 @@ namespace Welvevik.MODEL.DA.SalarayDA
             m_sqlcommand.Parameters.AddWithValue("@Kar_Rate", KargahData.Kar_Rate);
             m_sqlcommand.Parameters.AddWithValue("@Kar_ID", KargahData.Kar_ID);
             m_sqlconn.Open();
-            m_sqlcommand.ExecuteNonQuery();
-            m_sqlconn.Close();
+            try
+            {
+                m_sqlcommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
         }
 
         public bool Delete(long Kar_ID)
@@ -196,7 +209,16 @@ namespace Welvevik.MODEL.DA.SalarayDA
             m_sqlcommand.CommandText += Criteria;
             m_sqlconn.Open();
 
-            SqlDataReader _Reader = m_sqlcommand.ExecuteReader();
+            SqlDataReader _Reader;
+            try
+            {
+                _Reader = m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
             try
             {
                 while (_Reader.Read())
