@@ -36,7 +36,12 @@ namespace Welvevik.MODEL.DA.SalarayDA
             SqlDataReader _Reader = m_sqlcommand.ExecuteReader();
             try
             {
-                _Reader.Read();
+                if (!_Reader.Read())
+                {
+                    _Reader.Close();
+                    x_Result = null;
+                    return x_Result;
+                }
                 int _Wor_Pym = _Reader.GetOrdinal("Wor_Pym");
                 int _Wor_Days= _Reader.GetOrdinal("Wor_Days");
                 int _Wor_Wage= _Reader.GetOrdinal("Wor_Wage");
@@ -420,10 +425,14 @@ namespace Welvevik.MODEL.DA.SalarayDA
             m_sqlcommand.Parameters.AddWithValue("@Job_Id", Kar_WorkData.Job_Id);
 
             m_sqlconn.Open();
-
-            m_sqlcommand.ExecuteNonQuery();
-
-            m_sqlconn.Close();
+            try
+            {
+                m_sqlcommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
         }
 
         public IList<Kar_WorkDTO> FindDTO(string Criteria)
@@ -452,7 +461,16 @@ namespace Welvevik.MODEL.DA.SalarayDA
            
             m_sqlconn.Open();
 
-            SqlDataReader _Reader = m_sqlcommand.ExecuteReader();
+            SqlDataReader _Reader;
+            try
+            {
+                _Reader = m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
             try
             {
                 while (_Reader.Read())
@@ -498,8 +516,14 @@ namespace Welvevik.MODEL.DA.SalarayDA
             m_sqlcommand.Parameters.AddWithValue("@Per_ID", Kar_WorkData.Per_ID);
 
             m_sqlconn.Open();
-            m_sqlcommand.ExecuteNonQuery();
-            m_sqlconn.Close();
+            try
+            {
+                m_sqlcommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
         }
 
         public void Delete(long ID, SqlCommand theCommand)
