@@ -35,10 +35,23 @@ public class Tab_JobDA
                                      m_sqlcommand.Parameters.AddWithValue("@Job_Id",Job_Id );
                         
                                    m_sqlconn.Open();
-                                   SqlDataReader reader = m_sqlcommand.ExecuteReader();
+                                   SqlDataReader reader;
                                    try
                                    {
-                                       reader.Read();
+                                       reader = m_sqlcommand.ExecuteReader();
+                                   }
+                                   catch
+                                   {
+                                       m_sqlconn.Close();
+                                       throw;
+                                   }
+                                   try
+                                   {
+                                       if (!reader.Read())
+                                       {
+                                           reader.Close();
+                                           return null;
+                                       }
                                           int Job_CodeColIndex=reader.GetOrdinal("Job_Code");
                                           int Job_DescColIndex=reader.GetOrdinal("Job_Desc");
                                           int myTimeStampColIndex=reader.GetOrdinal("myTimeStamp");
@@ -93,7 +106,16 @@ public class Tab_JobDA
 
                         
                                    m_sqlconn.Open();
-                                   SqlDataReader reader = m_sqlcommand.ExecuteReader();
+                                   SqlDataReader reader;
+                                   try
+                                   {
+                                       reader = m_sqlcommand.ExecuteReader();
+                                   }
+                                   catch
+                                   {
+                                       m_sqlconn.Close();
+                                       throw;
+                                   }
                                    try
                                    {
                                        while (reader.Read())
