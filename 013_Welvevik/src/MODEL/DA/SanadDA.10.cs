@@ -283,6 +283,7 @@ namespace Welvevik.MODEL.DA
                             catch (Exception ex)
                             {
                                 transaction.Rollback();
+                                sanadId = 0;
                                 _ = XtraMessageBox.Show("لغو عملیات \n\n" + ex.Message, "خطا  ", MessageBoxButtons.OK,
                                     MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                             }
@@ -291,6 +292,7 @@ namespace Welvevik.MODEL.DA
 
                     catch (Exception myError)
                     {
+                        sanadId = 0;
                         _ = XtraMessageBox.Show(myError.Message);
                     }
                 }
@@ -398,6 +400,7 @@ namespace Welvevik.MODEL.DA
                     }
                     catch (Exception myError)
                     {
+                        _Error = true;
                         _ = XtraMessageBox.Show(myError.Message);
                     }
                 }
@@ -439,6 +442,7 @@ namespace Welvevik.MODEL.DA
             }
             catch (Exception myError)
             {
+                _Error = true;
                 _ = XtraMessageBox.Show(myError.Message);
             }
 
@@ -480,6 +484,7 @@ namespace Welvevik.MODEL.DA
                 }
             }
 
+            if (SanadIds.Count == 0) return new SanadDATA();
             return GetById(SanadIds[SanadIds.Count - 1]);
         }
 
