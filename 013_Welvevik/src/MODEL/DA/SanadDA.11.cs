@@ -426,6 +426,8 @@ namespace Welvevik.MODEL.DA
         public void UpdateSanadForMerge(IList<int> _myList, int _Number, DateTime _Date)
         {
             String _MyString = "";
+            if (_myList.Count == 0)
+                return;
             using (SqlConnection cn = new SqlConnection(_ConSTR))
             {
 
@@ -463,6 +465,8 @@ namespace Welvevik.MODEL.DA
         public void UpdateSanadForUndoMerge(IList<int> _myList)
         {
             String _MyString = "";
+            if (_myList.Count == 0)
+                return;
             using (SqlConnection cn = new SqlConnection(_ConSTR))
             {
                 using (SqlCommand cmd = new SqlCommand())
