@@ -88,7 +88,7 @@ namespace Welvevik.MODEL.DA
                             }
                             catch (Exception)
                             {
-
+                                throw;
                             }
 
                         }
@@ -256,11 +256,11 @@ namespace Welvevik.MODEL.DA
 
                         using (SqlDataReader dr = cmd.ExecuteReader())
                         {
-                            dr.Read();
+                            bool hasRow = dr.Read();
 
                             int col = dr.GetOrdinal("SanadDate");
 
-                            if (!dr.IsDBNull(col))
+                            if (hasRow && !dr.IsDBNull(col))
                             { Result = Convert.ToDateTime(dr[col]); }
                         }
                     }
