@@ -70,8 +70,8 @@ namespace Welvevik.MODEL.DA
 
                                                 mySanadDetail = new SanadDetailDATA();
                                                 mySanadDetail.Col_Code = mycheckList[i].theAccountSource.AsnadPardakhtaniColCode;
-                                                mySanadDetail.Moien_Code = mycheck.theAccountSource.AsnadPardakhtaniMoienCode;
-                                                mySanadDetail.Tafzili_Code = mycheck.theAccountSource.AsnadPardakhtaniTafziliCode;
+                                                mySanadDetail.Moien_Code = mycheckList[i].theAccountSource.AsnadPardakhtaniMoienCode;
+                                                mySanadDetail.Tafzili_Code = mycheckList[i].theAccountSource.AsnadPardakhtaniTafziliCode;
                                                 mySanadDetail.Bed = mycheckList[i].Price;
                                                 mySanadDetail.Bes = decimal.Zero;
                                                 mySanadDetail.CommentLine = "وصول چک پرداختی " + mycheckList[i].CheckNumber;
@@ -261,8 +261,8 @@ namespace Welvevik.MODEL.DA
                                     {
                                         mySanadDetail = new SanadDetailDATA();
                                         mySanadDetail.Col_Code = mycheckList[i].theAccountDest.DarJaryanVosoolColCode;
-                                        mySanadDetail.Moien_Code = mycheck.theAccountDest.DarJaryanVosoolMoienCode;
-                                        mySanadDetail.Tafzili_Code = mycheck.theAccountDest.DarJaryanVosoolTafziliCode;
+                                        mySanadDetail.Moien_Code = mycheckList[i].theAccountDest.DarJaryanVosoolMoienCode;
+                                        mySanadDetail.Tafzili_Code = mycheckList[i].theAccountDest.DarJaryanVosoolTafziliCode;
                                         mySanadDetail.Bed = mycheckList[i].Price;
                                         mySanadDetail.Bes = decimal.Zero;
                                         mySanadDetail.CommentLine = "به حساب خواباندن چک دریافتی " + mycheckList[i].CheckNumber;
@@ -377,8 +377,8 @@ namespace Welvevik.MODEL.DA
                                     {
                                         mySanadDetail = new SanadDetailDATA();
                                         mySanadDetail.Col_Code = mycheckList[i].theAccountDest.Col_Code;
-                                        mySanadDetail.Moien_Code = mycheck.theAccountDest.Moien_Code;
-                                        mySanadDetail.Tafzili_Code = mycheck.theAccountDest.Tafzili_Code;
+                                        mySanadDetail.Moien_Code = mycheckList[i].theAccountDest.Moien_Code;
+                                        mySanadDetail.Tafzili_Code = mycheckList[i].theAccountDest.Tafzili_Code;
                                         mySanadDetail.Bed = mycheckList[i].Price;
                                         mySanadDetail.Bes = decimal.Zero;
                                         mySanadDetail.CommentLine = "وصول چک " + mycheckList[i].CheckNumber;
@@ -388,8 +388,8 @@ namespace Welvevik.MODEL.DA
 
                                         mySanadDetail = new SanadDetailDATA();
                                         mySanadDetail.Col_Code = mycheckList[i].theAccountDest.DarJaryanVosoolColCode;
-                                        mySanadDetail.Moien_Code = mycheck.theAccountDest.DarJaryanVosoolMoienCode;
-                                        mySanadDetail.Tafzili_Code = mycheck.theAccountDest.DarJaryanVosoolTafziliCode;
+                                        mySanadDetail.Moien_Code = mycheckList[i].theAccountDest.DarJaryanVosoolMoienCode;
+                                        mySanadDetail.Tafzili_Code = mycheckList[i].theAccountDest.DarJaryanVosoolTafziliCode;
                                         mySanadDetail.Bed = decimal.Zero;
                                         mySanadDetail.Bes = mycheckList[i].Price;
                                         mySanadDetail.CommentLine = "وصول چک " + mycheckList[i].CheckNumber;
