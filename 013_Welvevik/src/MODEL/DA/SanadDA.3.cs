@@ -184,7 +184,7 @@ namespace Welvevik.MODEL.DA
                                     SanadList.Add(SanadDTO);
                                 }
                             }
-                            catch (Exception) { }
+                            catch (Exception exp) { XtraMessageBox.Show(exp.Message); }
                         }
                     }
                     catch (Exception exp)
@@ -427,7 +427,7 @@ namespace Welvevik.MODEL.DA
                                     SanadList.Add(SanadListDTO);
                                 }
                             }
-                            catch (Exception) { }
+                            catch (Exception exp) { XtraMessageBox.Show(exp.Message); }
                         }
                     }
                     catch (Exception exp)
@@ -537,13 +537,19 @@ namespace Welvevik.MODEL.DA
                                 tran.Commit();
                                 Saved = true;
                             }
-                            catch (Exception)
+                            catch (Exception exp)
                             {
                                 tran.Rollback();
+                                if (withMessage)
+                                    XtraMessageBox.Show(exp.Message);
                             }
                         }
                     }
-                    catch (Exception) { }
+                    catch (Exception exp)
+                    {
+                        if (withMessage)
+                            XtraMessageBox.Show(exp.Message);
+                    }
                 }
             }
 
