@@ -69,8 +69,8 @@ namespace Welvevik.MODEL.DA
                     try
                     {
                         // Opening the connection sits in the outer try, so a connection that
-                        // cannot open is swallowed there and the method returns false without a
-                        // message.
+                        // cannot open is caught there and the method returns false, with a
+                        // message when withMessage is set.
                         theConnection.Open();
                         using (SqlTransaction transaction = theConnection.BeginTransaction())
                         {
@@ -230,17 +230,24 @@ namespace Welvevik.MODEL.DA
                                 transaction.Commit();
                                 bln_result = true;
                             }
-                            catch (Exception)
+                            catch (Exception ex)
                             {
-                                // The rollback is silent. The caller learns of the failure only
-                                // through the false result.
+                                // After the rollback the cause is shown when withMessage is set,
+                                // and the caller also gets the false result.
                                 transaction.Rollback();
+                                if (withMessage)
+                                {
+                                    XtraMessageBox.Show(ex.Message);
+                                }
                             }
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
-
+                        if (withMessage)
+                        {
+                            XtraMessageBox.Show(ex.Message);
+                        }
                     }
                 }
             }
@@ -558,9 +565,9 @@ namespace Welvevik.MODEL.DA
                                              "WHERE     (SanadDate > @OneDate) ";
 
                     theCommand.Parameters.Clear();
-                    // Unlike the other date queries, this sends the full DateTime.ToString() in
-                    // the current culture, with time, not a yyyy/MM/dd string.
-                    theCommand.Parameters.AddWithValue("@OneDate", _OneDate.ToString());
+                    // Unlike the other date queries, this sends the full DateTime value, with
+                    // time, not a yyyy/MM/dd string.
+                    theCommand.Parameters.AddWithValue("@OneDate", _OneDate);
                     try
                     {
                         theConnection.Open();
