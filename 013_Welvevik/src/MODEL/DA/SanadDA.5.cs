@@ -247,7 +247,7 @@ namespace Welvevik.MODEL.DA
                     }
                     else
                     {
-                        XtraMessageBox.Show(" خطا در بانک اطلاعاتی");
+                        retval = 1;
                     }
 
                 }
@@ -536,7 +536,8 @@ namespace Welvevik.MODEL.DA
                             catch (Exception ex)
                             {
                                 // Any failure while writing undoes the whole voucher. The error is
-                                // shown, and retval may still hold the uncommitted id.
+                                // shown, and 0 is returned.
+                                retval = 0;
                                 transaction.Rollback();
 
                                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
@@ -680,6 +681,7 @@ namespace Welvevik.MODEL.DA
                             }
                             catch (Exception ex)
                             {
+                                retval = 0;
                                 transaction.Rollback();
 
                                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
@@ -816,6 +818,7 @@ namespace Welvevik.MODEL.DA
                             }
                             catch (Exception ex)
                             {
+                                retval = 0;
                                 transaction.Rollback();
 
                                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
@@ -957,7 +960,8 @@ namespace Welvevik.MODEL.DA
                             catch (Exception ex)
                             {
                                 // Undoes the header, details and cheque updates together. The
-                                // caller still receives retval.
+                                // caller receives 0.
+                                retval = 0;
                                 transaction.Rollback();
                                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                             }
