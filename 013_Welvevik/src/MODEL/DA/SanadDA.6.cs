@@ -138,6 +138,7 @@ namespace Welvevik.MODEL.DA
                                 // Any failure after the transaction starts rolls back the voucher,
                                 // details, check updates and index rows together.
                                 tran.Rollback();
+                                retVal = 0;
                                 DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message,
                                    "خطا  ",
                                   System.Windows.Forms.MessageBoxButtons.OK,
@@ -264,6 +265,7 @@ namespace Welvevik.MODEL.DA
                             catch (Exception ex)
                             {
                                 tran.Rollback();
+                                retVal = 0;
                                 DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message,
                                    "خطا  ",
                                   System.Windows.Forms.MessageBoxButtons.OK,
@@ -744,6 +746,12 @@ namespace Welvevik.MODEL.DA
                                         // check number then gets the same voucher id.
                                         Sanad_Data.TheCheckOut[i].PardakhtSanadId = retVal;
                                         CheckId = Check.InsertCheck(Sanad_Data.TheCheckOut[i], cmd);
+                                        if (CheckId == 0)
+                                        {
+                                            DevExpress.XtraEditors.XtraMessageBox.Show("ثبت چک انجام نشد");
+                                            tran.Rollback();
+                                            return 0;
+                                        }
                                         Sanad_Index.CheckId = CheckId;
                                         Sanad_Index.InvoiceId = 0;
                                         Sanad_Index.SanadId = retVal;
