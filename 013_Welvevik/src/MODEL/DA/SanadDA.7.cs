@@ -442,7 +442,7 @@ namespace Welvevik.MODEL.DA
                                 // would duplicate every line.
                                 TheSanadDetailDA.Delete(Sanad_Data.SanadId, com);
 
-                                TheSanadIndexDA.DeleteByInvoiceId(Sanad_Data.SanadId, com);
+                                TheSanadIndexDA.DeleteBySanadId(Sanad_Data.SanadId, com);
 
                                 // Each line is stamped with the existing voucher id, because the
                                 // incoming lines may carry no id or a different one.
