@@ -376,6 +376,7 @@ namespace Welvevik.MODEL.DA
             {
                 Sanad_Data.Comment = Sanad_Data.Comment.Substring(0, 500);
             }
+            theSanadEditedDest.Comment = Sanad_Data.Comment;
             using (SqlConnection theConnection = new SqlConnection(_ConSTR))
             {
                 using (SqlCommand theCommand = new SqlCommand())
@@ -697,7 +698,7 @@ namespace Welvevik.MODEL.DA
 
             }
             catch (Exception)
-            { }
+            { throw; }
         }
     }
 }
