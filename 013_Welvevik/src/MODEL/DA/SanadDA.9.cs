@@ -198,6 +198,10 @@ namespace Welvevik.MODEL.DA
                                                 myCheckNumbersDA.UpdateSanadId(myMaliData.theCheck[i].AccountIdSource, myMaliData.theCheck[i].CheckNumber, Sanad_Data.SanadId, myCommand);
 
                                             }
+                                            else
+                                            {
+                                                myCheckNumbersDA.UpdateSanadId(myMaliData.theCheck[i].AccountIdSource, myMaliData.theCheck[i].CheckNumber, Sanad_Data.SanadId, myCommand);
+                                            }
                                         }
                                         break;
                                     case
@@ -233,6 +237,10 @@ namespace Welvevik.MODEL.DA
                                                 mySanadIndexDA.Insert(mySanadIndexData, myCommand);
                                                 myCheckNumbersDA.UpdateSanadId(myMaliData.theCheck[i].AccountIdSource, myMaliData.theCheck[i].CheckNumber, Sanad_Data.SanadId, myCommand);
 
+                                            }
+                                            else
+                                            {
+                                                myCheckNumbersDA.UpdateSanadId(myMaliData.theCheck[i].AccountIdSource, myMaliData.theCheck[i].CheckNumber, Sanad_Data.SanadId, myCommand);
                                             }
                                         }
                                         break;
