@@ -495,10 +495,7 @@ namespace Welvevik.MODEL.DA
                         using (SqlDataReader TheReader = TheCommand.ExecuteReader())
                         {
 
-                            // The return value of Read is not checked. If no row matches, the
-                            // first IsDBNull call throws, the catch below runs, and TheSanadDATA
-                            // becomes null.
-                            TheReader.Read();
+                            if (!TheReader.Read()) return null;
                             //define index
                             int temp_SanadNumber1 = TheReader.GetOrdinal("SanadNumber1");
                             int temp_SanadNumber2 = TheReader.GetOrdinal("SanadNumber2");
@@ -555,6 +552,11 @@ namespace Welvevik.MODEL.DA
 
                 }
             }
+            if (TheSanadDATA == null)
+            {
+                return null;
+            }
+
             // Records which cheque was being loaded, so the error message shows its position in
             // CheckIdList. It stays 0 when the failure happens before or outside the loop.
             int TheIndex = 0;
@@ -641,9 +643,7 @@ namespace Welvevik.MODEL.DA
                         using (SqlDataReader TheReader = TheCommand.ExecuteReader())
                         {
 
-                            // As in GetById, a missing row makes the reads below throw, and the
-                            // catch returns null with a message.
-                            TheReader.Read();
+                            if (!TheReader.Read()) return null;
                             //define index
                             int temp_SanadNumber1 = TheReader.GetOrdinal("SanadNumber1");
                             int temp_SanadNumber2 = TheReader.GetOrdinal("SanadNumber2");
