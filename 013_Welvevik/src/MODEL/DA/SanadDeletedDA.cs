@@ -84,6 +84,7 @@ namespace Welvevik.MODEL.DA
                                 }
                                 catch (Exception)
                                 {
+                                    throw;
                                 }
                         }
                         catch (Exception ex)
@@ -133,7 +134,7 @@ namespace Welvevik.MODEL.DA
                             }
                             catch (Exception)
                             {
-
+                                throw;
                             }
                     }
                     catch (Exception ex)
