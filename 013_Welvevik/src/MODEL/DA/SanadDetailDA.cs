@@ -28,7 +28,7 @@ namespace Welvevik.MODEL.DA
                 {
                     myCommand.Connection = myConn;
                     myCommand.CommandType = CommandType.Text;
-                    myCommand.CommandText = @"SELECT     dbo.Sanad.SanadId,  dbo.SanadDetail.SanadDetailId,
+                    myCommand.CommandText = @"SELECT     dbo.SanadDetail.SanadId,  dbo.SanadDetail.SanadDetailId,
                                               dbo.SanadDetail.Col_Code, dbo.SanadDetail.Moien_Code, dbo.SanadDetail.Tafzili_Code, 
                                               dbo.SanadDetail.Bed, dbo.SanadDetail.Bes, 
                                               dbo.SanadDetail.CommentLine, dbo.SanadDetail.TypeLine , dbo.SanadDetail.ExpenseCenterId 
@@ -537,6 +537,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception Exp)
                     {
                         XtraMessageBox.Show(Exp.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        throw;
                     }
                 }
 
@@ -752,11 +753,14 @@ namespace Welvevik.MODEL.DA
                         }
                         
                         //--Update Sanad Detail--
+                        using (SqlTransaction sqlTransaction = myConn.BeginTransaction())
+                        {
                         for (int i = 0; i < SanadIdList.Count; i++)
                         {
                             using (SqlCommand myCommand1 = new SqlCommand())
                             {
                                 myCommand1.Connection = myConn; 
+                                myCommand1.Transaction = sqlTransaction;
                                 myCommand1.CommandType = CommandType.Text;
                                 myCommand1.CommandText = @"Update     dbo.SanadDetail  Set Col_Code=@Col_CodeNew,Moien_Code=@Moien_CodeNew,Tafzili_Code=@Tafzili_CodeNew
                                                        WHERE     (SanadId = @SanadId) AND (Col_Code=@Col_CodeOld) AND 
@@ -773,6 +777,8 @@ namespace Welvevik.MODEL.DA
                                 myCommand1.ExecuteNonQuery();
 
                             }
+                        }
+                        sqlTransaction.Commit();
                         }
 
 
@@ -926,7 +932,7 @@ namespace Welvevik.MODEL.DA
 
                 }
             }
-            if (theSarfasl2Data.Description.Trim() != "")
+            if (theSarfasl2Data.Description.Trim() != "" || SourceCustomerData != null)
             {
                 if (DestColCode == "103" || DestColCode == "401")
                 {
