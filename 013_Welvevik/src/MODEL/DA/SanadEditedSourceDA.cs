@@ -104,6 +104,7 @@ namespace Welvevik.MODEL.DA
             SanadDetailEditedSourceDA theSanadDetailsDA = new SanadDetailEditedSourceDA();
             CheckEditedSourceDA theCheckEditedSourceDA = new CheckEditedSourceDA();
             SanadIndexEditedSourceDA theSanadIndexEditedSourceDA = new SanadIndexEditedSourceDA();
+            bool errorShown = false;
 
             using (SqlConnection theConnection = new SqlConnection(_ConSTR))
             {
@@ -148,13 +149,16 @@ namespace Welvevik.MODEL.DA
                                 MyErr = "کاربر گرامی :\n\nقبل از حذف سند اصلی ، باید سند ویرایش شده را حذف نمایید";
                             }
                             XtraMessageBox.Show(MyErr, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                            errorShown = true;
+                            throw;
                         }
                     }
 
                 }
-                catch (Exception ex)
+                catch (Exception ex) when (!errorShown)
                 {
                     XtraMessageBox.Show(ex.Message);
+                    throw;
                 }
             }
         }
