@@ -117,8 +117,7 @@ namespace Welvevik.MODEL.DA
             using (SqlDataReader myReader = theCommand.ExecuteReader())
             {
                 
-                    // Any error while reading leaves the result at 0, and the caller gets no
-                    // exception.
+                    // Any error while reading is passed on to the caller.
                     try
                     {
                 if (myReader.Read())
@@ -128,6 +127,7 @@ namespace Welvevik.MODEL.DA
             }
             catch (Exception e)
             {
+                throw;
                
             }
              
