@@ -170,8 +170,8 @@ namespace Welvevik.MODEL.DA
                 }
                 catch (Exception e)
                 {
-                // A read error returns 0, which is the same value as "not found".
-                return 0;
+                // A read error is passed on to the caller, so it is not mistaken for "not found".
+                throw;
                 }
 
 
