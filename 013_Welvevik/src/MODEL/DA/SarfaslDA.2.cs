@@ -884,8 +884,8 @@ namespace Welvevik.MODEL.DA
         {
 
             // Deletion is allowed only when the row's CanDelete flag is true, the child-level
-            // check passes, and the balance is not positive. A zero or negative Mandeh does not
-            // block deletion.
+            // check passes, and the balance is zero. A positive or negative Mandeh blocks
+            // deletion.
             bool result = false;
 
             decimal Mandeh;
@@ -982,8 +982,8 @@ namespace Welvevik.MODEL.DA
 
             }
 
-            // This check runs last, so a positive balance overrides every earlier true.
-            if (Mandeh > 0)
+            // This check runs last, so a non-zero balance overrides every earlier true.
+            if (Mandeh != 0)
 
             {
 
