@@ -176,14 +176,15 @@ namespace Welvevik.MODEL.DA
             theCommand.CommandText += Criteria;
             theCommand.Parameters.Clear();
 
-            SqlDataReader reader = theCommand.ExecuteReader();
+            using (SqlDataReader reader = theCommand.ExecuteReader())
+            {
             while (reader.Read())
             {
                 SarfaslDTO theDTO = new SarfaslDTO();
                 theDTO.SarfaslId = (Int32)reader["SarfaslId"];
-                theDTO.Eccense_GroupId = Convert.ToInt32(reader["Eccense_GroupId"].ToString());
-                theDTO.GroupsId = Convert.ToInt32(reader["GroupsId"].ToString());
-                theDTO.ExpenseCenterId = Convert.ToInt32(reader["ExpenseCenterId"].ToString());
+                if (!(reader["Eccense_GroupId"] is DBNull)) theDTO.Eccense_GroupId = Convert.ToInt32(reader["Eccense_GroupId"].ToString());
+                if (!(reader["GroupsId"] is DBNull)) theDTO.GroupsId = Convert.ToInt32(reader["GroupsId"].ToString());
+                if (!(reader["ExpenseCenterId"] is DBNull)) theDTO.ExpenseCenterId = Convert.ToInt32(reader["ExpenseCenterId"].ToString());
                 theDTO.ExpenseCenterName = reader["ExpenseCenterName"].ToString();
                 theDTO.SarfaslCode = reader["SarfaslCode"].ToString();
                 theDTO.SarfaslName = reader["SarfaslName"].ToString();
@@ -193,6 +194,7 @@ namespace Welvevik.MODEL.DA
             }
 
             reader.Close();
+            }
 
             return theList;
         }
