@@ -159,6 +159,7 @@ namespace Welvevik.MODEL.DA
                     }
                     catch (Exception ex)
                     {
+                        IsSarfaslUsedByKhadamat = true;
                         if (withMessage)
                         {
                             XtraMessageBox.Show(ex.Message);
@@ -267,7 +268,7 @@ namespace Welvevik.MODEL.DA
                                 KholaseVazeiyateDaftariDTO.SumBed = Convert.ToDecimal(reader["SumBed"]);
                                 KholaseVazeiyateDaftariDTO.SumBes = Convert.ToDecimal(reader["SumBes"]);
                                 KholaseVazeiyateDaftariDTO.SumMandeh = Convert.ToDecimal(reader["Mandeh"]);
-                                KholaseVazeiyateDaftariDTO.Tashkhis = "";
+                                KholaseVazeiyateDaftariDTO.Tashkhis = Convert.ToString(reader["Tashkhis"]);
 
                                 lst.Add(KholaseVazeiyateDaftariDTO);
 
