@@ -177,11 +177,13 @@ namespace Welvevik.MODEL.DA
 
                                 // Rows of 101, 102 and 005 are never copied from the old voucher,
                                 // so bank and cash amounts come only from myNewList and the
-                                // balancing row is never duplicated. 104 and 106 are excluded
-                                // because they were already added above.
+                                // balancing row is never duplicated. 104/0001, 104/0002 and 106
+                                // are excluded because they were already added above.
                                 for (int i = 0; i < BedSanadObj.SanadDetails.Count; i++)
                                 {
-                                    if (BedSanadObj.SanadDetails[i].Col_Code != "104" &&
+                                    if ((BedSanadObj.SanadDetails[i].Col_Code != "104" ||
+                                         (BedSanadObj.SanadDetails[i].Moien_Code != "0001" &&
+                                          BedSanadObj.SanadDetails[i].Moien_Code != "0002")) &&
                                         BedSanadObj.SanadDetails[i].Col_Code != "106" &&
                                          BedSanadObj.SanadDetails[i].Col_Code != "101" &&
                                          BedSanadObj.SanadDetails[i].Col_Code != "102" &&
