@@ -23,7 +23,7 @@ namespace Welvevik.MODEL.DA
                 {
                     String sqlQuery = @" SELECT   SarfaslName   FROM         dbo.Sarfasl where SarfaslCode=@SarfaslCode ";
 
-                    SarfaslName = conn.QuerySingle<string>(sqlQuery, new { SarfaslCode = SarfaslCode }, commandType: CommandType.Text);
+                    SarfaslName = conn.QueryFirstOrDefault<string>(sqlQuery, new { SarfaslCode = SarfaslCode }, commandType: CommandType.Text) ?? "";
                 }
 
             }
