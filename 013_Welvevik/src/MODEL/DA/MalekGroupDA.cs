@@ -113,7 +113,14 @@ namespace Welvevik.MODEL.DA
             if (theMalekGroupinfo != null)
             {
                 MalekGroupItemsDA Obj = new MalekGroupItemsDA();
-                theMalekGroupinfo.TheMalekGroupItems = Obj.FillMalekGroupItemsList(theMalekGroupinfo.MalekGroupId);
+                try
+                {
+                    theMalekGroupinfo.TheMalekGroupItems = Obj.FillMalekGroupItemsList(theMalekGroupinfo.MalekGroupId);
+                }
+                catch (Exception)
+                {
+                    return null;
+                }
             }
 
             return theMalekGroupinfo;
