@@ -159,7 +159,8 @@ namespace Welvevik.MODEL.DA
                         using (SqlDataReader reader = sqlcom.ExecuteReader())
                         {
 
-                            reader.Read();
+                            if (!reader.Read())
+                                return null;
                             int idaftarnumber = reader.GetOrdinal("DaftarNumber");
                             int iMeetingNumber1 = reader.GetOrdinal("MeetingNumber1");
                             int iMeetingNumber2 = reader.GetOrdinal("MeetingNumber2");
