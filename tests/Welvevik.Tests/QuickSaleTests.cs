@@ -44,5 +44,14 @@ namespace Welvevik.Tests
             Assert.Equal(product, item.ProductId);
             Assert.Equal(2m, item.Few);
         }
+
+        [Fact]
+        public void ActiveLotteryNumberIsListedAsActive()
+        {
+            var lotteryDA = new LotteryNumbersDA();
+            int id = lotteryDA.Insert(new LotteryNumbersDATA { SpeedInvoiceId = 1, StartDate = DateTime.Today, StartTime = "10:00:00", IsActive = true });
+            Assert.True(id > 0, string.Join("\n", db.Messages));
+            Assert.Equal("فعال", Assert.Single(lotteryDA.FindDTO(" where LotteryId=" + id)).IsActive);
+        }
     }
 }

@@ -37,5 +37,26 @@ namespace Welvevik.Tests
             Assert.True(anbarDA.DeleteByDapper(id));
             Assert.Null(anbarDA.GetByIdByDapper(id));
         }
+
+        [Fact]
+        public void DeletedCustomerPaperKitchenIsTakenOutOfTheSettings()
+        {
+            int id = System.Convert.ToInt32(db.Scalar("insert into Kitchen (KitchenName) values (N'آشپزخانه') select scope_identity()"));
+            var settings = new SoftwareSettingDA();
+            settings.GetIdByName("KitchenIdOfCustomerPaper");
+            settings.UpdateId("KitchenIdOfCustomerPaper", id);
+
+            Assert.True(new KitchenDA().Delete(id), string.Join("\n", db.Messages));
+            Assert.Equal(0, System.Convert.ToInt32(db.Scalar("select count(*) from Kitchen where KitchenId = " + id)));
+            Assert.Equal(0, settings.GetIdByName("KitchenIdOfCustomerPaper"));
+        }
+
+        [Fact]
+        public void ShopNameIsSavedForItsStoreBesideAnotherStore()
+        {
+            db.Scalar("insert into MizanNetShopname (StoreCode, ShopnameText, ShopnameFSize) values ('1', N'شعبه', 10)");
+            new MizanNetShopnameDA().InsertToMizanNetShopname(new MizanNetShopnameDATA { StoreCode = "0", ShopnameText = "فروشگاه", ShopnameFSize = 10 });
+            Assert.Equal("فروشگاه", db.Scalar("select ShopnameText from MizanNetShopname where StoreCode = '0'"));
+        }
     }
 }
