@@ -87,7 +87,8 @@ namespace Welvevik.MODEL.DA
                         connection.Open();
                         using (SqlDataReader reader = theCommand.ExecuteReader())
                         {
-                            reader.Read();
+                            if (!reader.Read())
+                                return null;
                             int fieldPlace = reader.GetOrdinal("Place");
                             int fieldmyTimeStamp = reader.GetOrdinal("myTimeStamp");
                             tempItem.MeetingPlaceId = MeetingPlace_Id;
