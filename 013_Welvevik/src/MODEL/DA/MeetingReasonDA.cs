@@ -87,7 +87,8 @@ namespace Welvevik.MODEL.DA
                         connection.Open();
                         using (SqlDataReader reader = theCommand.ExecuteReader())
                         {
-                            reader.Read();
+                            if (!reader.Read())
+                                return null;
                             int fieldReason = reader.GetOrdinal("Reason");
                             int fieldmyTimeStamp = reader.GetOrdinal("myTimeStamp");
                             tempItem.MeetingReasonId = MeetingReason_Id;
