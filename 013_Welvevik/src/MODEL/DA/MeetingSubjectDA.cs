@@ -63,7 +63,8 @@ namespace Welvevik.MODEL.DA
                         cn.Open();
                         using (SqlDataReader sdr = theCommand.ExecuteReader())
                         {
-                            sdr.Read();
+                            if (!sdr.Read())
+                                return null;
                             int Subject = sdr.GetOrdinal("Subject");
                             int MyTimeStamp = sdr.GetOrdinal("myTimeStamp");
                             MeetingSubjectData.MeetingSubjectId = MeetingSubject_Id;
