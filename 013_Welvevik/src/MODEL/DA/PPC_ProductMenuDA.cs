@@ -42,7 +42,8 @@ namespace Welvevik.MODEL.DA
                         objConn.Open();
                         using (SqlDataReader dr = objSQLComm.ExecuteReader())
                         {
-                            dr.Read();
+                            if (!dr.Read())
+                                return null;
                             int TabNameIndex = dr.GetOrdinal("TabName");
                             int TabOrderIndex = dr.GetOrdinal("TabOrder");
                             int IsActiveIndex = dr.GetOrdinal("IsActive");
