@@ -185,6 +185,7 @@ namespace Welvevik.MODEL.DA
                             }
                             catch (Exception ex)
                             {
+                                Id = 0;
                                 Trans.Rollback();
                                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                             }
