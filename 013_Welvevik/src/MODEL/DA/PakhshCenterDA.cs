@@ -177,7 +177,7 @@ namespace Welvevik.MODEL.DA
                         cn.Open();
                         using (SqlDataReader dr = theCommand.ExecuteReader())
                         {
-                            dr.Read();
+                            if (!dr.Read()) return null;
                             int PakhshCenterName, PakhshCenterCode, myTimeStamp;
                             
                             PakhshCenterName = dr.GetOrdinal("PakhshCenterName");
