@@ -528,8 +528,8 @@ namespace Welvevik.MODEL.DA
                                             " dbo.PaziraeeUnit.DegreeGroup, dbo.PaziraeeUnit.TasisDate, dbo.PaziraeeUnit.BahrebardariDate, CustomerMalek.FullName AS Malek,   " +
                                             " CustomerMalek.OfficeMobile AS MalekMobile, CustomerModir.FullName AS Modir, CustomerModir.OfficeMobile AS ModirMobile,   " +
                                             " dbo.PaziraeeUnit.Address, dbo.PaziraeeUnit.CodePosti, dbo.PaziraeeUnit.Tel, dbo.PaziraeeUnit.Fax  " +
-                                            " FROM         dbo.PaziraeeUnit INNER JOIN  " +
-                                            " dbo.Customer AS CustomerMalek ON dbo.PaziraeeUnit.MalekId = CustomerMalek.CustomerId INNER JOIN  " +
+                                            " FROM         dbo.PaziraeeUnit LEFT OUTER JOIN  " +
+                                            " dbo.Customer AS CustomerMalek ON dbo.PaziraeeUnit.MalekId = CustomerMalek.CustomerId LEFT OUTER JOIN  " +
                                             " dbo.Customer AS CustomerModir ON dbo.PaziraeeUnit.ModirId = CustomerModir.CustomerId ";
 
                     myCommand.CommandText += Criteria;
