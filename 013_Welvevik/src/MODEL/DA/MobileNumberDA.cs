@@ -50,7 +50,7 @@ namespace Welvevik.MODEL.DA
                         connection.Open();
                         using (SqlDataReader theSQLReader = theSQLCommand.ExecuteReader())
                         {
-                            theSQLReader.Read();
+                            if (!theSQLReader.Read()) return null;
                             int colMobileNumber = theSQLReader.GetOrdinal("MobileNumber");
                             int colDescription = theSQLReader.GetOrdinal("Description");
                             int colTS = theSQLReader.GetOrdinal("myTimeStamp");
