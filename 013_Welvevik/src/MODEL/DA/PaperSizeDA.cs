@@ -69,7 +69,7 @@ namespace Welvevik.MODEL.DA
                         Con.Open();
                         using (SqlDataReader Dr = cmd.ExecuteReader())
                         {
-                            Dr.Read();
+                            if (!Dr.Read()) return null;
                             int _PaperSizeName = Dr.GetOrdinal("PaperSizeName");
                             int _Tool  = Dr.GetOrdinal("Tool");
                             int _Arz  = Dr.GetOrdinal("Arz");
