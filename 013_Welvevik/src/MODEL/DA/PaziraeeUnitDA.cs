@@ -44,7 +44,7 @@ namespace Welvevik.MODEL.DA
                         Conn.Open();
                         using (SqlDataReader Reader = myCommand.ExecuteReader())
                         {
-                            Reader.Read();
+                            if (!Reader.Read()) return null;
                             int PaziraeeUnitCodeColumn = Reader.GetOrdinal("PaziraeeUnitCode");
                             int UnitTypeColumn = Reader.GetOrdinal("UnitType");
                             int UnitNameColumn = Reader.GetOrdinal("UnitName");
