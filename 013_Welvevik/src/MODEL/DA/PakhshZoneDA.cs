@@ -198,7 +198,7 @@ namespace Welvevik.MODEL.DA
                         Con.Open();
                         using (SqlDataReader Dr = cmd.ExecuteReader())
                         {
-                            Dr.Read();
+                            if (!Dr.Read()) return null;
                             int _PakhshZoneName = Dr.GetOrdinal("PakhshZoneName");
                             int _PakhshZoneCode = Dr.GetOrdinal("PakhshZoneCode");
                             int _myTimeStamp = Dr.GetOrdinal("myTimeStamp");
