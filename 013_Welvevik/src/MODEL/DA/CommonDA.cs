@@ -373,9 +373,10 @@ namespace Welvevik.MODEL.DA
         /// <returns> returns a string</returns>
         public string CurrentTimeLong()
         {
-            string hh = Convert.ToString(DateTime.Now.Hour);
-            string mi = Convert.ToString(DateTime.Now.Minute);
-            string ss = Convert.ToString(DateTime.Now.Second);
+            DateTime now = DateTime.Now;
+            string hh = Convert.ToString(now.Hour);
+            string mi = Convert.ToString(now.Minute);
+            string ss = Convert.ToString(now.Second);
 
             if (hh.Length == 1)
             {
@@ -409,9 +410,10 @@ namespace Welvevik.MODEL.DA
         public string CurrentTimeLong_AmPm()
         {
             string AmPm = "قبل از ظهر";
-            string hh = Convert.ToString(DateTime.Now.Hour);
-            string mi = Convert.ToString(DateTime.Now.Minute);
-            string ss = Convert.ToString(DateTime.Now.Second);
+            DateTime now = DateTime.Now;
+            string hh = Convert.ToString(now.Hour);
+            string mi = Convert.ToString(now.Minute);
+            string ss = Convert.ToString(now.Second);
 
             if (Convert.ToInt32(hh) > 12)
             {
