@@ -669,9 +669,10 @@ namespace BastaneHesabha.Model.DA
         /// <returns> returns a string</returns>
         public string CurrentTimeLong()
         {
-            string hh = Convert.ToString(DateTime.Now.Hour);
-            string mi = Convert.ToString(DateTime.Now.Minute);
-            string ss = Convert.ToString(DateTime.Now.Second);
+            DateTime now = DateTime.Now;
+            string hh = Convert.ToString(now.Hour);
+            string mi = Convert.ToString(now.Minute);
+            string ss = Convert.ToString(now.Second);
 
             if (hh.Length == 1)
             {
@@ -705,9 +706,10 @@ namespace BastaneHesabha.Model.DA
         public string CurrentTimeLong_AmPm()
         {
             string AmPm = "قبل از ظهر";
-            string hh = Convert.ToString(DateTime.Now.Hour);
-            string mi = Convert.ToString(DateTime.Now.Minute);
-            string ss = Convert.ToString(DateTime.Now.Second);
+            DateTime now = DateTime.Now;
+            string hh = Convert.ToString(now.Hour);
+            string mi = Convert.ToString(now.Minute);
+            string ss = Convert.ToString(now.Second);
 
             if (Convert.ToInt32(hh) >= 12)
             {
