@@ -90,6 +90,7 @@ namespace Welvevik.MODEL.DA
                 catch (Exception Ex)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(Ex.Message);
+                    throw;
                 }
             }
             return OldSpeedInvoiceItemList;
