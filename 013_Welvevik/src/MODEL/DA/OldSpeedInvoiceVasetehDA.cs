@@ -63,6 +63,7 @@ namespace Welvevik.MODEL.DA
                 catch (Exception Ex)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(Ex.Message);
+                    throw;
                 }
             }
             return OldSpeedInvoiceVasetehData;
