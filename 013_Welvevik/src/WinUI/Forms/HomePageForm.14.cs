@@ -449,8 +449,9 @@ namespace Welvevik.WinUI.Forms
                 m_MinuteTimeOfSendBirthdayMessage = Convert.ToInt32(m_TimeOfSendBirthdayMessage_Array[1]);
 
 
-                int m_CurrentHour = DateTime.Now.Hour;
-                int m_CurrentMinute = DateTime.Now.Minute;
+                DateTime now = DateTime.Now;
+                int m_CurrentHour = now.Hour;
+                int m_CurrentMinute = now.Minute;
                 bool m_IsTimeToSend = m_HourTimeOfSendBirthdayMessage == m_CurrentHour && m_MinuteTimeOfSendBirthdayMessage == m_CurrentMinute;
 
                 if (m_IsTimeToSend == true)
