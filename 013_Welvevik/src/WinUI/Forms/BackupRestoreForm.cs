@@ -164,16 +164,17 @@ namespace Welvevik.WinUI.Forms
             {
                 string MyBackup = SplashForm.myDataBase + "Plus_";
 
-                string L_Date = m_CommonDA.MiladiToShamsi(DateTime.Now);
-                string L_Hour = DateTime.Now.Hour.ToString();
+                DateTime now = DateTime.Now;
+                string L_Date = m_CommonDA.MiladiToShamsi(now);
+                string L_Hour = now.Hour.ToString();
                 // Hour, minute and second are padded to two digits, so 9 becomes "09". This keeps
                 // the time part exactly six characters long.
                 if (L_Hour.Length == 1)
                     L_Hour = "0" + L_Hour;
-                string L_Minute = DateTime.Now.Minute.ToString();
+                string L_Minute = now.Minute.ToString();
                 if (L_Minute.Length == 1)
                     L_Minute = "0" + L_Minute;
-                string L_Second = DateTime.Now.Second.ToString();
+                string L_Second = now.Second.ToString();
                 if (L_Second.Length == 1)
                     L_Second = "0" + L_Second;
                 // The date string is read at positions 0-3, 5-6 and 8-9, so a ten-character date
@@ -469,14 +470,15 @@ namespace Welvevik.WinUI.Forms
                     string MyBackupPath = this.MyDefaultSave;                    
                     string MyBackup = SplashForm.myDataBase + "Plus_";
 
-                    string L_Date = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
-                    string L_Hour = DateTime.Now.Hour.ToString();
+                    DateTime now = DateTime.Now;
+                    string L_Date = m_CommonDA.MiladiToShamsi(now);
+                    string L_Hour = now.Hour.ToString();
                     if (L_Hour.Length == 1)
                         L_Hour = "0" + L_Hour;
-                    string L_Minute = DateTime.Now.Minute.ToString();
+                    string L_Minute = now.Minute.ToString();
                     if (L_Minute.Length == 1)
                         L_Minute = "0" + L_Minute;
-                    string L_Second = DateTime.Now.Second.ToString();
+                    string L_Second = now.Second.ToString();
                     if (L_Second.Length == 1)
                         L_Second = "0" + L_Second;
 
