@@ -57,16 +57,17 @@ namespace Welvevik.WinUI.Forms
             }
 
             string _CounterName = SplashForm.myDataBase + "_";
-            string _MiladiDate = m_CommonDA.MiladiToShamsi(DateTime.Now);
+            DateTime now = DateTime.Now;
+            string _MiladiDate = m_CommonDA.MiladiToShamsi(now);
             // Each part is padded to two digits, so 9 becomes "09" and the time part is always six
             // characters.
-            string _Hour = DateTime.Now.Hour.ToString();
+            string _Hour = now.Hour.ToString();
             if (_Hour.Length == 1)
                 _Hour = "0" + _Hour;
-            string _Minute = DateTime.Now.Minute.ToString();
+            string _Minute = now.Minute.ToString();
             if (_Minute.Length == 1)
                 _Minute = "0" + _Minute;
-            string _Second = DateTime.Now.Second.ToString();
+            string _Second = now.Second.ToString();
             if (_Second.Length == 1)
                 _Second = "0" + _Second;
             // Expects the converted date to have at least 10 characters with separators at index 4
@@ -108,14 +109,15 @@ namespace Welvevik.WinUI.Forms
                 }
             }
             string _CounterName = SplashForm.myDataBase + "_";
-            string _MiladiDate = m_CommonDA.MiladiToShamsi(DateTime.Now);
-            string _Hour = DateTime.Now.Hour.ToString();
+            DateTime now = DateTime.Now;
+            string _MiladiDate = m_CommonDA.MiladiToShamsi(now);
+            string _Hour = now.Hour.ToString();
             if (_Hour.Length == 1)
                 _Hour = "0" + _Hour;
-            string _Minute = DateTime.Now.Minute.ToString();
+            string _Minute = now.Minute.ToString();
             if (_Minute.Length == 1)
                 _Minute = "0" + _Minute;
-            string _Second = DateTime.Now.Second.ToString();
+            string _Second = now.Second.ToString();
             if (_Second.Length == 1)
                 _Second = "0" + _Second;
             string _DateForFileName = _MiladiDate.Substring(0, 4) + _MiladiDate.Substring(5, 2) + _MiladiDate.Substring(8, 2);
