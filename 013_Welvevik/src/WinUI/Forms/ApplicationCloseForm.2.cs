@@ -290,13 +290,14 @@ namespace Welvevik.WinUI.Forms
                         }
                     }
                     string nameDB = "Auto" + SplashForm.myDataBase + "Plus_";
-                    string currentDate = m_CommonDA.MiladiToShamsi(DateTime.Now);
+                    DateTime now = DateTime.Now;
+                    string currentDate = m_CommonDA.MiladiToShamsi(now);
                     string hour, minute, second;
                     // Pads to two digits, so 9 becomes "09". This keeps the time part of the name
                     // six characters long.
-                    hour = DateTime.Now.Hour.ToString(); if (hour.Length == 1) { hour = "0" + hour; }
-                    minute = DateTime.Now.Minute.ToString(); if (minute.Length == 1) { minute = "0" + minute; }
-                    second = DateTime.Now.Second.ToString(); if (second.Length == 1) { second = "0" + second; }
+                    hour = now.Hour.ToString(); if (hour.Length == 1) { hour = "0" + hour; }
+                    minute = now.Minute.ToString(); if (minute.Length == 1) { minute = "0" + minute; }
+                    second = now.Second.ToString(); if (second.Length == 1) { second = "0" + second; }
                     // Requires a date of at least 10 characters with separators at positions 4 and
                     // 7. For example "1402/07/05" becomes "14020705".
                     string auxDateTime = currentDate.Substring(0, 4) + currentDate.Substring(5, 2) + currentDate.Substring(8, 2);
