@@ -287,18 +287,19 @@ namespace Welvevik.WinUI.Forms
             }
 
             string MyefaultCompanyName = (myDatabase + "Plus_");
-            string datetime = m_CommonDA.MiladiToShamsi(DateTime.Now);
-            string hh = DateTime.Now.Hour.ToString();
+            DateTime now = DateTime.Now;
+            string datetime = m_CommonDA.MiladiToShamsi(now);
+            string hh = now.Hour.ToString();
             if (hh.Length == 1)
             {
                 hh = "0" + hh;
             }
-            string mm = DateTime.Now.Minute.ToString();
+            string mm = now.Minute.ToString();
             if (mm.Length == 1)
             {
                 mm = "0" + mm;
             }
-            string ss = DateTime.Now.Second.ToString();
+            string ss = now.Second.ToString();
             if (ss.Length == 1)
             {
                 ss = "0" + ss;
