@@ -39,7 +39,10 @@ namespace Welvevik.MODEL.DA
                         conn.Open();
                         using (SqlDataReader myReader = myCommand.ExecuteReader())
                         {
-                            myReader.Read();
+                            if (!myReader.Read())
+                            {
+                                return null;
+                            }
                             int ordPaziraeeUnitId = myReader.GetOrdinal("PaziraeeUnitId");                        
                             int ordNerkhDate = myReader.GetOrdinal("NerkhDate");
                             int ordmyTimeStamp = myReader.GetOrdinal("myTimeStamp");
