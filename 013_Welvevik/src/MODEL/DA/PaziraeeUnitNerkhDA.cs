@@ -67,6 +67,7 @@ namespace Welvevik.MODEL.DA
                     {
                         itemData = null;
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return itemData;
                     }
                 }
             }
@@ -77,9 +78,10 @@ namespace Welvevik.MODEL.DA
                 PaziraeeUnitNerkhItemDA PaziraeeUnitNerkhItemDA = new PaziraeeUnitNerkhItemDA();
                 itemData.ThePaziraeeUnitNerkhItem = PaziraeeUnitNerkhItemDA.FillPaziraeeUnitNerkhItemList(PaziraeeUnitNerkhId);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 itemData = null;
+                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return itemData;
         }
