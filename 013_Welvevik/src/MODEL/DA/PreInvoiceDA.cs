@@ -557,6 +557,10 @@ namespace Welvevik.MODEL.DA
                     }
                 }// using command
             }// using Connction
+            if (Result == null)
+            {
+                return null;
+            }
             #region FijProperty
             try
             {
@@ -584,6 +588,7 @@ namespace Welvevik.MODEL.DA
             {
 
                 Result = null;
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             #endregion FijProperty
 
