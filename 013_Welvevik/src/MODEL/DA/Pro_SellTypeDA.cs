@@ -302,6 +302,8 @@ SET IDENTITY_INSERT dbo.Pro_SellType OFF
             }
             catch (Exception ex)
             {
+                result = null;
+                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return result;
         }
