@@ -283,6 +283,7 @@ namespace Welvevik.MODEL.DA
                             {
                                 myTransaction.Rollback();
                                 result = false;
+                                throw;
                             }
                         }
                     } // try
