@@ -97,6 +97,11 @@ namespace Welvevik.WinUI.Forms
                 XtraMessageBox.Show(this, ex.Message);
                 return;
             }
+            if (dataSet.Tables["ProductEshantionDT"] == null || dataSet.Tables["ProductEshantionItemsDT"] == null)
+            {
+                gridView1.HideLoadingPanel();
+                return;
+            }
 
             // The relation joins master and detail on ProductEshantionId; both tables must carry
             // that column or Add throws before the grid is bound.
