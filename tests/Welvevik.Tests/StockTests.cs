@@ -65,5 +65,42 @@ namespace Welvevik.Tests
             Assert.False(new Product_AnbarDA().Delete(anbar, product));
             Assert.Contains("انبارگردانی", string.Join("\n", db.Messages));
         }
+
+        int Product(string code, string name, string columns, string values)
+        {
+            int anbar = Id("insert into Anbar (AnbarName) values (N'انبار " + code + "')");
+            int main = Id("insert into ProductMainGroup (ProductMainGroupName) values (N'" + code + "')");
+            int sub = Id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'" + code + "', " + main + ")");
+            int uom = Id("insert into UOM (UOMName) values (N'عدد')");
+            int product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, ProductSubGroupId" + columns + ") values (N'" + name + "', '" + code + "', " + uom + ", " + anbar + ", " + sub + values + ")");
+            db.Scalar("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 1)");
+            return product;
+        }
+
+        [Fact]
+        public void ProductNameSearchOfAnyWordIgnoresATrailingBlank()
+        {
+            Product("P-710", "زعفران قائنات", "", "");
+            Product("P-711", "چای سیاه", "", "");
+            var found = new ProductDA().FindProductSearchByPartialProductNameInInvoiceFDTOByDapper("زعفران ", false);
+            Assert.NotEmpty(found);
+            Assert.All(found, p => Assert.Equal("P-710", p.ProductCode));
+        }
+
+        [Fact]
+        public void ProductListTakesAFixedDiscountOffTheSalePrice()
+        {
+            Product("P-712", "عسل", ", SalePrice, ForceDiscountByValue, DiscountValue", ", 1000, 1, 150");
+            System.Data.DataTable list = new ProductDA().FindAllProduct(" WHERE dbo.Product.ProductCode = 'P-712'").Tables["Product"];
+            Assert.Equal(850m, Convert.ToDecimal(list.Rows[0]["SalePriceAfterDiscount"]));
+        }
+
+        [Fact]
+        public void DiscountTicketOfAProductWithoutADiscountPercentShowsItsSalePrice()
+        {
+            Product("P-713", "کره", ", SalePrice, PercentDiscount", ", 1000, NULL");
+            var tickets = new ProductDA().FindTicketDiscountDTO(" WHERE dbo.Product.ProductCode = 'P-713'");
+            Assert.Equal(1000m, Assert.Single(tickets).StorePrice);
+        }
     }
 }
