@@ -183,7 +183,7 @@ namespace Welvevik.MODEL.DA
             NetWorkCode = 0;
             ProductMainGroupDATA ProductMaintDATA = GetByIdByDapper(ProductMain_Data.ProductMainGroupId);
 
-            if (ProductMaintDATA == null)
+            if (ProductMaintDATA == null || ProductMaintDATA.MyTimeStamp == null)
             {
                 NetWorkCode = -1;
                 return;
