@@ -346,7 +346,8 @@ namespace Welvevik.MODEL.DA
                             int ProductMainGroupName_col_pos = reader.GetOrdinal("ProductMainGroupName");
 
 
-                            await reader.ReadAsync();
+                            if (!await reader.ReadAsync())
+                                return (ProductMainGroupId, ProductMainGroupCode, ProductMainGroupName);
 
                             if (!reader.IsDBNull(ProductMainGroupId_col_pos))
                             {
