@@ -150,6 +150,11 @@ namespace Welvevik.MODEL.DA
                         catch (Exception Err)
                         {
                             XtraMessageBox.Show(Err.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                            using (SqlConnection cnLocal = new SqlConnection(_ConSTR))
+                            {
+                                cnLocal.Execute("Delete From RadinScale where RadinId=@RadinId ", new { RadinId = MyId });
+                            }
+                            return 0;
 
                         }
                     }
