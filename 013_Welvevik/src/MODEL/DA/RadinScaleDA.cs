@@ -310,6 +310,19 @@ namespace Welvevik.MODEL.DA
                 //------------------------  bar in  asase time stamp majaz be zakhire ast ya na
             }
 
+            int myMKIIId = GetById.RadinMKII_Id;
+            bool IsNewMKII = false;
+            if (My_RadinScale.Model == 1 && myMKIIId == 0)
+            {
+                myMKIIId = MaxScaleId();
+                if (myMKIIId == 0)
+                {
+                    NetWorkCode = -1;
+                    return;
+                }
+                IsNewMKII = true;
+            }
+
             bool IsOkMySql = false;
             using (SqlConnection cn = new SqlConnection(_ConSTR))
             {
@@ -319,7 +332,7 @@ namespace Welvevik.MODEL.DA
                     cmd.Connection = cn;
                     cmd.CommandType = System.Data.CommandType.Text;
 
-                    cmd.CommandText = ("update RadinScale " + " set RadinScaleIp=@RadinScaleIp, RadinScalePort=@RadinScalePort, Workstation_number=@Workstation_number , Model=@Model " + " where RadinId=@RadinId and myTimeStamp=@myTimeStamp ");
+                    cmd.CommandText = ("update RadinScale " + " set RadinScaleIp=@RadinScaleIp, RadinScalePort=@RadinScalePort, Workstation_number=@Workstation_number , Model=@Model, RadinMKII_Id=@RadinMKII_Id " + " where RadinId=@RadinId and myTimeStamp=@myTimeStamp ");
 
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@RadinScaleIp", My_RadinScale.RadinScaleIp);
@@ -328,6 +341,7 @@ namespace Welvevik.MODEL.DA
                     cmd.Parameters.AddWithValue("@Model", My_RadinScale.Model);
                     cmd.Parameters.AddWithValue("@RadinId", My_RadinScale.RadinId);
                     cmd.Parameters.AddWithValue("@myTimeStamp", My_RadinScale.MyTimeStamp);
+                    cmd.Parameters.AddWithValue("@RadinMKII_Id", myMKIIId);
 
                     try
                     {
@@ -360,12 +374,12 @@ namespace Welvevik.MODEL.DA
                         cmd.Connection = cn;
                         cmd.CommandType = System.Data.CommandType.Text;
 
-                        cmd.CommandText = ("update mkii.Scale " + " set IP=@IP, Description=@Description " + " where ScaleId=@ScaleId ");
+                        cmd.CommandText = IsNewMKII ? ("Insert Into mkii.Scale " + " (ScaleId,IP,Description) values " + "  (@ScaleId,@IP,@Description)") : ("update mkii.Scale " + " set IP=@IP, Description=@Description " + " where ScaleId=@ScaleId ");
 
                         cmd.Parameters.Clear();
                         cmd.Parameters.AddWithValue("@IP", My_RadinScale.RadinScaleIp);
                         cmd.Parameters.AddWithValue("@Description", My_RadinScale.Workstation_number);
-                        cmd.Parameters.AddWithValue("@ScaleId", My_RadinScale.RadinMKII_Id);
+                        cmd.Parameters.AddWithValue("@ScaleId", myMKIIId);
 
                         try
                         {
@@ -407,7 +421,7 @@ namespace Welvevik.MODEL.DA
 
                     RadinScale_MKIIRequestScaleDATA myMKIIRequestScale = new RadinScale_MKIIRequestScaleDATA();
                     myMKIIRequestScale.RequestId = myMKIIRequest.Id;
-                    myMKIIRequestScale.ScaleId = My_RadinScale.RadinMKII_Id;
+                    myMKIIRequestScale.ScaleId = myMKIIId;
                     myMKIIRequestScale.RequestStatusId = 2;
                     InsertTo_RadinScale_MKIIRequestScale(myMKIIRequestScale);
                 }
