@@ -393,6 +393,8 @@ namespace Welvevik.MODEL.DA
                         {
                             IsOkMySql = false;
                             XtraMessageBox.Show(Err.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                            NetWorkCode = -1;
+                            return;
 
                         }
                     }
