@@ -93,7 +93,7 @@ namespace Welvevik.MODEL.DA
             NetWorkCode = 0;
             //====== Check MyTimeStamp
             RegionDATA _RegionDATA = GetByIdByDapper(RegionData.RegionId);
-            if (_RegionDATA == null) { NetWorkCode = -1; return; }
+            if (_RegionDATA == null || _RegionDATA.MyTimeStamp == null) { NetWorkCode = -1; return; }
             int Cnt = _RegionDATA.MyTimeStamp.GetLength(0);
             for (int i = 0; i < Cnt; i++)
             {
