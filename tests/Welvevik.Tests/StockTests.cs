@@ -102,5 +102,19 @@ namespace Welvevik.Tests
             var tickets = new ProductDA().FindTicketDiscountDTO(" WHERE dbo.Product.ProductCode = 'P-713'");
             Assert.Equal(1000m, Assert.Single(tickets).StorePrice);
         }
+
+        [Fact]
+        public void WarehouseListShowsAProductThatHasNoOpeningDate()
+        {
+            int anbar = Id("insert into Anbar (AnbarName) values (N'انبار فهرست')");
+            int main = Id("insert into ProductMainGroup (ProductMainGroupName) values (N'نوشیدنی')");
+            int sub = Id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'آبمیوه', " + main + ")");
+            int uom = Id("insert into UOM (UOMName) values (N'بطری')");
+            int product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, ProductSubGroupId, SalePrice) values (N'آب سیب', 'P-700', " + uom + ", " + anbar + ", " + sub + ", 900)");
+            db.Scalar("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 4)");
+
+            var item = Assert.Single(new Product_AnbarDA().FindDTO(" where dbo.Product_Anbar.ProductId = " + product));
+            Assert.Equal(4m, item.Exist);
+        }
     }
 }
