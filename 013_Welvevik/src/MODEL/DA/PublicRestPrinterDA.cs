@@ -38,7 +38,7 @@ namespace Welvevik.MODEL.DA
                         theConnection.Open();
                         using (SqlDataReader theReader = theCommand.ExecuteReader()) 
                         {
-                            theReader.Read();
+                            if (!theReader.Read()) return null;
 
                             myPublicRestPrinter.PublicRestPrinterId = PublicRestPrinterId;
 
