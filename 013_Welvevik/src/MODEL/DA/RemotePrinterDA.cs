@@ -131,7 +131,7 @@ namespace Welvevik.MODEL.DA
 
                         using (SqlDataReader dr = TheSqlCommand.ExecuteReader())
                         {
-                            dr.Read();
+                            if (!dr.Read()) return null;
 
                             int ordRemotePrinterName = dr.GetOrdinal("RemotePrinterName");
                             int ordDescription = dr.GetOrdinal("Description");
