@@ -71,7 +71,7 @@ namespace Welvevik.MODEL.DA
                         theSqlConnection.Open();
                         using (SqlDataReader dr = theCommand.ExecuteReader())
                         {
-                            dr.Read();
+                            if (!dr.Read()) return null;
                             int LocationNameOrd = dr.GetOrdinal("LocationName");
                             int FewButtonOrd = dr.GetOrdinal("FewButton");
                             int myTimeStampOrd = dr.GetOrdinal("myTimeStamp");
