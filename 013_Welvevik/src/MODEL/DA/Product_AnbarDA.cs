@@ -452,7 +452,7 @@ namespace Welvevik.MODEL.DA
                 }
                 catch (Exception ex)
                 {
-
+                    NetWorkCode = -1;
                     XtraMessageBox.Show(ex.Message);
                 }
             }
