@@ -837,6 +837,7 @@ namespace Welvevik.MODEL.DA
                     }
                     catch (Exception e)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(e.Message);
                     }
                 }
