@@ -146,7 +146,7 @@ namespace Welvevik.MODEL.DA
 
             RFIDDATA TempRFID = GetById(myRFID.RFIDId);
 
-            if (TempRFID == null)
+            if (TempRFID == null || TempRFID.myTimeStamp == null)
             {
                 NetWorkCode = -1;
                 return;
