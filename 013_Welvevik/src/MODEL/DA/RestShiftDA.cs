@@ -78,7 +78,10 @@ namespace Welvevik.MODEL.DA
                         myConnection.Open();
                         using (SqlDataReader dr = cmd.ExecuteReader())
                         {
-                            dr.Read();
+                            if (!dr.Read())
+                            {
+                                return null;
+                            }
                             int ShiftName = dr.GetOrdinal("ShiftName");
                             int myTimeStamp = dr.GetOrdinal("myTimeStamp");
 
