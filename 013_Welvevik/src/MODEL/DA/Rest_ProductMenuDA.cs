@@ -59,9 +59,10 @@ namespace Welvevik.MODEL.DA
                     Obj.ThePPC_ProductMenuCategory = PPC_ProductMenuCategoryDAObj.GetByIdByDapper(Obj.PPC_ProductMenuCategoryId);
                 }
             }
-            catch (Exception)
+            catch (Exception Ex)
             {
                 Obj = null;
+                XtraMessageBox.Show(Ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
             return Obj;
         }
