@@ -201,8 +201,8 @@ namespace Welvevik.MODEL.DA
                                 MyCommand.Parameters.AddWithValue("@Rest_ProductMenuId", Rest_ProductMenuId);
                                 MyCommand.ExecuteNonQuery();
 
-                                Result = true;
                                 TR.Commit();
+                                Result = true;
                             }
                         }
                         catch (Exception Ex)
