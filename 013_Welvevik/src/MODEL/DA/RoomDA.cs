@@ -244,7 +244,7 @@ namespace Welvevik.MODEL.DA
                     try
                     {
                         con.Open();
-                        RoomId = Convert.ToInt32(cmd.ExecuteScalar());
+                        RoomId = cmd.ExecuteNonQuery();
                     }
                     catch(Exception ex)
                     {
