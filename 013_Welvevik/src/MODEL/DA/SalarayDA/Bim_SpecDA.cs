@@ -202,7 +202,16 @@ namespace Welvevik.MODEL.DA.SalarayDA
             m_sqlcommand.Parameters.Clear();
             m_sqlcommand.Parameters.AddWithValue("@Per_ID", Per_ID);
             m_sqlconn.Open();
-            SqlDataReader dread = m_sqlcommand.ExecuteReader();
+            SqlDataReader dread;
+            try
+            {
+                dread = m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
             try
             {
                 dread.Read();
@@ -259,7 +268,16 @@ namespace Welvevik.MODEL.DA.SalarayDA
             m_sqlcommand.CommandText += Criteria;
 
             m_sqlconn.Open();
-            SqlDataReader dread = m_sqlcommand.ExecuteReader();
+            SqlDataReader dread;
+            try
+            {
+                dread = m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
             try
             {
                 while (dread.Read())
@@ -304,7 +322,16 @@ namespace Welvevik.MODEL.DA.SalarayDA
             m_sqlcommand.CommandText += Criteria;
 
             m_sqlconn.Open();
-            SqlDataReader dread = m_sqlcommand.ExecuteReader();
+            SqlDataReader dread;
+            try
+            {
+                dread = m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
             try
             {
                 while (dread.Read())
