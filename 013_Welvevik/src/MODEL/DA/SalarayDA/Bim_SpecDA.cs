@@ -50,7 +50,12 @@ namespace Welvevik.MODEL.DA.SalarayDA
             }
             try
             {
-                dread.Read();
+                if (!dread.Read())
+                {
+                    dread.Close();
+                    Bim_SpecData = null;
+                    return Bim_SpecData;
+                }
 
                 int _CustomerId = dread.GetOrdinal("CustomerId");
                 int _Per_Bim = dread.GetOrdinal("Per_Bim");
