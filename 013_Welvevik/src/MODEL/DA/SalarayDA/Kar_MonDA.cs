@@ -239,8 +239,14 @@ namespace Welvevik.MODEL.DA.SalarayDA
 
             this.m_sqlcommand.Parameters.AddWithValue("@ID", Kar_MonData.ID);
             this.m_sqlconn.Open();
-            this.m_sqlcommand.ExecuteNonQuery();
-            this.m_sqlconn.Close();
+            try
+            {
+                this.m_sqlcommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                this.m_sqlconn.Close();
+            }
         }
 
         public IList<Kar_MonDTO> FindDTO(string Criteria) 
@@ -255,7 +261,16 @@ namespace Welvevik.MODEL.DA.SalarayDA
 
           
             this.m_sqlconn.Open();
-            SqlDataReader datareader = this.m_sqlcommand.ExecuteReader();
+            SqlDataReader datareader;
+            try
+            {
+                datareader = this.m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                this.m_sqlconn.Close();
+                throw;
+            }
 
             try
             {
@@ -302,7 +317,15 @@ namespace Welvevik.MODEL.DA.SalarayDA
 
 
                 this.m_sqlconn.Open();
-                datareader = this.m_sqlcommand.ExecuteReader();
+                try
+                {
+                    datareader = this.m_sqlcommand.ExecuteReader();
+                }
+                catch
+                {
+                    this.m_sqlconn.Close();
+                    throw;
+                }
 
                 try
                 {
@@ -369,8 +392,14 @@ namespace Welvevik.MODEL.DA.SalarayDA
             this.m_sqlcommand.Parameters.AddWithValue("@ID", ID);
 
             this.m_sqlconn.Open();
-            this.m_sqlcommand.ExecuteNonQuery();
-            this.m_sqlconn.Close();
+            try
+            {
+                this.m_sqlcommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                this.m_sqlconn.Close();
+            }
         }
 
         public void Delete(long ID)
@@ -413,7 +442,16 @@ namespace Welvevik.MODEL.DA.SalarayDA
 
 
             this.m_sqlconn.Open();
-            SqlDataReader datareader = this.m_sqlcommand.ExecuteReader();
+            SqlDataReader datareader;
+            try
+            {
+                datareader = this.m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                this.m_sqlconn.Close();
+                throw;
+            }
 
             try
             {
