@@ -47,7 +47,12 @@ namespace Welvevik.MODEL.DA.SalarayDA
             }
             try
             {
-                datareader.Read();
+                if (!datareader.Read())
+                {
+                    datareader.Close();
+                    Kar_MonData = null;
+                    return Kar_MonData;
+                }
 
                 int iMon_YY = datareader.GetOrdinal("Mon_YY");
                 int iMon_MM = datareader.GetOrdinal("Mon_MM");
