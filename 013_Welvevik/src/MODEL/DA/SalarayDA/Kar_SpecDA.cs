@@ -38,7 +38,16 @@ namespace Welvevik.MODEL.DA.SalarayDA
             m_sqlcommand.Parameters.AddWithValue("@Kar_ID", Kar_ID);
             m_sqlconn.Open();
 
-            SqlDataReader _Reader = m_sqlcommand.ExecuteReader();
+            SqlDataReader _Reader;
+            try
+            {
+                _Reader = m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
             try
             {
                 _Reader.Read();
@@ -167,7 +176,16 @@ namespace Welvevik.MODEL.DA.SalarayDA
             m_sqlcommand.Parameters.Clear();
             m_sqlcommand.Parameters.AddWithValue("@Kar_ID", Kar_ID);
             m_sqlconn.Open();
-            SqlDataReader _Reader = m_sqlcommand.ExecuteReader();
+            SqlDataReader _Reader;
+            try
+            {
+                _Reader = m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
             try
             {
                 _Reader.Read();
