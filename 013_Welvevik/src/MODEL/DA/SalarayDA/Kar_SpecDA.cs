@@ -50,7 +50,12 @@ namespace Welvevik.MODEL.DA.SalarayDA
             }
             try
             {
-                _Reader.Read();
+                if (!_Reader.Read())
+                {
+                    _Reader.Close();
+                    x_Result = null;
+                    return x_Result;
+                }
                 int _Kar_Code = _Reader.GetOrdinal("Kar_Code");
                 int _Kar_Name = _Reader.GetOrdinal("Kar_Name");
                 int _Kar_Mang = _Reader.GetOrdinal("Kar_Mang");
