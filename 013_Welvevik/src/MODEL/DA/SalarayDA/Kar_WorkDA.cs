@@ -33,7 +33,16 @@ namespace Welvevik.MODEL.DA.SalarayDA
             m_sqlcommand.Parameters.AddWithValue("@Per_ID", Per_ID);
             m_sqlconn.Open();
 
-            SqlDataReader _Reader = m_sqlcommand.ExecuteReader();
+            SqlDataReader _Reader;
+            try
+            {
+                _Reader = m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
             try
             {
                 if (!_Reader.Read())
@@ -172,7 +181,16 @@ namespace Welvevik.MODEL.DA.SalarayDA
             m_sqlcommand.Parameters.AddWithValue("@ID", ID);
             m_sqlconn.Open();
 
-            SqlDataReader _Reader = m_sqlcommand.ExecuteReader();
+            SqlDataReader _Reader;
+            try
+            {
+                _Reader = m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
             try
             {
                 while (_Reader.Read())
