@@ -265,5 +265,16 @@ namespace Database.Tests
             kardex = anbarDA.GetProductKardexTedadiDataSet(anbar, product, 1, true, DateTime.Today, DateTime.Today, 0).Tables["اطلاعات فاکتور"];
             Assert.Equal(new[] { 10m, 6m, 7m }, kardex.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["Mandeh"])));
         }
+
+        /// <summary> issue 83: a menu button that holds no product is priced zero, without an error </summary>
+        [Fact]
+        public void AMenuButtonWithoutAProductIsPricedZero()
+        {
+            int menu = Id("insert into Rest_ProductMenu (TabName, TabOrder, IsActive) values (N'منو 83', 83, 1)");
+            db.Sql("insert into Rest_ProductMenuItem (Rest_ProductMenuId, ButtonNo, IsActive) values (" + menu + ", 1, 1)");
+            int messages = db.Messages.Count;
+            Assert.Equal(0m, new Rest_ProductMenuItemDA().GetSalePriceFromProductMenuItemByDapper(menu, 1));
+            Assert.Equal(messages, db.Messages.Count);
+        }
     }
 }
