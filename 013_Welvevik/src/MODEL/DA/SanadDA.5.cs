@@ -97,9 +97,6 @@ namespace Welvevik.MODEL.DA
                                     {
                                         if (theOBJ.ToString() != "")
                                         {
-                                            // On an empty table Max gives DBNull, so this branch
-                                            // is skipped. The error message is shown and 0 is
-                                            // returned, not 1.
                                             retval = Convert.ToInt32(theOBJ) + 1;
                                         }
                                         else
@@ -138,7 +135,7 @@ namespace Welvevik.MODEL.DA
                                     }
                                     else
                                     {
-                                        XtraMessageBox.Show(" خطا در بانک اطلاعاتی");
+                                        retval = 1;
                                     }
 
                                 }
@@ -152,7 +149,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception ex)
                     {
                         // Any database error is shown to the user and swallowed, so a return of 0
-                        // means either an empty table or a failure.
+                        // means a failure.
                         XtraMessageBox.Show(ex.Message);
                     }
                 }
