@@ -395,6 +395,7 @@ namespace Welvevik.MODEL.DA
                             catch (Exception ex)
                             {
                                 tran.Rollback();
+                                retVal = 0;
                                 DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message,
                                    "خطا  ",
                                   System.Windows.Forms.MessageBoxButtons.OK,
@@ -638,6 +639,7 @@ namespace Welvevik.MODEL.DA
                             catch (Exception ex)
                             {
                                 tran.Rollback();
+                                retVal = 0;
                                 DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message,
                                    "خطا  ",
                                   System.Windows.Forms.MessageBoxButtons.OK,
