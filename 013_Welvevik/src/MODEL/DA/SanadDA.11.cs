@@ -211,6 +211,7 @@ namespace Welvevik.MODEL.DA
                             }
                             catch (Exception)
                             {
+                                throw;
                             }
                         }
                     }
@@ -281,6 +282,7 @@ namespace Welvevik.MODEL.DA
                             }
                             catch (Exception)
                             {
+                                throw;
                             }
                         }
                     }
@@ -333,6 +335,7 @@ namespace Welvevik.MODEL.DA
                             }
                             catch (Exception)
                             {
+                                throw;
                             }
                         }
                     }
@@ -380,6 +383,7 @@ namespace Welvevik.MODEL.DA
                             }
                             catch (Exception)
                             {
+                                throw;
                             }
                         }
                     }
