@@ -156,5 +156,30 @@ namespace Welvevik.Accounting.Tests
             }
             finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
         }
+
+        /// <summary> issue 83: undoing one of two cheques deposited to different accounts keeps the other's line on its own account </summary>
+        [Fact]
+        public void UndoingOneDepositedChequeKeepsTheOtherOnItsOwnAccount()
+        {
+            db.Sql("insert into Banks (BankName) values (N'سپه')\ninsert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'در جریان وصول ۱', '1020081', '102', '0081', '')"
+                + "\ninsert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'در جریان وصول ۲', '1020082', '102', '0082', '')");
+            int bank = db.Number("select max(BankId) from Banks");
+            Func<string, int> account = moien => db.Number("insert into BankAccounts (BankId, BranchName, BranchNumber, CustomerId, AccountNumber, Jari_Hasaneh, IsActive, Col_Code, Moien_Code, Tafzili_Code, DarJaryanVosoolColCode, DarJaryanVosoolMoienCode, DarJaryanVosoolTafziliCode) values ("
+                + bank + ", N'بازار', '30', 0, '9" + moien + "', 1, 1, '102', '', '', '102', '" + moien + "', '') select scope_identity()");
+            int first = account("0081"), second = account("0082");
+            var da = new SanadDA();
+            var sanad = new SanadDATA { SanadNumber1 = da.RetMaxSanadNumber1(DateTime.Today), SanadDate = DateTime.Today, Comment = "به حساب خواباندن", StatusId = 1, UserId = 1, SanadTime = "11:20:00" };
+            sanad.SanadDetails.Add(new SanadDetailDATA { Col_Code = "102", Moien_Code = "0081", Tafzili_Code = "", Bed = 100, CommentLine = "", TypeLine = "" });
+            sanad.SanadDetails.Add(new SanadDetailDATA { Col_Code = "102", Moien_Code = "0082", Tafzili_Code = "", Bed = 200, CommentLine = "", TypeLine = "" });
+            sanad.SanadDetails.Add(new SanadDetailDATA { Col_Code = "104", Moien_Code = "0001", Tafzili_Code = "", Bes = 300, CommentLine = "", TypeLine = "" });
+            sanad.SanadId = da.Insert(sanad);
+            Func<string, int, int, int> cheque = (number, dest, price) => db.Number("insert into [Check] (LandevanSanadId, PardakhtSanadId, KharjSanadId, VosoolSanadId, BargashtSanadId, BeHesabKhabandanSanadId, BackNumber, SodoorDate, SarresidDate, BankId, BranchName, BranchNumber, AccountNumber, CheckNumber, Price, Comment, AccountIdSource, AccountIdDest, CustomerSourceId, CustomerDestId, SarfaslSourceId, SarfaslDestId, BankToBank, ShenasehSayyad) values (0, 0, 0, 0, 0, "
+                + sanad.SanadId + ", 1, '" + DateTime.Today.ToString("yyyy-MM-dd") + "', '" + DateTime.Today.ToString("yyyy-MM-dd") + "', " + bank + ", N'مرکزی', '10', '3003', '" + number + "', " + price + ", N'', 0, " + dest + ", 0, 0, 0, 0, 0, '') select scope_identity()");
+            int a = cheque("888101", first, 100), b = cheque("888102", second, 200);
+            db.Sql("insert into SanadIndex (InvoiceId, CheckId, SanadId) values (0, " + a + ", " + sanad.SanadId + ")\ninsert into SanadIndex (InvoiceId, CheckId, SanadId) values (0, " + b + ", " + sanad.SanadId + ")");
+            da.Update_UndoCheck_BehesabKhabandan(sanad, new CheckDA().GetByIdByDapper(a));
+            Assert.True(200m == Sum("Bed", sanad.SanadId, "Col_Code = '102' and Moien_Code = '0082'"), string.Join("\n", db.Messages));
+            Assert.Equal(0m, Sum("Bed", sanad.SanadId, "Moien_Code = '0081'"));
+        }
     }
 }
