@@ -1020,11 +1020,11 @@ namespace Welvevik.MODEL.DA
                                 aCommand.ExecuteNonQuery();
                                 aSanadDA.Delete(SefareshChapData.BeyanehSanadId, aCommand);
                                 aSanadDetailDA.Delete(SefareshChapData.BeyanehSanadId, aCommand);
-                                aSanadIndexDA.DeleteByInvoiceId(SefareshChapData.BeyanehSanadId, aCommand);
+                                aSanadIndexDA.DeleteBySanadId(SefareshChapData.BeyanehSanadId, aCommand);
 
                                 aSanadDA.Delete(SefareshChapData.TolidHazinehaSanadId, aCommand);
                                 aSanadDetailDA.Delete(SefareshChapData.TolidHazinehaSanadId, aCommand);
-                                aSanadIndexDA.DeleteByInvoiceId(SefareshChapData.TolidHazinehaSanadId, aCommand);
+                                aSanadIndexDA.DeleteBySanadId(SefareshChapData.TolidHazinehaSanadId, aCommand);
                                 if (SefareshChapData.Invoice_TolidId > 0)
                                 {
 
