@@ -147,16 +147,20 @@ namespace Welvevik.MODEL.DA
                 {
                     theCommand.Connection = theConnection;
                     theCommand.CommandType = CommandType.Text;
-                    theCommand.CommandText = @"update SanadDetailComments set SanadDetailComment=@SanadDetailComment where SanadDetailCommentId=@SanadDetailCommentId";
+                    theCommand.CommandText = @"update SanadDetailComments set SanadDetailComment=@SanadDetailComment where SanadDetailCommentId=@SanadDetailCommentId and myTimeStamp=@myTimeStamp";
                     theCommand.Parameters.Clear();
 
                     theCommand.Parameters.AddWithValue("@SanadDetailComment", SanadDetailCommentData.SanadDetailComment);
                     theCommand.Parameters.AddWithValue("@SanadDetailCommentId", SanadDetailCommentData.SanadDetailCommentId);
+                    theCommand.Parameters.AddWithValue("@myTimeStamp", SanadDetailCommentData.MyTimeStamp);
                     try
                     {
                         theConnection.Open();
 
-                        theCommand.ExecuteNonQuery();
+                        if (theCommand.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception ex)
                     {
