@@ -560,7 +560,7 @@ namespace Welvevik.MODEL.DA
                         using (SqlDataReader drw = command.ExecuteReader())
                         {
                             drw.Read();
-                            FewMax = Convert.ToInt32(drw["MaxcolCode"].ToString());
+                            if (drw["MaxcolCode"] != DBNull.Value) FewMax = Convert.ToInt32(drw["MaxcolCode"].ToString());
                             FewMax = FewMax + 1;
                         }
                     }
