@@ -78,5 +78,29 @@ namespace Welvevik.Tests
             Assert.Equal(0, sanadDA.InsertForCheckVosool(Voucher("وصول دوباره", bank, cheques, 3000), new[] { checkId }));
             Assert.Contains("اعلام وصول شده است", string.Join("\n", db.Messages));
         }
+
+        [Fact]
+        public void AdvanceVoucherUpdatedTwiceKeepsOneIndexRowAndOtherVouchersLinks()
+        {
+            string[] bank = Account("102", "83", ""), customer = Account("103", "83", "0001");
+            var sanadDA = new SanadDA();
+            SanadDATA sanad = Voucher("بیعانه", bank, customer, 500);
+            int id = sanadDA.Insert(sanad), other = sanadDA.Insert(Voucher("سند دیگر", bank, customer, 200));
+            Assert.True(id > 0 && other > 0, string.Join("\n", db.Messages));
+            db.Scalar("insert into SanadIndex (SanadId, InvoiceId, CheckId) values (" + other + ", " + id + ", 0)");
+
+            sanad.SanadId = id;
+            sanadDA.UpdateAmaniGetPriceSanad(sanad);
+            sanadDA.UpdateAmaniGetPriceSanad(sanad);
+            Assert.Equal(1, Convert.ToInt32(db.Scalar("select count(*) from SanadIndex where SanadId = " + id)));
+            Assert.Equal(1, Convert.ToInt32(db.Scalar("select count(*) from SanadIndex where SanadId = " + other)));
+        }
+
+        [Fact]
+        public void AnAccountWithACreditBalanceCannotBeDeleted()
+        {
+            db.Scalar("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code, CanDelete, Mandeh) values (N'حساب', '10384000001', '103', '8400', '0001', 1, -500)");
+            Assert.False(new SarfaslDA().CanDeleteBySarfaslCode("10384000001"));
+        }
     }
 }
