@@ -264,7 +264,7 @@ namespace Welvevik.MODEL.DA
                                             "  dbo.PaziraeeUnit.DegreeGroup, dbo.PaziraeeUnit.Address   " +
                                             " FROM         dbo.PaziraeeUnitNerkh INNER JOIN "+
                                             "      dbo.PaziraeeUnitNerkhItem ON dbo.PaziraeeUnitNerkh.PaziraeeUnitNerkhId = dbo.PaziraeeUnitNerkhItem.PaziraeeUnitNerkhId INNER JOIN "+
-                                            "      dbo.PaziraeeUnit ON dbo.PaziraeeUnitNerkh.PaziraeeUnitId = dbo.PaziraeeUnit.PaziraeeUnitId INNER JOIN "+
+                                            "      dbo.PaziraeeUnit ON dbo.PaziraeeUnitNerkh.PaziraeeUnitId = dbo.PaziraeeUnit.PaziraeeUnitId LEFT OUTER JOIN "+
                                             "      dbo.Customer ON dbo.PaziraeeUnit.MalekId = dbo.Customer.CustomerId ";
                     myCommand.CommandText += Criteria;
                     myCommand.Parameters.Clear();                   
