@@ -701,9 +701,10 @@ namespace Welvevik.MODEL.DA
 
         public string CurrentTimeLong()
         {
-            var Hour = Convert.ToString(DateTime.Now.Hour);
-            var Minute = Convert.ToString(DateTime.Now.Minute);
-            var Second = Convert.ToString(DateTime.Now.Second);
+            var now = DateTime.Now;
+            var Hour = Convert.ToString(now.Hour);
+            var Minute = Convert.ToString(now.Minute);
+            var Second = Convert.ToString(now.Second);
             if (Hour.Length == 1) Hour = "0" + Hour;
             if (Hour.Length == 0) Hour = "00";
 
