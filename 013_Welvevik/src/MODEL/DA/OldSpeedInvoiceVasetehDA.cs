@@ -47,7 +47,7 @@ namespace Welvevik.MODEL.DA
             {
                 try
                 {
-                    dr.Read();
+                    if (!dr.Read()) return OldSpeedInvoiceVasetehData;
                         int SanadId = dr.GetOrdinal("SanadId");
                         int VasetehId = dr.GetOrdinal("VasetehId");
                         int Darsad_Porsant = dr.GetOrdinal("Darsad_Porsant");
@@ -63,6 +63,7 @@ namespace Welvevik.MODEL.DA
                 catch (Exception Ex)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(Ex.Message);
+                    throw;
                 }
             }
             return OldSpeedInvoiceVasetehData;

@@ -42,7 +42,8 @@ namespace Welvevik.MODEL.DA
                         objConn.Open();
                         using (SqlDataReader dr = objSQLComm.ExecuteReader())
                         {
-                            dr.Read();
+                            if (!dr.Read())
+                                return null;
                             int TabNameIndex = dr.GetOrdinal("TabName");
                             int TabOrderIndex = dr.GetOrdinal("TabOrder");
                             int IsActiveIndex = dr.GetOrdinal("IsActive");
@@ -184,6 +185,7 @@ namespace Welvevik.MODEL.DA
                             }
                             catch (Exception ex)
                             {
+                                Id = 0;
                                 Trans.Rollback();
                                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                             }
@@ -426,6 +428,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message);
+                        throw;
                     }
                 }
             }

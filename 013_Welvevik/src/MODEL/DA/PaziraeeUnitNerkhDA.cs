@@ -39,7 +39,10 @@ namespace Welvevik.MODEL.DA
                         conn.Open();
                         using (SqlDataReader myReader = myCommand.ExecuteReader())
                         {
-                            myReader.Read();
+                            if (!myReader.Read())
+                            {
+                                return null;
+                            }
                             int ordPaziraeeUnitId = myReader.GetOrdinal("PaziraeeUnitId");                        
                             int ordNerkhDate = myReader.GetOrdinal("NerkhDate");
                             int ordmyTimeStamp = myReader.GetOrdinal("myTimeStamp");
@@ -64,6 +67,7 @@ namespace Welvevik.MODEL.DA
                     {
                         itemData = null;
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return itemData;
                     }
                 }
             }
@@ -74,9 +78,10 @@ namespace Welvevik.MODEL.DA
                 PaziraeeUnitNerkhItemDA PaziraeeUnitNerkhItemDA = new PaziraeeUnitNerkhItemDA();
                 itemData.ThePaziraeeUnitNerkhItem = PaziraeeUnitNerkhItemDA.FillPaziraeeUnitNerkhItemList(PaziraeeUnitNerkhId);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 itemData = null;
+                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return itemData;
         }
@@ -259,7 +264,7 @@ namespace Welvevik.MODEL.DA
                                             "  dbo.PaziraeeUnit.DegreeGroup, dbo.PaziraeeUnit.Address   " +
                                             " FROM         dbo.PaziraeeUnitNerkh INNER JOIN "+
                                             "      dbo.PaziraeeUnitNerkhItem ON dbo.PaziraeeUnitNerkh.PaziraeeUnitNerkhId = dbo.PaziraeeUnitNerkhItem.PaziraeeUnitNerkhId INNER JOIN "+
-                                            "      dbo.PaziraeeUnit ON dbo.PaziraeeUnitNerkh.PaziraeeUnitId = dbo.PaziraeeUnit.PaziraeeUnitId INNER JOIN "+
+                                            "      dbo.PaziraeeUnit ON dbo.PaziraeeUnitNerkh.PaziraeeUnitId = dbo.PaziraeeUnit.PaziraeeUnitId LEFT OUTER JOIN "+
                                             "      dbo.Customer ON dbo.PaziraeeUnit.MalekId = dbo.Customer.CustomerId ";
                     myCommand.CommandText += Criteria;
                     myCommand.Parameters.Clear();                   

@@ -260,6 +260,7 @@ namespace Welvevik.MODEL.DA
             {
 
                 P = null;
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             #endregion FijProperty
 
@@ -549,9 +550,17 @@ namespace Welvevik.MODEL.DA
                     catch (Exception ex)
                     {
                         Result = null;
+                        if (ex is SqlException)
+                        {
+                            DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
                     }
                 }// using command
             }// using Connction
+            if (Result == null)
+            {
+                return null;
+            }
             #region FijProperty
             try
             {
@@ -579,6 +588,7 @@ namespace Welvevik.MODEL.DA
             {
 
                 Result = null;
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             #endregion FijProperty
 
@@ -809,6 +819,10 @@ namespace Welvevik.MODEL.DA
             if (Welvevik.WinUI.Forms.SplashForm._Network)
             {
                 PreInvoice_Data.PreInvoiceNumber = MaxPreInvoiceNumber(PreInvoice_Data.PreInvoiceType);
+                if (PreInvoice_Data.PreInvoiceNumber == 0)
+                {
+                    return 0;
+                }
             }
 
 

@@ -183,7 +183,7 @@ namespace Welvevik.MODEL.DA
             NetWorkCode = 0;
             ProductMainGroupDATA ProductMaintDATA = GetByIdByDapper(ProductMain_Data.ProductMainGroupId);
 
-            if (ProductMaintDATA == null)
+            if (ProductMaintDATA == null || ProductMaintDATA.MyTimeStamp == null)
             {
                 NetWorkCode = -1;
                 return;
@@ -346,7 +346,8 @@ namespace Welvevik.MODEL.DA
                             int ProductMainGroupName_col_pos = reader.GetOrdinal("ProductMainGroupName");
 
 
-                            await reader.ReadAsync();
+                            if (!await reader.ReadAsync())
+                                return (ProductMainGroupId, ProductMainGroupCode, ProductMainGroupName);
 
                             if (!reader.IsDBNull(ProductMainGroupId_col_pos))
                             {

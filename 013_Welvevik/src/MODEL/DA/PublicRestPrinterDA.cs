@@ -38,7 +38,7 @@ namespace Welvevik.MODEL.DA
                         theConnection.Open();
                         using (SqlDataReader theReader = theCommand.ExecuteReader()) 
                         {
-                            theReader.Read();
+                            if (!theReader.Read()) return null;
 
                             myPublicRestPrinter.PublicRestPrinterId = PublicRestPrinterId;
 
@@ -191,7 +191,7 @@ namespace Welvevik.MODEL.DA
                     }
                     catch (Exception ex)
                     {
-
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(ex.Message);
                     }
                 }

@@ -59,9 +59,10 @@ namespace Welvevik.MODEL.DA
                     Obj.ThePPC_ProductMenuCategory = PPC_ProductMenuCategoryDAObj.GetByIdByDapper(Obj.PPC_ProductMenuCategoryId);
                 }
             }
-            catch (Exception)
+            catch (Exception Ex)
             {
                 Obj = null;
+                XtraMessageBox.Show(Ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
             return Obj;
         }
@@ -200,8 +201,8 @@ namespace Welvevik.MODEL.DA
                                 MyCommand.Parameters.AddWithValue("@Rest_ProductMenuId", Rest_ProductMenuId);
                                 MyCommand.ExecuteNonQuery();
 
-                                Result = true;
                                 TR.Commit();
+                                Result = true;
                             }
                         }
                         catch (Exception Ex)

@@ -211,6 +211,7 @@ namespace Welvevik.MODEL.DA
                             }
                             catch (Exception)
                             {
+                                throw;
                             }
                         }
                     }
@@ -281,6 +282,7 @@ namespace Welvevik.MODEL.DA
                             }
                             catch (Exception)
                             {
+                                throw;
                             }
                         }
                     }
@@ -333,6 +335,7 @@ namespace Welvevik.MODEL.DA
                             }
                             catch (Exception)
                             {
+                                throw;
                             }
                         }
                     }
@@ -380,6 +383,7 @@ namespace Welvevik.MODEL.DA
                             }
                             catch (Exception)
                             {
+                                throw;
                             }
                         }
                     }
@@ -426,6 +430,8 @@ namespace Welvevik.MODEL.DA
         public void UpdateSanadForMerge(IList<int> _myList, int _Number, DateTime _Date)
         {
             String _MyString = "";
+            if (_myList.Count == 0)
+                return;
             using (SqlConnection cn = new SqlConnection(_ConSTR))
             {
 
@@ -463,6 +469,8 @@ namespace Welvevik.MODEL.DA
         public void UpdateSanadForUndoMerge(IList<int> _myList)
         {
             String _MyString = "";
+            if (_myList.Count == 0)
+                return;
             using (SqlConnection cn = new SqlConnection(_ConSTR))
             {
                 using (SqlCommand cmd = new SqlCommand())

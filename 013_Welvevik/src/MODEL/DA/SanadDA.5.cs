@@ -97,9 +97,6 @@ namespace Welvevik.MODEL.DA
                                     {
                                         if (theOBJ.ToString() != "")
                                         {
-                                            // On an empty table Max gives DBNull, so this branch
-                                            // is skipped. The error message is shown and 0 is
-                                            // returned, not 1.
                                             retval = Convert.ToInt32(theOBJ) + 1;
                                         }
                                         else
@@ -138,7 +135,7 @@ namespace Welvevik.MODEL.DA
                                     }
                                     else
                                     {
-                                        XtraMessageBox.Show(" خطا در بانک اطلاعاتی");
+                                        retval = 1;
                                     }
 
                                 }
@@ -152,7 +149,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception ex)
                     {
                         // Any database error is shown to the user and swallowed, so a return of 0
-                        // means either an empty table or a failure.
+                        // means a failure.
                         XtraMessageBox.Show(ex.Message);
                     }
                 }
@@ -247,7 +244,7 @@ namespace Welvevik.MODEL.DA
                     }
                     else
                     {
-                        XtraMessageBox.Show(" خطا در بانک اطلاعاتی");
+                        retval = 1;
                     }
 
                 }
@@ -536,7 +533,8 @@ namespace Welvevik.MODEL.DA
                             catch (Exception ex)
                             {
                                 // Any failure while writing undoes the whole voucher. The error is
-                                // shown, and retval may still hold the uncommitted id.
+                                // shown, and 0 is returned.
+                                retval = 0;
                                 transaction.Rollback();
 
                                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
@@ -680,6 +678,7 @@ namespace Welvevik.MODEL.DA
                             }
                             catch (Exception ex)
                             {
+                                retval = 0;
                                 transaction.Rollback();
 
                                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
@@ -816,6 +815,7 @@ namespace Welvevik.MODEL.DA
                             }
                             catch (Exception ex)
                             {
+                                retval = 0;
                                 transaction.Rollback();
 
                                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
@@ -957,7 +957,8 @@ namespace Welvevik.MODEL.DA
                             catch (Exception ex)
                             {
                                 // Undoes the header, details and cheque updates together. The
-                                // caller still receives retval.
+                                // caller receives 0.
+                                retval = 0;
                                 transaction.Rollback();
                                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                             }

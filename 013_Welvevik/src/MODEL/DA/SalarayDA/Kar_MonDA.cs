@@ -35,10 +35,24 @@ namespace Welvevik.MODEL.DA.SalarayDA
             this.m_sqlcommand.Parameters.AddWithValue("@ID", ID);
 
             this.m_sqlconn.Open();
-            SqlDataReader datareader = this.m_sqlcommand.ExecuteReader();
+            SqlDataReader datareader;
             try
             {
-                datareader.Read();
+                datareader = this.m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                this.m_sqlconn.Close();
+                throw;
+            }
+            try
+            {
+                if (!datareader.Read())
+                {
+                    datareader.Close();
+                    Kar_MonData = null;
+                    return Kar_MonData;
+                }
 
                 int iMon_YY = datareader.GetOrdinal("Mon_YY");
                 int iMon_MM = datareader.GetOrdinal("Mon_MM");
@@ -170,8 +184,15 @@ namespace Welvevik.MODEL.DA.SalarayDA
 
                 this.m_sqlconn.Open();
 
-            long ID = Convert.ToInt64(this.m_sqlcommand.ExecuteScalar());
-            this.m_sqlconn.Close();
+            long ID;
+            try
+            {
+                ID = Convert.ToInt64(this.m_sqlcommand.ExecuteScalar());
+            }
+            finally
+            {
+                this.m_sqlconn.Close();
+            }
             
             return ID;
         }
@@ -223,8 +244,14 @@ namespace Welvevik.MODEL.DA.SalarayDA
 
             this.m_sqlcommand.Parameters.AddWithValue("@ID", Kar_MonData.ID);
             this.m_sqlconn.Open();
-            this.m_sqlcommand.ExecuteNonQuery();
-            this.m_sqlconn.Close();
+            try
+            {
+                this.m_sqlcommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                this.m_sqlconn.Close();
+            }
         }
 
         public IList<Kar_MonDTO> FindDTO(string Criteria) 
@@ -239,7 +266,16 @@ namespace Welvevik.MODEL.DA.SalarayDA
 
           
             this.m_sqlconn.Open();
-            SqlDataReader datareader = this.m_sqlcommand.ExecuteReader();
+            SqlDataReader datareader;
+            try
+            {
+                datareader = this.m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                this.m_sqlconn.Close();
+                throw;
+            }
 
             try
             {
@@ -286,7 +322,15 @@ namespace Welvevik.MODEL.DA.SalarayDA
 
 
                 this.m_sqlconn.Open();
-                datareader = this.m_sqlcommand.ExecuteReader();
+                try
+                {
+                    datareader = this.m_sqlcommand.ExecuteReader();
+                }
+                catch
+                {
+                    this.m_sqlconn.Close();
+                    throw;
+                }
 
                 try
                 {
@@ -353,8 +397,14 @@ namespace Welvevik.MODEL.DA.SalarayDA
             this.m_sqlcommand.Parameters.AddWithValue("@ID", ID);
 
             this.m_sqlconn.Open();
-            this.m_sqlcommand.ExecuteNonQuery();
-            this.m_sqlconn.Close();
+            try
+            {
+                this.m_sqlcommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                this.m_sqlconn.Close();
+            }
         }
 
         public void Delete(long ID)
@@ -397,7 +447,16 @@ namespace Welvevik.MODEL.DA.SalarayDA
 
 
             this.m_sqlconn.Open();
-            SqlDataReader datareader = this.m_sqlcommand.ExecuteReader();
+            SqlDataReader datareader;
+            try
+            {
+                datareader = this.m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                this.m_sqlconn.Close();
+                throw;
+            }
 
             try
             {
