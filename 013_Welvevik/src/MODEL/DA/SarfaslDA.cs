@@ -313,7 +313,7 @@ namespace Welvevik.MODEL.DA
                             var SarfaslNameOrdinal = reader.GetOrdinal("SarfaslName");
 
 
-                            reader.Read();
+                            if (!reader.Read()) return (Col_Code, Moien_Code, Tafzili_Code, SarfaslCode, SarfaslName);
 
                             if (!reader.IsDBNull(Col_CodeOrdinal))
                                 Col_Code = (System.Convert.ToString(reader[Col_CodeOrdinal]));
@@ -485,7 +485,7 @@ namespace Welvevik.MODEL.DA
                         using (SqlDataReader reader = sqlCommand.ExecuteReader())
                         {
                             // Always call Read before accessing data.
-                            reader.Read();
+                            if (!reader.Read()) return null;
                             var Sarfasl_IdOrdinal = reader.GetOrdinal("SarfaslId");
                             var NameOrdinal = reader.GetOrdinal("SarfaslName");
                             var Eccense_GroupId = reader.GetOrdinal("Eccense_GroupId");
@@ -625,7 +625,7 @@ namespace Welvevik.MODEL.DA
                         using (SqlDataReader reader = sqlCommand.ExecuteReader())
                         {
                             // Always call Read before accessing data.
-                            reader.Read();
+                            if (!reader.Read()) return null;
                             var Sarfasl_IdOrdinal = reader.GetOrdinal("SarfaslId");
                             var NameOrdinal = reader.GetOrdinal("SarfaslName");
                             var Eccense_GroupId = reader.GetOrdinal("Eccense_GroupId");
@@ -766,7 +766,7 @@ namespace Welvevik.MODEL.DA
                         using (SqlDataReader reader = sqlCommand.ExecuteReader())
                         {
                             // Always call Read before accessing data.
-                            reader.Read();
+                            if (!reader.Read()) return null;
                             var Sarfasl_IdOrdinal = reader.GetOrdinal("SarfaslId");
                             var NameOrdinal = reader.GetOrdinal("SarfaslName");
                             var Eccense_GroupId = reader.GetOrdinal("Eccense_GroupId");
@@ -922,16 +922,16 @@ namespace Welvevik.MODEL.DA
                                     sqlCommand2.Parameters.Clear();
                                     sqlCommand2.Parameters.AddWithValue("@SarfaslId", NewSarfasl.SarfaslId);
                                     sqlCommand2.Parameters.AddWithValue("@SarfaslName", NewSarfasl.SarfaslName);
-                                    sqlCommand2.Parameters.AddWithValue("@SarfaslCode", NewSarfasl.SarfaslCode);
+                                    sqlCommand2.Parameters.AddWithValue("@SarfaslCode", (object)NewSarfasl.SarfaslCode ?? DBNull.Value);
                                     sqlCommand2.Parameters.AddWithValue("@Eccense_GroupId", NewSarfasl.Eccense_GroupId);
                                     sqlCommand2.Parameters.AddWithValue("@GroupsId", NewSarfasl.GroupsId);
-                                    sqlCommand2.Parameters.AddWithValue("@Col_Code", NewSarfasl.Col_Code);
-                                    sqlCommand2.Parameters.AddWithValue("@Moien_Code", NewSarfasl.Moien_Code);
-                                    sqlCommand2.Parameters.AddWithValue("@Tafzili_Code", NewSarfasl.Tafzili_Code);
+                                    sqlCommand2.Parameters.AddWithValue("@Col_Code", (object)NewSarfasl.Col_Code ?? DBNull.Value);
+                                    sqlCommand2.Parameters.AddWithValue("@Moien_Code", (object)NewSarfasl.Moien_Code ?? DBNull.Value);
+                                    sqlCommand2.Parameters.AddWithValue("@Tafzili_Code", (object)NewSarfasl.Tafzili_Code ?? DBNull.Value);
                                     sqlCommand2.Parameters.AddWithValue("@CanDelete", NewSarfasl.CanDelete);
                                     sqlCommand2.Parameters.AddWithValue("@Mandeh", 0);
                                     sqlCommand2.Parameters.AddWithValue("@ExpenseCenterId", NewSarfasl.ExpenseCenterId);
-                                    sqlCommand2.Parameters.AddWithValue("@Description", NewSarfasl.Description);
+                                    sqlCommand2.Parameters.AddWithValue("@Description", (object)NewSarfasl.Description ?? DBNull.Value);
                                     sqlCommand2.ExecuteNonQuery();
                                 }
                                
@@ -939,16 +939,24 @@ namespace Welvevik.MODEL.DA
                                 MyTran.Commit();
                                 hasErr = true;
                              }
-                            catch (Exception)
+                            catch (Exception ex)
                             {
                                 MyTran.Rollback();
+                                if (withMessage)
+                                {
+                                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                                }
                                
                             }
                         }
 
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        if (withMessage)
+                        {
+                            DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                        }
                     }
 
 
