@@ -339,7 +339,7 @@ namespace Welvevik.MODEL.DA
                                 if (_SarfaslDATA == null)
                                 {
                                     XtraMessageBox.Show("کاربر گرامی : \n\nدر تنظیمات نرم افزار - تنظیمات عمومی ، نام سرفصل مربوط به صندوق بیعانه نامعتبر است .");
-                                    return 0;
+                                    return _Out;
                                 }
 
 
@@ -358,13 +358,13 @@ namespace Welvevik.MODEL.DA
                             catch (Exception ex)
                             {
                                 XtraMessageBox.Show(ex.Message);
-                                return 0;
+                                return _Out;
                             }
                         }
                         else
                         {
                             XtraMessageBox.Show("کاربر گرامی : \n\nجهت ثبت سند حسابداری برای سفارش کیک ، سرفصل مرتبط به صندوق ، تعیین نشده است  ", " ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
-                            return 0;
+                            return _Out;
                         }
                     }
 
@@ -431,13 +431,13 @@ namespace Welvevik.MODEL.DA
                         catch (Exception ex)
                         {
                             XtraMessageBox.Show(ex.Message);
-                            return 0;
+                            return _Out;
                         }
                     }
                     else
                     {
                         XtraMessageBox.Show("کاربر گرامی : \n\nجهت ثبت سند حسابداری برای سفارش کیک ، طرف حساب پیش فرض ، انتخاب نشده است ", " ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
-                        return 0;
+                        return _Out;
                     }
 
                 }
@@ -1120,7 +1120,9 @@ namespace Welvevik.MODEL.DA
                                                 catch (Exception ex)
                                                 {
                                                     XtraMessageBox.Show(ex.Message);                                                   
+                                                    NetWorkCode = -2;
                                                     theCommand.Transaction.Rollback();                                                   
+                                                    return;
                                                 }
                                             }
                                             else
@@ -1160,6 +1162,10 @@ namespace Welvevik.MODEL.DA
                                         if (_SoftwareSettingDA.GetBoolByName("HasDefaultOfSefareshCustomer"))
                                         {
                                             int DefaultCustomerIdOfSefaresh = _SoftwareSettingDA.GetIdByName("DefaultCustomerIdOfSefaresh");                                            
+                                            if (SefareshCake_DATA.CustomerId > 0)
+                                            {
+                                                DefaultCustomerIdOfSefaresh = SefareshCake_DATA.CustomerId;
+                                            }
                                             try
                                             {
                                                 Customer_Data = _CustomerDA.GetByIdByDapper(DefaultCustomerIdOfSefaresh);
@@ -1197,7 +1203,9 @@ namespace Welvevik.MODEL.DA
                                             catch (Exception ex)
                                             {
                                                 XtraMessageBox.Show(ex.Message);                                               
+                                                NetWorkCode = -2;
                                                 theCommand.Transaction.Rollback();                                               
+                                                return;
                                             }
                                         }
                                         else
