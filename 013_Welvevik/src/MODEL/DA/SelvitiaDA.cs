@@ -37,7 +37,16 @@ namespace Welvevik.MODEL.DA
             m_sqlcommand.CommandText += Criteria;
 
             m_sqlconn.Open();
-            SqlDataReader reader = m_sqlcommand.ExecuteReader();
+            SqlDataReader reader;
+            try
+            {
+                reader = m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
             try
             {
                 while (reader.Read())
