@@ -46,6 +46,7 @@ namespace Welvevik.MODEL.DA
                     {
 
                         XtraMessageBox.Show(theEx.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        throw;
                     }
                 }
             }
