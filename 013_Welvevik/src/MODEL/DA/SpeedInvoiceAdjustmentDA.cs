@@ -104,6 +104,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception theEx)
                     {
                         XtraMessageBox.Show(theEx.Message);
+                        throw;
                     }
                 }
             }
