@@ -140,6 +140,10 @@ namespace Welvevik.MODEL.DA
                                 _list.Add(SpeedInvoiceId);
                             }
                         }
+                        for(int i=0;i<_list.Count;i++)
+                        {
+                            Delete(_list[i],cmd);
+                        }
                     }
                     catch (Exception ex)
                     {
@@ -366,6 +370,7 @@ dbo.UOM AS UOM_1 ON dbo.SpeedInvoiceItem.BaseUOMId = UOM_1.UOMId " + Criteria;
                     catch(Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message);
+                        throw;
                     }
                 }
             }
@@ -619,6 +624,7 @@ dbo.UOM AS UOM_1 ON dbo.SpeedInvoiceItem.BaseUOMId = UOM_1.UOMId " + Criteria;
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message);
+                        throw;
                     }
                 }
             }
