@@ -13,8 +13,7 @@ namespace Welvevik.MODEL.DA
         /// Sums the card-paid invoices of one guest for one card bank account, with no cashier,
         /// save-flag or day filter. Staff invoices are left out because ISNULL(Personeli, 0) = 0
         /// counts a NULL flag as not staff. On a database error the message is shown in a box and
-        /// the object is returned as first built, so a caller cannot tell a failure from a guest
-        /// with no invoices.
+        /// the exception is rethrown to the caller.
         /// </summary>
         public SpeedInvoiceDATA FindNaghd_Nesieh_Bon_Cart_Discount_Charge_NoPersoneli_INHOTEL(int Cust_Id, int BankAccountId, char _InvoiceType)
         {
@@ -43,7 +42,7 @@ namespace Welvevik.MODEL.DA
                     try
                     {
                         // The connection is opened inside the try block, so a failure to connect
-                        // is also shown in the message box instead of reaching the caller.
+                        // is also shown in the message box before it reaches the caller.
                         Con.Open();
                         using (SqlDataReader Myreader = Cmd.ExecuteReader())
                         {
@@ -102,9 +101,9 @@ namespace Welvevik.MODEL.DA
                     }
                     catch (Exception exc)
                     {
-                        // The exception is swallowed after the message is shown. The method still
-                        // returns ResultObj with whatever fields were set before the failure.
+                        // The message is shown and the exception is then rethrown to the caller.
                         XtraMessageBox.Show(exc.Message);
+                        throw;
                     }
                 }
             }
@@ -210,6 +209,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception exc)
                     {
                         XtraMessageBox.Show(exc.Message);
+                        throw;
                     }
                 }
             }
@@ -610,8 +610,8 @@ namespace Welvevik.MODEL.DA
         }
         /// <summary>
         /// Opens its own connection, unlike the overload that takes a SqlCommand. It also excludes
-        /// staff invoices, which that overload does not. Errors are shown in a box, and the ids
-        /// gathered so far are returned.
+        /// staff invoices, which that overload does not. Errors are shown in a box and then
+        /// rethrown to the caller.
         /// </summary>
         public IList<int> FindSpeedInvoiceIdForCustIdUserIdForCart_NoPersoneli(int CustId, int User_Id, int _BankAccountIdForCart, char _InvoiceType, string _MiladiFromDate)
         {
@@ -665,6 +665,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception exc)
                     {
                         XtraMessageBox.Show(exc.Message);
+                        throw;
                     }
                 }
             }
