@@ -709,12 +709,11 @@ namespace Welvevik.MODEL.DA
                     {
                         DateTime MyDateTimeStart = DateTime.Now;
                         DateTime MyDateTimeEnd = MyDateTimeStart.AddDays(1);
-                        // Hours and minutes are read from fixed positions, so this branch needs
-                        // "HH:mm" text with two-digit fields. "9:30" would read its hours as "9:"
-                        // and throw, and the catch then returns 1. Seconds in the input are
+                        // Hours and minutes are taken from the parsed times, so single-digit
+                        // hours work as well. Seconds in the input are
                         // dropped here, though the TimeSpan difference above kept them.
-                        DateTime _myStart = new DateTime(MyDateTimeStart.Year, MyDateTimeStart.Month, MyDateTimeStart.Day, Convert.ToInt32(FirstTime.Substring(0, 2)), Convert.ToInt32(FirstTime.Substring(3, 2)), 0);
-                        DateTime _myEnd = new DateTime(MyDateTimeEnd.Year, MyDateTimeEnd.Month, MyDateTimeEnd.Day, Convert.ToInt32(EndTime.Substring(0, 2)), Convert.ToInt32(EndTime.Substring(3, 2)), 0);
+                        DateTime _myStart = new DateTime(MyDateTimeStart.Year, MyDateTimeStart.Month, MyDateTimeStart.Day, st1.Hours, st1.Minutes, 0);
+                        DateTime _myEnd = new DateTime(MyDateTimeEnd.Year, MyDateTimeEnd.Month, MyDateTimeEnd.Day, et2.Hours, et2.Minutes, 0);
                         _TimeWork = Convert.ToDecimal(_myEnd.Subtract(_myStart).TotalHours);
                     }
 
