@@ -345,12 +345,13 @@ namespace Welvevik.MODEL.DA
                     try
                     {
                         theConnection.Open();
-                        // If the count fails, HowFew stays 0 and the reseed step below still runs.
+                        // If the count fails, the method returns and the reseed step below does not run.
                         HowFew = Convert.ToInt32(theCommand.ExecuteScalar());
                     }
                     catch (Exception ex)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        return;
                     }
                 }
             }
