@@ -55,15 +55,16 @@ namespace Welvevik.MODEL.DA
                 s_cusomers_query += " AND (dbo.SpeedInvoiceVaseteh.VasetehId  = @VasetehId ) ";
             }
 
+            if (_VasetehId < 0) _VasetehId = 0;
+
             using (SqlConnection cn = new SqlConnection(_ConSTR))
             {
                 using (SqlCommand cmd = new SqlCommand())
                 {
                     cmd.Connection = cn;
                     cmd.CommandType = CommandType.Text;
-                    // Only exactly zero skips the join. A negative _VasetehId takes the joined
-                    // branch with no VasetehId condition. That keeps only invoices that have at
-                    // least one SpeedInvoiceVaseteh row, whatever its VasetehId.
+                    // Only zero skips the join. A negative _VasetehId was set to zero above, so it
+                    // also skips the join and applies no intermediary filter.
                     if (_VasetehId == 0)
                     {
                         // This is an aggregate with no GROUP BY, so it always yields exactly one
@@ -122,10 +123,10 @@ namespace Welvevik.MODEL.DA
                     }
                     catch (Exception ex)
                     {
-                        // A failure is only shown to the user. Execution then continues, and the
-                        // Rows[0] and Rows[1] writes further down would then fail on an empty
-                        // table.
+                        // A failure is shown to the user and the empty data set is returned, since
+                        // the Rows[0] and Rows[1] writes further down would fail on an empty table.
                         XtraMessageBox.Show(ex.Message);
+                        return myDataSet;
                     }
                 }
             }
