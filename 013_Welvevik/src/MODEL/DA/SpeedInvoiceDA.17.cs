@@ -68,6 +68,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception error)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(error.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                        throw;
 
                     }
                 }
@@ -156,6 +157,7 @@ namespace Welvevik.MODEL.DA
             catch (Exception exc)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(exc.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                throw;
             }
             return result;
         }
