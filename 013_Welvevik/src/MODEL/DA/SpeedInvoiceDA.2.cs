@@ -88,6 +88,9 @@ namespace Welvevik.MODEL.DA
 
                                 theSpeedInvoiceVasetehDA.Delete(SpeedInvoice_Id, theCommand);
 
+                                SpeedInvoice_GhabzDA theSpeedInvoice_GhabzDA = new SpeedInvoice_GhabzDA();
+                                theSpeedInvoice_GhabzDA.Delete(SpeedInvoice_Id, theCommand);
+
                                 theLocationNumbersDA.DeleteSpeedInvoice(SpeedInvoice_Id, theCommand);
 
                                 theLotteryNumbersDA.DeleteMutli(SpeedInvoice_Id, theCommand);
