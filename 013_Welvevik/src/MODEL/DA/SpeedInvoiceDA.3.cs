@@ -171,6 +171,11 @@ namespace Welvevik.MODEL.DA
             Newinvoice.TotalPrice = SpeedInvoiceDeleted.TotalPrice;
             Newinvoice.TotalProduct = SpeedInvoiceDeleted.TotalProduct;
             Newinvoice.UserId = SpeedInvoiceDeleted.UserId;
+            Newinvoice.SumMaliat = SpeedInvoiceDeleted.SumMaliat;
+            Newinvoice.SumAvarez = SpeedInvoiceDeleted.SumAvarez;
+            Newinvoice.TotalVazn = SpeedInvoiceDeleted.TotalVazn;
+            Newinvoice.SumTakhfifSatri = SpeedInvoiceDeleted.SumTakhfifSatri;
+            Newinvoice.SumFewBox = SpeedInvoiceDeleted.SumFewBox;
 
 
             for (int i = 0; i < SpeedInvoiceDeleted.theSpeedInvoiceItem.Count; i++)
@@ -201,6 +206,10 @@ namespace Welvevik.MODEL.DA
                 Item.theUOM = SpeedInvoiceDeleted.theSpeedInvoiceItem[i].theUOM;
                 Item.TotalPrice = SpeedInvoiceDeleted.theSpeedInvoiceItem[i].TotalPrice;
                 Item.UOMId = SpeedInvoiceDeleted.theSpeedInvoiceItem[i].UOMId;
+                Item.Maliat = SpeedInvoiceDeleted.theSpeedInvoiceItem[i].Maliat;
+                Item.Avarez = SpeedInvoiceDeleted.theSpeedInvoiceItem[i].Avarez;
+                Item.Vazn = SpeedInvoiceDeleted.theSpeedInvoiceItem[i].Vazn;
+                Item.FewBox = SpeedInvoiceDeleted.theSpeedInvoiceItem[i].FewBox;
 
 
                 Newinvoice.theSpeedInvoiceItem.Add(Item);
@@ -297,9 +306,8 @@ namespace Welvevik.MODEL.DA
             // throws.
             SpeedInvoiceDeleted.DelByUser = HomePageForm.CurrentUser_Data.UserId;
 
-            // These five totals are copied only in this direction. The two conversions back to a
-            // live invoice do not read them, so they reach archived copies made here but are not
-            // restored later.
+            // These five totals are copied into the archived copy here. Restoring from the deleted
+            // copy reads them back; the edited-source conversion does not.
             SpeedInvoiceDeleted.SumMaliat = EditSpeedInvoice.SumMaliat;
             SpeedInvoiceDeleted.SumAvarez = EditSpeedInvoice.SumAvarez;
             SpeedInvoiceDeleted.TotalVazn = EditSpeedInvoice.TotalVazn;
@@ -336,9 +344,8 @@ namespace Welvevik.MODEL.DA
                 Item.TotalPrice = EditSpeedInvoice.theSpeedInvoiceItem[i].TotalPrice;
                 Item.UOMId = EditSpeedInvoice.theSpeedInvoiceItem[i].UOMId;
 
-                // Maliat, Avarez, Vazn and FewBox are per-line values carried only into the
-                // deleted copy. The methods that rebuild a live invoice do not copy them back onto
-                // the lines.
+                // Maliat, Avarez, Vazn and FewBox are per-line values carried into the deleted
+                // copy. Restoring from the deleted copy copies them back onto the lines.
                 Item.Maliat = EditSpeedInvoice.theSpeedInvoiceItem[i].Maliat;
                 Item.Avarez = EditSpeedInvoice.theSpeedInvoiceItem[i].Avarez;
                 Item.Vazn = EditSpeedInvoice.theSpeedInvoiceItem[i].Vazn;
