@@ -27,9 +27,7 @@ namespace Welvevik.MODEL.DA
         /// Saves one quick invoice with its lines, adjustments, courier row, scanned bills, mobile
         /// and discount-code records, all on one SqlTransaction over _ConSTR. Returns the new
         /// SpeedInvoiceId. It returns 0 when the head-office checks below stop the save before
-        /// anything is written. If an exception occurs, the dialogs are shown and the return value
-        /// is whatever _IsConverted held at that point: 1 if the stored procedure never returned,
-        /// otherwise the id it produced before the rollback.
+        /// anything is written. If an exception occurs, the dialogs are shown and 0 is returned.
         /// </summary>
         public int Insert(SpeedInvoiceDATA myData)
         {
@@ -114,8 +112,8 @@ namespace Welvevik.MODEL.DA
 
 
 
-            // Holds the new invoice id after ExecuteScalar runs. The starting value 1 is what the
-            // method returns if an exception is thrown before the insert returns.
+            // Holds the new invoice id after ExecuteScalar runs. It is set to 0 when an exception
+            // is thrown, so the method reports the failed save.
             int _IsConverted = 1;
 
             decimal _HazinehPeik = 0;
@@ -504,13 +502,10 @@ namespace Welvevik.MODEL.DA
                                                     }
 
 
-                                                    // Whole days from the code's creation to the invoice
-                                                    // date; TimeSpan.Days drops any partial day. For
-                                                    // example, a code created 3 days and 5 hours before
-                                                    // the invoice gives 3. This number is not the
-                                                    // group's Expireday setting, which is only checked
-                                                    // for zero.
-                                                    int _Expireday = (myData.StartDate - myData.my_DiscountCode.CreatedDate).Days;
+                                                    // The validity period in days, taken from the
+                                                    // group's Expireday setting. A zero setting means
+                                                    // no expiry.
+                                                    int _Expireday = Convert.ToInt32(myData.my_DiscountCode.TheDiscountGroup.Expireday);
 
 
                                                     string ExpireDay = _Expireday + " روز";
@@ -760,7 +755,7 @@ namespace Welvevik.MODEL.DA
                                                         }
 
 
-                                                        int _Expireday = (myData.StartDate - myData.my_DiscountCode.CreatedDate).Days;
+                                                        int _Expireday = Convert.ToInt32(myData.my_DiscountCode.TheDiscountGroup.Expireday);
 
 
                                                         string ExpireDay = _Expireday + " روز";
@@ -837,6 +832,7 @@ namespace Welvevik.MODEL.DA
                                 // The generic exception text is shown first. The specific
                                 // discount-code messages follow only when they were set before the
                                 // throw.
+                                _IsConverted = 0;
                                 myTransaction.Rollback();
 
                                 DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
@@ -865,6 +861,7 @@ namespace Welvevik.MODEL.DA
                         // Catches failures to open the connection or begin the transaction. In
                         // that case no row was written.
                         DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                        _IsConverted = 0;
                     }
                 }
             }
