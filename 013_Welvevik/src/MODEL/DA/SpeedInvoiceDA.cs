@@ -412,7 +412,7 @@ namespace Welvevik.MODEL.DA
                 {
                     myCommand.Connection = myCon;
                     myCommand.CommandType = CommandType.Text;
-                    myCommand.CommandText = " SELECT  SUM(Bon) AS mySum  FROM         SpeedInvoice  WHERE   (StatusId=1) AND (InvoiceType=@InvoiceType )";
+                    myCommand.CommandText = " SELECT  SUM(Bon- BonBes) AS mySum  FROM         SpeedInvoice  WHERE   (StatusId=1) AND (InvoiceType=@InvoiceType )";
                     myCommand.Parameters.Clear();
                     myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
 
@@ -885,7 +885,7 @@ namespace Welvevik.MODEL.DA
                 {
                     myCommand.Connection = myCon;
                     myCommand.CommandType = CommandType.Text;
-                    myCommand.CommandText = " SELECT  SUM(FNaghd) AS mySum  FROM         dbo.SpeedInvoice  WHERE     (UserId = @UserId) AND (InvoiceType='W' )";
+                    myCommand.CommandText = " SELECT  SUM(FNaghd) AS mySum  FROM         dbo.SpeedInvoice  WHERE     (UserId = @UserId) AND (StatusId=1) AND (InvoiceType='W' )";
                     if (_MiladiFromDate != "" && _MiladiToDate != "")
                     {
                         myCommand.CommandText += " AND (dbo.SpeedInvoice.StartDate>=@FromDate) AND (dbo.SpeedInvoice.StartDate<=@ToDate)";
