@@ -343,7 +343,10 @@ namespace Welvevik.MODEL.DA
                         Connection.Open();
                         using (SqlDataReader Reader = theCommand.ExecuteReader())
                         {
-                            Reader.Read();
+                            if (!Reader.Read())
+                            {
+                                return null;
+                            }
                             int SpeedInvoiceIdIndex = Reader.GetOrdinal("SpeedInvoiceId");
                             int CustomerIdIndex = Reader.GetOrdinal("CustomerId");
                             int InvoiceVasetehIdIndex = Reader.GetOrdinal("InvoiceVasetehId");
@@ -481,6 +484,7 @@ namespace Welvevik.MODEL.DA
                     {
                         Model = null;
                         DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -509,9 +513,10 @@ namespace Welvevik.MODEL.DA
                     Model.TheLocation = theLocationDA.GetById((int)Model.LocationId);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 Model = null;
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
             return Model;
         }
