@@ -171,10 +171,10 @@ namespace Welvevik.MODEL.DA
                     }
                     catch (Exception exc)
                     {
-                        // Errors are shown to the user and swallowed, so the caller gets whatever
-                        // rows were read before the failure, possibly none, and cannot tell a
-                        // failure from an empty invoice.
+                        // Errors are shown to the user and then passed on, so the caller never
+                        // mistakes a failed read for an empty invoice.
                         XtraMessageBox.Show(exc.Message);
+                        throw;
                     }
 
                 }
