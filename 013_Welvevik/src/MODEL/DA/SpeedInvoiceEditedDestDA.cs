@@ -281,6 +281,13 @@ namespace Welvevik.MODEL.DA
                             int eShiftId = theReader.GetOrdinal("ShiftId");
                             int eFcart = theReader.GetOrdinal("Fcart");
                             int eBankAccountIdForCart = theReader.GetOrdinal("BankAccountIdForCart");
+                            int eFewGuest = theReader.GetOrdinal("FewGuest");
+                            int ePersoneli = theReader.GetOrdinal("Personeli");
+                            int eSumMaliat = theReader.GetOrdinal("SumMaliat");
+                            int eSumAvarez = theReader.GetOrdinal("SumAvarez");
+                            int eTotalVazn = theReader.GetOrdinal("TotalVazn");
+                            int eSumTakhfifSatri = theReader.GetOrdinal("SumTakhfifSatri");
+                            int eSumFewBox = theReader.GetOrdinal("SumFewBox");
 
                             theSpeedInvoiceInfo.SpeedInvoiceEditedSourceId = SpeedInvoiceEditedSourceId;
                             if (!theReader.IsDBNull(eSpeedInvoiceEditedDestId))
@@ -404,6 +411,41 @@ namespace Welvevik.MODEL.DA
                                 theSpeedInvoiceInfo.BankAccountIdForCart = System.Convert.ToInt32(theReader[eBankAccountIdForCart]);
                             }
 
+                            if (!theReader.IsDBNull(eFewGuest))
+                            {
+                                theSpeedInvoiceInfo.FewGuest = System.Convert.ToInt32(theReader[eFewGuest]);
+                            }
+
+                            if (!theReader.IsDBNull(ePersoneli))
+                            {
+                                theSpeedInvoiceInfo.Personeli = System.Convert.ToBoolean(theReader[ePersoneli]);
+                            }
+
+                            if (!theReader.IsDBNull(eSumMaliat))
+                            {
+                                theSpeedInvoiceInfo.SumMaliat = System.Convert.ToDecimal(theReader[eSumMaliat]);
+                            }
+
+                            if (!theReader.IsDBNull(eSumAvarez))
+                            {
+                                theSpeedInvoiceInfo.SumAvarez = System.Convert.ToDecimal(theReader[eSumAvarez]);
+                            }
+
+                            if (!theReader.IsDBNull(eTotalVazn))
+                            {
+                                theSpeedInvoiceInfo.TotalVazn = System.Convert.ToDecimal(theReader[eTotalVazn]);
+                            }
+
+                            if (!theReader.IsDBNull(eSumTakhfifSatri))
+                            {
+                                theSpeedInvoiceInfo.SumTakhfifSatri = System.Convert.ToDecimal(theReader[eSumTakhfifSatri]);
+                            }
+
+                            if (!theReader.IsDBNull(eSumFewBox))
+                            {
+                                theSpeedInvoiceInfo.SumFewBox = System.Convert.ToInt32(theReader[eSumFewBox]);
+                            }
+
                         }
                     }
                     catch (Exception ex)
@@ -443,8 +485,12 @@ namespace Welvevik.MODEL.DA
                     theSpeedInvoiceInfo.TheLocation = theRestInvoiceLocationDA.GetById(theSpeedInvoiceInfo.LocationId);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                if (theSpeedInvoiceInfo != null)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                }
                 theSpeedInvoiceInfo = null;
             }
 
