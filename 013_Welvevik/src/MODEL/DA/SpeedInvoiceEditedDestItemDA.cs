@@ -45,8 +45,8 @@ namespace Welvevik.MODEL.DA
                         using (var _DateReader = Command.ExecuteReader())
                         {
                             // Ordinals are resolved once, before any row is read. If the procedure
-                            // stops returning one of these columns, GetOrdinal throws, the catch
-                            // below handles it, and no items are returned.
+                            // stops returning one of these columns, GetOrdinal throws, and the catch
+                            // below shows the error and passes it on to the caller.
                             int _SpeedInvoiceEditedDestItemIdIndex = _DateReader.GetOrdinal("SpeedInvoiceEditedDestItemId");
                             int _AnbarIdIndex = _DateReader.GetOrdinal("AnbarId");
                             int _ProductIdIndex = _DateReader.GetOrdinal("ProductId");
@@ -107,6 +107,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message);
+                        throw;
                     }
                 }
             }
