@@ -73,19 +73,20 @@ namespace Welvevik.MODEL.DA
             {
                 using (IDbConnection dbConnection = new SqlConnection(_ConSTR))
                 {
+                    IDbConnection myConnection = theCommand != null ? theCommand.Connection : dbConnection;
                     string mySqlS =
                         "Insert Into SpeedInvoiceMobile " +
                         "  (SpeedInvoiceId,Mobile,FirstName,LastName)  " +
                         "  values       (@SpeedInvoiceId,@Mobile,@FirstName,@LastName) " +
                         " select scope_identity() as SpeedInvoiceMobileId ";
-                    myPackHD = dbConnection.QuerySingle<int>(mySqlS,
+                    myPackHD = myConnection.QuerySingle<int>(mySqlS,
                         new
                         {
                             SpeedInvoiceId = mySpeedInvoiceMobile.SpeedInvoiceId,
                             Mobile = mySpeedInvoiceMobile.Mobile,
                             FirstName = mySpeedInvoiceMobile.FirstName,
                             LastName = mySpeedInvoiceMobile.LastName
-                        }
+                        }, theCommand != null ? theCommand.Transaction : null
                         );
                 }
             }
@@ -93,6 +94,7 @@ namespace Welvevik.MODEL.DA
             {
                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
                     MessageBoxDefaultButton.Button1);
+                throw;
             }
             return myPackHD;
         }
@@ -119,7 +121,8 @@ namespace Welvevik.MODEL.DA
                         " dbo.SpeedInvoiceMobile.SpeedInvoiceId, dbo.SpeedInvoice.StartDate, dbo.SpeedInvoice.StartTime, " +
                         " dbo.SpeedInvoiceMobile.Mobile, dbo.SpeedInvoiceMobile.FirstName, dbo.SpeedInvoiceMobile.LastName " +
                         " FROM         dbo.SpeedInvoiceMobile LEFT OUTER JOIN " +
-                        " dbo.SpeedInvoice ON dbo.SpeedInvoiceMobile.SpeedInvoiceId = dbo.SpeedInvoice.SpeedInvoiceId " + Criteria +
+                        " dbo.SpeedInvoice ON dbo.SpeedInvoiceMobile.SpeedInvoiceId = dbo.SpeedInvoice.SpeedInvoiceId " +
+                        " INNER JOIN (SELECT 1 AS One) AS NotArchived ON (dbo.SpeedInvoice.SpeedInvoiceId IS NOT NULL OR NOT EXISTS (SELECT 1 FROM dbo.OldSpeedInvoice WHERE dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.SpeedInvoiceMobile.SpeedInvoiceId)) " + Criteria +
                         " union all " +
                         " SELECT     dbo.SpeedInvoiceMobile.SpeedInvoiceMobileId, dbo.OldSpeedInvoice.SpeedInvoiceId, dbo.OldSpeedInvoice.StartDate, " +
                         " dbo.OldSpeedInvoice.StartTime, dbo.SpeedInvoiceMobile.Mobile, dbo.SpeedInvoiceMobile.FirstName, dbo.SpeedInvoiceMobile.LastName " +
