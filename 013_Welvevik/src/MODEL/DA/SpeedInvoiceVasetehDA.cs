@@ -212,7 +212,10 @@ FROM         dbo.SpeedInvoiceVaseteh INNER JOIN
                         theConection.Open();
                         using (SqlDataReader reader = theCommand.ExecuteReader())
                         {
-                            reader.Read();
+                            if (!reader.Read())
+                            {
+                                return null;
+                            }
 
 
 
