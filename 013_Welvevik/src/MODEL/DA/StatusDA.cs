@@ -140,7 +140,7 @@ namespace Welvevik.MODEL.DA
                 {
                     theCommand.Connection = theConection;
                     theCommand.CommandType = CommandType.Text;
-                    theCommand.CommandText = "update Status set StatusName=@StatusName,Description=@Description  where StatusId=@StatusId";
+                    theCommand.CommandText = "update Status set StatusName=@StatusName  where StatusId=@StatusId";
                     theCommand.Parameters.Clear();
                     theCommand.Parameters.AddWithValue("@StatusId", StatusData.StatusId);
                     theCommand.Parameters.AddWithValue("@StatusName", StatusData.StatusName);
