@@ -113,11 +113,10 @@ namespace Welvevik.MODEL.DA
 
                                 theTransaction.Commit();
                             }
-                            catch (Exception ex)
+                            catch (Exception)
                             {
                                 theTransaction.Rollback();
-                                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
-                                MessageBoxDefaultButton.Button1);
+                                throw;
                             }
 
                         }
@@ -127,6 +126,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message);
+                        throw;
                     }
                 }
             }
@@ -186,6 +186,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message);
+                        throw;
                     }
                 }
             }
@@ -224,6 +225,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message);
+                        throw;
                     }
                 }
             }
