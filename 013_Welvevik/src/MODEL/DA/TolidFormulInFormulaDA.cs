@@ -41,7 +41,7 @@ namespace Welvevik.MODEL.DA
 
                             try
                             {
-                                theDataReader.Read();
+                                if (!theDataReader.Read()) { return null; }
                                 int TolidFormulInFormulaIdIndex = theDataReader.GetOrdinal("TolidFormulInFormulaId");
                                 int AnbarIdIndex = theDataReader.GetOrdinal("AnbarId");
                                 int ProductIdIndex = theDataReader.GetOrdinal("ProductId");

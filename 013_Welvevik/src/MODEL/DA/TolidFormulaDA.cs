@@ -685,7 +685,10 @@ namespace Welvevik.MODEL.DA
                                 theCommand.CommandType = CommandType.Text;
                                 MyTolidFormulaItemDA.Delete(TolidFormulaId, theCommand);
                                 TolidFormulInFormulaDA.Delete(TolidFormulaId, theCommand);
-                                TolidFormulInFormulaItemDA.Delete(TheTolidFormulInFormula.TolidFormulInFormulaId, theCommand);
+                                if (TheTolidFormulInFormula != null)
+                                {
+                                    TolidFormulInFormulaItemDA.Delete(TheTolidFormulInFormula.TolidFormulInFormulaId, theCommand);
+                                }
                                 TolidFormula_HazinehSarfaslDA.Delete(TolidFormulaId, theCommand);
                                 theCommand.CommandType = CommandType.Text;
                                 theCommand.CommandText = "delete from TolidFormula  where TolidFormulaId=@TolidFormulaId";
