@@ -109,6 +109,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception exp)
                     {
                         XtraMessageBox.Show(exp.Message);
+                        throw;
                     }
                 }
             }
