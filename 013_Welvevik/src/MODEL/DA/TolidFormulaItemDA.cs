@@ -132,6 +132,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception ex)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                        throw;
                     }
                 }
             }
@@ -319,7 +320,7 @@ namespace Welvevik.MODEL.DA
             catch (Exception ex)
             {
                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
-
+                throw;
             }
 
             SumFewInFormulItem = Convert.ToDecimal(string.Format("{0:N0}", SumFewInFormulItem));
