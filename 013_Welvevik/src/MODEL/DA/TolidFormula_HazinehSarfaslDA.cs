@@ -124,6 +124,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception ex)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                        throw;
                     }
                 }
             }
@@ -194,6 +195,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception ex)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                        throw;
                     }
                 }
             }
