@@ -53,6 +53,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception exp)
                     {
                         XtraMessageBox.Show(exp.Message);
+                        throw;
                     }
                 }
             }
@@ -84,6 +85,7 @@ namespace Welvevik.MODEL.DA
                           catch (Exception exp)
                           {
                               XtraMessageBox.Show(exp.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                              throw;
                           }
 
                       }
