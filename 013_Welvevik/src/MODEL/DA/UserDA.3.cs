@@ -110,8 +110,8 @@ namespace Welvevik.MODEL.DA
                             ",LimitPercentTakhfifKolliValue,ForiKamelToNaghes,ProductSerial,ProductSerialNew,ProductSerialEdit,ProductSerialDelete,ProductSerialKardex,ForiDefaultAnbarId" +
                             ",SeeInvoiceMovaggatOfOtherUsers ,NoAccessToInvoiceF,NoAccessToInvoiceY,NoAccessToInvoiceK,NoAccessToInvoiceX,NoAccessToInvoiceZ" +
                         ",NoAccessToInvoiceQ,CanResendAnbargardaniFromAndroid,ForiArshiveD,LimitPercentTakhfifSatriValue,AutomaliCommentForced " +
-                        ",InvoiceItemHavalehIn,NewInvoiceItemHavalehIn,EditInvoiceItemHavalehIn,DeleteInvoiceItemHavalehIn,SayerInvoiceItemHavalehIn,AttachmentInvoiceItemHavalehIn,ChangeInvoiceItemHavalehInTime " +
-                        ",InvoiceItemHavalehOut,NewInvoiceItemHavalehOut,EditInvoiceItemHavalehOut,DeleteInvoiceItemHavalehOut,SayerInvoiceItemHavalehOut,AttachmentInvoiceItemHavalehOut,ChangeInvoiceItemHavalehOutTime,InvoiceItemHavalehAmaniListi,PrintInvoiceItemHavalehAmaniListi" +
+                        ",InvoiceItemHavalehIn,NewInvoiceItemHavalehIn,EditInvoiceItemHavalehIn,DeleteInvoiceItemHavalehIn,PrintInvoiceItemHavalehIn,SayerInvoiceItemHavalehIn,AttachmentInvoiceItemHavalehIn,ChangeInvoiceItemHavalehInTime " +
+                        ",InvoiceItemHavalehOut,NewInvoiceItemHavalehOut,EditInvoiceItemHavalehOut,DeleteInvoiceItemHavalehOut,PrintInvoiceItemHavalehOut,SayerInvoiceItemHavalehOut,AttachmentInvoiceItemHavalehOut,ChangeInvoiceItemHavalehOutTime,InvoiceItemHavalehAmaniListi,PrintInvoiceItemHavalehAmaniListi" +
                         ",DayAfterNowSabteSanad,DayBeforeNowSabteSanad,ChangeClockOfInvoice" +
                         ",RakedCustomer,NoRakedCustomer,CustomerAttachment" +
                         ",SingleSMS,GroupSMS,SMSFromTXTFile" +
@@ -190,8 +190,8 @@ namespace Welvevik.MODEL.DA
                             ",@LimitPercentTakhfifKolliValue,@ForiKamelToNaghes,@ProductSerial,@ProductSerialNew,@ProductSerialEdit,@ProductSerialDelete,@ProductSerialKardex,@ForiDefaultAnbarId" +
                             ",@SeeInvoiceMovaggatOfOtherUsers ,@NoAccessToInvoiceF,@NoAccessToInvoiceY,@NoAccessToInvoiceK,@NoAccessToInvoiceX,@NoAccessToInvoiceZ" +
                         ",@NoAccessToInvoiceQ,@CanResendAnbargardaniFromAndroid,@ForiArshiveD,@LimitPercentTakhfifSatriValue,@AutomaliCommentForced " +
-                        ",@InvoiceItemHavalehIn,@NewInvoiceItemHavalehIn,@EditInvoiceItemHavalehIn,@DeleteInvoiceItemHavalehIn,@SayerInvoiceItemHavalehIn,@AttachmentInvoiceItemHavalehIn,@ChangeInvoiceItemHavalehInTime " +
-                        ",@InvoiceItemHavalehOut,@NewInvoiceItemHavalehOut,@EditInvoiceItemHavalehOut,@DeleteInvoiceItemHavalehOut,@SayerInvoiceItemHavalehOut,@AttachmentInvoiceItemHavalehOut,@ChangeInvoiceItemHavalehOutTime,@InvoiceItemHavalehAmaniListi,@PrintInvoiceItemHavalehAmaniListi" +
+                        ",@InvoiceItemHavalehIn,@NewInvoiceItemHavalehIn,@EditInvoiceItemHavalehIn,@DeleteInvoiceItemHavalehIn,@PrintInvoiceItemHavalehIn,@SayerInvoiceItemHavalehIn,@AttachmentInvoiceItemHavalehIn,@ChangeInvoiceItemHavalehInTime " +
+                        ",@InvoiceItemHavalehOut,@NewInvoiceItemHavalehOut,@EditInvoiceItemHavalehOut,@DeleteInvoiceItemHavalehOut,@PrintInvoiceItemHavalehOut,@SayerInvoiceItemHavalehOut,@AttachmentInvoiceItemHavalehOut,@ChangeInvoiceItemHavalehOutTime,@InvoiceItemHavalehAmaniListi,@PrintInvoiceItemHavalehAmaniListi" +
                         ",@DayAfterNowSabteSanad,@DayBeforeNowSabteSanad,@ChangeClockOfInvoice" +
                         ",@RakedCustomer,@NoRakedCustomer,@CustomerAttachment" +
                         ",@SingleSMS,@GroupSMS,@SMSFromTXTFile" +
