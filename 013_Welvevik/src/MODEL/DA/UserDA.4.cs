@@ -48,7 +48,8 @@ namespace Welvevik.MODEL.DA
                         {
                             // Only the first row is read. UserId is expected to match at most one
                             // row.
-                            reader.Read();
+                            // When no row matches, null is returned without showing a message.
+                            if (!reader.Read()) return null;
                             // Each ordinal is looked up once by name and then reused for both the
                             // IsDBNull check and the read. GetOrdinal throws if a name is missing
                             // from the result. That exception is caught below, so the whole load
