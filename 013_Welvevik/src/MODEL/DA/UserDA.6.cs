@@ -159,7 +159,6 @@ namespace Welvevik.MODEL.DA
                 theReader.Close();
                 if (mList.Count == 0)
                 {
-                  result = true;
 
                   using (SqlCommand theCommand2 = new SqlCommand())
                   {
@@ -169,12 +168,13 @@ namespace Welvevik.MODEL.DA
                     theCommand2.Parameters.Clear();
                     theCommand2.Parameters.AddWithValue("@UserId", UserId);
                     theCommand2.ExecuteNonQuery();
+                    result = true;
                   }
                 }
               }
               catch (Exception)
               {
-
+                throw;
               }
             }
           }
