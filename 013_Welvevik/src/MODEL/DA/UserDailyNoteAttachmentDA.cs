@@ -131,6 +131,7 @@ namespace Welvevik.MODEL.DA
           {
             // Display an error message.
             XtraMessageBox.Show(ex.Message);
+            throw;
           }
         }
       }
