@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 
 namespace Welvevik.MODEL.DA
@@ -34,7 +35,7 @@ namespace Welvevik.MODEL.DA
                         var obj = await cmd.ExecuteScalarAsync();
                         if (obj != null)
                         {
-                            result = obj.ToString().Split(',').ToList();
+                            result = obj.ToString().Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList();
                         }
                     }
                 }
@@ -93,7 +94,7 @@ namespace Welvevik.MODEL.DA
 
             if (!string.IsNullOrEmpty(whereClause))
             {
-                if (whereClause.ToLower().Contains("where"))
+                if (Regex.IsMatch(whereClause, @"\bwhere\b", RegexOptions.IgnoreCase))
                     query += whereClause;
                 else
                     query += " where " + whereClause;
