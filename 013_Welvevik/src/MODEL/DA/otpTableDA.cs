@@ -59,6 +59,7 @@ namespace Welvevik.MODEL.DA
             }
             catch (Exception Ex)
             {
+                oTPTable = null;
                 XtraMessageBox.Show(Ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
             return oTPTable;
