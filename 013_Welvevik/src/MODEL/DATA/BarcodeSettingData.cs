@@ -256,7 +256,7 @@ namespace Welvevik.MODEL.DATA
             newTheBarcodeSettingItems.GhalamName = "Tahoma";
             newTheBarcodeSettingItems.GhalamSize = 10;
             newTheBarcodeSettingItems.GhalamStyle = "Bold";
-            newTheBarcodeSettingItems.FromLeft = 20;
+            newTheBarcodeSettingItems.FromLeft = 10;
             newTheBarcodeSettingItems.FromTop = 14;
             newTheBarcodeSettingItems.Witdh = 20;
             newTheBarcodeSettingItems.Height = 5;
