@@ -84,14 +84,14 @@ namespace Welvevik.MODEL.DATA
                     if (sp1.BytesToRead > 0)
                     {
                         tmp = sp1.ReadLine();
-                        weight = Convert.ToDouble(tmp);
+                        double parsed = Convert.ToDouble(tmp);
 
                         // A line that starts with a sign, a space or a line break is taken as a
                         // reading. Anything else empties the input buffer.
                         if (tmp != "")
                             if (tmp[0] == '+' || tmp[0] == '-' || tmp[0] == ' ' || tmp[0] == '\n' || tmp[0] == '\r')
                             {
-                                weight = Convert.ToDouble(tmp);
+                                weight = parsed;
                             }
                             else
                             {
