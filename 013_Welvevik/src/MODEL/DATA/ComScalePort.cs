@@ -21,6 +21,7 @@ namespace Welvevik.MODEL.DATA
         private byte[] Protocol_E_Buffer = new byte[12]; //E Protocol
         private byte[] Protocol_F_Buffer = new byte[22]; //F Protocol
         private decimal weight;
+        private readonly object weightLock = new object();
         private SerialPort sp1;
 
         private int ComScaleType;
@@ -103,7 +104,7 @@ namespace Welvevik.MODEL.DATA
 
         /// <summary>
         /// Runs on a SerialPort worker thread. The weight is written here and read by read_port
-        /// without a lock. Any exception, such as a timeout or unparsable text, is swallowed and
+        /// under a shared lock. Any exception, such as a timeout or unparsable text, is swallowed and
         /// the previous weight is kept.
         /// </summary>
         private void sp1_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
@@ -117,6 +118,7 @@ namespace Welvevik.MODEL.DATA
                         // ReadLine blocks until the port's NewLine arrives. The whole line must
                         // convert to a number, or the weight stays unchanged.
                         msg = sp1.ReadLine();
+                        lock (weightLock)
                         this.weight = Convert.ToDecimal(string.Format("{0:N0}", msg));                       
                         break;
                     case 1:
@@ -125,6 +127,7 @@ namespace Welvevik.MODEL.DATA
                         // " gives 1250. A message without that pattern leaves the weight
                         // unchanged.
                         System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(msg, @"\s\d+\s");
+                        lock (weightLock)
                         if (m.Success)
                         {
                             this.weight = Convert.ToDecimal(string.Format("{0:N0}", m.Value));
@@ -140,6 +143,7 @@ namespace Welvevik.MODEL.DATA
                             string w = "";
                             w = msg.Trim().Substring(8, 5);
                             w = this.m_CommonDA.ReverseString(w);
+                            lock (weightLock)
                             this.weight = Convert.ToDecimal(string.Format("{0:N0}", w));
                         }
                         break;
@@ -154,6 +158,7 @@ namespace Welvevik.MODEL.DATA
                             // Short-circuit evaluation stops at the first parser that decodes a
                             // frame, so later parsers never see these bytes and keep their partial
                             // state.
+                            lock (weightLock)
                             if (!Protocol_A(byResult) && !Protocol_B(byResult) && !Protocol_C(byResult) && !Protocol_D(byResult) && !Protocol_E(byResult) && !Protocol_F(byResult))
                             {
                                 return;
@@ -162,6 +167,7 @@ namespace Welvevik.MODEL.DATA
                         break;
                     default:
                         msg = sp1.ReadLine();
+                        lock (weightLock)
                         this.weight = Convert.ToDecimal(string.Format("{0:N0}", msg));
                         break;
                 }
@@ -177,6 +183,7 @@ namespace Welvevik.MODEL.DATA
         /// </summary>
         public decimal read_port()
         {
+            lock (weightLock)
             return this.weight;
         }
 
@@ -669,13 +676,13 @@ namespace Welvevik.MODEL.DATA
                     {
                         string ginfo = "";
                         // The XOR of bytes 1 to 8, written as two hex digits, must equal the
-                        // decimal sum of bytes 9 and 10 written as text. Otherwise the frame is
+                        // two characters in bytes 9 and 10 read as text. Otherwise the frame is
                         // ignored.
                         string gchk = (Protocol_E_Buffer[1] ^ (Protocol_E_Buffer[2]) ^
                                        Protocol_E_Buffer[3] ^ (Protocol_E_Buffer[4]) ^
                                        Protocol_E_Buffer[5] ^ (Protocol_E_Buffer[6]) ^
                                        Protocol_E_Buffer[7] ^ (Protocol_E_Buffer[8])).ToString("X2");
-                        string gdchk = (Protocol_E_Buffer[9] + Protocol_E_Buffer[10]).ToString();
+                        string gdchk = ((char)Protocol_E_Buffer[9]).ToString() + ((char)Protocol_E_Buffer[10]).ToString();
                         if (Protocol_E_Buffer[11] == 3 && gchk == gdchk)
                         {
                             string val = "";
@@ -683,7 +690,7 @@ namespace Welvevik.MODEL.DATA
                                 val += ((char)Protocol_E_Buffer[j]).ToString();
                             val.Trim();
                             decimal gweight = decimal.Parse(val);
-                            if (Protocol_E_Buffer[2] == '-')
+                            if (Protocol_E_Buffer[2] == '-' && gweight > 0)
                                 gweight = -gweight;
                             // Byte 8 is an ASCII digit giving the decimal places, e.g. '2' turns
                             // 1250 into 12.50.
