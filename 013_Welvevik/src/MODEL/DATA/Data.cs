@@ -31,18 +31,18 @@ namespace Welvevik.MODEL.DATA
 				"شعبه تهران",
 			};
 
+			// The seed is the low 16 bits of the current ticks, so it stays in 0 to 65535.
+			int rndSeed = (int)((DateTime.Now.Ticks) & 0xffff);
+			// One Random serves every row, so each draw takes the next value of the sequence.
+			Random rnd = new Random(rndSeed);
 			for (int i = 0; i < 100; i++)
 			{
 				Data tableItem = new Data();
-				// The seed is the low 16 bits of the current ticks, so it stays in 0 to 65535.
-				int rndSeed = (int)((DateTime.Now.Ticks) & 0xffff);
-				// Both draws create a new Random with the same seed, so the branch and the
-				// quantity of a row come from the same first value of that sequence.
-				tableItem.SalesPerson = names[new Random(rndSeed).Next(0, names.Length)];
-				tableItem.Quantity = new Random(rndSeed).Next(0, 100);
+				tableItem.SalesPerson = names[rnd.Next(0, names.Length)];
+				tableItem.Quantity = rnd.Next(0, 100);
 				tableData.Add(tableItem);
-				// The 5 ms pause lets the tick count change so the next row gets another seed. The
-				// whole call takes at least half a second.
+				// The 5 ms pause between rows makes the
+				// whole call take at least half a second.
 				System.Threading.Thread.Sleep(5);
 			}
 			return tableData;
