@@ -100,7 +100,7 @@ namespace Welvevik.MODEL.DATA
 
             foreach (MyFieldInfo x in myFIelds)
             {
-                Write(data, Convert.ToInt16(x.BeginBlockNo), Convert.ToInt16(x.BlockCount));
+                Write(x.value, Convert.ToInt16(x.BeginBlockNo), Convert.ToInt16(x.BlockCount));
             }
 
             return true;
@@ -288,6 +288,7 @@ namespace Welvevik.MODEL.DATA
         {
             Initial(blockNO);
             byte[] WriteData = GetByte(data);
+            Array.Resize(ref WriteData, Math.Max(Math.Max(WriteData.Length, length * 4), 1));
             result = API.MF_Write(0, blockNO, length, ref WriteData[0]);
             if (result != 0)
             {
