@@ -646,23 +646,27 @@ namespace Welvevik.WinUI.Forms
                     case "11":
                         SarfaslSimpleForm myForm1 = new SarfaslSimpleForm();
                         myForm1.ShowDialog();
+                        myForm1.Dispose();
                         break;
                     case "12":
                     case "13":
                     case "19":
                         Welvevik.WinUI.List.SarfaslList myList = new Welvevik.WinUI.List.SarfaslList(false, 0);
                         myList.ShowDialog();
+                        myList.Dispose();
                         break;
                     case "20":
                     case "21":
                         SarfaslSimpleForm myForm2 = new SarfaslSimpleForm();
                         myForm2.ShowDialog();
+                        myForm2.Dispose();
                         break;
                     case "22":
                     case "23":
                     case "29":
                         Welvevik.WinUI.List.SarfaslList myList1 = new Welvevik.WinUI.List.SarfaslList(false, 0);
                         myList1.ShowDialog();
+                        myList1.Dispose();
                         break;
                 }
                 System.Collections.Generic.List<MODEL.DapperDTO.SarfaslSimpleDTO> mySarfasli;
