@@ -297,7 +297,7 @@ namespace Welvevik.WinUI.Forms
                 // the remaining ones.
                 e.Handled = true;
 
-                Welvevik.WinUI.List.ProductsList tmpList = new Welvevik.WinUI.List.ProductsList(true, 'K', _SelectedAnbarid, "ProductFanniCode");
+                using (Welvevik.WinUI.List.ProductsList tmpList = new Welvevik.WinUI.List.ProductsList(true, 'K', _SelectedAnbarid, "ProductFanniCode"))
                 if (tmpList.ShowDialog() == DialogResult.OK)
                 {
                     if (tmpList.myProductAnbar_DataList == null || tmpList.myProductAnbar_DataList.Count == 0)
