@@ -33,6 +33,7 @@ namespace Welvevik.WinUI.Forms
         private readonly string SavedGridViewLayoutFileName = SplashForm.mySaveLayoutPath + "\\AndroidVisitorMasirInWeekFormGridView" + HomePageForm.CurrentUser_Data.UserId + ".xml";
         private readonly string mListLayout = SplashForm.mySaveLayoutPath + "\\AndroidVisitorMasirInWeekFormLayout" + HomePageForm.CurrentUser_Data.UserId + ".xml";
         private bool _RestoreFormClick = false;
+        private int myRefreshVersion;
         private readonly int myGridIndicatorWidth;
 
         public AndroidVisitorMasirInWeekForm(CustomerData _myVisitor)
@@ -67,8 +68,10 @@ namespace Welvevik.WinUI.Forms
         {
             gridView1.ViewCaption = @"مسیرهای روز  " + radioGroup_DayIndex.Properties.Items[radioGroup_DayIndex.SelectedIndex].Description + @" ویزیتور " + myVisitor.FullName;
             gridView1.ShowLoadingPanel();
+            var myVersion = ++myRefreshVersion;
 
             var myList = await Task.Run(() => { return GetData(); });
+            if (myVersion != myRefreshVersion) return;
 
             gridView1.HideLoadingPanel();
             gridControl1.DataSource = myList.ToArray();
