@@ -69,6 +69,7 @@ namespace Welvevik.WinUI.Forms
                         }
                         a = null;
                     }
+                    n.Dispose();
                     break;
                 case 4:
                 case 5:
@@ -98,6 +99,7 @@ namespace Welvevik.WinUI.Forms
                             lookUpEdit_FromSarfasl.EditValue = a[0].CustomerId;
                         }
                     }
+                    m.Dispose();
                     break;
                 case 7:
                 case 8:
@@ -134,6 +136,7 @@ namespace Welvevik.WinUI.Forms
                     {
                         lookUpEdit_FromSarfasl.EditValue = b._ret;
                     }
+                    b.Dispose();
                     break;
             }
         }
@@ -360,9 +363,9 @@ namespace Welvevik.WinUI.Forms
                 if (lookUpEdit_Vaseteh.EditValue != null)
                 {
                     CustomerData my1 = m_CustomerDA.GetByIdByDapper(Convert.ToInt32(lookUpEdit_Vaseteh.EditValue));
-                    // GetByIdByDapper returns null for a deleted customer (see the check on line
-                    // 135). This line then throws, because its result is used without a check.
-                    textEdit_VasetehCode.Text = my1.CustomerCode;
+                    // GetByIdByDapper returns null for a deleted customer (see the check in
+                    // textEdit_CustomerCode_KeyDown). The code box is then cleared.
+                    textEdit_VasetehCode.Text = my1 != null ? my1.CustomerCode : "";
                     textEdit_VasetehCode.Select();
                 }
                 else
@@ -399,7 +402,7 @@ namespace Welvevik.WinUI.Forms
                     if (lookUpEdit_Vaseteh.EditValue != null)
                     {
                         CustomerData my1 = m_CustomerDA.GetByIdByDapper(Convert.ToInt32(lookUpEdit_Vaseteh.EditValue));
-                        textEdit_VasetehCode.Text = my1.CustomerCode;
+                        textEdit_VasetehCode.Text = my1 != null ? my1.CustomerCode : "";
                     }
                     else
                     {
@@ -416,7 +419,7 @@ namespace Welvevik.WinUI.Forms
                         if (lookUpEdit_Vaseteh.EditValue != null)
                         {
                             CustomerData m1 = m_CustomerDA.GetByIdByDapper(Convert.ToInt32(lookUpEdit_Vaseteh.EditValue));
-                            textEdit_VasetehCode.Text = m1.CustomerCode;
+                            textEdit_VasetehCode.Text = m1 != null ? m1.CustomerCode : "";
                         }
                         else
                         {
@@ -440,7 +443,7 @@ namespace Welvevik.WinUI.Forms
             if (lookUpEdit_Vaseteh.EditValue != null)
             {
                 CustomerData my = m_CustomerDA.GetByIdByDapper(Convert.ToInt32(lookUpEdit_Vaseteh.EditValue));
-                textEdit_VasetehCode.Text = my.CustomerCode;
+                textEdit_VasetehCode.Text = my != null ? my.CustomerCode : "";
                 // Focus moves to the code box after every change of selection, including the
                 // automatic preselection made when the box is checked.
                 textEdit_VasetehCode.Select();
