@@ -197,6 +197,7 @@ namespace Welvevik.WinUI.Forms
 
                             #endregion
                         }
+                        frm.Dispose();
 
                         #endregion
 
@@ -325,6 +326,7 @@ namespace Welvevik.WinUI.Forms
 
                             #endregion
                         }
+                        frm.Dispose();
 
                         #endregion
 
