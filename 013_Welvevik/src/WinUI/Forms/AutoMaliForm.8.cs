@@ -395,6 +395,8 @@ namespace Welvevik.WinUI.Forms
                     // Only the bank list is bound in this case. The destination lookup is hidden
                     // rather than rebound.
                     lookUpEdit_ToSarfasl.Visible = false;
+                    simpleButton_ToSarfasl.Visible = false;
+                    textEdit_ToSarfaslCode.Visible = false;
 
                     lookUpEdit_FromSarfasl.Properties.Columns.Clear();
                     DataSet ds1 = new DataSet();
@@ -1078,6 +1080,9 @@ namespace Welvevik.WinUI.Forms
                     if (tagCode == "10" || tagCode == "11" || tagCode == "20" || tagCode == "21")
                     {
                         checkEdit_MarkazeHazineh.Visible = false;
+                        checkEdit_MarkazeHazineh.Checked = false;
+                        // Unchecking disables the lookup, which other types show as their target.
+                        lookUpEdit_ToSarfasl.Enabled = true;
                         lookUpEdit_ToSarfasl.Visible = false;
                         textEdit_ToSarfaslCode.Visible = false;
                     }
