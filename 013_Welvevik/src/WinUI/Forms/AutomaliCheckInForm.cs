@@ -343,7 +343,8 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void BankButtonClick()
         {
-            var myForm = new BankList(true);
+            using (var myForm = new BankList(true))
+            {
             if (myForm.ShowDialog() == DialogResult.OK)
             {
                 var myBank = m_BanksDA.FindDTOByDapper("");
@@ -367,6 +368,7 @@ namespace Welvevik.WinUI.Forms
                 {
                     lookUpEdit_BankName.EditValue = myBank[0].BankId;
                 }
+            }
             }
         }
 
