@@ -176,6 +176,7 @@ namespace Welvevik.WinUI.Forms
                     lookUpEdit_CustomerSource.EditValue = myCustomers[0].CustomerId;
                 }
             }
+            f.Dispose();
 
         }
 
@@ -222,6 +223,7 @@ namespace Welvevik.WinUI.Forms
                     lookUpEdit_BankName.EditValue = MyBanks[0].BankId;
                 }
             }
+            f.Dispose();
         
     }
 
@@ -811,6 +813,7 @@ namespace Welvevik.WinUI.Forms
         private void FillForm(CheckDATA myCheck_DATA)
         {
             _NewMode = false;
+            Check_Data = myCheck_DATA;
             var myCustomers = m_CustomerDA.FindAllCustomerByDapper(" ");
             lookUpEdit_CustomerSource.Properties.DataSource = myCustomers;
             lookUpEdit_CustomerSource.Properties.DisplayMember = "CustomerName";
@@ -1010,6 +1013,7 @@ namespace Welvevik.WinUI.Forms
             {
                 XtraMessageBox.Show(this, ex.Message);
             }
+            f.Dispose();
         }
 
         /// <summary>
