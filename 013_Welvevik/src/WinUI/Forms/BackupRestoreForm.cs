@@ -100,8 +100,8 @@ namespace Welvevik.WinUI.Forms
                 // available.
                 ThisIsServer = true;
             }
-            // The field keeps the detected result. The change further down affects only the local
-            // variable, so later code sees the host check and not the client permission.
+            // The field keeps the detected result. For a client it is replaced further down by the
+            // per-machine permission.
             this._ThisIsServer = ThisIsServer;
 
             bool ClientCanGetBackup = m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "WelvevikGetBackupInClient");
@@ -114,9 +114,10 @@ namespace Welvevik.WinUI.Forms
                 this.dropDownButton_Dropbox.Visible = false;
                 if (SplashForm.FewWelvevik == 1)
                     this.simpleButton_GroupBackuping.Visible = false;
-                // For a client, only the local variable takes the per-machine setting read above;
-                // the field assigned earlier is left as it was.
+                // For a client, the per-machine setting read above decides whether backups may be
+                // taken with the save dialog.
                 ThisIsServer = ClientCanGetBackup;
+                this._ThisIsServer = ThisIsServer;
             }
             this.labelControl_ServerClient.Text = ServerOrClient;
         }
@@ -345,8 +346,8 @@ namespace Welvevik.WinUI.Forms
         {
             try
             {
-                GroupBackupForm f = new GroupBackupForm(this._ThisIsServer);
-                f.ShowDialog();
+                using (GroupBackupForm f = new GroupBackupForm(this._ThisIsServer))
+                    f.ShowDialog();
             }
             catch (Exception ex)
             {
