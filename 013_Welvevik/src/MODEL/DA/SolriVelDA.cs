@@ -111,7 +111,7 @@ namespace Welvevik.MODEL.DA
             }
             catch (Exception ex)
             {
-
+                result = null;
                 DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 
 
