@@ -385,8 +385,15 @@ namespace Welvevik.WinUI.Forms
                     // bitmap and its path is sent over the socket.
                     if (SplashForm._Kit.IndexOf("PosScaleDibal") > 0 && HomePageForm.RedayPosScaleDibal)
                     {
-                        report1.ExportDocument(StiExportFormat.ImageBmp, fileName);
-                        PrintLabeler(fileName);
+                        try
+                        {
+                            report1.ExportDocument(StiExportFormat.ImageBmp, fileName);
+                            PrintLabeler(fileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(ex.Message);
+                        }
                     }
                     else
                     {
