@@ -163,7 +163,7 @@ FROM         dbo.SellType " + Criteria + @" ORDER BY SellTypeId";
 
                         using (SqlDataReader rd = cmd.ExecuteReader())
                         {
-                            rd.Read();
+                            if (!rd.Read()) return null;
 
                             Int32 SellTypeName = rd.GetOrdinal("SellTypeName");
 
