@@ -232,7 +232,7 @@ namespace Welvevik.WinUI.Forms
                 lookUpEdit_SellType.Properties.ValueMember = "SellTypeId";
                 _ds = null;
                 //--------------------
-                lookUpEdit_SellType.EditValue = _SellList.SellType_Data.SellTypeId;
+                lookUpEdit_SellType.EditValue = _SellList.SellType_Data?.SellTypeId;
             }
             else
             {
