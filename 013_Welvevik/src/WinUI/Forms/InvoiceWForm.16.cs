@@ -573,8 +573,15 @@ namespace Welvevik.WinUI.Forms
                     // printer. The number of labels is then not used on this path.
                     if (SplashForm._Kit.IndexOf("PosScaleDibal") > 0 && HomePageForm.RedayPosScaleDibal)
                     {
-                        myRep.ExportDocument(StiExportFormat.ImageBmp, fileName);
-                        PrintLabeler(fileName);
+                        try
+                        {
+                            myRep.ExportDocument(StiExportFormat.ImageBmp, fileName);
+                            PrintLabeler(fileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                        }
                     }
                     else
                     {
