@@ -95,8 +95,15 @@ namespace Welvevik.WinUI.Forms
                     {
                         // The labeler path receives a bitmap file, not a print job, so the number
                         // of labels requested is not applied on this path.
-                        rep.ExportDocument(Stimulsoft.Report.StiExportFormat.ImageBmp, fileName);
-                        PrintLabeler(fileName);
+                        try
+                        {
+                            rep.ExportDocument(Stimulsoft.Report.StiExportFormat.ImageBmp, fileName);
+                            PrintLabeler(fileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
+                        }
                     }
                     else
                     {
