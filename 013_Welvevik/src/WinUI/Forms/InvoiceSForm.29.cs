@@ -481,8 +481,15 @@ namespace Welvevik.WinUI.Forms
                     if ((SplashForm._Kit.IndexOf("PosScaleDibal") > 0) && HomePageForm.RedayPosScaleDibal)
                     {
 
-                        mReport.ExportDocument(Stimulsoft.Report.StiExportFormat.ImageBmp, fileName);
-                        PrintLabeler(fileName);
+                        try
+                        {
+                            mReport.ExportDocument(Stimulsoft.Report.StiExportFormat.ImageBmp, fileName);
+                            PrintLabeler(fileName);
+                        }
+                        catch (Exception exc)
+                        {
+                            XtraMessageBox.Show(this, exc.Message);
+                        }
 
 
                     }
