@@ -10,7 +10,7 @@ namespace Welvevik.MODEL.DA
     public partial class SpeedInvoiceDA
     {
         /// <summary>
-        /// Totals FNaghd over every invoice of type 'W', with no filter on user or shift.
+        /// Totals FNaghd over every final (StatusId=1) invoice of type 'W', with no filter on user or shift.
         /// </summary>
         public decimal SumNaghdBarghashtiOfAllUser()
         {
@@ -21,7 +21,7 @@ namespace Welvevik.MODEL.DA
                 {
                     theCommand.Connection = theConnection;
                     theCommand.CommandType = System.Data.CommandType.Text;
-                    theCommand.CommandText = " SELECT  SUM(FNaghd) AS mySum  FROM         dbo.SpeedInvoice  WHERE     (InvoiceType='W' ) ";
+                    theCommand.CommandText = " SELECT  SUM(FNaghd) AS mySum  FROM         dbo.SpeedInvoice  WHERE     (StatusId=1) AND (InvoiceType='W' ) ";
 
                     theCommand.Parameters.Clear();
                     try
