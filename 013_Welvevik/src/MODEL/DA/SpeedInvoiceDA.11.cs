@@ -381,7 +381,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception exc)
                     {
                         XtraMessageBox.Show(exc.Message);
-
+                        throw;
                     }
                 }
             }
@@ -870,6 +870,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception exc)
                     {
                         XtraMessageBox.Show(exc.Message);
+                        throw;
                     }
                 }
             }
@@ -968,8 +969,8 @@ namespace Welvevik.MODEL.DA
                             {
                                 //Store Value in ResultObj
                                 int SpeedInvoiceId = 0;
-                                // A NULL id would throw here. The catch block shows it, and the
-                                // list returned holds only the ids read before it.
+                                // A NULL id would throw here. The catch block shows it and
+                                // rethrows it to the caller.
                                 SpeedInvoiceId = Convert.ToInt32(Myreader["SpeedInvoiceId"]);
                                 //Add ResultObj
                                 ResultListObj.Add(SpeedInvoiceId);
@@ -979,6 +980,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception exc)
                     {
                         XtraMessageBox.Show(exc.Message);
+                        throw;
                     }
                 }
             }
