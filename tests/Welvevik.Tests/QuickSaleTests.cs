@@ -53,5 +53,31 @@ namespace Welvevik.Tests
             Assert.True(id > 0, string.Join("\n", db.Messages));
             Assert.Equal("فعال", Assert.Single(lotteryDA.FindDTO(" where LotteryId=" + id)).IsActive);
         }
+
+        /// <summary>
+        /// issue 85: a quick sale with a scanned bill linked to it (SpeedInvoice_Ghabz) is deleted from its list's delete
+        /// with the link, not kept by it
+        /// </summary>
+        [Fact]
+        public void QuickSaleWithAScannedBillIsDeleted()
+        {
+            int customer = Id("insert into Customer (CustomerCode, FullName) values ('C-85', N'مشتری قبض')");
+            var sale = new SpeedInvoiceDATA
+            {
+                CustomerId = customer, UserId = 1, StatusId = 1, InvoiceType = 'S',
+                StartDate = DateTime.Today, StartTime = "11:00:00",
+                FNaghd = 1000, SubTotalPrice = 1000, TotalPrice = 1000, TotalProduct = 1
+            };
+            var speedInvoiceDA = new SpeedInvoiceDA();
+            int id = speedInvoiceDA.Insert(sale);
+            Assert.True(id > 0, string.Join("\n", db.Messages));
+            db.Scalar("insert into SpeedInvoice_Ghabz (GhabzId, SpeedInvoiceId, UserId, StartDate, TaeedShodeh) values (" + (8500000 + id) + ", " + id + ", 1, '" + DateTime.Today.ToString("yyyy/MM/dd") + "', 0)");
+
+            speedInvoiceDA.Delete(id);
+
+            Assert.True(0 == Convert.ToInt32(db.Scalar("select count(*) from SpeedInvoice where SpeedInvoiceId = " + id)), string.Join("\n", db.Messages));
+            Assert.Equal(0, Convert.ToInt32(db.Scalar("select count(*) from SpeedInvoice_Ghabz where SpeedInvoiceId = " + id)));
+        }
+
     }
 }
