@@ -79,5 +79,19 @@ namespace Welvevik.Tests
             Assert.Equal(0, Convert.ToInt32(db.Scalar("select count(*) from SpeedInvoice_Ghabz where SpeedInvoiceId = " + id)));
         }
 
+        /// <summary>
+        /// issue 85: a cashier's returned cash (SumNaghdBarghashtiOfUserId, shown by the till approval) counts his final
+        /// quick-sale returns only, not one still temporary
+        /// </summary>
+        [Fact]
+        public void ReturnedCashOfACashierLeavesOutATemporaryReturn()
+        {
+            int customer = Id("insert into Customer (CustomerCode, FullName) values ('C-86', N'مشتری برگشتی')");
+            int cashier = Id("insert into Users (UserName, UserPassword, SuperVisor, IsActive) values (N'صندوقدار 85', N'', 0, 1)");
+            foreach (var (status, cash) in new[] { (1, 3000), (2, 5000) })
+                db.Scalar("insert into SpeedInvoice (CustomerId, UserId, StatusId, StartDate, StartTime, InvoiceType, TotalProduct, SubTotalPrice, TotalPrice, FNaghd) values (" + customer + ", " + cashier + ", " + status + ", '" + DateTime.Today.ToString("yyyy/MM/dd") + "', '12:00:00', 'W', 1, " + cash + ", " + cash + ", " + cash + ")");
+
+            Assert.Equal(3000m, new SpeedInvoiceDA().SumNaghdBarghashtiOfUserId(cashier, "", ""));
+        }
     }
 }
