@@ -46,8 +46,8 @@ namespace Welvevik.MODEL.DA
                     MyCommand.CommandText = @" SELECT   COUNT(SpeedInvoiceId)  AS mySumCount " +
                         @" FROM         dbo.SpeedInvoice " +
                         @" WHERE     (StatusId=1) AND (InvoiceType=@InvoiceType ) AND (StartTime >= '" + StartTimeString + "') AND (StartTime < '" + EndTimeString + "')  " +
-                        @"  AND (StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") + "')  " +
-                        @"  AND (StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "') ";
+                        @"  AND (StartDate >= '" + _StartDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')  " +
+                        @"  AND (StartDate <= '" + _EndDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
 
                     MyCommand.Parameters.Clear();
                     MyCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
@@ -113,8 +113,8 @@ namespace Welvevik.MODEL.DA
                     MyCommand.CommandText = @" SELECT   ISNULL(SUM(TotalPrice), 0) +  ISNULL(SUM(GerdShodeh), 0) AS mySum " +
                         @" FROM         dbo.SpeedInvoice " +
                         @" WHERE     (StatusId=1) AND (InvoiceType=@InvoiceType ) AND (StartTime >= '" + StartTimeString + "') AND (StartTime < '" + EndTimeString + "')  " +
-                        @"  AND (StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") + "')  " +
-                        @"  AND (StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "') " +
+                        @"  AND (StartDate >= '" + _StartDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')  " +
+                        @"  AND (StartDate <= '" + _EndDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') " +
                         @"  AND (UserId = @UserId)";
 
                     MyCommand.Parameters.Clear();
@@ -180,8 +180,8 @@ namespace Welvevik.MODEL.DA
                     MyCommand.CommandText = @" SELECT   ISNULL(SUM(TotalPrice), 0) AS mySum " +
                         @" FROM         dbo.SpeedInvoice " +
                         @" WHERE     (StatusId=1) AND (InvoiceType=@InvoiceType ) AND (StartTime >= '" + StartTimeString + "') AND (StartTime < '" + EndTimeString + "')  " +
-                        @"  AND (StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") + "')  " +
-                        @"  AND (StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "') " +
+                        @"  AND (StartDate >= '" + _StartDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')  " +
+                        @"  AND (StartDate <= '" + _EndDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') " +
                         @"  AND (UserId = @UserId)";
 
                     MyCommand.Parameters.Clear();
@@ -247,8 +247,8 @@ namespace Welvevik.MODEL.DA
                     MyCommand.CommandText = @" SELECT   COUNT(SpeedInvoiceId) AS mySumCount " +
                         @" FROM         dbo.SpeedInvoice " +
                         @" WHERE     (StatusId=1) AND (InvoiceType=@InvoiceType ) AND (StartTime >= '" + StartTimeString + "') AND (StartTime < '" + EndTimeString + "')  " +
-                        @"  AND (StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") + "')  " +
-                        @"  AND (StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "') " +
+                        @"  AND (StartDate >= '" + _StartDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')  " +
+                        @"  AND (StartDate <= '" + _EndDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') " +
                         @"  AND (UserId = @UserId)";
 
                     MyCommand.Parameters.Clear();
