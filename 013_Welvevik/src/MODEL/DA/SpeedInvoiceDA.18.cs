@@ -484,8 +484,8 @@ FROM dbo.SpeedInvoiceItem INNER JOIN
                             TimeSpan ts = DTEndTime.Subtract(DTFirstTime);
 
                             doing = Conval.FixedMyNumber((60 * _Few * (decimal)ts.TotalHours).ToString());
-                            rows.Tables["اطلاعات اقلام فاکتور"].Rows[i]["TimeWork"] = doing;
                         }
+                        rows.Tables["اطلاعات اقلام فاکتور"].Rows[i]["TimeWork"] = doing;
                     }
                 }
             }
