@@ -1156,6 +1156,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message);
+                        return myDS;
                     }
                 }
             }
