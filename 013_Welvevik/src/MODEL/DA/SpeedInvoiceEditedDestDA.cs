@@ -252,7 +252,10 @@ namespace Welvevik.MODEL.DA
                         theConnection.Open();
                         using (SqlDataReader theReader = theCommand.ExecuteReader())
                         {
-                            theReader.Read();
+                            if (!theReader.Read())
+                            {
+                                return null;
+                            }
 
                             int eSpeedInvoiceEditedDestId = theReader.GetOrdinal("SpeedInvoiceEditedDestId");
                             int eSpeedInvoiceId = theReader.GetOrdinal("SpeedInvoiceId");
