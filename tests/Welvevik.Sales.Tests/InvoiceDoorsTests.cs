@@ -540,5 +540,23 @@ namespace Welvevik.Sales.Tests
             }
             finally { SplashForm._Kit = ""; form.Close(); Clean(); }
         }
+
+        /// <summary> issue 85: a kiosk quick sale's print rows (GetInvoiceSGridDtos), with the play-centre kit, keep a line's work time within one day: 10:00 to 11:30 at one is 90 minutes </summary>
+        [Fact]
+        public void KioskQuickSalePrintKeepsASameDayWorkTime()
+        {
+            Clean();
+            int id = Quick('S', "DR-1");
+            db.Sql("update SpeedInvoiceItem set FirstTime = '10:00', EndTime = '11:30' where SpeedInvoiceId = " + id);
+            SplashForm._Kit = " ShahreBazi";
+            try
+            {
+                var (rows, error) = new SpeedInvoiceDA().GetInvoiceSGridDtos(id);
+                Assert.True(rows != null, error + string.Join("\n", db.Messages));
+                Assert.Equal("90", Convert.ToString(rows.Tables["اطلاعات اقلام فاکتور"].Rows[0]["TimeWork"]));
+            }
+            finally { SplashForm._Kit = ""; Clean(); }
+        }
+
     }
 }
