@@ -558,5 +558,22 @@ namespace Welvevik.Sales.Tests
             finally { SplashForm._Kit = ""; Clean(); }
         }
 
+        /// <summary> issue 85: the hourly chart's sum of a user's quick sales, on a machine whose calendar is not Gregorian (th-TH), takes the day's sale as it does under any other culture </summary>
+        [Fact]
+        public void HourlyChartSumsTheDaysQuickSaleUnderAThaiCalendar()
+        {
+            Clean();
+            Quick('S', "DR-1");
+            var sales = new SpeedInvoiceDA();
+            decimal expected = sales.SumTotalPriceOfUserForChart('S', DateTime.Today, DateTime.Today, 10, 11, 1);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("th-TH");
+            try
+            {
+                Assert.True(expected >= 1000, string.Join("\n", db.Messages));
+                Assert.Equal(expected, sales.SumTotalPriceOfUserForChart('S', DateTime.Today, DateTime.Today, 10, 11, 1));
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; Clean(); }
+        }
     }
 }
