@@ -329,6 +329,7 @@ FROM         dbo.SpeedInvoiceVaseteh INNER JOIN
                     catch (Exception theException)
                     {
                         XtraMessageBox.Show(theException.Message);
+                        throw;
                     }
 
                 }
