@@ -142,9 +142,9 @@ namespace Welvevik.MODEL.DA
                             int ForooshDate_Index = dr.GetOrdinal("ForooshDate");
                             int ForooshTime_Index = dr.GetOrdinal("ForooshTime");
                             int Sent_Index = dr.GetOrdinal("Sent");
+                            int LastError_Index = dr.GetOrdinal("LastError");
 
-                            // The id comes from the argument, not the row; the LastError column is
-                            // never read back.
+                            // The id comes from the argument, not the row.
                             data.TaeedId = TaeedId;
                             if (!dr.IsDBNull(UserName_Index))
                             {
@@ -201,6 +201,10 @@ namespace Welvevik.MODEL.DA
                             if (!dr.IsDBNull(Sent_Index))
                             {
                                 data.Sent = Convert.ToBoolean(dr[Sent_Index]);
+                            }
+                            if (!dr.IsDBNull(LastError_Index))
+                            {
+                                data.LastError = Convert.ToString(dr[LastError_Index]);
                             }
                         }
                     }
