@@ -40,6 +40,7 @@ namespace Welvevik.MODEL.DA
             }
             catch (Exception ex)
             {
+                MyResult = null;
                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
