@@ -424,8 +424,8 @@ namespace Welvevik.MODEL.DA
                                 cmd.Parameters.Clear();
                                 cmd.Parameters.AddWithValue("@ThirdUpMonitorId", ThirdUpMonitorId);
                                 cmd.ExecuteNonQuery();
-                                rt = true;
                                 trn.Commit();
+                                rt = true;
                             
                             }
 
