@@ -40,7 +40,7 @@ namespace Welvevik.MODEL.DA
                         theConnection.Open();
                         using (SqlDataReader theDataReader = theCommand.ExecuteReader())
                         {
-                            theDataReader.Read();
+                            if (!theDataReader.Read()) return null;
                             #region Getordinals
 
                             int orModirId = theDataReader.GetOrdinal("ModirId");
