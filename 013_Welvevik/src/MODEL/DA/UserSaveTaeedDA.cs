@@ -550,7 +550,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message);
-
+                        throw;
                     }
                 }
             }
