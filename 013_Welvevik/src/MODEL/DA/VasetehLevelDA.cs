@@ -261,7 +261,7 @@ namespace Welvevik.MODEL.DA
                         using (SqlDataReader dr = cmd.ExecuteReader())
                         {
 
-                            dr.Read();
+                            if (!dr.Read()) return ParentVasetehLevelId;
                             int ParVasetehLevelId = dr.GetOrdinal("ParentVasetehLevelId");
                             if (!dr.IsDBNull(ParVasetehLevelId)) ParentVasetehLevelId = Convert.ToInt32(dr[ParVasetehLevelId]);
 
