@@ -42,7 +42,7 @@ namespace Welvevik.MODEL.DA
                         cn.Open();
                         using (SqlDataReader dr = cmd.ExecuteReader())
                         {
-                            dr.Read();
+                            if (!dr.Read()) return null;
                             int VasetehId = dr.GetOrdinal("VasetehId");
                             int ProductId = dr.GetOrdinal("ProductId");
                             int SahmVaseteh = dr.GetOrdinal("SahmVaseteh");
@@ -63,6 +63,7 @@ namespace Welvevik.MODEL.DA
                     }
                 }
             }
+            if (VasetehLevelProductData == null) return null;
 
             try
             {
