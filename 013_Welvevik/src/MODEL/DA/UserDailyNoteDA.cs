@@ -99,7 +99,14 @@ namespace Welvevik.MODEL.DA
                 }
 
                 UserDailyNoteAttachmentDA UserDailyNoteAttachmentDAManager = new UserDailyNoteAttachmentDA();
-                UserDailyNote_DATA.TheUserDailyNoteAttachmentList = UserDailyNoteAttachmentDAManager.FillUserDailyNoteAttachmentList(UserDailyNoteId);
+                try
+                {
+                    UserDailyNote_DATA.TheUserDailyNoteAttachmentList = UserDailyNoteAttachmentDAManager.FillUserDailyNoteAttachmentList(UserDailyNoteId);
+                }
+                catch (Exception)
+                {
+                    UserDailyNote_DATA = null;
+                }
             }
             return UserDailyNote_DATA;
         }
