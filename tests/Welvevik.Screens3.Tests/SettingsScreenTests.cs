@@ -335,5 +335,35 @@ namespace Welvevik.Screens3.Tests
             }
             Assert.Contains(db.Messages, m => m.Contains("دریافت اطلاعات ناموفق بود"));
         }
+
+        /// <summary> issue 85: a user given the print rights of the consignment store's receipts and issues (حواله ورود و خروج امانی, in the kit with delivery slips) in the users' rights tree keeps them once saved </summary>
+        [Fact]
+        public void AUsersPrintRightsOfTheConsignmentSlipsAreSaved()
+        {
+            var form = new Form();
+            var page = new Security_UserControl();
+            form.Controls.Add(page);
+            form.Show();
+            SplashForm._Kit = " InvoiceTahvil";
+            try
+            {
+                Get<CheckEdit>(page, "checkEdit_UseUser").Checked = true;
+                Dialog<Welvevik.WinUI.List.UserList>(() => Get<SimpleButton>(page, "simpleButton_UserList").PerformClick(), list =>
+                {
+                    Loaded(list);
+                    Press<UserForm>(list, "barButtonItem_New", f =>
+                    {
+                        Get<TextEdit>(f, "textEdit_UserName").Text = "انباردار";
+                        Get<TextEdit>(f, "textEdit_Pass1").Text = Get<TextEdit>(f, "textEdit_Pass2").Text = "85";
+                        foreach (var node in Get<DevExpress.XtraTreeList.TreeList>(f, "treeList_User").GetNodeList())
+                            if (Equals(node.Tag, "PrintInvoiceItemHavalehIn") || Equals(node.Tag, "PrintInvoiceItemHavalehOut")) node.Checked = true;
+                        Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+                    });
+                    list.Close();
+                });
+            }
+            finally { SplashForm._Kit = ""; form.Close(); }
+            Assert.Equal(1, db.Number("select count(*) from Users where UserName = N'انباردار' and PrintInvoiceItemHavalehIn = 1 and PrintInvoiceItemHavalehOut = 1"));
+        }
     }
 }
