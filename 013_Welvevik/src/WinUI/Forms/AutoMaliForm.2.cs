@@ -357,7 +357,7 @@ namespace Welvevik.WinUI.Forms
             // and the send button are hidden.
             if (lookUpEdit_Pos.EditValue != null)
             {
-                if (myData.BankAccountPosId != 0)
+                if (myData.BankAccountPosId != 0 && theDataSet.Tables["BankAccounts"].Select("AccountId = " + myData.BankAccountPosId).Length > 0)
                 {
                     lookUpEdit_Pos.EditValue = myData.BankAccountPosId;
                 }
