@@ -117,6 +117,8 @@ namespace Welvevik.WinUI.Forms
             if (Sanad_Data.SanadDate < m_SanadDA.DateOfFirstDaemiSanad(ref  _Diff_End_Save))
             {
                 XtraMessageBox.Show(this, "شما در این تاریخ نمیتوانید سند دیگری وارد کنید ، \n چون اسناد وارده بعد از این تاریخ قطعی شده اند. ");
+                simpleButton_Taeed.Enabled = true;
+                simpleButton_Enseraf.Enabled = true;
                 return;
             }
 
@@ -124,6 +126,8 @@ namespace Welvevik.WinUI.Forms
             // DateOfFirstDaemiSanad itself.
             if (_Diff_End_Save)
             {
+                simpleButton_Taeed.Enabled = true;
+                simpleButton_Enseraf.Enabled = true;
                 return;
             }
 
