@@ -1263,6 +1263,7 @@ namespace Welvevik.WinUI.Forms
                         {
                             SanadDetail_Data.CommentLine += "پرداخت چک ";
                         }
+                        SanadDetail_Data.TypeLine = "S";
                         
                         Sanad_Data.SanadDetails.Add(SanadDetail_Data);
 
