@@ -1869,7 +1869,7 @@ private void PrintMyResidAutoMaliSanad(int _SanadId,bool directPrint, int fewPri
                             }
                             Matn1 += AutoMali_Data.theFromBankAccount.AccountNumber + " ";
                             Matn1 += "بابت ";
-                            Matn1 += AutoMali_Data.theToSarfasl.SarfaslName;
+                            Matn1 += AutoMali_Data.theFromSarfasl.SarfaslName;
                             Matn2 = Matn1;
                             Matn1 = "";
                             Matn1 = "به شرح زیر پرداخت شد .";
