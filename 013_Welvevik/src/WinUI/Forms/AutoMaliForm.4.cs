@@ -509,7 +509,7 @@ namespace Welvevik.WinUI.Forms
                     myCaption1 = myCaption1 + myFA.theFromBankAccount.AccountNumber + " ";
 
                     myCaption1 = myCaption1 + "بابت ";
-                    myCaption1 = myCaption1 + myFA.theToSarfasl.SarfaslName;
+                    myCaption1 = myCaption1 + myFA.theFromSarfasl.SarfaslName;
                     myCaption2 = myCaption1;
                     myCaption1 = "";
                     myCaption1 = "به شرح زیر پرداخت شد .";
