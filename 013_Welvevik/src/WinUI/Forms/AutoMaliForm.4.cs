@@ -176,7 +176,7 @@ namespace Welvevik.WinUI.Forms
                 string CustomerMandeh = "";
                 // The balance is queried only when the template mentions [CustomerMandeh].
                 // Otherwise the placeholder value stays empty and no balance lookup runs.
-                if (my_SMSPooya.SMSBody.IndexOf("[CustomerMandeh]") > 0)
+                if (my_SMSPooya.SMSBody.IndexOf("[CustomerMandeh]") >= 0)
                 {
                     decimal _Mandeh = m_CustomerDA.RetMandehHesab(theCustomer.CustomerId);
                     if (_Mandeh > 0)
