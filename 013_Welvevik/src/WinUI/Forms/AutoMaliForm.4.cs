@@ -254,7 +254,7 @@ namespace Welvevik.WinUI.Forms
                     // The file is rendered and uploaded only when a link was built and the
                     // template itself carries the link placeholder, so a template without it never
                     // triggers a PDF export or a network call.
-                    if (FileLink != "" && my_SMSPooya.SMSBody.IndexOf("[FileLink]") > 0)
+                    if (FileLink != "" && my_SMSPooya.SMSBody.IndexOf("[FileLink]") >= 0)
                     {
                         string base64Text = Convert.ToBase64String(SaveMyResidReportToPdfFile(_SanadId, FileName));
                         // Timeout -1 removes the client time limit, so the upload waits as long as
