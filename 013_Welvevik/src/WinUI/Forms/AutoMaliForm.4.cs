@@ -254,9 +254,14 @@ namespace Welvevik.WinUI.Forms
                     // The file is rendered and uploaded only when a link was built and the
                     // template itself carries the link placeholder, so a template without it never
                     // triggers a PDF export or a network call.
+                    byte[] pdfContent = null;
                     if (FileLink != "" && my_SMSPooya.SMSBody.IndexOf("[FileLink]") >= 0)
+                        pdfContent = SaveMyResidReportToPdfFile(_SanadId, FileName);
+                    // A missing report layout gives no PDF: nothing is uploaded and the SMS is
+                    // still queued, as after a failed upload.
+                    if (pdfContent != null)
                     {
-                        string base64Text = Convert.ToBase64String(SaveMyResidReportToPdfFile(_SanadId, FileName));
+                        string base64Text = Convert.ToBase64String(pdfContent);
                         // Timeout -1 removes the client time limit, so the upload waits as long as
                         // the server takes. Because the call is awaited, the form stays responsive
                         // but the queue insert below waits for it.
