@@ -32,6 +32,9 @@ namespace Welvevik.WinUI.Forms
                 }
 
                 errMsg = "Closing Client Error";
+                // The earlier reader is no longer the current one, so its failure on the closed
+                // client is not reported.
+                tReader = null;
                 if (client != null)
                 {
                     client.Close();
@@ -138,6 +141,11 @@ namespace Welvevik.WinUI.Forms
                 if (nwStream != null)
                 {
                     nwStream.Close();
+                }
+
+                if (Thread.CurrentThread != tReader)
+                {
+                    return;
                 }
 
                 showResponse_Parsian("Exception happend : " + ex.Message);
