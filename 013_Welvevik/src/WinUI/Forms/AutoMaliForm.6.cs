@@ -524,11 +524,12 @@ namespace Welvevik.WinUI.Forms
                 ParsianFinished = true;
                 string s = this.txt_resp.Text.Replace(" ", "");
                 int index = s.IndexOf("\r");
+                if (index < 0)
+                    index = s.Length;
                 // Reads the text before the first CR with spaces removed, skips its first 3
                 // characters, and treats "00" as success. The flag is set first so a result is
-                // reported only once per transaction. A reply with no CR gives index -1, and
-                // Substring then throws.
-                if (s.Substring(0, index).Substring(3) == "00")
+                // reported only once per transaction. A reply with no CR is read whole.
+                if (index >= 3 && s.Substring(0, index).Substring(3) == "00")
                 {
                     XtraMessageBox.Show(this, "عملیات پوز با موفقیت انجام شد");
                 }
