@@ -83,7 +83,9 @@ namespace Welvevik.WinUI.Forms
         {
             string resp = parsedResponse.Replace(" ", "");
             int lineEnd = resp.IndexOf("\r");
-            return resp.Substring(0, lineEnd).Substring(3) == "00";
+            if (lineEnd < 0)
+                lineEnd = resp.Length;
+            return lineEnd >= 3 && resp.Substring(0, lineEnd).Substring(3) == "00";
         }
 
         /// <summary>The Sedad terminal's answer to a sale: a wrong PIN (55) is named, any other status shown as sent.</summary>
