@@ -432,13 +432,12 @@ namespace Welvevik.WinUI.Forms
 
                 if (ds.Tables["BankAccountsDT"].Rows.Count > 0)
                 {
-                    // The account chosen in the dialog is selected, but the branch text boxes take
-                    // row 0 of the query. The account change handler then overwrites them with the
-                    // chosen account's branch details.
+                    // The account chosen in the dialog is selected, and the bank and branch text
+                    // boxes take that account's details.
                     lookUpEdit_AccountNumber.EditValue = myList.BankAccount_Data.AccountId;
                     textEdit_BankName.Text = myList.BankAccount_Data.theBank.BankName;
-                    textEdit_BranchName.Text = Convert.ToString(ds.Tables["BankAccountsDT"].Rows[0]["BranchName"]);
-                    textEdit_BranchNumber.Text = Convert.ToString(ds.Tables["BankAccountsDT"].Rows[0]["BranchNumber"]);
+                    textEdit_BranchName.Text = myList.BankAccount_Data.BranchName;
+                    textEdit_BranchNumber.Text = myList.BankAccount_Data.BranchNumber;
                 }
                 ds = null;
             }
