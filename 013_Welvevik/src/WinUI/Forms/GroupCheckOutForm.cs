@@ -254,8 +254,8 @@ namespace Welvevik.WinUI.Forms
                     // the filtered list is non-empty.
                     lookUpEdit_AccountNumber.EditValue = _frmSearch.BankAccount_Data.AccountId;
                     textEdit_BankName.Text = _frmSearch.BankAccount_Data.theBank.BankName;
-                    textEdit_BranchName.Text = Convert.ToString(mydataSet.Tables["BankAccountsDT"].Rows[0]["BranchName"]);
-                    textEdit_BranchNumber.Text = Convert.ToString(mydataSet.Tables["BankAccountsDT"].Rows[0]["BranchNumber"]);
+                    textEdit_BranchName.Text = _frmSearch.BankAccount_Data.BranchName;
+                    textEdit_BranchNumber.Text = _frmSearch.BankAccount_Data.BranchNumber;
                 }
                 mydataSet = null;
             }
