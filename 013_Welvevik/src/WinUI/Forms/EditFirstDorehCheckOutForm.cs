@@ -218,8 +218,8 @@ namespace Welvevik.WinUI.Forms
                     // this id.
                     lookUpEdit_AccountNumber.EditValue = myList.BankAccount_Data.AccountId;
                     textEdit_BankName.EditValue = myList.BankAccount_Data.theBank.BankName;
-                    textEdit_BranchName.EditValue = Convert.ToString(myDataSet.Tables["BankAccountsDT"].Rows[0]["BranchName"]);
-                    textEdit_BranchNumber.EditValue = Convert.ToString(myDataSet.Tables["BankAccountsDT"].Rows[0]["BranchNumber"]);
+                    textEdit_BranchName.EditValue = myList.BankAccount_Data.BranchName;
+                    textEdit_BranchNumber.EditValue = myList.BankAccount_Data.BranchNumber;
                 }
                 myDataSet = null;
             }
