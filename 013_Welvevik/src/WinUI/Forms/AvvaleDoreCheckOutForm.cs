@@ -355,6 +355,8 @@ namespace Welvevik.WinUI.Forms
                     }
                 }
 
+                int oldAccountIdSource = Check_Data.AccountIdSource;
+                string oldCheckNumber = Check_Data.CheckNumber;
                 // Dates are taken from the editors' displayed text and converted from Shamsi to
                 // Gregorian before storing. The DateTime EditValue is not used.
                 Check_Data.SodoorDate = m_CommonDA.ShamsiToMiladi(dateEdit_SodoorDate.Text);
@@ -448,7 +450,7 @@ namespace Welvevik.WinUI.Forms
                         // Clear the chequebook mark first, then set it to 2. If the account and
                         // number are unchanged, both calls hit the same entry, and this order
                         // leaves it at 2. Swapping them would leave it at 0.
-                        m_CheckNumbersDA.UpdateSanadId(Check_Data.AccountIdSource, Check_Data.CheckNumber, 0);
+                        m_CheckNumbersDA.UpdateSanadId(oldAccountIdSource, oldCheckNumber, 0);
                         m_CheckNumbersDA.UpdateSanadId(myAccount.AccountId, Convert.ToString(textEdit_CheckNumber.EditValue),
                                               2);
                         // A non-zero mysalaty means Update found the row changed by another user.
