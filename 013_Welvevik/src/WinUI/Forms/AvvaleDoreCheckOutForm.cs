@@ -719,6 +719,8 @@ namespace Welvevik.WinUI.Forms
                     }
                 }
 
+                int oldAccountIdSource = Check_Data.AccountIdSource;
+                string oldCheckNumber = Check_Data.CheckNumber;
                 Check_Data.SodoorDate = m_CommonDA.ShamsiToMiladi(dateEdit_SodoorDate.Text);
                 Check_Data.SarresidDate = m_CommonDA.ShamsiToMiladi(dateEdit_SarresidDate.Text);
                 Check_Data.BranchName = Convert.ToString(textEdit_BranchName.EditValue);
@@ -791,7 +793,7 @@ namespace Welvevik.WinUI.Forms
                     {
                         int mysalaty = 0;
                         m_CheckDA.Update(Check_Data, out mysalaty);
-                        m_CheckNumbersDA.UpdateSanadId(Check_Data.AccountIdSource, Check_Data.CheckNumber, 0);
+                        m_CheckNumbersDA.UpdateSanadId(oldAccountIdSource, oldCheckNumber, 0);
                         m_CheckNumbersDA.UpdateSanadId(myAccount.AccountId, Convert.ToString(textEdit_CheckNumber.EditValue),
                                               2);
                         if (mysalaty != 0)
