@@ -672,5 +672,44 @@ namespace Welvevik.Accounting.Tests
             Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from Sanad where MergeSanad_Number = 77")));
             list.Close();
         }
+
+        [Fact]
+        public void APreviousYearPaidChequeGivenAnotherNumberFreesItsOldChequeBookLeaf()
+        {
+            int customer = db.Customer("AO-2");
+            int account = BankAccount("تجارت", "7007");
+            foreach (string n in new[] { "777001", "777002" })
+                db.Sql("insert into CheckNumbers (CheckNumber, Description, AccountId, UserId, SanadId, BargashtSanadId, VosoolSanadId) values ('" + n + "', N'', " + account + ", 1, 0, 0, 0)");
+            Func<string, int> leaf = n => Convert.ToInt32(Scalar("select SanadId from CheckNumbers where AccountId = " + account + " and CheckNumber = '" + n + "'"));
+            var list = Open(new AvvaleDorehCheckOutList(false));
+            Press<AvvaleDoreCheckOutForm>(list, "barButtonItem_New", form =>
+            {
+                Dialog<BankAccountList>(() => Get<SimpleButton>(form, "simpleButton_AccountNumber").PerformClick(), accounts =>
+                {
+                    var until = DateTime.Now.AddSeconds(20);
+                    while (Get<GridView>(accounts, "gridView1").Columns.Count == 0 && DateTime.Now < until) Application.DoEvents();
+                    Focus(accounts, "AccountNumber", "7007");
+                    Get<SimpleButton>(accounts, "simpleButton_Taeed").PerformClick();
+                });
+                Get<LookUpEdit>(form, "lookUpEdit_CustomerDest").EditValue = customer;
+                Get<TextEdit>(form, "textEdit_Price").EditValue = 1500000m;
+                Get<TextEdit>(form, "textEdit_CheckNumber").EditValue = "777001";
+                Get<SimpleButton>(form, "simpleButton_Enseraf").PerformClick();
+            });
+            Assert.True(Column(list, "CheckNumber").Contains("777001"), string.Join("\n", db.Messages));
+            Assert.Equal(2, leaf("777001"));
+
+            // the cheque given the book's next leaf through its form's confirm: the old leaf is free again
+            Focus(list, "CheckNumber", "777001");
+            Press<AvvaleDoreCheckOutForm>(list, "barButtonItem_Edit", form =>
+            {
+                Get<TextEdit>(form, "textEdit_CheckNumber").EditValue = "777002";
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            }, form => form.Close());
+            Assert.True(Column(list, "CheckNumber").Contains("777002"), string.Join("\n", db.Messages));
+            Assert.Equal(2, leaf("777002"));
+            Assert.Equal(0, leaf("777001"));
+            list.Close();
+        }
     }
 }
