@@ -711,5 +711,42 @@ namespace Welvevik.Accounting.Tests
             Assert.Equal(0, leaf("777001"));
             list.Close();
         }
+
+        [Fact]
+        public void APreviousYearChequeSteppedToInItsFormIsTheOneSaved()
+        {
+            int customer = db.Customer("AC-2");
+            db.Sql("insert into Banks (BankName) values (N'سپه')");
+            int bank = Convert.ToInt32(Scalar("select max(BankId) from Banks"));
+            var list = Open(new AvvaleDorehCheckInList(false));
+            foreach (string number in new[] { "801001", "801002" })
+                Press<AvvaleDoreCheckInForm>(list, "barButtonItem_New", form =>
+                {
+                    Get<LookUpEdit>(form, "lookUpEdit_CustomerSource").EditValue = customer;
+                    Get<LookUpEdit>(form, "lookUpEdit_BankName").EditValue = bank;
+                    Get<TextEdit>(form, "textEdit_AccountNumber").EditValue = "1002";
+                    Get<TextEdit>(form, "textEdit_Price").EditValue = 700000m;
+                    Get<TextEdit>(form, "textEdit_CheckNumber").EditValue = number;
+                    Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                }, form => form.Close());
+            Assert.True(Column(list, "CheckNumber").Contains("801002"), string.Join("\n", db.Messages));
+
+            // opened on the first, stepped to the next with «بعدی», given another number and confirmed
+            Focus(list, "CheckNumber", "801001");
+            string shown = null;
+            Press<AvvaleDoreCheckInForm>(list, "barButtonItem_Edit", form =>
+            {
+                Get<DevExpress.XtraBars.BarButtonItem>(form, "barButtonItem_Next").PerformClick();
+                shown = Get<TextEdit>(form, "textEdit_CheckNumber").Text;
+                Get<TextEdit>(form, "textEdit_CheckNumber").EditValue = "801003";
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            }, form => form.Close());
+            var numbers = Column(list, "CheckNumber");
+            list.Close();
+            Assert.Equal("801002", shown);
+            Assert.Contains("801001", numbers);
+            Assert.Contains("801003", numbers);
+            Assert.DoesNotContain("801002", numbers);
+        }
     }
 }
