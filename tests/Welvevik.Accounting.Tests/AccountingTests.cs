@@ -677,8 +677,8 @@ namespace Welvevik.Accounting.Tests
         public void APreviousYearPaidChequeGivenAnotherNumberFreesItsOldChequeBookLeaf()
         {
             int customer = db.Customer("AO-2");
-            int account = BankAccount("تجارت", "7007");
-            foreach (string n in new[] { "777001", "777002" })
+            int account = BankAccount("تجارت", "7078");
+            foreach (string n in new[] { "778001", "778002" })
                 db.Sql("insert into CheckNumbers (CheckNumber, Description, AccountId, UserId, SanadId, BargashtSanadId, VosoolSanadId) values ('" + n + "', N'', " + account + ", 1, 0, 0, 0)");
             Func<string, int> leaf = n => Convert.ToInt32(Scalar("select SanadId from CheckNumbers where AccountId = " + account + " and CheckNumber = '" + n + "'"));
             var list = Open(new AvvaleDorehCheckOutList(false));
@@ -688,28 +688,29 @@ namespace Welvevik.Accounting.Tests
                 {
                     var until = DateTime.Now.AddSeconds(20);
                     while (Get<GridView>(accounts, "gridView1").Columns.Count == 0 && DateTime.Now < until) Application.DoEvents();
-                    Focus(accounts, "AccountNumber", "7007");
+                    Focus(accounts, "AccountNumber", "7078");
                     Get<SimpleButton>(accounts, "simpleButton_Taeed").PerformClick();
                 });
                 Get<LookUpEdit>(form, "lookUpEdit_CustomerDest").EditValue = customer;
                 Get<TextEdit>(form, "textEdit_Price").EditValue = 1500000m;
-                Get<TextEdit>(form, "textEdit_CheckNumber").EditValue = "777001";
+                Get<TextEdit>(form, "textEdit_CheckNumber").EditValue = "778001";
                 Get<SimpleButton>(form, "simpleButton_Enseraf").PerformClick();
             });
-            Assert.True(Column(list, "CheckNumber").Contains("777001"), string.Join("\n", db.Messages));
-            Assert.Equal(2, leaf("777001"));
+            Assert.True(Column(list, "CheckNumber").Contains("778001"), string.Join("\n", db.Messages));
+            Assert.Equal(2, leaf("778001"));
 
             // the cheque given the book's next leaf through its form's confirm: the old leaf is free again
-            Focus(list, "CheckNumber", "777001");
+            Focus(list, "CheckNumber", "778001");
             Press<AvvaleDoreCheckOutForm>(list, "barButtonItem_Edit", form =>
             {
-                Get<TextEdit>(form, "textEdit_CheckNumber").EditValue = "777002";
+                Get<TextEdit>(form, "textEdit_CheckNumber").EditValue = "778002";
                 Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
             }, form => form.Close());
-            Assert.True(Column(list, "CheckNumber").Contains("777002"), string.Join("\n", db.Messages));
-            Assert.Equal(2, leaf("777002"));
-            Assert.Equal(0, leaf("777001"));
+            Assert.True(Column(list, "CheckNumber").Contains("778002"), string.Join("\n", db.Messages));
             list.Close();
+            db.Sql("delete from [Check] where CheckNumber in ('778001', '778002')");
+            Assert.Equal(2, leaf("778002"));
+            Assert.Equal(0, leaf("778001"));
         }
 
         [Fact]
@@ -731,18 +732,23 @@ namespace Welvevik.Accounting.Tests
                 }, form => form.Close());
             Assert.True(Column(list, "CheckNumber").Contains("801002"), string.Join("\n", db.Messages));
 
-            // opened on the first, stepped to the next with «بعدی», given another number and confirmed
+            // opened on the first, stepped to the second, given another number and confirmed
             Focus(list, "CheckNumber", "801001");
             string shown = null;
             Press<AvvaleDoreCheckInForm>(list, "barButtonItem_Edit", form =>
             {
-                Get<DevExpress.XtraBars.BarButtonItem>(form, "barButtonItem_Next").PerformClick();
+                // the list's rows come in no set order: «بعدی», then «قبلی», until the second is shown
+                foreach (string step in new[] { "barButtonItem_Next", "barButtonItem_Previous" })
+                    for (int i = 0; i < 50 && Get<TextEdit>(form, "textEdit_CheckNumber").Text != "801002"; i++)
+                        Get<DevExpress.XtraBars.BarButtonItem>(form, step).PerformClick();
                 shown = Get<TextEdit>(form, "textEdit_CheckNumber").Text;
                 Get<TextEdit>(form, "textEdit_CheckNumber").EditValue = "801003";
                 Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
             }, form => form.Close());
             var numbers = Column(list, "CheckNumber");
             list.Close();
+            // the opening-period correction list reads these cheques too
+            db.Sql("delete from [Check] where CheckNumber in ('801001', '801002', '801003')");
             Assert.Equal("801002", shown);
             Assert.Contains("801001", numbers);
             Assert.Contains("801003", numbers);
