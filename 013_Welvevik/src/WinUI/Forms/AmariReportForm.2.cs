@@ -58,9 +58,9 @@ namespace Welvevik.WinUI.Forms
             // touched after the await, back on the UI thread.
             DataSet ds = await Task.Run(() => GetData_Product());
             gridView_Product.HideLoadingPanel();
-            // Assumes the DataSet holds at least one table; an empty DataSet here would throw
-            // outside the try block, and since this method is async void the exception is not
-            // observed by any caller.
+            // A failed query (its message already shown) leaves the DataSet without a table.
+            if (ds.Tables.Count == 0)
+                return;
             gridControl_Product.DataSource = (DataTable)ds.Tables[0];
             gridControl_Product.ForceInitialize();
             // Columns are regenerated from the data on every refresh, so captions and visibility
