@@ -203,7 +203,7 @@ namespace Welvevik.WinUI.Forms
                 string fTakhfif = "";
                 string fCustomerMandeh = "";
                 //--------------گزارش مانده حساب
-                if (my_SMSPooya.SMSBody.IndexOf("[CustomerMandeh]") > 0)
+                if (my_SMSPooya.SMSBody.IndexOf("[CustomerMandeh]") >= 0)
                 {
                     decimal tXCustomerMandeh = m_CustomerDA.RetMandehHesab(my_PreInvoiceDATA.CustomerId);
                     // A positive balance is labelled debtor and a negative one creditor, shown as
@@ -289,7 +289,7 @@ namespace Welvevik.WinUI.Forms
                 // The upload uses the same > 0 test as above. If the feature kit lacks
                 // SmsFileLink, myFileName is "" here and the export path points at the Report
                 // folder itself.
-                if (my_SMSPooya.SMSBody.IndexOf("[FileLink]") > 0)
+                if (my_SMSPooya.SMSBody.IndexOf("[FileLink]") >= 0)
                 {
                     #region "Upload PDF"
                     PreInvoiceDATA myPreInvoiceWithoutDetail;
