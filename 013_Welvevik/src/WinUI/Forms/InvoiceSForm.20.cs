@@ -524,7 +524,7 @@ namespace Welvevik.WinUI.Forms
                 string Mandeh = "";
                 // The customer balance is read from the database only when the template asks for
                 // it.
-                if (my_SMSPooya.SMSBody.IndexOf("[CustomerMandeh]") > 0)
+                if (my_SMSPooya.SMSBody.IndexOf("[CustomerMandeh]") >= 0)
                 {
                     // A positive balance is shown as owed by the customer and a negative one as
                     // credit, using its absolute value. Zero gets its own wording.
@@ -611,7 +611,7 @@ namespace Welvevik.WinUI.Forms
 
                 // This tests the original template, not the edited text, so the PDF is uploaded
                 // even if the user removed the link.
-                if (my_SMSPooya.SMSBody.IndexOf("[FileLink]") > 0)
+                if (my_SMSPooya.SMSBody.IndexOf("[FileLink]") >= 0)
                 {
                     byte[] myStream = SaveMyInvoiceSReportToPdfFile(my_SpeedInvoiceDATA.SpeedInvoiceId, meain);
                     string str = Convert.ToBase64String(myStream);
