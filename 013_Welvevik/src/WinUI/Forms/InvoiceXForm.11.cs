@@ -219,7 +219,7 @@ namespace Welvevik.WinUI.Forms
                 string n_CustomerMandeh = "";
                 // The balance is queried only when the template uses the placeholder. Otherwise
                 // n_CustomerMandeh stays empty.
-                if (my_SMSPooya.SMSBody.IndexOf("[CustomerMandeh]") > 0)
+                if (my_SMSPooya.SMSBody.IndexOf("[CustomerMandeh]") >= 0)
                 {
                     decimal _mandeh = m_CustomerDA.RetMandehHesab(this.my_InvoiceDATA.CustomerId);
                     // A positive balance means the customer owes, a negative one means credit,
@@ -309,7 +309,7 @@ namespace Welvevik.WinUI.Forms
                 _MySMSTextFinal = confirmationForm.FinalSmsBody;
                 // This tests the original template, not the edited text. An upload still happens
                 // when the user removed the link in the dialog.
-                if (my_SMSPooya.SMSBody.IndexOf("[FileLink]") > 0 && _DontSendSmsLinkFile == false)
+                if (my_SMSPooya.SMSBody.IndexOf("[FileLink]") >= 0 && _DontSendSmsLinkFile == false)
                 {
                     InvoiceData InvoiceWithoutDetail = m_InvoiceDA.GetInvoiceWithoutDetailById(this.my_InvoiceDATA.InvoiceId);
                     // The PDF is saved under the same name used in the link. Its bytes are sent
