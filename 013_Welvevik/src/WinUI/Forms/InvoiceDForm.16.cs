@@ -155,7 +155,7 @@ namespace Welvevik.WinUI.Forms
                 #region Up Load File To Server ...
                 // This tests the stored template, not the edited text. Removing the link in the
                 // dialog does not stop the upload.
-                if (my_SMSPooya.SMSBody.IndexOf("[FileLink]") > 0)
+                if (my_SMSPooya.SMSBody.IndexOf("[FileLink]") >= 0)
                 {
                     //فایل را تولید ( و در فولدر پروژه ذخیره کن)
                     //فایل ۶۴ بیتی
