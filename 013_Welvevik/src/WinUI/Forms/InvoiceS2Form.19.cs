@@ -462,7 +462,7 @@ namespace Welvevik.WinUI.Forms
                 .Replace("[FCart]", string.Format("{0:N0}", invoice.Fcart))
                 .Replace("[FNesieh]", string.Format("{0:N0}", invoice.FNesieh))
                 .Replace("[Takhfif]", string.Format("{0:N0}", invoice.TotalDiscount))
-                .Replace("[CustomerMandeh]", my_SMSPooya.SMSBody.IndexOf("[CustomerMandeh]") > 0 ? CustomerSmsQueue.Balance(theCustomer.CustomerId) : "")
+                .Replace("[CustomerMandeh]", my_SMSPooya.SMSBody.IndexOf("[CustomerMandeh]") >= 0 ? CustomerSmsQueue.Balance(theCustomer.CustomerId) : "")
                 .Replace("[FileLink]", fileName == "" ? "" : CustomerSmsQueue.FileLink(fileHost, fileName))
                 .Replace("[InvoiceOrSanadDate]", invoiceDate)
                 .Replace("[InvoiceOrSanadTime]", invoice.StartTime);
