@@ -249,7 +249,7 @@ namespace Welvevik.WinUI.Forms
                 // The balance is looked up only when the template uses [CustomerMandeh]. A
                 // positive balance is labelled as owed by the customer, and a negative one is
                 // shown as its absolute value and labelled as owed to the customer.
-                if (my_SMSPooya.SMSBody.IndexOf("[CustomerMandeh]") > 0)
+                if (my_SMSPooya.SMSBody.IndexOf("[CustomerMandeh]") >= 0)
                 {
                     var CustomerMandehHesab = m_CustomerDA.RetMandehHesab(my_InvoiceDATA.CustomerId);
                     if (CustomerMandehHesab > 0)
@@ -349,7 +349,7 @@ namespace Welvevik.WinUI.Forms
                 // link is turned off, so in those cases nothing is uploaded. This check reads the
                 // template, not the edited text, so deleting the link in the confirmation form
                 // does not stop the upload.
-                if (my_SMSPooya.SMSBody.IndexOf("[FileLink]") > 0 && !_DontSendSmsLinkFile)
+                if (my_SMSPooya.SMSBody.IndexOf("[FileLink]") >= 0 && !_DontSendSmsLinkFile)
                 {
                     var myinvoiceforreport = m_InvoiceDA.GetInvoiceWithoutDetailById(my_InvoiceDATA.InvoiceId);
                     var file = SaveMyInvoiceFReportToPdfFile(myinvoiceforreport, nameFile);
