@@ -134,7 +134,7 @@ namespace Welvevik.WinUI.Forms
                 .Replace("[FCheck]", string.Format("{0:N0}", invoice.FCheck))
                 .Replace("[FNesieh]", string.Format("{0:N0}", invoice.FNesieh))
                 .Replace("[Takhfif]", string.Format("{0:N0}", FrmMali_Takhfif))
-                .Replace("[CustomerMandeh]", my_SMSPooya.SMSBody.IndexOf("[CustomerMandeh]") > 0 ? CustomerSmsQueue.Balance(invoice.CustomerId) : "")
+                .Replace("[CustomerMandeh]", my_SMSPooya.SMSBody.IndexOf("[CustomerMandeh]") >= 0 ? CustomerSmsQueue.Balance(invoice.CustomerId) : "")
                 .Replace("[FileLink]", fileName == "" ? "" : CustomerSmsQueue.FileLink(fileHost, fileName))
                 .Replace("[InvoiceOrSanadDate]", invoiceDate)
                 .Replace("[InvoiceOrSanadTime]", invoice.TimeUser);
