@@ -86,7 +86,7 @@ namespace Welvevik.WinUI
             if (confirmationForm.ShowDialog() == DialogResult.Cancel)
                 return;
             text = confirmationForm.FinalSmsBody;
-            if (fileName != "" && template.SMSBody.IndexOf("[FileLink]") > 0)
+            if (fileName != "" && template.SMSBody.IndexOf("[FileLink]") >= 0)
             {
                 var client = new RestClient("http://" + fileHost + ":8088" + "/Home/SaveSmsFileLink");
                 client.Timeout = -1;
