@@ -615,6 +615,11 @@ namespace Welvevik.MODEL.DA
                                             else
                                             {
                                                 Invoice_TolidHazinehSanadId = aSanadDA.Insert(My_SanadDATA, aCommand1);
+                                                SanadIndexDATA My_SanadIndexDATA = new SanadIndexDATA();
+                                                My_SanadIndexDATA.SanadId = Invoice_TolidHazinehSanadId;
+                                                My_SanadIndexDATA.InvoiceId = 0;
+                                                My_SanadIndexDATA.CheckId = 0;
+                                                aSanadIndexDA.Insert(My_SanadIndexDATA, aCommand1);
                                                 UpdateTolidSanadIdOfHezineha(SefareshChapData.SefareshChapId, Invoice_TolidHazinehSanadId, aCommand1);
                                             }
                                             for (int i = 0; i < SefareshChapData.My_Invoice_TolidDATA.TheInvoice_TolidHazinehSarfasl.Count; i++)
