@@ -282,7 +282,7 @@ namespace Welvevik.MODEL.DA
             {
                 using (IDbConnection db = new SqlConnection(_ConSTR))
                 {
-                    string sqlCommand = "SELECT     TolidFormulaId,AnbarId, ProductId, ProductCode, UOMId, Comment, UserId, myTimeStamp " +
+                    string sqlCommand = "SELECT     TolidFormulaId,AnbarId, ProductId, ProductCode, UOMId, Comment, UserId, myTimeStamp ,TypeLine " +
                       "  FROM         dbo.TolidFormula " +
                    "where ProductId=@ProductId AND TypeLine=@TypeLine";
                     MyTolidFormulaDATA = db.Query<TolidFormulaDATA>(sqlCommand, new { ProductId, TypeLine }).FirstOrDefault();
