@@ -519,6 +519,7 @@ namespace Welvevik.MODEL.DA
                             catch (Exception ex)
                             {
                                 theTransaction.Rollback();
+                                myId = 0;
                                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                             }
                         }
