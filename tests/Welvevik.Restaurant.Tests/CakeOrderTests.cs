@@ -108,5 +108,44 @@ insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActi
                 return Convert.ToInt32(cmd.ExecuteScalar());
             }
         }
+
+        /// <summary>
+        /// an order's cash deposit, edited after its first save, keeps its voucher's credit on the order's own customer,
+        /// as the first save put it, not on the default customer of cake orders
+        /// </summary>
+        [Fact]
+        public void AnEditedDepositStaysOnTheOrdersCustomer()
+        {
+            int customer = db.Customer("C-K3");
+            int other = db.Customer("C-K3D");
+            // a voucher may not be dated before the last permanent one: the opening voucher, a year back
+            db.Sql("if not exists (select * from Sanad where End_Save = 1) insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, End_Save, SaveFromInvoice, SaveFromAuto, UserId, StatusId, SanadType, SanadTime) values (1, 0, '" + DateTime.Today.AddYears(-1).ToString("yyyy/MM/dd") + "', N'سند افتتاحیه', 1, 0, 0, 1, 1, 0, '08:00:00')");
+            db.Sql("update Customer set Col_Code_Bes = '103', Moien_Code_Bes = '0001', Tafzili_Code_Bes = '0031' where CustomerId = " + customer + @"
+update Customer set Col_Code_Bes = '103', Moien_Code_Bes = '0001', Tafzili_Code_Bes = '0032' where CustomerId = " + other + @"
+insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'مریم', '10300010031', '103', '0001', '0031'), (N'مشتری سفارش', '10300010032', '103', '0001', '0032')
+delete from Setup1 where Name in ('SarfaslSandoghOfBeyaneh', 'HasDefaultOfSefareshCustomer', 'DefaultCustomerIdOfSefaresh')
+insert into Setup1 (Name, IntegerValue) values ('SarfaslSandoghOfBeyaneh', (select SarfaslId from Sarfasl where SarfaslCode = '101'))
+insert into Setup1 (Name, BooleanValue) values ('HasDefaultOfSefareshCustomer', 1)
+insert into Setup1 (Name, IntegerValue) values ('DefaultCustomerIdOfSefaresh', " + other + ")");
+            var orders = new Welvevik.MODEL.DA.SefareshCakeDA();
+            int number;
+            int id = orders.Insert(new Welvevik.MODEL.DATA.SefareshCakeDATA
+            {
+                CustomerId = customer, SefareshDahandehName = "مریم", SefareshDahandehTel = "", TahivilGirandehName = "", TahivilGirandehTel = "",
+                SefareshDate = DateTime.Today, SefareshTime = "10:00:00", TahvilDate = DateTime.Today, TahvilTime = "18:00:00", TahvilAddress = "", Comment = "",
+                AmaniComment = "", MasoolSefareshOfCake = "", BeyanehNaghd = 100000, UserId = HomePageForm.CurrentUser_Data.UserId
+            }, out number);
+            Assert.True(id > 0, string.Join("\n", db.Messages));
+            string credited = "select Tafzili_Code from SanadDetail where Bes > 0 and SanadId = (select CakeSanadId from SefareshCake where SefareshCakeId = " + id + ")";
+            Assert.Equal(31, Count(credited));
+
+            var order = orders.GetByIdByDapper(id);
+            order.BeyanehNaghd = 150000;
+            int code;
+            orders.Update(order, out code);
+            Assert.True(0 == code, string.Join("\n", db.Messages));
+            Assert.Equal(150000, Count("select Bes from SanadDetail where Bes > 0 and SanadId = " + order.CakeSanadId));
+            Assert.Equal(31, Count(credited));
+        }
     }
 }
