@@ -147,5 +147,27 @@ insert into Setup1 (Name, IntegerValue) values ('DefaultCustomerIdOfSefaresh', "
             Assert.Equal(150000, Count("select Bes from SanadDetail where Bes > 0 and SanadId = " + order.CakeSanadId));
             Assert.Equal(31, Count(credited));
         }
+
+        /// <summary>
+        /// an order with a tray deposit, in a company whose settings name no cash account for deposits yet, is saved with
+        /// a message about its deposit's voucher and reported by the id it was saved under, not as a failed save
+        /// </summary>
+        [Fact]
+        public void AnOrderSavedWithoutItsTrayDepositsVoucherIsReportedSaved()
+        {
+            int customer = db.Customer("C-K4");
+            db.Sql("delete from Setup1 where Name in ('SarfaslSandoghOfBeyaneh', 'HasDefaultOfSefareshCustomer', 'DefaultCustomerIdOfSefaresh')");
+            int number;
+            int id = new Welvevik.MODEL.DA.SefareshCakeDA().Insert(new Welvevik.MODEL.DATA.SefareshCakeDATA
+            {
+                CustomerId = customer, SefareshDahandehName = "مریم", SefareshDahandehTel = "", TahivilGirandehName = "", TahivilGirandehTel = "",
+                SefareshDate = DateTime.Today, SefareshTime = "10:00:00", TahvilDate = DateTime.Today, TahvilTime = "18:00:00", TahvilAddress = "", Comment = "",
+                AmaniComment = "", MasoolSefareshOfCake = "", AmaniFew = 2, AmaniPrice = 30000, AmaniTotalPrice = 60000, AmaniNaghd = 60000,
+                UserId = HomePageForm.CurrentUser_Data.UserId
+            }, out number);
+            Assert.Contains(db.Messages, m => m.Contains("سرفصل مرتبط به صندوق ، تعیین نشده است"));
+            Assert.Equal(1, Count("select count(*) from SefareshCake where CustomerId = " + customer));
+            Assert.Equal(Count("select SefareshCakeId from SefareshCake where CustomerId = " + customer), id);
+        }
     }
 }
