@@ -540,5 +540,40 @@ namespace Welvevik.Sales.Tests
             }
             finally { SplashForm._Kit = ""; form.Close(); Clean(); }
         }
+
+        /// <summary> issue 85: a kiosk quick sale's print rows (GetInvoiceSGridDtos), with the play-centre kit, keep a line's work time within one day: 10:00 to 11:30 at one is 90 minutes </summary>
+        [Fact]
+        public void KioskQuickSalePrintKeepsASameDayWorkTime()
+        {
+            Clean();
+            int id = Quick('S', "DR-1");
+            db.Sql("update SpeedInvoiceItem set FirstTime = '10:00', EndTime = '11:30' where SpeedInvoiceId = " + id);
+            SplashForm._Kit = " ShahreBazi";
+            try
+            {
+                var (rows, error) = new SpeedInvoiceDA().GetInvoiceSGridDtos(id);
+                Assert.True(rows != null, error + string.Join("\n", db.Messages));
+                Assert.Equal("90", Convert.ToString(rows.Tables["اطلاعات اقلام فاکتور"].Rows[0]["TimeWork"]));
+            }
+            finally { SplashForm._Kit = ""; Clean(); }
+        }
+
+        /// <summary> issue 85: the hourly chart's sum of a user's quick sales, on a machine whose calendar is not Gregorian (th-TH), takes the day's sale as it does under any other culture </summary>
+        [Fact]
+        public void HourlyChartSumsTheDaysQuickSaleUnderAThaiCalendar()
+        {
+            Clean();
+            Quick('S', "DR-1");
+            var sales = new SpeedInvoiceDA();
+            decimal expected = sales.SumTotalPriceOfUserForChart('S', DateTime.Today, DateTime.Today, 10, 11, 1);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("th-TH");
+            try
+            {
+                Assert.True(expected >= 1000, string.Join("\n", db.Messages));
+                Assert.Equal(expected, sales.SumTotalPriceOfUserForChart('S', DateTime.Today, DateTime.Today, 10, 11, 1));
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; Clean(); }
+        }
     }
 }

@@ -10,7 +10,7 @@ namespace Welvevik.MODEL.DA
     public partial class SpeedInvoiceDA
     {
         /// <summary>
-        /// Totals FNaghd over every invoice of type 'W', with no filter on user or shift.
+        /// Totals FNaghd over every final (StatusId=1) invoice of type 'W', with no filter on user or shift.
         /// </summary>
         public decimal SumNaghdBarghashtiOfAllUser()
         {
@@ -21,7 +21,7 @@ namespace Welvevik.MODEL.DA
                 {
                     theCommand.Connection = theConnection;
                     theCommand.CommandType = System.Data.CommandType.Text;
-                    theCommand.CommandText = " SELECT  SUM(FNaghd) AS mySum  FROM         dbo.SpeedInvoice  WHERE     (InvoiceType='W' ) ";
+                    theCommand.CommandText = " SELECT  SUM(FNaghd) AS mySum  FROM         dbo.SpeedInvoice  WHERE     (StatusId=1) AND (InvoiceType='W' ) ";
 
                     theCommand.Parameters.Clear();
                     try
@@ -87,6 +87,9 @@ namespace Welvevik.MODEL.DA
                                 theSpeedInvoiceAdjustmentDA.Delete(SpeedInvoice_Id, theCommand);
 
                                 theSpeedInvoiceVasetehDA.Delete(SpeedInvoice_Id, theCommand);
+
+                                SpeedInvoice_GhabzDA theSpeedInvoice_GhabzDA = new SpeedInvoice_GhabzDA();
+                                theSpeedInvoice_GhabzDA.Delete(SpeedInvoice_Id, theCommand);
 
                                 theLocationNumbersDA.DeleteSpeedInvoice(SpeedInvoice_Id, theCommand);
 

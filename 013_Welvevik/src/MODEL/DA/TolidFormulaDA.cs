@@ -282,7 +282,7 @@ namespace Welvevik.MODEL.DA
             {
                 using (IDbConnection db = new SqlConnection(_ConSTR))
                 {
-                    string sqlCommand = "SELECT     TolidFormulaId,AnbarId, ProductId, ProductCode, UOMId, Comment, UserId, myTimeStamp " +
+                    string sqlCommand = "SELECT     TolidFormulaId,AnbarId, ProductId, ProductCode, UOMId, Comment, UserId, myTimeStamp ,TypeLine " +
                       "  FROM         dbo.TolidFormula " +
                    "where ProductId=@ProductId AND TypeLine=@TypeLine";
                     MyTolidFormulaDATA = db.Query<TolidFormulaDATA>(sqlCommand, new { ProductId, TypeLine }).FirstOrDefault();
@@ -519,6 +519,7 @@ namespace Welvevik.MODEL.DA
                             catch (Exception ex)
                             {
                                 theTransaction.Rollback();
+                                myId = 0;
                                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                             }
                         }
@@ -685,7 +686,10 @@ namespace Welvevik.MODEL.DA
                                 theCommand.CommandType = CommandType.Text;
                                 MyTolidFormulaItemDA.Delete(TolidFormulaId, theCommand);
                                 TolidFormulInFormulaDA.Delete(TolidFormulaId, theCommand);
-                                TolidFormulInFormulaItemDA.Delete(TheTolidFormulInFormula.TolidFormulInFormulaId, theCommand);
+                                if (TheTolidFormulInFormula != null)
+                                {
+                                    TolidFormulInFormulaItemDA.Delete(TheTolidFormulInFormula.TolidFormulInFormulaId, theCommand);
+                                }
                                 TolidFormula_HazinehSarfaslDA.Delete(TolidFormulaId, theCommand);
                                 theCommand.CommandType = CommandType.Text;
                                 theCommand.CommandText = "delete from TolidFormula  where TolidFormulaId=@TolidFormulaId";

@@ -40,7 +40,7 @@ namespace Welvevik.MODEL.DA
                         theConnection.Open();
                         using (SqlDataReader theDataReader = theCommand.ExecuteReader())
                         {
-                            theDataReader.Read();
+                            if (!theDataReader.Read()) return null;
                             #region Getordinals
 
                             int orModirId = theDataReader.GetOrdinal("ModirId");
@@ -444,7 +444,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message);
-
+                        throw;
                     }
                 }
             }
@@ -550,7 +550,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message);
-
+                        throw;
                     }
                 }
             }

@@ -117,6 +117,8 @@ namespace Welvevik.WinUI.Forms
             if (Sanad_Data.SanadDate < m_SanadDA.DateOfFirstDaemiSanad(ref  _Diff_End_Save))
             {
                 XtraMessageBox.Show(this, "شما در این تاریخ نمیتوانید سند دیگری وارد کنید ، \n چون اسناد وارده بعد از این تاریخ قطعی شده اند. ");
+                simpleButton_Taeed.Enabled = true;
+                simpleButton_Enseraf.Enabled = true;
                 return;
             }
 
@@ -124,6 +126,8 @@ namespace Welvevik.WinUI.Forms
             // DateOfFirstDaemiSanad itself.
             if (_Diff_End_Save)
             {
+                simpleButton_Taeed.Enabled = true;
+                simpleButton_Enseraf.Enabled = true;
                 return;
             }
 
@@ -1259,6 +1263,7 @@ namespace Welvevik.WinUI.Forms
                         {
                             SanadDetail_Data.CommentLine += "پرداخت چک ";
                         }
+                        SanadDetail_Data.TypeLine = "S";
                         
                         Sanad_Data.SanadDetails.Add(SanadDetail_Data);
 
@@ -1864,7 +1869,7 @@ private void PrintMyResidAutoMaliSanad(int _SanadId,bool directPrint, int fewPri
                             }
                             Matn1 += AutoMali_Data.theFromBankAccount.AccountNumber + " ";
                             Matn1 += "بابت ";
-                            Matn1 += AutoMali_Data.theToSarfasl.SarfaslName;
+                            Matn1 += AutoMali_Data.theFromSarfasl.SarfaslName;
                             Matn2 = Matn1;
                             Matn1 = "";
                             Matn1 = "به شرح زیر پرداخت شد .";

@@ -176,7 +176,7 @@ namespace Welvevik.WinUI.Forms
                 string CustomerMandeh = "";
                 // The balance is queried only when the template mentions [CustomerMandeh].
                 // Otherwise the placeholder value stays empty and no balance lookup runs.
-                if (my_SMSPooya.SMSBody.IndexOf("[CustomerMandeh]") > 0)
+                if (my_SMSPooya.SMSBody.IndexOf("[CustomerMandeh]") >= 0)
                 {
                     decimal _Mandeh = m_CustomerDA.RetMandehHesab(theCustomer.CustomerId);
                     if (_Mandeh > 0)
@@ -254,9 +254,14 @@ namespace Welvevik.WinUI.Forms
                     // The file is rendered and uploaded only when a link was built and the
                     // template itself carries the link placeholder, so a template without it never
                     // triggers a PDF export or a network call.
-                    if (FileLink != "" && my_SMSPooya.SMSBody.IndexOf("[FileLink]") > 0)
+                    byte[] pdfContent = null;
+                    if (FileLink != "" && my_SMSPooya.SMSBody.IndexOf("[FileLink]") >= 0)
+                        pdfContent = SaveMyResidReportToPdfFile(_SanadId, FileName);
+                    // A missing report layout gives no PDF: nothing is uploaded and the SMS is
+                    // still queued, as after a failed upload.
+                    if (pdfContent != null)
                     {
-                        string base64Text = Convert.ToBase64String(SaveMyResidReportToPdfFile(_SanadId, FileName));
+                        string base64Text = Convert.ToBase64String(pdfContent);
                         // Timeout -1 removes the client time limit, so the upload waits as long as
                         // the server takes. Because the call is awaited, the form stays responsive
                         // but the queue insert below waits for it.
@@ -509,7 +514,7 @@ namespace Welvevik.WinUI.Forms
                     myCaption1 = myCaption1 + myFA.theFromBankAccount.AccountNumber + " ";
 
                     myCaption1 = myCaption1 + "بابت ";
-                    myCaption1 = myCaption1 + myFA.theToSarfasl.SarfaslName;
+                    myCaption1 = myCaption1 + myFA.theFromSarfasl.SarfaslName;
                     myCaption2 = myCaption1;
                     myCaption1 = "";
                     myCaption1 = "به شرح زیر پرداخت شد .";
