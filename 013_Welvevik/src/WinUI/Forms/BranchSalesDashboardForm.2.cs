@@ -13,8 +13,10 @@ namespace Welvevik.WinUI.Forms
         /// Description is the caption shown. The method is async void, so callers cannot await it,
         /// and the saved checks can appear after the call returns.
         /// </summary>
+        private int m_FillSelectedReportColumnsVersion;
         private async void Fill_checkedComboBoxEdit_SelectedReportColumns(string reportName)
         {
+            var fillVersion = ++m_FillSelectedReportColumnsVersion;
             // Clear first so that switching reports never leaves the previous report's columns in
             // the list.
             checkedComboBoxEdit_SelectedReportColumns.Properties.Items.Clear();
@@ -196,6 +198,10 @@ namespace Welvevik.WinUI.Forms
             // Runs after the list is filled, so every saved name has an item to match. Saved names
             // with no item here, such as a _Kit column that is now off, are ignored.
             var userSelectedColumns = await m_UserReportColumnsDA.LoadUserColumns(HomePageForm.CurrentUser_Data.UserId, reportName);
+            // A later fill has rebuilt the list for another report, so these saved columns no
+            // longer apply.
+            if (fillVersion != m_FillSelectedReportColumnsVersion)
+                return;
             foreach (CheckedListBoxItem t in checkedComboBoxEdit_SelectedReportColumns.Properties.Items)
             {
                 // Exact string match on the item's Value. A column whose Value differs only by
