@@ -61,14 +61,12 @@ namespace Welvevik.WinUI.Forms
                                     RefreshGridLayoutList();
                                     return;
                                 }
-                                // This looks up the layout's owner, not the logged-in user. A null
-                                // result would throw on the next line.
-                                var user = m_UserDA.GetById(savedLayoutItemListInDb.UserId);
+                                // This looks up the logged-in user. A null result would throw on
+                                // the next line.
+                                var user = m_UserDA.GetById(HomePageForm.CurrentUser_Data.UserId);
 
-                                // Deletion is allowed when the layout's owner is a SuperVisor or
-                                // UserMiani user, or when the owner is the current user. The check
-                                // reads the owner's record from the saved layout's UserId, not the
-                                // current user's record.
+                                // Deletion is allowed when the current user is a SuperVisor or
+                                // UserMiani user, or when the layout's owner is the current user.
                                 if (user.SuperVisor || user.UserMiani || savedLayoutItemListInDb.UserId == HomePageForm.CurrentUser_Data.UserId)
                                 {
                                     m_SavedGridViewLayoutDA.Delete("BranchSalesDashboardFormGridViewListi", SavedLayoutName);
@@ -88,7 +86,7 @@ namespace Welvevik.WinUI.Forms
                                     RefreshGridLayoutList();
                                     return;
                                 }
-                                var user = m_UserDA.GetById(savedLayoutItemInDb.UserId);
+                                var user = m_UserDA.GetById(HomePageForm.CurrentUser_Data.UserId);
 
                                 if (user.SuperVisor || user.UserMiani || savedLayoutItemInDb.UserId == HomePageForm.CurrentUser_Data.UserId)
                                 {
@@ -111,7 +109,7 @@ namespace Welvevik.WinUI.Forms
                                     RefreshGridLayoutList();
                                     return;
                                 }
-                                var user = m_UserDA.GetById(savedLayoutItemListInDb.UserId);
+                                var user = m_UserDA.GetById(HomePageForm.CurrentUser_Data.UserId);
 
                                 if (user.SuperVisor || user.UserMiani || savedLayoutItemListInDb.UserId == HomePageForm.CurrentUser_Data.UserId)
                                 {
@@ -132,7 +130,7 @@ namespace Welvevik.WinUI.Forms
                                     RefreshGridLayoutList();
                                     return;
                                 }
-                                var user = m_UserDA.GetById(savedLayoutItemInDb.UserId);
+                                var user = m_UserDA.GetById(HomePageForm.CurrentUser_Data.UserId);
 
                                 if (user.SuperVisor || user.UserMiani || savedLayoutItemInDb.UserId == HomePageForm.CurrentUser_Data.UserId)
                                 {
