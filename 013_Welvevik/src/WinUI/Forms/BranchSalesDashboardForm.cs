@@ -350,9 +350,10 @@ namespace Welvevik.WinUI.Forms
                     labelControl_Overall.Text = $"پیشرفت همه شعبات : {done}/{total}";
                 }));
 
-            // Only the row update is marshalled. The title is built and Logger.Error is called on
-            // the thread that raised the event.
+            // The whole handler is marshalled, so the title is built from the controls and
+            // Logger.Error is called on the UI thread.
             _manager.ErrorLogged += (branchSerial, branchName, msg) =>
+            BeginInvoke(new Action(() =>
             {
                 var title = "دریافت اطلاعات " + comboBoxEdit_InvoiceType.Text;
                 // The title follows radioGroup_Date: 0 for equal to a date, 1 for less than, 2 for
@@ -390,7 +391,7 @@ namespace Welvevik.WinUI.Forms
                         row["Status"] = $"شعبه {branchName} - {branchSerial} : {msg}";
 
                 }));
-            };
+            }));
 
             OverallProgress?.Invoke(0, 100);
 
