@@ -360,6 +360,10 @@ namespace Welvevik.WinUI.Forms
                 m_Product_AnbarDA.GetProduct_AnbarIDByAnbarIdProductId(azaxFactorItemGridDapperDATA.AnbarId, azaxFactorItemGridDapperDATA.ProductId);
 
                 ProductData MyProduct = m_ProductDA.GetByIdByDapper(azaxFactorItemGridDapperDATA.ProductId);
+                if (MyProduct == null)
+                {
+                    continue;
+                }
 
                 // A Product_AnbarId of 0 means the product was not found in the warehouse given in
                 // the file. In that case the product's own warehouse is used and the lookup is
