@@ -203,7 +203,8 @@ namespace Welvevik.WinUI.Forms
                             _Product_AnbarDATA = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(_ProductCodeData.AnbarId, _ProductCodeData.ProductId);
                             // The product code is overwritten with the scale code that matched, so
                             // the alternate code is the one carried forward.
-                            _Product_AnbarDATA.TheProduct.ProductCode = strCode;
+                            if (_Product_AnbarDATA != null)
+                                _Product_AnbarDATA.TheProduct.ProductCode = strCode;
 
                         }
 
