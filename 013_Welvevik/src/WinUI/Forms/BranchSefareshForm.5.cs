@@ -45,7 +45,7 @@ namespace Welvevik.WinUI.Forms
                 if (!(gridView1.GetRow(RowHandle) is BranchSefareshItemGrid_DapperDATA rw))
                     return;
 
-                var f = new ChangeRowFewInvoiceForm();
+                using (var f = new ChangeRowFewInvoiceForm())
 
                 if (f.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
@@ -510,7 +510,7 @@ namespace Welvevik.WinUI.Forms
                 if (!(gridView1.GetRow(RowHandle) is BranchSefareshItemGrid_DapperDATA rw))
                     return;
 
-                var f = new ChangeRowFewInvoiceForm();
+                using (var f = new ChangeRowFewInvoiceForm())
                 if (f.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     CallFewChanged(RowHandle, f.myNewFew);
