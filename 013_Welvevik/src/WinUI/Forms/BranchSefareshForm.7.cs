@@ -154,9 +154,10 @@ namespace Welvevik.WinUI.Forms
                     xtraTabPage_New.AutoScroll = true;
                     this.xtraTabControl_Category.TabPages.Add(xtraTabPage_New);
                 }
-                // If no category rows are found, indexing TabPages[0] throws. The empty catch then
-                // skips the rest, so the sarbarg font stays set and the category tabs stay empty.
-                this.xtraTabControl_Category.SelectedTabPage = xtraTabControl_Category.TabPages[0];
+                // If no category rows are found, the category tabs stay empty and nothing is
+                // selected. Any other failure shows its message in the catch below.
+                if (this.xtraTabControl_Category.TabPages.Count > 0)
+                    this.xtraTabControl_Category.SelectedTabPage = xtraTabControl_Category.TabPages[0];
 
                 // A single category needs no tab strip, so the control is hidden.
                 if (this.xtraTabControl_Category.TabPages.Count == 1)
@@ -165,8 +166,14 @@ namespace Welvevik.WinUI.Forms
                 } 
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                DevExpress.XtraEditors.XtraMessageBox.Show(this
+                    , ex.Message
+                    , "اخطار"
+                    , MessageBoxButtons.OK
+                    , MessageBoxIcon.Warning
+                    , MessageBoxDefaultButton.Button1);
             }            
 
         }
