@@ -320,7 +320,18 @@ namespace Welvevik.WinUI.Forms
                 }
             }
 
+            List<XtraTabPage> oldTabPages = xtraTabControl_Sarbarg.TabPages.Cast<XtraTabPage>().ToList();
             xtraTabControl_Sarbarg.TabPages.Clear();
+            foreach (XtraTabPage oldTabPage in oldTabPages)
+            {
+                foreach (SimpleButton oldButton in oldTabPage.Controls.OfType<SimpleButton>().ToList())
+                {
+                    Font oldFont = oldButton.Font;
+                    oldButton.Dispose();
+                    oldFont.Dispose();
+                }
+                oldTabPage.Dispose();
+            }
 
             bool SarbargWithoutCaption = m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "SarbargWithoutCaption");
             for (int i = 0; i < m_Rest_ProductMenuByCategoryCode.Count; i++)
