@@ -217,9 +217,9 @@ namespace Welvevik.WinUI.Forms
                 {
                     my_BranchSefareshItemDATA.FewBox = (int)my_BranchSefareshItemDATA.Few;
                 }
-                // SumFewBox adds the grid row's FewBox, not the value that may have been replaced
-                // just above.
-                my_BranchSefareshDATA.SumFewBox += my_BranchSefareshItemGrid_DapperDATA.FewBox;
+                // SumFewBox adds the stored item's FewBox, including a value that may have been
+                // replaced just above.
+                my_BranchSefareshDATA.SumFewBox += my_BranchSefareshItemDATA.FewBox;
 
                 
                 // Tax amounts are rounded to whole units before they are added to the header sums.
