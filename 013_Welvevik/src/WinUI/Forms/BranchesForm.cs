@@ -245,6 +245,13 @@ namespace Welvevik.WinUI.Forms
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
 
+            decimal _BranchDistanceByKM, _SalePercent;
+            if (!TryReadDecimal(textEdit_BranchDistanceByKM.EditValue, out _BranchDistanceByKM) || !TryReadDecimal(textEdit_SalePercent.EditValue, out _SalePercent))
+            {
+                XtraMessageBox.Show(this, "لطفا مسافت و درصد فروش را به صورت عدد وارد کنید");
+                return;
+            }
+
             // The serial is the branch key. It cannot be edited for an existing branch because
             // FillForm disables its box.
             if (Convert.ToString(this.textEdit_BranchSerial.EditValue).Trim() == "")
@@ -265,9 +272,9 @@ namespace Welvevik.WinUI.Forms
             MyBranch.BranchSerial = Convert.ToString(textEdit_BranchSerial.EditValue).Trim();
             MyBranch.BranchName = Convert.ToString(textEdit_BranchName.EditValue).Trim();
             MyBranch.BranchAddress = Convert.ToString(textEdit_BranchAddress.EditValue).Trim();
-            // Convert.ToDecimal throws on a non-numeric string. The KeyPress filters let several
+            // The distance was checked above, because the KeyPress filters let several
             // dots through, for example "1.2.3".
-            MyBranch.BranchDistanceByKM = Convert.ToDecimal(textEdit_BranchDistanceByKM.EditValue);
+            MyBranch.BranchDistanceByKM = _BranchDistanceByKM;
 
 
             MyBranch.WelvevikDbName = Convert.ToString(textEdit_WelvevikDbName.EditValue).Trim();
@@ -284,7 +291,7 @@ namespace Welvevik.WinUI.Forms
             MyBranch.BranchFax = Convert.ToString(textEdit_BranchFax.EditValue).Trim();
             // The box starts as "0". ClearMyForm puts a numeric 0 back, which is why empty or
             // cleared values still convert.
-            MyBranch.SalePercent = Convert.ToDecimal(textEdit_SalePercent.EditValue);
+            MyBranch.SalePercent = _SalePercent;
             MyBranch.IsActive = checkEdit_IsActive.Checked;
             // EditValue holds the CustomerId, because ValueMember is set to CustomerId.
             MyBranch.CustomerId = Convert.ToInt32(this.lookUpEdit_Customer.EditValue);
@@ -340,12 +347,24 @@ namespace Welvevik.WinUI.Forms
             return m_BranchesDA.FindDTOByDapper(" ");
         }
 
+        private static bool TryReadDecimal(object value, out decimal result)
+        {
+            result = 0;
+            return value == null || decimal.TryParse(Convert.ToString(value), out result);
+        }
+
         /// <summary>
         /// Enseraf repeats the same validation and save as Taeed and then closes the form, instead
         /// of clearing it for another entry.
         /// </summary>
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
         {
+            decimal _BranchDistanceByKM, _SalePercent;
+            if (!TryReadDecimal(textEdit_BranchDistanceByKM.EditValue, out _BranchDistanceByKM) || !TryReadDecimal(textEdit_SalePercent.EditValue, out _SalePercent))
+            {
+                XtraMessageBox.Show(this, "لطفا مسافت و درصد فروش را به صورت عدد وارد کنید");
+                return;
+            }
 
 
             if (Convert.ToString(this.textEdit_BranchSerial.EditValue).Trim() == "")
@@ -364,7 +383,7 @@ namespace Welvevik.WinUI.Forms
             MyBranch.BranchSerial = Convert.ToString(textEdit_BranchSerial.EditValue).Trim();
             MyBranch.BranchName = Convert.ToString(textEdit_BranchName.EditValue).Trim();
             MyBranch.BranchAddress = Convert.ToString(textEdit_BranchAddress.EditValue).Trim();
-            MyBranch.BranchDistanceByKM = Convert.ToDecimal(textEdit_BranchDistanceByKM.EditValue);
+            MyBranch.BranchDistanceByKM = _BranchDistanceByKM;
 
 
             MyBranch.WelvevikDbName = Convert.ToString(textEdit_WelvevikDbName.EditValue).Trim();
@@ -379,7 +398,7 @@ namespace Welvevik.WinUI.Forms
             MyBranch.BranchTel1 = Convert.ToString(textEdit_BranchTel1.EditValue).Trim();
             MyBranch.BranchTel2 = Convert.ToString(textEdit_BranchTel2.EditValue).Trim();
             MyBranch.BranchFax = Convert.ToString(textEdit_BranchFax.EditValue).Trim();
-            MyBranch.SalePercent = Convert.ToDecimal(textEdit_SalePercent.EditValue);
+            MyBranch.SalePercent = _SalePercent;
             MyBranch.IsActive = checkEdit_IsActive.Checked;
             MyBranch.CustomerId = Convert.ToInt32(this.lookUpEdit_Customer.EditValue);
             MyBranch.BranchOfflineDatabaseName = Convert.ToString(textEdit_BranchOfflineDatabaseName.EditValue).Trim();
