@@ -213,10 +213,13 @@ namespace Welvevik.WinUI.Forms
                         "لطفا فرم را بسته و جهت اصلاح شعبه ، فرم مربوطه را مجددا باز نمایید",
                         "خطای شبکه ");
                 }
+                else
+                    // The saved row has a new myTimeStamp, so the next confirm is checked against it.
+                    MyBranch.MyTimeStamp = m_BranchesDA.GetByBranchSerialByDapper(MyBranch.BranchSerial)?.MyTimeStamp;
 
-                // After the first save, NewMode stays true, so later confirm clicks skip the
-                // update. Only a navigation button sets it back to false.
-                NewMode = true;
+                // After a save, NewMode stays false, so later confirm clicks update the branch
+                // again.
+                NewMode = false;
             }        
         }
 
