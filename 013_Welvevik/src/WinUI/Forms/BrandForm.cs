@@ -42,8 +42,12 @@ namespace Welvevik.WinUI.Forms
             m_BrandDA = new BrandDA();
             Text = "معرفی برند";
             Brand_Data = new BrandDATA();
-            // The suggested code is shown as returned, with no fallback to "1" here.
+            // The suggested code is shown as returned, falling back to "1" when it is empty.
             textEdit_BrandCode.Text = m_BrandDA.RetMaxBrandCode();
+            if (textEdit_BrandCode.Text == "")
+            {
+                textEdit_BrandCode.Text = "1";
+            }
             textEdit_BrandName.Select();
         }
 
