@@ -202,7 +202,7 @@ namespace Welvevik.WinUI.Forms
                 // Fields are copied onto the existing data object so that, in edit mode, its id
                 // (and any other loaded fields) go to Update unchanged.
                 CakeSponchType_Data.CakeSponchTypeName = SafeFarsiStr(Convert.ToString(textEdit_CakeSponchTypeName.EditValue));
-                CakeSponchType_Data.PriceAddedValue = Convert.ToDecimal(textEdit_PriceAddedValue.EditValue);
+                CakeSponchType_Data.PriceAddedValue = Convert.ToString(textEdit_PriceAddedValue.EditValue).Trim() == "" ? 0 : Convert.ToDecimal(textEdit_PriceAddedValue.EditValue);
                 if (NewMode == true)
                 {
                     m_CakeSponchTypeDA.Insert(CakeSponchType_Data);
@@ -274,7 +274,7 @@ namespace Welvevik.WinUI.Forms
             {
                 int recId = this.CakeSponchType_Data.CakeSponchTypeId;
                 CakeSponchType_Data.CakeSponchTypeName = SafeFarsiStr(Convert.ToString(textEdit_CakeSponchTypeName.EditValue));
-                CakeSponchType_Data.PriceAddedValue = Convert.ToDecimal(textEdit_PriceAddedValue.EditValue);
+                CakeSponchType_Data.PriceAddedValue = Convert.ToString(textEdit_PriceAddedValue.EditValue).Trim() == "" ? 0 : Convert.ToDecimal(textEdit_PriceAddedValue.EditValue);
                 if (NewMode == true)
                 {
                     m_CakeSponchTypeDA.Insert(CakeSponchType_Data);
