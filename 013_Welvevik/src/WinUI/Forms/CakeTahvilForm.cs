@@ -214,6 +214,7 @@ namespace Welvevik.WinUI.Forms
                     
                     if (my_SefareshCakeData != null)
                     {
+                        groupControl_SefareshCakeSpec.Visible = false; groupControl_SefareshCakeMali.Visible = false; groupControl_Tasviyeh.Visible = false;
                         switch (my_SefareshCakeData.Status)
                         {
                             // For statuses 0, 1 and 3 the loaded record is dropped after the
@@ -223,6 +224,7 @@ namespace Welvevik.WinUI.Forms
                             case 1: XtraMessageBox.Show(this, "کاربر گرامی \n\nاین سفارش قبلا تحویل داده شده است"); my_SefareshCakeData = null; break;
 
                             case 2:
+                                if (my_SefareshCakeData.TheSefareshCakeItem.Count == 0) { XtraMessageBox.Show(this, "کاربر گرامی \n\nاین سفارش هیچ اقلامی ندارد"); my_SefareshCakeData = null; break; }
                                 #region محاسبات مالی
                                 // Payment boxes are reset first so amounts from a previously shown
                                 // order do not carry over.
@@ -240,9 +242,8 @@ namespace Welvevik.WinUI.Forms
                                 dateEdit_SefareshDate.EditValue = my_SefareshCakeData.SefareshDate;
                                 dateEdit_TahvilDate.EditValue = my_SefareshCakeData.TahvilDate;
                                 textEdit_TahvilAddress.EditValue = my_SefareshCakeData.TahvilAddress;
-                                // Only the first item of the order is shown. This path has no
-                                // item-count check, so an order with no items throws and ends in
-                                // the catch below.
+                                // Only the first item of the order is shown; the item-count check
+                                // above guards these reads.
                                 textEdit_OldFew.EditValue = my_SefareshCakeData.TheSefareshCakeItem[0].Few;
                                 textEdit_OldPrice.EditValue = my_SefareshCakeData.TheSefareshCakeItem[0].Price;
                                 textEdit_OldTotalPrice.EditValue = my_SefareshCakeData.TheSefareshCakeItem[0].TotalPrice;
@@ -388,6 +389,7 @@ namespace Welvevik.WinUI.Forms
                 lookUpEdit_Peik.Properties.DisplayMember = "CustomerName"; lookUpEdit_Peik.Properties.ValueMember = "CustomerId";
                 // The first courier is preselected. An empty list leaves EditValue as it was.
                 if (ListCustomer.Count > 0) { lookUpEdit_Peik.EditValue = ListCustomer[0].CustomerId; }
+                if (lookUpEdit_Peik.EditValue != null) { checkEdit_PrintTahvilToDriver.Visible = true; }
                 if (lookUpEdit_Peik.EditValue != null)
                 {
                     // HazinehPeikType picks the fee source. 0 uses the fixed HazinehPeik setting.
