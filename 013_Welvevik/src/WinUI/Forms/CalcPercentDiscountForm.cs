@@ -20,9 +20,8 @@ namespace Welvevik.WinUI.Forms
             m_CommonDA = new CommonDA();
             Text = "محاسبه درصد تخفیف";
 
-            // Only changes to the discounted price recompute this, so an unchanged dialog returns
-            // 0 even when an old percent is shown.
-            DiscountPercent = 0;
+            // Starts at the old percent; changes to the discounted price recompute it.
+            DiscountPercent = _OldPercentDiscount;
             textEdit_PercentDiscount.EditValue = _OldPercentDiscount;
             textEdit_SalePriceFirst.EditValue = _OldPrice;
             checkEdit_ForceDiscountByValue.Checked = _ForceDiscountByValue;
@@ -57,12 +56,13 @@ namespace Welvevik.WinUI.Forms
 
         private void textEdit_SalePriceWithDiscount_TextChanged(object sender, EventArgs e)
         {
-            // An emptied field is reset to "0" so the Convert.ToDecimal calls below see a number.
+            // An emptied field is reset to "0" so the parses below see a number.
             if (textEdit_SalePriceWithDiscount.Text.Trim() == "")
                 textEdit_SalePriceWithDiscount.Text = "0";
 
-            var _Price = Convert.ToDecimal(textEdit_SalePriceFirst.EditValue);
-            var _PriceDiscount = Convert.ToDecimal(textEdit_SalePriceWithDiscount.EditValue);
+            decimal _Price, _PriceDiscount;
+            decimal.TryParse(Convert.ToString(textEdit_SalePriceFirst.EditValue), out _Price);
+            decimal.TryParse(Convert.ToString(textEdit_SalePriceWithDiscount.EditValue), out _PriceDiscount);
             // Both prices must be positive and the discounted one no higher than the first;
             // otherwise the percent drops to 0 and the error is shown.
             if (_Price > 0 && _PriceDiscount > 0 && _PriceDiscount <= _Price)
