@@ -57,6 +57,15 @@ namespace Welvevik.WinUI.Forms
             EditEvent(cashBackEvent);
         }
 
+        private void ClearBodyControls()
+        {
+            var oldControls = new Control[panelControl_Body.Controls.Count];
+            panelControl_Body.Controls.CopyTo(oldControls, 0);
+            panelControl_Body.Controls.Clear();
+            foreach (var oldControl in oldControls)
+                oldControl.Dispose();
+        }
+
         private void CashBackSelectionForm_Load(object sender, EventArgs e)
         {
         }
@@ -76,7 +85,7 @@ namespace Welvevik.WinUI.Forms
                     cashBackFirstKharid_USControl.Dock = DockStyle.Fill;
                     // Clearing first keeps exactly one settings panel in the body, so the
                     // Fill-docked panel takes the whole area.
-                    panelControl_Body.Controls.Clear();
+                    ClearBodyControls();
                     panelControl_Body.Controls.Add(cashBackFirstKharid_USControl);
                     // Button 0 closes the form only when insert is true; button 0 with insert
                     // false keeps the dialog open. Any other button index closes it.
@@ -100,7 +109,7 @@ namespace Welvevik.WinUI.Forms
                 case 1:
                     cashBackInBirthDay_USControl = new CashBackInBirthDay_UserControl(cashBackEvent);
                     cashBackInBirthDay_USControl.Dock = DockStyle.Fill;
-                    panelControl_Body.Controls.Clear();
+                    ClearBodyControls();
                     panelControl_Body.Controls.Add(cashBackInBirthDay_USControl);
                     cashBackInBirthDay_USControl.CashBackInBirthDay_TaeedInsertClicked += (buttonIndexClicked, insert) =>
                     {
@@ -122,7 +131,7 @@ namespace Welvevik.WinUI.Forms
                 case 2:
                     cashBackInTotalPrice_USControl = new CashBackInTotalPrice_UserControl(cashBackEvent);
                     cashBackInTotalPrice_USControl.Dock = DockStyle.Fill;
-                    panelControl_Body.Controls.Clear();
+                    ClearBodyControls();
                     panelControl_Body.Controls.Add(cashBackInTotalPrice_USControl);
                     cashBackInTotalPrice_USControl.CashBackInTotalPrice_TaeedInsertClicked += (buttonIndexClicked, insert) =>
                     {
@@ -144,7 +153,7 @@ namespace Welvevik.WinUI.Forms
                 case 3:
                     cashBackInvoiceRows_USControl = new CashBackInvoiceRows_UserControl(cashBackEvent);
                     cashBackInvoiceRows_USControl.Dock = DockStyle.Fill;
-                    panelControl_Body.Controls.Clear();
+                    ClearBodyControls();
                     panelControl_Body.Controls.Add(cashBackInvoiceRows_USControl);
                     cashBackInvoiceRows_USControl.CashBackInvoiceRows_TaeedInsertClicked += (buttonIndexClicked, insert) =>
                     {
@@ -166,7 +175,7 @@ namespace Welvevik.WinUI.Forms
                 case 4:
                     cashBackGapFromLastKharid_USControl = new CashBackGapFromLastKharid_UserControl(cashBackEvent);
                     cashBackGapFromLastKharid_USControl.Dock = DockStyle.Fill;
-                    panelControl_Body.Controls.Clear();
+                    ClearBodyControls();
                     panelControl_Body.Controls.Add(cashBackGapFromLastKharid_USControl);
                     cashBackGapFromLastKharid_USControl.CashBackGapFromLastKharid_TaeedInsertClicked += (buttonIndexClicked, insert) =>
                     {
@@ -202,7 +211,7 @@ namespace Welvevik.WinUI.Forms
                     cashBackFirstKharid_USControl.Dock = DockStyle.Fill;
                     // Clearing first keeps exactly one settings panel in the body, so the
                     // Fill-docked panel takes the whole area.
-                    panelControl_Body.Controls.Clear();
+                    ClearBodyControls();
                     panelControl_Body.Controls.Add(cashBackFirstKharid_USControl);
                     // Button 0 closes the form only when insert is true; button 0 with insert
                     // false keeps the dialog open. Any other button index closes it.
@@ -226,7 +235,7 @@ namespace Welvevik.WinUI.Forms
                 case 1:
                     cashBackInBirthDay_USControl = new CashBackInBirthDay_UserControl(branchSerial);
                     cashBackInBirthDay_USControl.Dock = DockStyle.Fill;
-                    panelControl_Body.Controls.Clear();
+                    ClearBodyControls();
                     panelControl_Body.Controls.Add(cashBackInBirthDay_USControl);
                     cashBackInBirthDay_USControl.CashBackInBirthDay_TaeedInsertClicked += (buttonIndexClicked, insert) =>
                     {
@@ -248,7 +257,7 @@ namespace Welvevik.WinUI.Forms
                 case 2:
                     cashBackInTotalPrice_USControl = new CashBackInTotalPrice_UserControl(branchSerial);
                     cashBackInTotalPrice_USControl.Dock = DockStyle.Fill;
-                    panelControl_Body.Controls.Clear();
+                    ClearBodyControls();
                     panelControl_Body.Controls.Add(cashBackInTotalPrice_USControl);
                     cashBackInTotalPrice_USControl.CashBackInTotalPrice_TaeedInsertClicked += (buttonIndexClicked, insert) =>
                     {
@@ -270,7 +279,7 @@ namespace Welvevik.WinUI.Forms
                 case 3:
                     cashBackInvoiceRows_USControl = new CashBackInvoiceRows_UserControl(branchSerial);
                     cashBackInvoiceRows_USControl.Dock = DockStyle.Fill;
-                    panelControl_Body.Controls.Clear();
+                    ClearBodyControls();
                     panelControl_Body.Controls.Add(cashBackInvoiceRows_USControl);
                     cashBackInvoiceRows_USControl.CashBackInvoiceRows_TaeedInsertClicked += (buttonIndexClicked, insert) =>
                     {
@@ -292,7 +301,7 @@ namespace Welvevik.WinUI.Forms
                 case 4:
                     cashBackGapFromLastKharid_USControl = new CashBackGapFromLastKharid_UserControl(branchSerial);
                     cashBackGapFromLastKharid_USControl.Dock = DockStyle.Fill;
-                    panelControl_Body.Controls.Clear();
+                    ClearBodyControls();
                     panelControl_Body.Controls.Add(cashBackGapFromLastKharid_USControl);
                     cashBackGapFromLastKharid_USControl.CashBackGapFromLastKharid_TaeedInsertClicked += (buttonIndexClicked, insert) =>
                     {
