@@ -407,6 +407,7 @@ namespace Welvevik.WinUI.Forms
 					}
 					myDS = null;
 				}
+				myFormData1.Dispose();
 			}
 		}
 		protected override void Dispose(bool disposing)
