@@ -25,6 +25,7 @@ namespace Welvevik.WinUI.Forms
 
         bool _RestoreFormClick = false;
         private int myGridIndicatorWidth;
+        private int myRefreshVersion;
 
         private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraBars.Docking.DockPanel dockPanel1;
@@ -125,6 +126,8 @@ namespace Welvevik.WinUI.Forms
         {
             gridView1.ViewCaption = Text;
 
+            int myVersion = ++myRefreshVersion;
+
             gridView1.ShowLoadingPanel();
 
             // GetData runs on a worker thread and reads myCriteria. RefreshButtonClick must
@@ -133,6 +136,9 @@ namespace Welvevik.WinUI.Forms
             {
                 return GetData();
             });
+
+            if (myVersion != myRefreshVersion)
+                return;
 
             gridView1.HideLoadingPanel();
 
