@@ -54,8 +54,10 @@ namespace Welvevik.WinUI.Forms
             var ds = await Task.Run(() => GetData());
             gridView1.HideLoadingPanel();
 
-            // Only the first table of the returned set is shown; a set with no tables throws here,
-            // outside the try block.
+            // Only the first table of the returned set is shown; a set with no tables (the query
+            // failed and CheckDA has shown why) leaves the grid as it is.
+            if (ds.Tables.Count == 0)
+                return;
             gridControl1.DataSource = ds.Tables[0];
             // Columns must exist before the saved layout is restored or looked up by field name
             // below, so the grid is forced to build them from the new data source now.
