@@ -167,6 +167,7 @@ namespace Welvevik.WinUI.Forms
             if (Convert.ToString(textEdit_CommonStatusName.EditValue).Trim() != "")
             {
                 _Error = false;
+                dxErrorProvider1.SetError(textEdit_CommonStatusName, "");
             }
             else
             {
@@ -245,6 +246,7 @@ namespace Welvevik.WinUI.Forms
             if (Convert.ToString(textEdit_CommonStatusName.EditValue).Trim() != "")
             {
                 _Error = false;
+                dxErrorProvider1.SetError(textEdit_CommonStatusName, "");
             }
             else
             {
