@@ -611,7 +611,7 @@ namespace Welvevik.WinUI.Forms
             this.textEdit_InActiveReason.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.textEdit_InActiveReason.Properties.Appearance.Options.UseFont = true;
             this.textEdit_InActiveReason.Properties.MaxLength = 150;
-            this.textEdit_InActiveReason.Properties.ReadOnly = true;
+            this.textEdit_InActiveReason.Properties.ReadOnly = false;
             this.textEdit_InActiveReason.Size = new System.Drawing.Size(383, 20);
             this.textEdit_InActiveReason.TabIndex = 23;
             // 
