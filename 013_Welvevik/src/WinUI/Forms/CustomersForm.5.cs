@@ -528,10 +528,11 @@ namespace Welvevik.WinUI.Forms
                     Cust_Data.IsMalek = checkEdit_IsMalek.Checked;
                     Cust_Data.IsSaken = checkEdit_IsSaken.Checked;
 
-                    // Melliyat is only ever set to true here. Index 0 leaves whatever value
-                    // Cust_Data already holds.
+                    // Melliyat is true only when index 1 is selected, and false otherwise.
                     if (radioGroup_Melliayat.SelectedIndex == 1)
                     { Cust_Data.Melliyat = true; }
+                    else
+                    { Cust_Data.Melliyat = false; }
 
                     if (pictureEdit_Picture.Image != null)
                     {
@@ -539,10 +540,9 @@ namespace Welvevik.WinUI.Forms
                          MemoryStream();
                         try
                         {
-                            // GetBuffer returns the stream's whole internal buffer, which can be
-                            // longer than the image data that was written.
+                            // ToArray copies only the image data that was written to the stream.
                             pictureEdit_Picture.Image.Save(mStream, pictureEdit_Picture.Image.RawFormat);
-                            Cust_Data.Picture = mStream.GetBuffer();
+                            Cust_Data.Picture = mStream.ToArray();
                             mStream.Close();
                         }
                         catch (Exception ex)
@@ -563,7 +563,7 @@ namespace Welvevik.WinUI.Forms
                         try
                         {
                             pictureEdit_DigitalSignature.Image.Save(mStream, pictureEdit_DigitalSignature.Image.RawFormat);
-                            Cust_Data.DigitalSignature = mStream.GetBuffer();
+                            Cust_Data.DigitalSignature = mStream.ToArray();
                             mStream.Close();
                         }
                         catch (Exception ex)
@@ -602,14 +602,6 @@ namespace Welvevik.WinUI.Forms
                         Cust_Data.MalekId = 0;
                     }
 
-
-                    // When an existing record is no longer an intermediary, its intermediary data
-                    // is deleted before the save below. That delete is not undone if the later
-                    // update fails or reports a conflict.
-                    if (!NewMode && !checkEdit_Vaseteh.Checked)
-                    {
-                        m_CustomerDA.DelVaseteh(Cust_Data.CustomerId);
-                    }
 
                     Cust_Data.Porsant = Convert.ToDecimal(textEdit_SahmVaseteh.EditValue);
                     Cust_Data.InBlackList = checkEdit_InBlackList.Checked;
@@ -822,6 +814,13 @@ namespace Welvevik.WinUI.Forms
                                                               "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ",
                                                               "خطای شبکه ");
                             return;
+                        }
+
+                        // When an existing record is no longer an intermediary, its intermediary
+                        // data is deleted once the update has succeeded.
+                        if (!checkEdit_Vaseteh.Checked)
+                        {
+                            m_CustomerDA.DelVaseteh(Cust_Data.CustomerId);
                         }
 
                         LastDefinedCustomerId = Cust_Data.CustomerId;
