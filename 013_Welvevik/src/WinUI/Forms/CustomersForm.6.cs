@@ -250,7 +250,7 @@ namespace Welvevik.WinUI.Forms
             #region Load City
             System.Collections.Generic.List<CityDTO> m_CityDataset = new System.Collections.Generic.List<CityDTO>();
             // The city list is loaded only when a state is already selected. Otherwise the city
-            // picker has no data source until a state is chosen.
+            // picker has no data source until the defaults below are applied.
             if (lookUpEdit_State.EditValue != null)
             {
                 int MyStateCode = Convert.ToInt32(lookUpEdit_State.EditValue);
@@ -258,6 +258,11 @@ namespace Welvevik.WinUI.Forms
                 lookUpEdit_City.Properties.DataSource = m_CityDataset;
                 lookUpEdit_City.Properties.DisplayMember = "CityName";
                 lookUpEdit_City.Properties.ValueMember = "CityCode";
+            }
+            else
+            {
+                lookUpEdit_City.Properties.DataSource = null;
+            }
                 //localCity
                 int MyCityCode = m_SoftwareSettingDA.GetIdByName("MyCityCode");
                 // A stored city setting of 0 means no city has been configured. In that case a
@@ -284,11 +289,6 @@ namespace Welvevik.WinUI.Forms
                     lookUpEdit_City.Properties.ValueMember = "CityCode";
                     lookUpEdit_City.EditValue = MyCityCode;
                 }
-            }
-            else
-            {
-                lookUpEdit_City.Properties.DataSource = null;
-            }
             m_CityDataset = null;
             #endregion
 
@@ -506,11 +506,11 @@ namespace Welvevik.WinUI.Forms
                     //در صورتی که معین نال نباشد و دارای سایر معین ها
                     if (Content.Count > 1)
                     {
-                        // The search starts at index 1, so the first entry in the list is never
-                        // tried here. Setting EditValue below raises this handler again, and that
+                        // The search starts at index 0, so every entry in the list is tried
+                        // here. Setting EditValue below raises this handler again, and that
                         // second call proposes codes for the newly chosen group. The return keeps
                         // this outer call from going on to later groups.
-                        for (int DG = 1; DG < Content.Count; DG++)
+                        for (int DG = 0; DG < Content.Count; DG++)
                         {
                             SarfaslRecord = m_SarfaslDA.GetByIdByDapper(Convert.ToInt32(Content[DG].SarfaslId));
                             MaxTafziliCodeInMoien = m_SarfaslDA.RetMaxTafziliCodeInMoienCode("103", SarfaslRecord.Moien_Code);
