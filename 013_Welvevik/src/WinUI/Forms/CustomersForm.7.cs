@@ -74,12 +74,13 @@ namespace Welvevik.WinUI.Forms
                 }
                 else
                 {
-                    // The selected moien is full, so move to the first later 401 moien that still
-                    // has room. Index 0 is skipped; setting EditValue re-enters this handler,
+                    // The selected moien is full, so move to the first 401 moien that still
+                    // has room. Setting EditValue re-enters this handler,
                     // which then fills the code fields for the new moien.
-                    if (trafzilis.Count > 1)
+                    bool found = false;
+                    if (trafzilis.Count > 0)
                     {
-                        for (int z = 1; z < trafzilis.Count; z++)
+                        for (int z = 0; z < trafzilis.Count; z++)
                         {
                             sarfasl = m_SarfaslDA.GetByIdByDapper(Convert.ToInt32(trafzilis[z].SarfaslId));
 
@@ -88,19 +89,22 @@ namespace Welvevik.WinUI.Forms
                             if (m < 9999)
                             {
                                 lookUpEdit_MoienBes.EditValue = Convert.ToInt32(trafzilis[z].SarfaslId);
+                                found = true;
                                 break;
                             }
                         }
                     }
-                    else
+                    if (!found)
                     {
-                        // Every 401 moien is full, or only one exists, so no code can be assigned
+                        // Every 401 moien is full, so no code can be assigned
                         // and the form is marked to close.
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nتعداد تفضیلی های تعریف شده در معین به حد مجاز خود رسیده است \nلطفا در سرفصل حسابداری 401 معین جدید تعریف نمایید",
                             " ", MessageBoxButtons.OK, MessageBoxIcon.Error
                             , MessageBoxDefaultButton.Button1);
                         trafzilis = null;
                         _ForceClose = true;
+                        textEdit_MoienCodeBes.EditValue = "";
+                        textEdit_TafziliCodeBes.EditValue = "";
 
                     }
                 }
