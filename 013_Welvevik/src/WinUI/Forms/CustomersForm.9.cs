@@ -60,6 +60,7 @@ namespace Welvevik.WinUI.Forms
                 // earlier selection in this field is dropped.
                 lookUpEdit_CustomerWork.EditValue = dsCustomerWork.Tables["CustomerWork"].Rows[0]["CustomerWorkId"];
             }
+            customerWorkList.Dispose();
         }
 
         private void simpleButton_PakhshCenter_Click(object sender, EventArgs e)
@@ -111,6 +112,7 @@ namespace Welvevik.WinUI.Forms
                 // On cancel, the lookup is reset to the placeholder row at index 0.
                 lookUpEdit_PakhshCenter.EditValue = dsPakhshCenter.Tables["PakhshCenter"].Rows[0]["PakhshCenterId"];
             }
+            pakhshCenterList.Dispose();
         }
 
         private void simpleButton_PakhshZone_Click(object sender, EventArgs e)
@@ -160,6 +162,7 @@ namespace Welvevik.WinUI.Forms
                 // On cancel, the lookup is reset to the placeholder row at index 0.
                 lookUpEdit_PakhshZone.EditValue = dsPakhshZone.Tables["PakhshZone"].Rows[0]["PakhshZoneId"];
             }
+            pakhshZoneList.Dispose();
         }
 
         private void simpleButton_Masir_Click(object sender, EventArgs e)
@@ -209,6 +212,7 @@ namespace Welvevik.WinUI.Forms
                 // On cancel, the lookup is reset to the placeholder row at index 0.
                 lookUpEdit_Masir.EditValue = dsMasir.Tables["AndroidMasir"].Rows[0]["MasirId"];
             }
+            androidMasirList.Dispose();
         }
 
 
@@ -259,6 +263,7 @@ namespace Welvevik.WinUI.Forms
                 // On cancel, the lookup is reset to the placeholder row at index 0.
                 lookUpEdit_VasetehGroup.EditValue = dsVasetehGroup.Tables["VasetehGroup"].Rows[0]["VasetehGroupId"];
             }
+            vasetehGroupList.Dispose();
         }
 
         private void xtraTabControl1_Click(object sender, EventArgs e)
@@ -307,12 +312,13 @@ namespace Welvevik.WinUI.Forms
                 try
                 {
                     pictureEdit_Picture.Image.Save(ms, pictureEdit_Picture.Image.RawFormat);
-                    Byte[] image = ms.GetBuffer();
+                    Byte[] image = ms.ToArray();
 
                     ms.Close();
 
                     ShowPictureForm spf = new ShowPictureForm(image);
                     spf.ShowDialog();
+                    spf.Dispose();
                     // The size mode is applied again after the viewer closes, so the picture edit
                     // is shown the same way as before.
                     PictureSizeModeProc();
@@ -448,6 +454,7 @@ namespace Welvevik.WinUI.Forms
                 // to it.
                 buttonEdit_Description.Text = customerCommentList.myCustomerCommentData.CustomerComment;
             }
+            customerCommentList.Dispose();
         }
 
         private void comboBoxEdit_KharidarType_SelectedIndexChanged(object sender, EventArgs e)
