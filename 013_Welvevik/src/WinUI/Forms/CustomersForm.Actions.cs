@@ -467,6 +467,10 @@ namespace Welvevik.WinUI.Forms
                     {
                         Cust_Data.Melliyat = true;    
                     }
+                    else
+                    {
+                        Cust_Data.Melliyat = false;
+                    }
                     
 
                     // Images are saved in their original raw format. If encoding fails, the user
@@ -481,7 +485,7 @@ namespace Welvevik.WinUI.Forms
 
 
 
-                            Cust_Data.Picture = MS.GetBuffer();
+                            Cust_Data.Picture = MS.ToArray();
                             MS.Close();
                         }
                         catch (Exception ex)
@@ -503,7 +507,7 @@ namespace Welvevik.WinUI.Forms
                         {
                             pictureEdit_DigitalSignature.Image.Save(MS, pictureEdit_DigitalSignature.Image.RawFormat);
 
-                            Cust_Data.DigitalSignature = MS.GetBuffer();
+                            Cust_Data.DigitalSignature = MS.ToArray();
                             MS.Close();
                         }
                         catch (Exception ex)
@@ -639,12 +643,12 @@ namespace Welvevik.WinUI.Forms
                     Cust_Data.CustBankAccount.Clear();
                     for (var i = 0; i < gridView_BankAccount.RowCount; i++)
                     {
-                        var Selected_RowHAndle_TFD = gridView_BankAccount.FocusedRowHandle;
+                        var Selected_RowHAndle_TFD = gridView_BankAccount.GetRowHandle(i);
                         if (Selected_RowHAndle_TFD != GridControl.InvalidRowHandle && Selected_RowHAndle_TFD != GridControl.AutoFilterRowHandle)
                         {
                             if (gridView_BankAccount.IsDataRow(Selected_RowHAndle_TFD))
                             {
-                                var AccountId = Convert.ToInt32(gridView_BankAccount.GetRowCellValue(i, "AccountId"));
+                                var AccountId = Convert.ToInt32(gridView_BankAccount.GetRowCellValue(Selected_RowHAndle_TFD, "AccountId"));
                                 var bankAccount = m_BankAccountsDA.GetById(AccountId);
                                 Cust_Data.CustBankAccount.Add(bankAccount);
 
@@ -762,10 +766,11 @@ namespace Welvevik.WinUI.Forms
                         Cust_Data.LastUpdateDate = m_CommonDA.ShamsiToMiladi(Curr_Shamsi);
                         Cust_Data.LastUpdateTime = m_CommonDA.CurrentTimeLong();
                         // The update reports a conflict through the out value. Any nonzero result
-                        // means another user changed the row, so the form stays open and nothing
-                        // is recorded as the last defined customer.
+                        // other than -1 means another user changed the row, and -1 means it was
+                        // deleted. In both cases the form stays open and nothing is recorded as
+                        // the last defined customer.
                         m_CustomerDA.Update(Cust_Data, out by);
-                        if (by != 0)
+                        if (by != 0 && by != -1)
                         {
                             XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری تغییر داده شده است " + "\n" + "لطفا فرم را بسته و جهت اصلاح طرف حساب ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                             return;
