@@ -114,6 +114,9 @@ namespace Welvevik.WinUI.Forms
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
             _Error = true;
+            var tafziliArgs = new CancelEventArgs();
+            textEdit_Tafzili_Code_BesInMarkaz_Validating(textEdit_Tafzili_Code_BesInMarkaz, tafziliArgs);
+            if (tafziliArgs.Cancel) return;
             if (_NewMode)
             {
                 if (XtraMessageBox.Show("کاربر گرامی : \n\n" +
