@@ -95,8 +95,7 @@ namespace Welvevik.WinUI.Forms
                 dxErrorProvider1.SetError(textEdit_FewGuest, @"لطفا ، تعداد مهمان را وارد نمایید ");
                 return;
             }
-            // A conversion failure only shows the message and leaves _Error false, so the dialog
-            // still closes and the public fields keep their earlier values.
+            // A conversion failure shows the message and sets _Error, so the dialog stays open.
             try
             {
                 myDeskNumber = Convert.ToDecimal( textEdit_DeskNumber.EditValue);
@@ -105,7 +104,7 @@ namespace Welvevik.WinUI.Forms
             }
             catch (Exception ex)
             {
-                
+                _Error = true;
                 XtraMessageBox.Show(this,ex.Message);
 
             }
