@@ -332,12 +332,13 @@ namespace Welvevik.WinUI.Forms
         }
 
         /// <summary>
-        /// Cancelling while _Error is true keeps the dialog open after a failed OK; Cancel clears
-        /// the flag first so the form can always be closed.
+        /// A failed OK sets _Error, which cancels the close that follows it so the dialog stays
+        /// open; the flag is then cleared so later closes proceed.
         /// </summary>
         private void DiscountBySubGroupToPersonelForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
