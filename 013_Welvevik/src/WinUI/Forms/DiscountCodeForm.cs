@@ -577,11 +577,10 @@ namespace Welvevik.WinUI.Forms
                 gridControl_DiscountCodeByExcell.ForceInitialize();
                 gridView_DiscountCodeByExcell.PopulateColumns(this.gridControl_DiscountCodeByExcell.DataSource);
                 int discountCodeColIndex = Convert.ToInt32(spinEdit_DiscountCodeColIndex.EditValue);
-                if (this.gridView_DiscountCodeByExcell.Columns.Count >= discountCodeColIndex)
+                if (this.gridView_DiscountCodeByExcell.Columns.Count > discountCodeColIndex)
                 {
-                    // The code field name always goes on column 0. The chosen column index only
-                    // sets the caption.
-                    this.gridView_DiscountCodeByExcell.Columns[0].FieldName = "DiscountCode";
+                    // The code field name and the caption both go on the chosen column index.
+                    this.gridView_DiscountCodeByExcell.Columns[discountCodeColIndex].FieldName = "DiscountCode";
                     this.gridView_DiscountCodeByExcell.Columns[discountCodeColIndex].Caption = "کد تخفیف";
                 }
             }
