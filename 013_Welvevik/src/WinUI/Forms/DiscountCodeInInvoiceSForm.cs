@@ -455,12 +455,19 @@ namespace Welvevik.WinUI.Forms
         {
             _Error = false;
 
-            // Only emptiness is checked here. Length and prefix were enforced when the number was
+            // Only emptiness, and a match with a found customer's number, are checked here. Length and prefix were enforced when the number was
             // verified, but the box can be edited afterwards.
             if (Convert.ToString(this.textEdit_UsedMobileNumber.EditValue).Trim() == "")
             {
                 _Error = true;
                 XtraMessageBox.Show("لطفا شماره موبایل را وارد نمایید");
+                return;
+            }
+
+            if (my_DiscountCodeCusomerOld != null && my_DiscountCodeCusomerOld.UsedMobileNumber != Convert.ToString(this.textEdit_UsedMobileNumber.EditValue).Trim())
+            {
+                _Error = true;
+                XtraMessageBox.Show("لطفا شماره موبایل را بصورت صحیح وارد نمایید");
                 return;
             }
 
@@ -713,7 +720,7 @@ namespace Welvevik.WinUI.Forms
                 // The section is shown before the async lookup fills it. Its contents settle once
                 // the posted update runs.
                 this.groupControl_Customer.Visible = true;
-                this.simpleButton_Taeed.Enabled = true;
+                this.simpleButton_Taeed.Enabled = false;
 
                 VerifiingUsedMobileNumber(MobileNumber);
             }
@@ -807,7 +814,7 @@ namespace Welvevik.WinUI.Forms
 
 
             this.groupControl_Customer.Visible = true;
-            this.simpleButton_Taeed.Enabled = true;
+            this.simpleButton_Taeed.Enabled = false;
 
             VerifiingUsedMobileNumber(MobileNumber);
         }
