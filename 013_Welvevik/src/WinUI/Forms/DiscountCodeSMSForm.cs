@@ -133,15 +133,15 @@ namespace Welvevik.WinUI.Forms
 
         private void DiscountCodeSMSForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Any failed confirm leaves _Error true, which cancels this close so the dialog stays
-            // open for correction; every other close path has to reset it first.
+            // A failed confirm sets _Error, which cancels the close that follows it so the dialog
+            // stays open for correction; the flag is then cleared so later closes proceed.
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void simpleButton_Enseraf_Click(object sender, System.EventArgs e)
         {
-            // Reset is required because an earlier empty-body confirm left _Error true, and
-            // without it Cancel could not close the form.
+            // Reset keeps Cancel able to close the form even if _Error is still set.
             _Error = false;
             Close();
         }
