@@ -263,12 +263,13 @@ namespace Welvevik.WinUI.Forms
         }
 
         /// <summary>
-        /// Keeps the dialog open while the last OK attempt failed validation; every path that
-        /// should close must clear _error first.
+        /// Keeps the dialog open for the close that follows a failed OK attempt; later closes are
+        /// not held back.
         /// </summary>
         private void DiscountGroupForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             e.Cancel = _error;
+            _error = false;
         }
 
         /// <summary>
@@ -336,6 +337,7 @@ namespace Welvevik.WinUI.Forms
                 lookUpEdit_DiscountTarh.Properties.ValueMember = "DiscountTarhId";
                 lookUpEdit_DiscountTarh.EditValue = discountTarhId;
             }
+            f.Dispose();
         }
 
         /// <summary>
