@@ -214,9 +214,9 @@ namespace Welvevik.WinUI.Forms
             bool myContinueSubmit = true;
 
             // Duplicate names are checked only for new records; an edit that renames a record onto
-            // an existing name is not asked about. The name is matched exactly as typed, before
-            // SafeFarsiStr runs, so the value checked can differ from the value stored.
-            if (m_EdariReportBaseDA.FindDTO(" where EdariReportBaseName='" + Convert.ToString(textEdit_EdariReportBaseName.EditValue).Replace("'", "''") + "'").Count > 0 & NewMode == true)
+            // an existing name is not asked about. The name is matched after SafeFarsiStr runs,
+            // so the value checked is the value stored.
+            if (m_EdariReportBaseDA.FindDTO(" where EdariReportBaseName='" + SafeFarsiStr(Convert.ToString(textEdit_EdariReportBaseName.EditValue)).Replace("'", "''") + "'").Count > 0 & NewMode == true)
             {
                 DialogResult myResult = XtraMessageBox.Show("نام فرم تکراری است . آیا ثبت شود ؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                 if (myResult == DialogResult.Yes)
@@ -295,7 +295,7 @@ namespace Welvevik.WinUI.Forms
 
             // This is the same duplicate check as the confirm button; the two handlers differ only
             // in closing the form instead of clearing it.
-            if (m_EdariReportBaseDA.FindDTO(" where EdariReportBaseName='" + Convert.ToString(textEdit_EdariReportBaseName.EditValue).Replace("'", "''") + "'").Count > 0 & NewMode == true)
+            if (m_EdariReportBaseDA.FindDTO(" where EdariReportBaseName='" + SafeFarsiStr(Convert.ToString(textEdit_EdariReportBaseName.EditValue)).Replace("'", "''") + "'").Count > 0 & NewMode == true)
             {
                 DialogResult myResult = XtraMessageBox.Show("نام فرم تکراری است . آیا ثبت شود ؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                 if (myResult == DialogResult.Yes)
