@@ -145,9 +145,11 @@ namespace Welvevik.WinUI.Forms
         {
             // The attachment dialog gets the reply's own attachment collection, so it is the
             // object that keeps any changes.
-            EdariReportErjaPasokhAttachmentForm FRM = new EdariReportErjaPasokhAttachmentForm(
-                myEdariReportErjaPasokh.TheEdariReportErjaPasokhAttachment);
-            FRM.ShowDialog();
+            using (EdariReportErjaPasokhAttachmentForm FRM = new EdariReportErjaPasokhAttachmentForm(
+                myEdariReportErjaPasokh.TheEdariReportErjaPasokhAttachment))
+            {
+                FRM.ShowDialog();
+            }
         }
 
         protected override void Dispose(bool disposing)
