@@ -441,6 +441,12 @@ namespace Welvevik.WinUI.Forms
             }
 
 
+            if (dateEdit_CreateDate.Text.Length < 4)
+            {
+                dxErrorProvider1.SetError(dateEdit_CreateDate, "لطفا تاریخ را وارد نمایید");
+                return;
+            }
+
             // Gets the year of the date being saved. Duplicate register numbers are checked within
             // this year only.
             string Xshamsi = dateEdit_CreateDate.Text.Substring(0, 4);
@@ -511,15 +517,16 @@ namespace Welvevik.WinUI.Forms
                     XtraMessageBox.Show(this, @"سطر مورد نظر توسط کاربر دیگری حذف شده است ", @"خطای شبکه ");
                     return;
                 }
-                // The duplicate check and renumbering run only when the creation date changed.
+                // The duplicate check runs on every edit, and renumbering runs only when the
+                // creation date changed.
                 // This edited row is excluded from the count so it does not collide with itself.
+                if (m_EdariReportDA.RetCountOfDaftarNumberInYear(my_EdariReport.EdariReportBaseId, my_EdariReport.DaftarNumber, Xshamsi," AND (EdariReportId <> " + my_EdariReport.EdariReportId + ")") > 0)
+                {
+                    XtraMessageBox.Show(this, "شماره دفتر ، تکراری است");
+                    return;
+                }
                 if (theitem.CreateDate != my_EdariReport.CreateDate)
                 {
-                    if (m_EdariReportDA.RetCountOfDaftarNumberInYear(my_EdariReport.EdariReportBaseId, my_EdariReport.DaftarNumber, Xshamsi," AND (EdariReportId <> " + my_EdariReport.EdariReportId + ")") > 0)
-                    {
-                        XtraMessageBox.Show(this, "شماره دفتر ، تکراری است");
-                        return;
-                    }
 
                     int Number1 = my_EdariReport.Number1;
                     int Number2 = my_EdariReport.Number2;
@@ -632,6 +639,12 @@ namespace Welvevik.WinUI.Forms
                 return;
             }
 
+            if (dateEdit_CreateDate.Text.Length < 4)
+            {
+                dxErrorProvider1.SetError(dateEdit_CreateDate, "لطفا تاریخ را وارد نمایید");
+                return;
+            }
+
             my_EdariReport.CreateDate = m_CommonDA.ShamsiToMiladi(dateEdit_CreateDate.Text);
             my_EdariReport.CreateDay = labelControl_DayName.Text.Trim();
             System.DateTime dddd = Convert.ToDateTime(timeEdit_CreateTime.EditValue);
@@ -689,14 +702,14 @@ namespace Welvevik.WinUI.Forms
                     XtraMessageBox.Show(this, @"سطر مورد نظر توسط کاربر دیگری حذف شده است ", @"خطای شبکه ");
                     return;
                 }
+                string Xshamsi = dateEdit_CreateDate.Text.Substring(0, 4);
+                if (m_EdariReportDA.RetCountOfDaftarNumberInYear(my_EdariReport.EdariReportBaseId, my_EdariReport.DaftarNumber, Xshamsi, " AND (EdariReportId <> " + my_EdariReport.EdariReportId + ")") > 0)
+                {
+                    XtraMessageBox.Show(this, "شماره دفتر ، تکراری است");
+                    return;
+                }
                 if (theitem.CreateDate != my_EdariReport.CreateDate)
                 {
-                    string Xshamsi = dateEdit_CreateDate.Text.Substring(0, 4);
-                    if (m_EdariReportDA.RetCountOfDaftarNumberInYear(my_EdariReport.EdariReportBaseId, my_EdariReport.DaftarNumber, Xshamsi, " AND (EdariReportId <> " + my_EdariReport.EdariReportId + ")") > 0)
-                    {
-                        XtraMessageBox.Show(this, "شماره دفتر ، تکراری است");
-                        return;
-                    }
 
                     int Number1 = my_EdariReport.Number1;
                     int Number2 = my_EdariReport.Number2;
