@@ -272,7 +272,7 @@ namespace Welvevik.WinUI.Forms
 			this.textEdit_Price.Properties.ValidateOnEnterKey = true;
 			this.textEdit_Price.RightToLeft = System.Windows.Forms.RightToLeft.No;
 			this.textEdit_Price.Size = new System.Drawing.Size(166, 20);
-			this.textEdit_Price.TabIndex = 1;
+			this.textEdit_Price.TabIndex = 10;
 			this.textEdit_Price.EditValueChanged += new System.EventHandler(this.textEdit_Price_EditValueChanged);
 			this.textEdit_Price.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textEdit_Price_KeyPress);
 			// 
