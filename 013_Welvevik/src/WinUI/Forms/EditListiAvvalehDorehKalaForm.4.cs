@@ -196,9 +196,9 @@ namespace Welvevik.WinUI.Forms
                     string ProductCode = _ImportForm.myList[I].ProductCode;
                     string ProductFanniCode = _ImportForm.myList[I].ProductFanniCode;
                     // A row with no product code is only reported when its technical code is also
-                    // blank, and it is never imported. Technical-code-only rows are skipped
-                    // without any message.
-                    if (ProductCode.Trim() == "")
+                    // blank, and it is never imported. Technical-code-only rows are looked up by
+                    // their technical code.
+                    if ((ProductCode.Trim() == "") && (ProductFanniCode.Trim() == ""))
                     {
                         if (ProductFanniCode.Trim() == "")
                         {
@@ -218,8 +218,8 @@ namespace Welvevik.WinUI.Forms
                     {
                         //جستجو فقط در کد اصلی کالا
                         ProductData _Mypro = new ProductData();
-                        // Inside this branch ProductCode is never blank, so only the main-code
-                        // lookup runs. The technical-code branch is not reached from here.
+                        // The main code is used when present. Otherwise the technical code is
+                        // looked up.
                         if (ProductCode != "")
                         {
                             _Mypro = m_ProductDA.GetByCode(ProductCode);
@@ -338,8 +338,8 @@ namespace Welvevik.WinUI.Forms
             if (_ImportForm.ShowDialog() == DialogResult.OK)
             {
                 List<EditListiAvvalehDorehKalaItemGrid_DapperDATA> _MyItems = (gridControl1.DataSource as IEnumerable<EditListiAvvalehDorehKalaItemGrid_DapperDATA>).ToList();
-                // This counter is never incremented, so the duplicate message below is never
-                // shown. Duplicate products are appended just like any other row.
+                // Counts products skipped because they are already in the list, either from the
+                // grid or from an earlier line of the file.
                 int Repeatedcount = 0;
                 for (int i = 0; i < _ImportForm.myList.Count; i++)
                 {
@@ -350,6 +350,11 @@ namespace Welvevik.WinUI.Forms
                     // Those rows go to the product-definition dialog below.
                     if ((_myAnbarId > 0) && (_myProId > 0))
                     {
+                        if (_MyItems.Any(x => x.ProductId == _myProId))
+                        {
+                            Repeatedcount++;
+                            continue;
+                        }
                         Product_AnbarDATA _theProduct_AnbarData = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(_myAnbarId, _myProId);
                         if (_theProduct_AnbarData == null)
                         {
