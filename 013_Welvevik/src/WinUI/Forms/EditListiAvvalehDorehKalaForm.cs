@@ -521,7 +521,8 @@ namespace Welvevik.WinUI.Forms
 
                 // The search list opens for the current warehouse. The 'K' argument and the
                 // "ProductCode" column name are passed as they stand.
-                Welvevik.WinUI.List.ProductsList productsList = new Welvevik.WinUI.List.ProductsList(true, 'K', _SelectedAnbarid, "ProductCode");
+                using (Welvevik.WinUI.List.ProductsList productsList = new Welvevik.WinUI.List.ProductsList(true, 'K', _SelectedAnbarid, "ProductCode"))
+                {
                 if (productsList.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     if (productsList.myProductAnbar_DataList == null || productsList.myProductAnbar_DataList.Count == 0)
@@ -560,6 +561,7 @@ namespace Welvevik.WinUI.Forms
 
 
                     }
+                }
                 }
 
             }
