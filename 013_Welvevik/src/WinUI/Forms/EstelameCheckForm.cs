@@ -74,14 +74,15 @@ namespace Welvevik.WinUI.Forms
             // the await resume on the UI thread, where touching the grid is allowed. The
             // constructor returns before this finishes, so the grid is filled after the form is
             // shown.
-            var temp = await Task.Run(() => GetData());
-            gridView1.HideLoadingPanel();
-            gridControl1.DataSource = temp.Tables[0];
-            // Creates the columns from the new DataSource right away, so the saved layout can be
-            // applied and the Columns["..."] lookups below find them.
-            gridControl1.ForceInitialize();
             try
             {
+                var temp = await Task.Run(() => GetData());
+                gridView1.HideLoadingPanel();
+                if (temp.Tables.Count == 0) return;
+                gridControl1.DataSource = temp.Tables[0];
+                // Creates the columns from the new DataSource right away, so the saved layout can be
+                // applied and the Columns["..."] lookups below find them.
+                gridControl1.ForceInitialize();
                 if (_CheckIn)
                 {
                     // The saved layout is restored before the hide and caption settings, so those
@@ -134,6 +135,7 @@ namespace Welvevik.WinUI.Forms
             }
             catch (Exception x)
             {
+                gridView1.HideLoadingPanel();
                 XtraMessageBox.Show(this, x.Message);
             }
         }
