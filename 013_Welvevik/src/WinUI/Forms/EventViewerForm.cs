@@ -105,7 +105,9 @@ namespace Welvevik.WinUI.Forms
                 textEdit_Kharid.EditValue = m_CommonDA.FixedMyNumber(Convert.ToString(myYearView._SumKharid, CultureInfo.InvariantCulture));
                 textEdit_Foroosh.EditValue = m_CommonDA.FixedMyNumber(Convert.ToString(myYearView._SumForoosh, CultureInfo.InvariantCulture));
 
-                // Drops the previous scroll host and year view before adding the new ones.
+                // Disposes the previous scroll host and year view before adding the new ones.
+                while (panelControl_Body.Controls.Count > 0)
+                    panelControl_Body.Controls[0].Dispose();
                 panelControl_Body.Controls.Clear();
 
 
