@@ -93,6 +93,7 @@ namespace Welvevik.WinUI.Forms
             // this true and keeps it open, while the cancel button clears it first so cancelling
             // always closes.
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void lookUpEdit_Customer_QueryPopUp(object sender, CancelEventArgs e)
