@@ -89,10 +89,9 @@ namespace Welvevik.WinUI.Forms
         {
             if (Convert.ToString(textEdit_TaslimNumber.EditValue).Trim() == "" || Convert.ToString(textEdit_TaslimNumber.EditValue).Trim() == "0")
             {
-                // An empty or zero value is replaced with 1, so the empty/zero warning in the
-                // confirm handler is rarely reached after any edit; clearing the field shows 1
-                // instead of blank.
-                textEdit_TaslimNumber.EditValue = 1;
+                // An empty or zero value is left as entered, so the empty/zero warning in the
+                // confirm handler is shown on confirm.
+                return;
             }
         }
         
