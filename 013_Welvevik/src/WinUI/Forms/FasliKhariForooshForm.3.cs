@@ -42,7 +42,7 @@ namespace Welvevik.WinUI.Forms
                     // the fiscal year field. The text is converted to Gregorian after the switch.
                     // For example, year 1402 and month 4 give 1402/04/01 to 1402/04/31.
                     case 1: // فروردین
-                        monthName = "بهار";
+                        monthName = "فروردین";
                         fromDate = Convert.ToString(textEdit_AmalkardYear.EditValue) + "/01/01";
                         toDate = Convert.ToString(textEdit_AmalkardYear.EditValue) + "/01/31";
                         break;
