@@ -590,7 +590,7 @@ namespace Welvevik.WinUI.Forms
                     string str = m_CommonDA.MiladiToShamsi(Convert.ToDateTime(_dataSet.Tables["Invoice"].Rows[i]["InvoiceDate"]));
                     _Emtenae_DetailDATA.KharidDate = str;
                     _Emtenae_DetailDATA.KharidPrice = Convert.ToString(_dataSet.Tables["Invoice"].Rows[i]["TotalPrice"]);
-                    if (Convert.ToString(_dataSet.Tables["Invoice"].Rows[i]["FullName"]) == "F" || Convert.ToString(_dataSet.Tables["Invoice"].Rows[i]["FullName"]) == "R")
+                    if (Convert.ToString(_dataSet.Tables["Invoice"].Rows[i]["InvoiceType"]) == "F" || Convert.ToString(_dataSet.Tables["Invoice"].Rows[i]["InvoiceType"]) == "R")
                     {
                         _Emtenae_DetailDATA.BargashtType = false;
                     }
