@@ -159,9 +159,22 @@ namespace Welvevik.WinUI.Forms
             myMoshakhasat.hozehField = "";
             myMoshakhasat.Address = Convert.ToString(textEdit_Address.EditValue).Trim();
             // ShahrCode has been checked for being non-empty but not for being numeric.
-            // Convert.ToInt32 throws on text such as "12a", and this line runs before the try
-            // block, so that exception is not caught here.
-            myMoshakhasat.ShahrCode = Convert.ToInt32(textEdit_ShahrCode.EditValue);
+            // Text that Convert.ToInt32 cannot convert, such as "12a", is reported to the user
+            // and stops the transfer.
+            try
+            {
+                myMoshakhasat.ShahrCode = Convert.ToInt32(textEdit_ShahrCode.EditValue);
+            }
+            catch (FormatException)
+            {
+                XtraMessageBox.Show("لطفا کد مالیاتی شهر را وارد نمایید");
+                return;
+            }
+            catch (OverflowException)
+            {
+                XtraMessageBox.Show("لطفا کد مالیاتی شهر را وارد نمایید");
+                return;
+            }
             // An unselected lookup gives a null EditValue, which Convert.ToInt32 turns into 0.
             myMoshakhasat.EdareKolCode = Convert.ToInt32(lookUpEdit_State.EditValue);
             myMoshakhasat.UserName = Convert.ToString(textEdit_UserName.EditValue).Trim();
