@@ -127,9 +127,8 @@ namespace Welvevik.WinUI.Forms
                     Math.DivRem(j + 1, FewCol, out remainder);
                     if (remainder == 0)
                     {
-                        // X returns to the Left of the tab page just built, not to zero, so each
-                        // row after the first starts at that offset.
-                        X = X = this.xtraTabControl_Sarbarg.TabPages[i].Left;
+                        // X returns to zero, so each row after the first lines up with the first.
+                        X = 0;
                         Y = Y + b.Size.Height + 3;
                     }
                 }
