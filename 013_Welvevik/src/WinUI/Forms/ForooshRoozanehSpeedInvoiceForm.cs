@@ -64,21 +64,21 @@ namespace Welvevik.WinUI.Forms
 
 
 
-            // The query runs off the UI thread; the code after await resumes on the UI thread,
-            // where the grid may be touched.
-            List<ForooshRoozanehSpeedInvoiceDTO> myList = await Task.Run(() => { return GetData(); });
-
-
-            gridView1.HideLoadingPanel();
-
-            gridControl1.DataSource = myList;
-            gridControl1.ForceInitialize();
-            // Columns are built from the list before the saved layout is applied, so the restored
-            // layout finds the columns it names.
-            gridView1.PopulateColumns(gridControl1.DataSource);
-
             try
             {
+                // The query runs off the UI thread; the code after await resumes on the UI thread,
+                // where the grid may be touched.
+                List<ForooshRoozanehSpeedInvoiceDTO> myList = await Task.Run(() => { return GetData(); });
+
+
+                gridView1.HideLoadingPanel();
+
+                gridControl1.DataSource = myList;
+                gridControl1.ForceInitialize();
+                // Columns are built from the list before the saved layout is applied, so the restored
+                // layout finds the columns it names.
+                gridView1.PopulateColumns(gridControl1.DataSource);
+
                 if (File.Exists(SavedGridViewLayoutFileName))
                 {
                     gridControl1.MainView.RestoreLayoutFromXml(SavedGridViewLayoutFileName);
@@ -101,6 +101,7 @@ namespace Welvevik.WinUI.Forms
             }
             catch (Exception ex)
             {
+                gridView1.HideLoadingPanel();
 	            XtraMessageBox.Show(this, ex.Message);
             }
         }
