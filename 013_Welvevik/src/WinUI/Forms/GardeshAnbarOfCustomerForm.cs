@@ -75,8 +75,10 @@ namespace Welvevik.WinUI.Forms
         {
             // Setting _Error on a failed Taeed click makes this cancel the close that follows it,
             // so the dialog stays open after a validation or empty-result message. Every path that
-            // should really close must reset _Error to false first.
+            // should really close must reset _Error to false first. The flag is cleared once it has
+            // cancelled a close, so a later close still works.
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
