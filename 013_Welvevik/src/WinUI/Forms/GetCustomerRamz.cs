@@ -24,8 +24,8 @@ namespace Welvevik.WinUI.Forms
 
         private void textEdit_Ramz_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Also drops Backspace and other control keys; pasted text bypasses this filter.
-            if (!char.IsNumber(e.KeyChar))
+            // Lets Backspace and other control keys through; pasted text bypasses this filter.
+            if (!char.IsNumber(e.KeyChar) && !char.IsControl(e.KeyChar))
             {
                 e.Handled = true;
             }
