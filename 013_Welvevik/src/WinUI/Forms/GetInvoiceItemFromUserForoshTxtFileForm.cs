@@ -257,9 +257,10 @@ namespace Welvevik.WinUI.Forms
             // i counts every physical line read, including blank and skipped lines. The error
             // message shows it so a failing line can be found in the file.
             int i = 0;
+            System.IO.StreamReader file = null;
             try
             {
-                System.IO.StreamReader file = System.IO.File.OpenText(mFilePath);
+                file = System.IO.File.OpenText(mFilePath);
                 while (file.Peek() != -1)
                 {
                     i=i+1;
@@ -392,6 +393,10 @@ namespace Welvevik.WinUI.Forms
             {
                 // The wait form is closed on both paths. Otherwise it would stay open over the
                 // message box.
+                if (file != null)
+                {
+                    file.Close();
+                }
                 SplashScreenManager.CloseForm(false);
                 XtraMessageBox.Show(i.ToString() + "\n" + exp.Message);
             }
