@@ -104,9 +104,9 @@ namespace Welvevik.WinUI.Forms
                             // same three keys typed under a Persian keyboard layout, is read as a
                             // ten-character product code starting at index 3. For example, "]C1"
                             // followed by 0123456789 looks up "0123456789". The string needs at
-                            // least 13 characters for Substring(3, 10); a 12-character code with
-                            // this prefix throws.
-                            if (ItemCode_FileToken.Substring(0, 3).ToUpper() == "]C1" || ItemCode_FileToken.Substring(0, 3).ToUpper() == "چژ1")//کز1
+                            // least 13 characters for Substring(3, 10); a shorter code is not read
+                            // this way.
+                            if (ItemCode_FileToken.Length >= 13 && (ItemCode_FileToken.Substring(0, 3).ToUpper() == "]C1" || ItemCode_FileToken.Substring(0, 3).ToUpper() == "چژ1"))//کز1
                             {
                                 string _ProductCode_ = ItemCode_FileToken.Substring(3, 10);//کدکالا بصورت 10 رقمی
                                 productData = m_ProductDA.GetSimpleByCode(_ProductCode_);
