@@ -118,7 +118,10 @@ namespace Welvevik.WinUI.Forms
                                 tmpProduct_AnbarDATA = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(theProductCodeDATA.AnbarId, theProductCodeDATA.ProductId);
                                 // The scanned alternate code replaces ProductCode on the loaded
                                 // product, so the line carries the code that was actually read.
-                                tmpProduct_AnbarDATA.TheProduct.ProductCode = theCode;
+                                if (tmpProduct_AnbarDATA != null)
+                                {
+                                    tmpProduct_AnbarDATA.TheProduct.ProductCode = theCode;
+                                }
                             }
                         }
                         else
