@@ -304,7 +304,28 @@ namespace Welvevik.WinUI.Forms
                 }
             }
 
+            List<XtraTabPage> _OldSarbargPages = new List<XtraTabPage>();
+            foreach (XtraTabPage _OldPage in xtraTabControl_Sarbarg.TabPages)
+            {
+                _OldSarbargPages.Add(_OldPage);
+            }
             xtraTabControl_Sarbarg.TabPages.Clear();
+            foreach (XtraTabPage _OldPage in _OldSarbargPages)
+            {
+                List<Font> _OldFonts = new List<Font>();
+                foreach (Control _OldControl in _OldPage.Controls)
+                {
+                    if (_OldControl is SimpleButton)
+                    {
+                        _OldFonts.Add(_OldControl.Font);
+                    }
+                }
+                _OldPage.Dispose();
+                foreach (Font _OldFont in _OldFonts)
+                {
+                    _OldFont.Dispose();
+                }
+            }
             bool _SarbargWithoutCaption = m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "SarbargWithoutCaption");
             for (int i = 0; i < _Rest_ProductMenuDTOList.Count; i++)
             {
@@ -397,7 +418,7 @@ namespace Welvevik.WinUI.Forms
                     if (nn == 0)
                     {
                         // At a new row, x goes back to the left edge of the sub-tab page.
-                        _RowX = _RowX = xtraTabControl_Sarbarg.TabPages[i].Left;
+                        _RowX = 0;
                         _colY = _colY + b.Size.Height + 3;
                     }
                 }
