@@ -250,7 +250,7 @@ namespace Welvevik.WinUI.Forms
                         // equal to 1. Other rows keep their earlier discount value.
                         if (item.FewInUOM == 1)
                         {
-                            if (productAnbarData.TheProduct.ForceDiscountByValue)
+                            if (productAnbarData.TheProduct.ForceDiscountByValue && item.DiscountPercent > 0)
                                 item.DiscountValue = item.Few * productAnbarData.TheProduct.DiscountValue;
                             else
                                 item.DiscountValue = item.SubTotalPrice * item.DiscountPercent / 100;
