@@ -396,10 +396,15 @@ namespace Welvevik.WinUI.Forms
             {
                 if (myFew > m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"))
                 {
-                    // This loop only exits when the user answers Yes; answering No shows the same
-                    // question again, so the over-limit quantity is always accepted in the end.
-                    while (XtraMessageBox.Show(this, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                    // Answering No cancels the change and leaves the row as it was.
+                    if (XtraMessageBox.Show(this, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
                     {
+                        // The open quantity cell goes back to the row's quantity, so the grid does
+                        // not post the refused value.
+                        GhabzItemGrid_DapperDATA _oldRow = gridView1.GetRow(rowHandle) as GhabzItemGrid_DapperDATA;
+                        if (_oldRow != null && gridView1.ActiveEditor != null && rowHandle == gridView1.FocusedRowHandle && gridView1.FocusedColumn != null && gridView1.FocusedColumn.FieldName == "Few")
+                            gridView1.ActiveEditor.EditValue = _oldRow.Few;
+                        return;
 
                     }
                 }
