@@ -94,6 +94,7 @@ namespace  Welvevik.WinUI.Forms
         private void CallMaliatChanged(int rowHandle,decimal myvalue)
         {
             Welvevik.MODEL.DapperDATA.GhabzItemGrid_DapperDATA MyItem = gridView1.GetRow(rowHandle) as Welvevik.MODEL.DapperDATA.GhabzItemGrid_DapperDATA;
+            if (MyItem == null) return;
 
             // A hand-typed tax is added as given, with no recalculation from rates. For example,
             // subtotal 1000 + tax 50 + levy 20 - discount 100 = 970.
@@ -231,7 +232,8 @@ namespace  Welvevik.WinUI.Forms
             // A value ending in a decimal point is still being typed, so recalculation waits for
             // the next digit.
             if (System.Convert.ToString(Price.EditValue).EndsWith(".")) return;
-            decimal myPrice = System.Convert.ToDecimal(Price.EditValue);
+            decimal myPrice;
+            if (!decimal.TryParse(System.Convert.ToString(Price.EditValue), out myPrice)) return;
             CallPriceChanged(gridView1.FocusedRowHandle, myPrice);
         }                
         private void repositoryItemTextEdit_ProductFanniCode_KeyPress(object sender, KeyPressEventArgs e)
@@ -646,6 +648,7 @@ namespace  Welvevik.WinUI.Forms
         {
             // The check items act like radio buttons: ticking one unticks the rest, and the choice
             // is saved under GhabzFewPrint.
+            barCheckItem_Print1.Checked = true;
             barCheckItem_Print0.Checked = !barCheckItem_Print1.Checked;            
             barCheckItem_Print2.Checked = !barCheckItem_Print1.Checked;
             barCheckItem_Print3.Checked = !barCheckItem_Print1.Checked;
@@ -657,6 +660,7 @@ namespace  Welvevik.WinUI.Forms
 
         private void barCheckItem_Print0_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            barCheckItem_Print0.Checked = true;
             barCheckItem_Print1.Checked = !barCheckItem_Print0.Checked;
             barCheckItem_Print2.Checked = !barCheckItem_Print0.Checked;
             barCheckItem_Print3.Checked = !barCheckItem_Print0.Checked;
