@@ -246,8 +246,8 @@ namespace Welvevik.WinUI.Forms
                 // The row handle is zero-based, so row 0 shows as 1. Negative handles, such as
                 // group or new-item rows, keep their default text.
                 e.Info.DisplayText = Convert.ToInt32(e.RowHandle + 1).ToString();
-                // The indicator width is only changed when the call comes from another thread. On
-                // the UI thread only the row number text is set.
+                // The indicator width is set directly on the UI thread, or through Invoke when the
+                // call comes from another thread.
                 if (this.gridControl1.InvokeRequired)
                 {
                      this.gridControl1.Invoke(new MethodInvoker(delegate
@@ -256,6 +256,10 @@ namespace Welvevik.WinUI.Forms
                         // up to a whole pixel.
                         view.IndicatorWidth = Convert.ToInt32(Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width)) + 20;
                     }));
+                }
+                else
+                {
+                    view.IndicatorWidth = Convert.ToInt32(Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width)) + 20;
                 }
 
             }
@@ -504,7 +508,7 @@ namespace Welvevik.WinUI.Forms
                         {
                             BeginInvoke(new Action(() =>
                             {
-                                XtraMessageBox.Show(this, "کالای با شماره ی طوفان   :    " + 22 + "   غیر فعال می باشد");
+                                XtraMessageBox.Show(this, "کالای با شماره ی طوفان   :    " + ProductAnbar_Data.TheProduct.ProductCode + "   غیر فعال می باشد");
                             }));
                             continue;
                         }
