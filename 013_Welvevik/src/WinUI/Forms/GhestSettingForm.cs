@@ -151,7 +151,8 @@ namespace Welvevik.WinUI.Forms
         {
 
             m_SoftwareSettingDA.UpdateBool("RoundGhest", checkEdit_RoundGhest.Checked);
-            m_SoftwareSettingDA.UpdateDecimal("Price_RoundGhest", System.Convert.ToDecimal(textEdit_Price_RoundGhest.EditValue));
+            m_SoftwareSettingDA.UpdateDecimal("Price_RoundGhest", System.Convert.ToString(textEdit_Price_RoundGhest.EditValue).Trim() == ""
+                                                                  ? 0 : System.Convert.ToDecimal(textEdit_Price_RoundGhest.EditValue));
 
 
             // Only the rate box for the selected type is saved. An index outside 0 or 1 writes
