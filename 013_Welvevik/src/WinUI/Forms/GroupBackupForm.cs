@@ -33,6 +33,7 @@ namespace Welvevik.WinUI.Forms
         int myGridIndicatorWidth = 0;
         bool _ThisIsServer;
         int _CurrentrowHandle;
+        int _RunningBackups;
         #endregion
 
 
@@ -89,10 +90,20 @@ namespace Welvevik.WinUI.Forms
         {
 
             gridView1.ShowLoadingPanel();
-            var dtDetails = await Task.Run(() =>
+            List<GroupBackupDTO> dtDetails;
+            try
             {
-                return GetData();
-            });
+                dtDetails = await Task.Run(() =>
+                {
+                    return GetData();
+                });
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
 
             gridView1.HideLoadingPanel();
 
@@ -250,8 +261,8 @@ namespace Welvevik.WinUI.Forms
                     GroupBackupDTO m_GroupBackupDTO = this.gridView1.GetRow(rowHandle) as GroupBackupDTO;
                     if (m_GroupBackupDTO != null)
                     {
-                        // One timer is shared by every running backup; the first one to finish
-                        // turns it off, even while others are still running.
+                        // One timer is shared by every running backup; the last one to finish
+                        // turns it off.
                         timer1.Enabled = true;
                         GetBackup(m_GroupBackupDTO.DBName, rowHandle);
                     }
@@ -276,7 +287,15 @@ namespace Welvevik.WinUI.Forms
                 // row fails and the others go on.
                 if (_ThisIsServer)
                 {
-                    Directory.CreateDirectory(mypath);
+                    try
+                    {
+                        Directory.CreateDirectory(mypath);
+                    }
+                    catch (Exception)
+                    {
+                        gridView1.SetRowCellValue(rowHandle, "RetMessage", "پشتیبان گیری با شکست مواجهه شد");
+                        return;
+                    }
 
                 }
                 else
@@ -316,10 +335,13 @@ namespace Welvevik.WinUI.Forms
             mypath = mypath + "\\" + MyefaultCompanyName + ".Bak";
 
             // Runs on a pool thread; the grid update after the await is back on the UI thread.
+            _CurrentrowHandle = rowHandle;
+            _RunningBackups++;
             var IsOk = await Task.Run(() =>
             {
                 return m_DataBaseDA.GetBackupNEW(mypath, myDatabase);
             });
+            _RunningBackups--;
             if (IsOk)
             {
                 gridView1.SetRowCellValue(rowHandle, "Percent_complete", "100");
@@ -330,13 +352,16 @@ namespace Welvevik.WinUI.Forms
                 gridView1.SetRowCellValue(rowHandle, "RetMessage", "پشتیبان گیری با شکست مواجهه شد");
             }
 
-            timer1.Enabled = false;
+            if (_RunningBackups == 0)
+            {
+                timer1.Enabled = false;
+            }
 
         }
 
         /// <summary>
-        /// Always writes to _CurrentrowHandle, which is never set in this file, so progress shows
-        /// on that row and not on the row being backed up. A reading of -1 is taken as finished.
+        /// Always writes to _CurrentrowHandle, the row of the most recently started backup. A
+        /// reading of -1 is taken as finished.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
@@ -366,6 +391,7 @@ namespace Welvevik.WinUI.Forms
                 f.Alignment = StringAlignment.Near;
                 f.LineAlignment = StringAlignment.Center;
                 e.Appearance.DrawString(e.Cache, e.DisplayText, e.Bounds, f);
+                f.Dispose();
 
                 e.Handled = true;
             }
@@ -376,6 +402,7 @@ namespace Welvevik.WinUI.Forms
                 f.Alignment = StringAlignment.Far;
                 f.LineAlignment = StringAlignment.Center;
                 e.Appearance.DrawString(e.Cache, e.DisplayText, e.Bounds, f);
+                f.Dispose();
                 e.Handled = true;
             }
         }
