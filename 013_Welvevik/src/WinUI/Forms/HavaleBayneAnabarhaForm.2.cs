@@ -644,6 +644,7 @@ namespace Welvevik.WinUI.Forms
                     // The main product code is tried first, then the alternate codes table; a
                     // ProductId of 0 counts as not found.
                     ProductData mySimpleProductData = m_ProductDA.GetSimpleByCode(myProductCode);
+                    int foundProductId;
                     if (mySimpleProductData == null)
                     {
 
@@ -654,21 +655,29 @@ namespace Welvevik.WinUI.Forms
                             return;
                         }
 
+                        foundProductId = tmpProductCodeData.ProductId;
                         myProduct_AnbarDATA = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(_SourceAnbarId, tmpProductCodeData.ProductId);
                             
                     }
                     else
                     {
+                        foundProductId = mySimpleProductData.ProductId;
                         myProduct_AnbarDATA = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(_SourceAnbarId,mySimpleProductData.ProductId);
                     }
 
+                    if (myProduct_AnbarDATA == null)
+                    {
+                        myProduct_AnbarDATA = new Product_AnbarDATA();
+                        myProduct_AnbarDATA.ProductId = foundProductId;
+                        myProduct_AnbarDATA.TheProduct = m_ProductDA.GetByIdByDapper(foundProductId);
+                    }
 
-                    // A null result, with no record of the product in the source warehouse, ends
-                    // silently without a message.
+                    // A null result, with no record of the product in the source warehouse, leads
+                    // to the offer to define it there.
                     if (myProduct_AnbarDATA != null)
                     {
                         // Service items hold no stock and are refused.
-                        if (myProduct_AnbarDATA.TheProduct.Model == "#*Not_Article*#")
+                        if (myProduct_AnbarDATA.TheProduct != null && myProduct_AnbarDATA.TheProduct.Model == "#*Not_Article*#")
                         {
                             XtraMessageBox.Show(this, " کالاهای خدماتی قابل انتقال نیستند .", " ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
