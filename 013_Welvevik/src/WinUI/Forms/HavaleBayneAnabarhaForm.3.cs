@@ -92,6 +92,8 @@ namespace Welvevik.WinUI.Forms
             // message, does not add the rows a second time.
             my_InvoiceDATASource.InvoiceItem.Clear();
             my_InvoiceDATADest.InvoiceItem.Clear();
+            my_InvoiceDATASource.TotalProduct = 0m;
+            my_InvoiceDATADest.TotalProduct = 0m;
             for (int i = 0; i < gridView1.DataRowCount; i++)
             {
                 HavaleBayneAnabarItemGrid_DapperDATA havaleBayneAnabarItemGrid_DapperDATA = gridView1.GetRow(i) as HavaleBayneAnabarItemGrid_DapperDATA;
@@ -120,7 +122,7 @@ namespace Welvevik.WinUI.Forms
                         if (FewOfCurrentProductInInvoice(havaleBayneAnabarItemGrid_DapperDATA.AnbarId, havaleBayneAnabarItemGrid_DapperDATA.ProductId) > num + existByAnbarIdProductId)
                         {
                             XtraMessageBox.Show(this, "موجودی کالا به حد کافی نیست\n\nنام کالا = " + havaleBayneAnabarItemGrid_DapperDATA.ProductName + " \n این کالا از حواله حذف می شود", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                            break;
+                            continue;
                         }
                     }
                 }
@@ -397,12 +399,14 @@ namespace Welvevik.WinUI.Forms
                 if (byAnbarIdProductIdByDapper == null)
                 {
                     XtraMessageBox.Show(this, "کالای وارد شده یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    ResetAndroidHavalehImport();
                     return;
                 }
                 // Products with the "#*Not_Article*#" model stop the whole import.
                 if (byAnbarIdProductIdByDapper.TheProduct.Model == "#*Not_Article*#")
                 {
                     XtraMessageBox.Show(this, " کالاهای خدماتی قابل انتقال نیستند .", " ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                    ResetAndroidHavalehImport();
                     return;
                 }
                 // If the product is missing from either warehouse, the user may create an empty
@@ -437,6 +441,7 @@ namespace Welvevik.WinUI.Forms
                         }
                         XtraMessageBox.Show(this, "کالای مورد نظر ، در انبار مبدأ تعریف شد \nلطفا دوباره انتخاب نمایید");
                     }
+                    ResetAndroidHavalehImport();
                     return;
                 }
                 if (m_Product_AnbarDA.GetProduct_AnbarIDByAnbarIdProductId(_DestAnbarId, byAnbarIdProductIdByDapper.ProductId) == 0)
@@ -466,11 +471,23 @@ namespace Welvevik.WinUI.Forms
                         }
                         XtraMessageBox.Show(this, "کالای مورد نظر ، در انبار مقصد تعریف شد \nلطفا دوباره انتخاب نمایید");
                     }
+                    ResetAndroidHavalehImport();
                     return;
                 }
                 insertProductIntoGridview(byAnbarIdProductIdByDapper, byAnbarIdProductIdByDapper.TheProduct.ProductCode, false, true, a_Few);
             }
             SelectActiveRowAndColumn();
+        }
+
+        private void ResetAndroidHavalehImport()
+        {
+            myJustDelAllRow();
+            lookUpEdit_FromAnbar.Enabled = true;
+            lookUpEdit_ToAnbar.Enabled = true;
+            panelControl_Description.Enabled = false;
+            gridControl1.Enabled = false;
+            simpleButton_GetFromAndroidHavaleh.Enabled = true;
+            simpleButton_Continue.Enabled = true;
         }
 
         private void buttonEdit_Description_ButtonClick(object sender, ButtonPressedEventArgs e)
