@@ -340,6 +340,7 @@ namespace Welvevik.WinUI.Forms {
             Data_Dest.Columns.Add(new DataColumn("HazinehSarfaslName", typeof(string)));
             gridControl1.DataSource = Data_Dest;
             // FillGridX runs after the table is bound, so the rows it adds go into that table.
+            _HavalehAnbarhaPhiType = m_SoftwareSettingDA.GetIdByName("HavalehAnbarhaPhiType");
             FillGridX(my_InvoiceDATADest);
             buttonEdit_Description.Text = my_InvoiceDATASource.Description;
             lookUpEdit_FromAnbar.Enabled = false;
@@ -772,6 +773,8 @@ namespace Welvevik.WinUI.Forms {
                 // items would be saved a second time.
                 my_InvoiceDATASource.InvoiceItem.Clear();
                 my_InvoiceDATADest.InvoiceItem.Clear();
+                my_InvoiceDATASource.TotalProduct = 0;
+                my_InvoiceDATADest.TotalProduct = 0;
                 for (var i = 0; i < gridView1.DataRowCount; i++) {
                     var InvoiceItem_Dest = new InvoiceItemData();
                     var InvoiceItem_Source = new InvoiceItemData();
@@ -808,8 +811,7 @@ namespace Welvevik.WinUI.Forms {
                     InvoiceItem_Source.FewInUOM = (decimal)1;
                     InvoiceItem_Dest.Few = Convert.ToDecimal(gridView1.GetRowCellValue(i, "Few").ToString().Replace('/', '.'));
                     InvoiceItem_Source.Few = InvoiceItem_Dest.Few;
-                    // TotalProduct is accumulated with += and is never reset in this method. It
-                    // starts from whatever value the record already holds.
+                    // TotalProduct is accumulated with += over the rows, starting from zero.
                     my_InvoiceDATASource.TotalProduct += InvoiceItem_Dest.Few;
                     my_InvoiceDATADest.TotalProduct += InvoiceItem_Source.Few;
                     var Product_AnbarData = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(InvoiceItem_Dest.AnbarId, InvoiceItem_Dest.ProductId);
