@@ -45,8 +45,8 @@ namespace Welvevik.WinUI.Forms
             {
                 // This report is shown modally with no MdiParent, so the main window waits until
                 // it is closed; the handlers below that use ShowDialog behave the same way.
-                var dlg = new Welvevik.WinUI.Forms.PreviewReport.KholaseVaziyateDaftari_PreviewReport();
-                dlg.ShowDialog();
+                using (var dlg = new Welvevik.WinUI.Forms.PreviewReport.KholaseVaziyateDaftari_PreviewReport())
+                    dlg.ShowDialog();
             }
             catch (System.Exception ex)
             {
@@ -528,7 +528,9 @@ namespace Welvevik.WinUI.Forms
 
                 // _Exit is read after the dialog has closed; this is how the lock form asks for
                 // the whole application to quit.
-                if (dlg._Exit)
+                bool exit = dlg._Exit;
+                dlg.Dispose();
+                if (exit)
                 {
                     // All document manager windows are closed first, then the message loop is told
                     // to exit.
@@ -813,21 +815,34 @@ namespace Welvevik.WinUI.Forms
                         // handled.
                         if (_solriVel.solriVels[i] != null)
                         {
-                            _solriVel.solriVels[i].Dispose();
-                            _solriVel.solriVels[i].CloseConnection();
+                            try
+                            {
+                                _solriVel.solriVels[i].Dispose();
+                                _solriVel.solriVels[i].CloseConnection();
+                            }
+                            catch (System.Exception ex)
+                            {
+                                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا در آزاد سازی ترازوهای محک");
+                            }
                         }
                     }
                     // The container is disposed only after the loop has gone through every slot,
                     // then the field is set to null so it cannot be used again.
-                    _solriVel.Dispose();
-                    _solriVel = null;
+                    try
+                    {
+                        _solriVel.Dispose();
+                    }
+                    finally
+                    {
+                        _solriVel = null;
+                    }
                 }
             }
             catch (System.Exception ex)
             {
-                // An exception from any scale stops the loop at that point. The rest of the
-                // release steps are skipped and the message is shown under a title about releasing
-                // the scales.
+                // An exception from any scale is shown inside the loop, which then goes on to the
+                // next slot. A failure releasing the container is shown here under a title about
+                // releasing the scales.
                 DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا در آزاد سازی ترازوهای محک");
             }
         }
