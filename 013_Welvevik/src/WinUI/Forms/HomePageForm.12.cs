@@ -667,9 +667,8 @@ namespace Welvevik.WinUI.Forms
         }
 
         /// <summary>
-        /// Opens the settings window, then at once reloads the current user's record by id and
-        /// reapplies it to the main window. Show does not block, so this reload runs right after
-        /// the form opens, not after it closes.
+        /// Opens the settings window, and when it closes reloads the current user's record by id
+        /// and reapplies it to the main window.
         /// </summary>
         private void navBarItem_SoftwareSetting_LinkClicked(object sender, NavBarLinkEventArgs e)
         {
@@ -677,11 +676,21 @@ namespace Welvevik.WinUI.Forms
             {
                 SoftWareSettingForm form = new SoftWareSettingForm();
                 form.MdiParent = Form.ActiveForm;
+                form.FormClosed += (s, args) =>
+                {
+                    try
+                    {
+                        // Replaces the shared user object, so every permission check in this form reads
+                        // the reloaded values from here on.
+                        CurrentUser_Data = m_UserDA.GetById(CurrentUser_Data.UserId);
+                        this.SetChangeUser();
+                    }
+                    catch (Exception Ex)
+                    {
+                        DevExpress.XtraEditors.XtraMessageBox.Show(this, Ex.Message);
+                    }
+                };
                 form.Show();
-                // Replaces the shared user object, so every permission check in this form reads
-                // the reloaded values from here on.
-                CurrentUser_Data = m_UserDA.GetById(CurrentUser_Data.UserId);
-                this.SetChangeUser();
             }
             catch (Exception Ex)
             {
