@@ -543,11 +543,13 @@ namespace Welvevik.WinUI.Forms
         }
 
         /// <summary>
-        /// This side-menu link opens the same list as the ribbon button, but it makes no permission
+        /// This side-menu link opens the same list as the ribbon button, with the same permission
         /// check.
         /// </summary>
         private void navBarItem_CalcMaliatBarAvarezAfzoodeh_LinkClicked(object sender, NavBarLinkEventArgs e)
         {
+            if (!CurrentUser_Data.CalcMaliatBarAvarezAfzoodeh && !CurrentUser_Data.SuperVisor)
+                return;
             try
             {
                 var _Form = new CalcMaliatBarAvarezAfzoodehList(true)
@@ -919,9 +921,10 @@ namespace Welvevik.WinUI.Forms
 
         private void barEditItem1_EditValueChanged(object sender, EventArgs e)
         {
-            // The value is only stored here. CustomDrawItem reads it on the next ribbon repaint,
-            // so the highlight follows the box as items are redrawn.
+            // The value is stored and the ribbon is repainted, so CustomDrawItem reads it at once
+            // and the highlight follows the box.
             searchValueInTopMenu = (sender as BarEditItem).EditValue;
+            Ribbon?.Refresh();
         }
         /// <summary>
         /// Ribbon items are painted by hand only while the top search box holds text. With an empty
