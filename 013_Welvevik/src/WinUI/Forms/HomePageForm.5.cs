@@ -28,7 +28,7 @@ namespace Welvevik.WinUI.Forms
 
             // This is a one-time reset for each user. The flag is written only after the reset
             // succeeds, so if the reset throws, it runs again at the next load.
-            if (!m_SetupNetDA.GetBoolByName(CurrentUser_Data.UserId, "SetToDefaultGridViewItems"))
+            if (CurrentUser_Data != null && !m_SetupNetDA.GetBoolByName(CurrentUser_Data.UserId, "SetToDefaultGridViewItems"))
             {
                 SetToDefaultGridViewItemsProc();
                 m_SetupNetDA.UpdateBool(CurrentUser_Data.UserId, "SetToDefaultGridViewItems", true);
