@@ -408,8 +408,9 @@ namespace Welvevik.WinUI.Forms
                         }
                     }
                 }
-                catch (Exception)
+                catch (Exception exp)
                 {
+                    XtraMessageBox.Show(this, exp.Message);
                 }
             }
             else
@@ -472,8 +473,8 @@ namespace Welvevik.WinUI.Forms
         /// <summary>
         /// The result is the sum of Bed minus Bes over the documents joined with their details that
         /// match Criteria. Criteria must begin with AND, because it is appended after "Where ( 1 =
-        /// 1 )". A query with no matching rows gives 0. On an error the message is shown and 0 is
-        /// returned, which also passes the "&lt; 0" checks.
+        /// 1 )". A query with no matching rows gives 0. On an error the message is shown and the
+        /// exception is thrown again, so the "&lt; 0" checks are not passed.
         /// </summary>
         private decimal SumBedBesOfSafasl(string OldDbName, string Criteria, params System.Data.SqlClient.SqlParameter[] Parameters)
         {
@@ -510,6 +511,7 @@ namespace Welvevik.WinUI.Forms
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1);
+                    throw;
                 }
             }
             return _ret;
