@@ -350,10 +350,11 @@ namespace Welvevik.WinUI.Forms
                 Welvevik.WinUI.List.HotelHamrahanList.myCustomer_HamrahList[_RowId].Description = SafeFarsiStr(textEdit_Description.Text.Trim());
             }
             // The list is refreshed before the form is cleared. ClearForm resets only the text
-            // boxes and check boxes. The lookups, combo boxes, dates and _NewMode keep their
-            // current values for the next entry.
+            // boxes and check boxes. The lookups, combo boxes and dates keep their current
+            // values, and the form returns to new mode for the next entry.
             RefreshGrid();
             ClearForm();
+            _NewMode = true;
             textEdit_CustomerName.Select();
         }
 
