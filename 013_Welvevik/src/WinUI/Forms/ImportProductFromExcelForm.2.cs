@@ -1012,8 +1012,8 @@ namespace Welvevik.WinUI.Forms
                                 // its new warehouse record to get the ProductId for the DTO. If
                                 // Insert1 fails and the read-back returns nothing, the exception
                                 // is caught as a row error. An existing product keeps its data;
-                                // only Shenaseh is overwritten, even with an empty value when that
-                                // column is not mapped.
+                                // only Shenaseh is overwritten, and only when that column is
+                                // mapped.
                                 ProductData m_Product = new ProductData();
                                 if (m_ProductData.ProductCode != "")
                                 {
@@ -1029,7 +1029,7 @@ namespace Welvevik.WinUI.Forms
                                     int Product_AnbarId = m_Product_AnbarDA.Insert1(m_Product_AnbarDATA);
                                     m_Product = m_Product_AnbarDA.GetByIdByDapper(Product_AnbarId).TheProduct;
                                 }
-                                else
+                                else if (ProductShenasehCol >= 0)
                                 {
                                     m_ProductDA.UpdateShenaseh(m_Product.ProductId, m_ProductData.Shenaseh);
                                 }
