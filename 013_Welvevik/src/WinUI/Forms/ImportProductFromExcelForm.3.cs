@@ -120,7 +120,7 @@ namespace Welvevik.WinUI.Forms
         /// <summary>
         /// Changing the main group reloads the subgroups that belong to it. It preselects the first
         /// one so that the subgroup never points at another group's entry. With no subgroups, the
-        /// old subgroup value is left as it was.
+        /// subgroup value is cleared.
         /// </summary>
         private void lookUpEdit_MainGroup_EditValueChanged(object sender, EventArgs e)
         {
@@ -133,6 +133,10 @@ namespace Welvevik.WinUI.Forms
                 if (_ProductSubGroupList.Count > 0)
                 {
                     lookUpEdit_SubGroup.EditValue = _ProductSubGroupList[0].ProductSubGroupId;
+                }
+                else
+                {
+                    lookUpEdit_SubGroup.EditValue = null;
                 }
             }
         }
