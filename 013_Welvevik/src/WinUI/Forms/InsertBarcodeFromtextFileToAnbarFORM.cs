@@ -360,10 +360,11 @@ namespace Welvevik.WinUI.Forms
                 if (_FileName != "")
                 {
                     int i = 0;
+                    StreamReader txtReader = null;
 
                     try
                     {
-                        StreamReader txtReader = File.OpenText(_FileName);
+                        txtReader = File.OpenText(_FileName);
 
                         while (txtReader.Peek() != -1)
                         {
@@ -556,8 +557,8 @@ namespace Welvevik.WinUI.Forms
                                 }
                             }
                         }
-                        // Reached only when every line parsed. An exception skips both the close
-                        // and the grid refresh.
+                        // Reached only when every line parsed. An exception skips the grid
+                        // refresh.
                         txtReader.Close();
 
                         RefreshGrid();
@@ -566,6 +567,13 @@ namespace Welvevik.WinUI.Forms
                     {
                         // The line counter comes first so the user can find the line that failed.
                         DevExpress.XtraEditors.XtraMessageBox.Show(i + "" + "\n" + ex.Message);
+                    }
+                    finally
+                    {
+                        if (txtReader != null)
+                        {
+                            txtReader.Close();
+                        }
                     }
                 }
             }
