@@ -127,7 +127,8 @@ namespace Welvevik.WinUI.Forms
                 int xyy = 0;
                 try
                 {
-                    StreamReader sr = File.OpenText(fileName);
+                    using (StreamReader sr = File.OpenText(fileName))
+                    {
                     while (sr.Peek() != -1)
                     {
                         xyy++;
@@ -154,8 +155,8 @@ namespace Welvevik.WinUI.Forms
                         indexOfComa = s.IndexOf(',');
                         // With no further comma, or a comma at position 0 (an empty count), the
                         // remainder is taken as the count, and price and name come from the
-                        // product record. If the code is unknown, price stays "0" and the name
-                        // stays empty.
+                        // product record, or later from a barcode or unit match. If the code is
+                        // found nowhere, price stays "0" and the name stays empty.
                         if (indexOfComa <= 0)
                         {
                             CountFieldString = s;
@@ -216,6 +217,11 @@ namespace Welvevik.WinUI.Forms
                                     xProductData1 = m_ProductDA.GetByIdByDapper(p_UOM_Data.ProductId);
                                     if (xProductData1 != null)
                                     {
+                                        if (ProductNameString == "")
+                                        {
+                                            pricefieldstring = xProductData1.SalePrice.ToString();
+                                            ProductNameString = xProductData1.ProductName;
+                                        }
                                         ProductFromTextfileInvoiceDTO myProductFromTextfile = new ProductFromTextfileInvoiceDTO();
                                         myProductFromTextfile.AnbarId = Convert.ToInt32(lookUpEdit_Anbar.EditValue);
                                         myProductFromTextfile.ProductId = xProductData1.ProductId;
@@ -299,6 +305,11 @@ namespace Welvevik.WinUI.Forms
                                 xProductData1 = m_ProductDA.GetByIdByDapper(xProductCodeData.ProductId);
                                 if (xProductData1 != null)
                                 {
+                                    if (ProductNameString == "")
+                                    {
+                                        pricefieldstring = xProductData1.SalePrice.ToString();
+                                        ProductNameString = xProductData1.ProductName;
+                                    }
                                     ProductFromTextfileInvoiceDTO myProductFromTextfile = new ProductFromTextfileInvoiceDTO();
                                     myProductFromTextfile.AnbarId = Convert.ToInt32(lookUpEdit_Anbar.EditValue);
                                     myProductFromTextfile.ProductId = xProductData1.ProductId;
@@ -374,9 +385,10 @@ namespace Welvevik.WinUI.Forms
                         }
 
                     }
-                    // The reader is only closed on success; if a line throws, control jumps to the
-                    // catch and the file stays open until the reader is collected.
+                    // The reader is closed here on success, and by the using block if a line
+                    // throws.
                     sr.Close();
+                    }
                     // The loading panel is shown and then hidden at once at the start of
                     // RefreshGrid, so it never stays visible.
                     this.gridView1.ShowLoadingPanel();
@@ -478,7 +490,7 @@ namespace Welvevik.WinUI.Forms
 
                 // An unknown product opens the product form prefilled with the code and count, but
                 // only when _Kit does not contain "SubServer" after position 0. If the user
-                // cancels, ProductId stays 0 and the row goes on to the warehouse check with id 0.
+                // cancels, ProductId stays 0 and the row is dropped.
                 if (myProduct.ProductId == 0 && SplashForm._Kit.IndexOf("SubServer")<=0)
                 {
 
@@ -490,6 +502,8 @@ namespace Welvevik.WinUI.Forms
                     {
                         myProduct.ProductId = myProductForm._ProductIdForTextFile;
                     }
+                    if (myProduct.ProductId == 0)
+                        continue;
                 }
 
                 bool myTaeed = false;
