@@ -573,6 +573,8 @@ namespace Welvevik.WinUI.Forms
 
             string mall1Caption = "فاکتور امانی پرداختی";
             InvoiceA_DataSet ds = GetInvoiceAGridDtos(myPreInvoiceWithoutDetail.PreInvoiceId);
+            if (ds == null)
+                return;
 
             string getReportName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "InvoiceA_RepDefaultName");
             StiDesigner.DontAskSaveReport = true;

@@ -61,9 +61,10 @@ namespace Welvevik.WinUI.Forms
                     }
                     catch (Exception ex)
                     {
-                        // The error is only shown to the user and execution continues. The Rows[0]
-                        // read below then depends on whether this fill produced a row.
+                        // The error is shown to the user and no data set is returned, so the
+                        // print stops instead of reading a row this fill did not produce.
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -115,6 +116,7 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
