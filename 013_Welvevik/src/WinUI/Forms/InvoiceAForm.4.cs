@@ -398,6 +398,7 @@ namespace Welvevik.WinUI.Forms
                     string PersianText1 = "تعداد فاکتور فروش طرف حساب : ";
                     string PersianText2 = m_InvoiceDA.RETFewInvoiceOfCustomer(myInvoiceType, Convert.ToInt32(lookUpEdit_Customer.EditValue)).ToString();
                     labelControl_FewInvoiceOfCustomerInInvoiceForm.Text = PersianText1 + PersianText2;
+                    labelControl_FewInvoiceOfCustomerInInvoiceForm.Visible = true;
                 }
                 else
                 {
@@ -411,6 +412,9 @@ namespace Welvevik.WinUI.Forms
                 {
                     my_PreInvoiceDATA.CustomerId = 0;
                     my_PreInvoiceDATA.theCustomer = null;
+                    gridControl1.Enabled = false;
+                    dateEdit_InvoiceDate.Enabled = false;
+                    textEdit_InvoiceDescription.Enabled = false;
                     DevExpress.XtraEditors.XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
                     return;
                 }
