@@ -189,11 +189,11 @@ namespace Welvevik.WinUI.Forms
             // The limit applies only when the MaxFewInvoiceCheck setting is on.
             if (m_SoftwareSettingDA.GetBoolByName("MaxFewInvoiceCheck") && ((FewValue) > m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice")))
             {
-                // The question repeats until the user answers Yes. Answering No only shows it
-                // again, so the over-limit value is always applied in the end.
-                while (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\n" + " تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  " + "\n\n" + "آیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != System.Windows.Forms.DialogResult.Yes)
+                // The question is asked once. Answering No leaves the row without the over-limit
+                // value.
+                if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\n" + " تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  " + "\n\n" + "آیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != System.Windows.Forms.DialogResult.Yes)
                 {
-
+                    return;
                 }
             }
 
@@ -272,6 +272,10 @@ namespace Welvevik.WinUI.Forms
             decimal few = Convert.ToDecimal(Convert.ToString(repositoryItemTextEdit_Few.EditValue));
 
             CallFewChanged(gridView1.FocusedRowHandle, few);
+            // A quantity refused at the limit's question is taken back out of the open cell, so the
+            // grid does not post it beside the row's old totals.
+            if (gridView1.GetRow(gridView1.FocusedRowHandle) is InvoiceAItemGrid_DapperDATA _row && _row.Few != few)
+                repositoryItemTextEdit_Few.EditValue = _row.Few;
         }
 
         /// <summary>
