@@ -134,8 +134,8 @@ namespace Welvevik.WinUI.Forms
                                 // Either prefix marks a UIC-style code. The 10 characters after
                                 // the 3-character prefix are the product code, e.g. "]C1" +
                                 // "1234567890..." gives "1234567890".
-                                if (myCode.Substring(0, 3).ToUpper() == "]C1"
-                                    || myCode.Substring(0, 3).ToUpper() == "چژ1") // barcode is Isako UICCode
+                                if (myCode.Length >= 13 && (myCode.Substring(0, 3).ToUpper() == "]C1"
+                                    || myCode.Substring(0, 3).ToUpper() == "چژ1")) // barcode is Isako UICCode
                                 {
                                     string PCode = myCode.Substring(3, 10);
                                     theProduct = m_ProductDA.GetSimpleByCode(PCode);
@@ -273,6 +273,10 @@ namespace Welvevik.WinUI.Forms
                                                             MessageBoxDefaultButton.Button1);
                                                             return;
                                                         }
+                                                        XtraMessageBox.Show(this, "کد یافت نشد", "اخطار",
+                                                        MessageBoxButtons.OK, MessageBoxIcon.Warning,
+                                                        MessageBoxDefaultButton.Button1);
+                                                        return;
 
 
                                                     }
@@ -662,13 +666,6 @@ namespace Welvevik.WinUI.Forms
                                             // a message and the scan ends.
                                             if (SplashForm._Kit.IndexOf("dibal") >= 0)
                                             {
-                                                // In an 18-character DIBAL code, the receipt is
-                                                // characters 11-14 and the scale number is
-                                                // characters 15-17, as the error text below also
-                                                // tells the user.
-                                                _RecieptNO = Convert.ToInt32(myCode.Substring(11, 4));
-                                                _ScaleNO = Convert.ToInt32(myCode.Substring(15, 3));
-
                                                 // The first two characters of today's Shamsi date
                                                 // are dropped to match the stored format. Only
                                                 // today's sales are searched, so a wrong PC date
@@ -677,6 +674,13 @@ namespace Welvevik.WinUI.Forms
 
                                                 try
                                                 {
+                                                    // In an 18-character DIBAL code, the receipt is
+                                                    // characters 11-14 and the scale number is
+                                                    // characters 15-17, as the error text below also
+                                                    // tells the user.
+                                                    _RecieptNO = Convert.ToInt32(myCode.Substring(11, 4));
+                                                    _ScaleNO = Convert.ToInt32(myCode.Substring(15, 3));
+
                                                     IList<DibalScaleSalesDATA> theRecieptDet
                                                         = m_DibalScaleSalesDA.GetByScalNoANDRecieptNo(_ScaleNO, _RecieptNO, todayShamsi);
 
@@ -1232,6 +1236,10 @@ namespace Welvevik.WinUI.Forms
                                         MessageBoxDefaultButton.Button1);
                                         return;
                                     }
+                                    XtraMessageBox.Show(this, "کد یافت نشد", "اخطار",
+                                    MessageBoxButtons.OK, MessageBoxIcon.Warning,
+                                    MessageBoxDefaultButton.Button1);
+                                    return;
 
 
                                 }
