@@ -181,7 +181,8 @@ namespace Welvevik.WinUI.Forms
                             p = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(pc.AnbarId, pc.ProductId);
                             // The matched alternate code is stored on the product so the line
                             // keeps the code that was actually scanned.
-                            p.TheProduct.ProductCode = ItemCode;
+                            if (p != null)
+                                p.TheProduct.ProductCode = ItemCode;
                         }
                     }
                     else
