@@ -61,7 +61,19 @@ namespace Welvevik.WinUI.Forms
 
             // Old menu tabs and their buttons are removed before the selected category's menus are
             // built.
+            List<XtraTabPage> oldPages = new List<XtraTabPage>();
+            foreach (XtraTabPage oldPage in xtraTabControl_Sarbarg.TabPages)
+                oldPages.Add(oldPage);
             xtraTabControl_Sarbarg.TabPages.Clear();
+            foreach (XtraTabPage oldPage in oldPages)
+            {
+                List<Font> oldFonts = new List<Font>();
+                foreach (Control oldButton in oldPage.Controls)
+                    oldFonts.Add(oldButton.Font);
+                oldPage.Dispose();
+                foreach (Font oldFont in oldFonts)
+                    oldFont.Dispose();
+            }
             //بدون هیچ کپشن برای تب پیج هائی 
             //که عکس دارند
             bool sarbargWithoutCaption = m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "SarbargWithoutCaption");
@@ -182,7 +194,7 @@ namespace Welvevik.WinUI.Forms
                         );
                     if (remainInternal == 0)
                     {
-                        left = left = xtraTabControl_Sarbarg.TabPages[i].Left;
+                        left = 0;
                         // Rows are spaced 3 pixels apart, the same gap used between columns.
                         top = top + b.Size.Height + 3;
                     }
