@@ -189,7 +189,7 @@ namespace Welvevik.WinUI.Forms
 				int _CakeMaghzTypeId;
 				_CakeMaghzTypeId = CakeMaghzType_Data.CakeMaghzTypeId;
 				CakeMaghzType_Data.CakeMaghzTypeName = SafeFarsiStr(Convert.ToString(textEdit_CakeMaghzTypeName.EditValue));
-				CakeMaghzType_Data.PriceAddedValue = Convert.ToDecimal(textEdit_PriceAddedValue.EditValue);
+				CakeMaghzType_Data.PriceAddedValue = Convert.ToString(textEdit_PriceAddedValue.EditValue).Trim() == "" ? 0 : Convert.ToDecimal(textEdit_PriceAddedValue.EditValue);
 				
 				if (NewMode)
 				{
@@ -264,7 +264,7 @@ namespace Welvevik.WinUI.Forms
 				int _CakeMaghzTypeId;
 				_CakeMaghzTypeId = CakeMaghzType_Data.CakeMaghzTypeId;
                 CakeMaghzType_Data.CakeMaghzTypeName = SafeFarsiStr(Convert.ToString(textEdit_CakeMaghzTypeName.EditValue));
-                CakeMaghzType_Data.PriceAddedValue = Convert.ToDecimal(textEdit_PriceAddedValue.EditValue);
+                CakeMaghzType_Data.PriceAddedValue = Convert.ToString(textEdit_PriceAddedValue.EditValue).Trim() == "" ? 0 : Convert.ToDecimal(textEdit_PriceAddedValue.EditValue);
 				
 				if (NewMode)
 				{
