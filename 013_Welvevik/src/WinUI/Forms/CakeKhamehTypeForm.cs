@@ -165,7 +165,7 @@ namespace Welvevik.WinUI.Forms {
                 // The name is checked against the raw Text above but stored after SafeFarsiStr, so
                 // the check and the stored value may not compare the same.
                 CakeKhamehType_Data.CakeKhamehTypeName = SafeFarsiStr(Convert.ToString(textEdit_CakeKhamehTypeName.EditValue));
-                CakeKhamehType_Data.PriceAddedValue = Convert.ToDecimal(textEdit_PriceAddedValue.EditValue);
+                CakeKhamehType_Data.PriceAddedValue = Convert.ToString(textEdit_PriceAddedValue.EditValue).Trim() == "" ? 0 : Convert.ToDecimal(textEdit_PriceAddedValue.EditValue);
                 if (NewMode) {
                     m_CakeKhamehTypeDA.Insert(CakeKhamehType_Data);
                 } else {
@@ -228,7 +228,7 @@ namespace Welvevik.WinUI.Forms {
 
             if (SavaData) {
                 CakeKhamehType_Data.CakeKhamehTypeName = SafeFarsiStr(Convert.ToString(textEdit_CakeKhamehTypeName.EditValue));
-                CakeKhamehType_Data.PriceAddedValue = Convert.ToDecimal(textEdit_PriceAddedValue.EditValue);
+                CakeKhamehType_Data.PriceAddedValue = Convert.ToString(textEdit_PriceAddedValue.EditValue).Trim() == "" ? 0 : Convert.ToDecimal(textEdit_PriceAddedValue.EditValue);
                 if (NewMode) {
                     m_CakeKhamehTypeDA.Insert(CakeKhamehType_Data);
                 } else {
