@@ -218,7 +218,7 @@ namespace Welvevik.WinUI.Forms
                     CakeType_Data.CakeTypeName = SafeFarsiStr(Convert.ToString(textEdit_CakeTypeName.EditValue));
                     // An empty price box makes Convert.ToDecimal throw, because "" does not parse;
                     // ClearMyForm sets it to 0 to keep it filled.
-                    CakeType_Data.PriceAddedValue = Convert.ToDecimal(textEdit_PriceAddedValue.EditValue);
+                    CakeType_Data.PriceAddedValue = Convert.ToString(textEdit_PriceAddedValue.EditValue).Trim() == "" ? 0 : Convert.ToDecimal(textEdit_PriceAddedValue.EditValue);
                     if (NewMode)
                     {
                         m_CakeTypeDA.Insert(CakeType_Data);
@@ -307,7 +307,7 @@ namespace Welvevik.WinUI.Forms
             {
                 {
                     CakeType_Data.CakeTypeName = SafeFarsiStr(Convert.ToString(textEdit_CakeTypeName.EditValue));
-                    CakeType_Data.PriceAddedValue = Convert.ToDecimal(textEdit_PriceAddedValue.EditValue);
+                    CakeType_Data.PriceAddedValue = Convert.ToString(textEdit_PriceAddedValue.EditValue).Trim() == "" ? 0 : Convert.ToDecimal(textEdit_PriceAddedValue.EditValue);
                     if (NewMode)
                     {
                         m_CakeTypeDA.Insert(CakeType_Data);
