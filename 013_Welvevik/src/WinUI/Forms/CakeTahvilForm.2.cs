@@ -158,13 +158,13 @@ namespace Welvevik.WinUI.Forms
 
             tmpInvoiceData.SumTakhfifSatri = tmpInvoiceData.SumTakhfifSatri + tmpInvoiceItemData.DiscountValue;
 
-            // The row total is the payable amount less tax and Avarez. With a price of 1,000,000,
+            // The row total is the payable amount less tax, Avarez and the delivery fee. With a price of 1,000,000,
             // a discount of 100,000, tax of 81,000, Avarez of 0 and a fee of 50,000, the payable
-            // amount is 1,031,000 and this row holds 950,000, which still includes the delivery
+            // amount is 1,031,000 and this row holds 900,000, without the delivery
             // fee.
             tmpInvoiceItemData.TotalPrice = Convert.ToDecimal(textEdit_SefareshTotalPrice.EditValue);
             tmpInvoiceItemData.TotalPrice = Convert.ToDecimal(string.Format("{0:N0}", tmpInvoiceItemData.TotalPrice));
-            tmpInvoiceItemData.TotalPrice = tmpInvoiceItemData.TotalPrice - tmpInvoiceItemData.Maliat - tmpInvoiceItemData.Avarez;
+            tmpInvoiceItemData.TotalPrice = tmpInvoiceItemData.TotalPrice - tmpInvoiceItemData.Maliat - tmpInvoiceItemData.Avarez - Convert.ToDecimal(textEdit_Kerayeh.EditValue);
 
             //محاسبه جمع خالص کل ردیفها
             tmpInvoiceData.SubTotalPrice = tmpInvoiceData.SubTotalPrice + tmpInvoiceItemData.TotalPrice;
