@@ -410,7 +410,7 @@ namespace Welvevik.WinUI.Forms
                 Stimulsoft.Report.StiReport myReport2;
                 myReport2 = new Stimulsoft.Report.StiReport();
 
-                myReport2.ReportName = Text + @"- سفارش کیک شماره " + _myDs.Tables[0].Columns["SefareshCakeNumber"];
+                myReport2.ReportName = Text + @"- سفارش کیک شماره " + _myDs.Tables[0].Rows[0]["SefareshCakeNumber"];
 
                 //بازسازی گزارش از فایل ساخت گزارسازی آنلاین بر روی سرور
                 myReport2.Load(tmpStiFileData.StiReportFileStream);
@@ -452,7 +452,7 @@ namespace Welvevik.WinUI.Forms
 
             //شروع چاپ گزارش
             //با فرض گزینه پیش نمایش در نظر گرفته میشود
-            stiReport_sefareshCakeTahvilToCustomer.ReportName = Text + @"- سفارش کیک شماره " + _myDs.Tables[0].Columns["SefareshCakeNumber"];
+            stiReport_sefareshCakeTahvilToCustomer.ReportName = Text + @"- سفارش کیک شماره " + _myDs.Tables[0].Rows[0]["SefareshCakeNumber"];
             try
             {
                 //چاپ مستقیم
@@ -533,7 +533,7 @@ namespace Welvevik.WinUI.Forms
                 Stimulsoft.Report.StiReport myReport2;
                 myReport2 = new Stimulsoft.Report.StiReport();
 
-                myReport2.ReportName = Text + @"- سفارش کیک شماره " + _myDs.Tables[0].Columns["SefareshCakeNumber"];
+                myReport2.ReportName = Text + @"- سفارش کیک شماره " + _myDs.Tables[0].Rows[0]["SefareshCakeNumber"];
 
                 //بازسازی گزارش از فایل ساخت گزارسازی آنلاین بر روی سرور
                 myReport2.Load(tmpStiFileData.StiReportFileStream);
@@ -575,7 +575,7 @@ namespace Welvevik.WinUI.Forms
 
             //شروع چاپ گزارش
             //با فرض گزینه پیش نمایش در نظر گرفته میشود
-            stiReport_sefareshCakeTahvilToDriver.ReportName = Text + @"- سفارش کیک شماره " + _myDs.Tables[0].Columns["SefareshCakeNumber"];
+            stiReport_sefareshCakeTahvilToDriver.ReportName = Text + @"- سفارش کیک شماره " + _myDs.Tables[0].Rows[0]["SefareshCakeNumber"];
             try
             {
                 //چاپ مستقیم
