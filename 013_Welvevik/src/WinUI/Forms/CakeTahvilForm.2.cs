@@ -417,6 +417,10 @@ namespace Welvevik.WinUI.Forms
 
                 // The report is compiled before data is registered and rendered, and the
                 // dictionary is synchronized only after rendering.
+                if (directPrint)
+                {
+                    myReport2.PrinterSettings.PrinterName = tmpPrinterName;
+                }
                 myReport2.Compile();
                 myReport2.RegData("جدول اطلاعات تحویل کیک", _myDs);
                 myReport2.Render();
@@ -537,7 +541,7 @@ namespace Welvevik.WinUI.Forms
 
                 //بازسازی گزارش از فایل ساخت گزارسازی آنلاین بر روی سرور
                 myReport2.Load(tmpStiFileData.StiReportFileStream);
-                // Unlike the customer version, the loaded layout also gets the stored printer name
+                // As in the customer version, the loaded layout also gets the stored printer name
                 // before compiling.
                 if (directPrint)
                 {
