@@ -82,5 +82,59 @@ insert into Product_Anbar (AnbarId, ProductId, Exist) select AnbarId, ProductId,
                 return Convert.ToInt32(cmd.ExecuteScalar());
             }
         }
+
+        /// <summary>
+        /// issue 87: a delivery fee typed at the counter stands once on the invoice, as its charge; the cake's line
+        /// keeps the cake's price without it
+        /// </summary>
+        [Fact]
+        public void DeliveryFeeIsNotCountedInTheCakeLine()
+        {
+            int customer = db.Customer("C-K3");
+            db.Sql("if not exists (select * from Sanad where End_Save = 1) insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, End_Save, SaveFromInvoice, SaveFromAuto, UserId, StatusId, SanadType, SanadTime) values (1, 0, '" + DateTime.Today.AddYears(-1).ToString("yyyy/MM/dd") + "', N'سند افتتاحیه', 1, 0, 0, 1, 1, 0, '08:00:00')");
+            db.Sql(@"insert into UOM (UOMName) values (N'کیلو')
+insert into Anbar (AnbarName) values (N'قنادی')
+insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'فروش کیک خامه ای', '9010020', '901', '0020', '')
+insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'کرایه حمل', '9030074', '903', '0074', '')
+if not exists (select * from AdjustmentType) insert into AdjustmentType (AdjustmentTypeId, AdjustmentTypeName) values (1, N'افزاینده'), (2, N'کاهنده')
+insert into Adjustment (SarfaslId, AdjustmentName, AdjustmentAliasName, AdjustmentTypeId, IsPercent, BaseValue) select SarfaslId, N'کرایه', N'کرایه', 1, 0, 0 from Sarfasl where SarfaslCode = '9030074'
+insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive, SarfaslIdForForosh) select N'کیک خامه ای', 'K-3', max(UOMId), max(AnbarId), 500000, 1, (select SarfaslId from Sarfasl where SarfaslCode = '9010020') from UOM, Anbar
+insert into Product_Anbar (AnbarId, ProductId, Exist) select AnbarId, ProductId, 10 from Product where ProductCode = 'K-3'");
+            db.Sql("insert into SefareshCake (SefareshCakeNumber, CustomerId, SefareshDahandehName, SefareshDate, TahvilDate, Status, TahvilType, BeyanehNaghd, BeyanehCart) values (2, " + customer + ", N'مریم احمدی', '" + DateTime.Today.ToString("yyyy/MM/dd") + "', '" + DateTime.Today.ToString("yyyy/MM/dd") + "', 2, 0, 0, 0)");
+            int order = Count("select max(SefareshCakeId) from SefareshCake");
+            db.Sql("insert into SefareshCakeItem (SefareshCakeId, AnbarId, ProductId, ProductCode, Few, Price, TotalPrice, TextOnCake) select " + order + ", AnbarId, ProductId, 'K-3', 2, 500000, 1000000, N'تولدت مبارک' from Product where ProductCode = 'K-3'");
+
+            try
+            {
+                Exception failed = null;
+                Dialog<CakeTahvilForm>(() => new CakeTahvilForm().ShowDialog(), form =>
+                {
+                    try
+                    {
+                        var barcode = Get<TextEdit>(form, "textEdit_SefareshBarcode");
+                        barcode.EditValue = "CK0000" + order;
+                        typeof(CakeTahvilForm).GetMethod("textEdit_SefareshBarcode_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Invoke(form, new object[] { barcode, new KeyEventArgs(Keys.Return) });
+                        Get<CheckEdit>(form, "checkEdit_PrintInvoice").Checked = false;
+                        // 2 kilos at 500,000 and a fee of 50,000, all paid in cash
+                        Get<TextEdit>(form, "textEdit_Few").EditValue = 2m;
+                        Get<TextEdit>(form, "textEdit_Kerayeh").EditValue = 50000m;
+                        Get<SimpleButton>(form, "simpleButton_EnteghalToNaghd").PerformClick();
+                        Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                    }
+                    catch (Exception ex) { failed = ex; form.Close(); }
+                }, form => form.Close()); // the paid form has closed itself: this step runs only if it did not
+                Assert.Null(failed);
+                int invoice = Count("select max(InvoiceId) from Invoice where InvoiceType = 'F' and CustomerId = " + customer);
+                Assert.True(invoice > 0, string.Join("\n", db.Messages));
+                Assert.Equal(1050000, Count("select TotalPrice from Invoice where InvoiceId = " + invoice));
+                Assert.Equal(50000, Count("select TotalCharge from Invoice where InvoiceId = " + invoice));
+                Assert.Equal(1000000, Count("select TotalPrice from InvoiceItem where InvoiceId = " + invoice));
+            }
+            finally
+            {
+                db.Sql("delete from SefareshCakeItem where SefareshCakeId = " + order + "\ndelete from SefareshCake where SefareshCakeId = " + order);
+            }
+        }
     }
 }
