@@ -30,6 +30,7 @@ namespace Welvevik.WinUI.Forms
         private string branchConnectionString;
         private GridView gridViewDetail;
         private int myGridIndicatorWidth;
+        private bool listiShown;
 
 
         /// <summary>
@@ -112,9 +113,9 @@ namespace Welvevik.WinUI.Forms
 
             try
             {
-                // The files written depend on the mode at close time. Only the layouts of the view
+                // The files written depend on the view shown at close time. Only the layouts of the view
                 // now showing are saved, and the other mode's files are left as they were.
-                if (checkEdit_ShowListi.Checked)
+                if (listiShown)
                 {
                     gridControl1.MainView.SaveLayoutToXml(SavedGridViewListiLayoutFileName);
                 }
@@ -188,6 +189,7 @@ namespace Welvevik.WinUI.Forms
 
 
             gridControl1.DataSource = dataSet.Tables["DiscountCodeFinalDT"];
+            listiShown = false;
             gridControl1.ForceInitialize();
             // Columns are rebuilt from the new table on each refresh, so any column set-up must
             // follow this call.
@@ -354,6 +356,7 @@ namespace Welvevik.WinUI.Forms
             });
 
             gridControl1.DataSource = dataSet.Tables["DiscountCodeFinalListiDT"];
+            listiShown = true;
             gridControl1.ForceInitialize();
             gridView1.PopulateColumns(gridControl1.DataSource);
             gridView1.HideLoadingPanel();
