@@ -545,6 +545,10 @@ namespace Welvevik.WinUI.Forms
                     view.IndicatorWidth = (int)Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20;
                 }));
             }
+            else
+            {
+                view.IndicatorWidth = (int)Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20;
+            }
         }
 
         private DataSet GetData()
