@@ -866,10 +866,9 @@ namespace Welvevik.WinUI.Forms
                                     {
                                         if (MoeinList.Count > 1)
                                         {
-                                            // Starts at index 1, which assumes the full moien is
-                                            // the first entry in the list. If all of them are
-                                            // full, the loop ends and no code is filled in.
-                                            for (int i = 1; i < MoeinList.Count; i++)
+                                            // Every entry in the list is tried. If all of them
+                                            // are full, the loop ends and no code is filled in.
+                                            for (int i = 0; i < MoeinList.Count; i++)
                                             {
                                                 m_SarfaslDATA = m_SarfaslDA.GetByIdByDapper(Convert.ToInt32(MoeinList[i].SarfaslId));
                                                 if (m_SarfaslDA.RetMaxTafziliCodeInMoienCode("103", m_SarfaslDATA.Moien_Code) < 9999)
@@ -932,7 +931,7 @@ namespace Welvevik.WinUI.Forms
                                     {
                                         if (MoeinList.Count > 1)
                                         {
-                                            for (int i = 1; i < MoeinList.Count; i++)
+                                            for (int i = 0; i < MoeinList.Count; i++)
                                             {
                                                 m_SarfaslDATA = m_SarfaslDA.GetByIdByDapper(Convert.ToInt32(MoeinList[i].SarfaslId));
                                                 if (m_SarfaslDA.RetMaxTafziliCodeInMoienCode("401", m_SarfaslDATA.Moien_Code) < 9999)
