@@ -78,5 +78,24 @@ namespace Welvevik.Lists.Tests
             Assert.Contains("1001", Column(list, "CustomerCode"));
             list.Close();
         }
+
+        [Fact]
+        public void APartyEditedBackToTheFirstNationalityIsSavedSo()
+        {
+            db.Customer("1101");
+            db.Sql("update Customer set Melliyat = 1 where CustomerCode = '1101'");
+            db.Sql("if not exists (select * from SellType) insert into SellType (SellTypeName) values (N'قیمت یک')");
+            var list = Open(new CustomersList(false, true));
+            Focus(list, "CustomerCode", "1101");
+            Press<CustomersForm>(list, "barButtonItem_Edit", form =>
+            {
+                Assert.Equal(1, Get<RadioGroup>(form, "radioGroup_Melliayat").SelectedIndex);
+                Get<RadioGroup>(form, "radioGroup_Melliayat").SelectedIndex = 0;
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                form.Close();
+            });
+            list.Close();
+            Assert.Equal(0, db.Number("select count(*) from Customer where CustomerCode = '1101' and Melliyat = 1"));
+        }
     }
 }
