@@ -225,5 +225,24 @@ namespace Welvevik.Lists.Tests
             Assert.Equal(new[] { "103 9841 1500000 0", "103 9842 1500000 0", "903  0 3000000" }, db.Texts("select Col_Code + ' ' + Moien_Code + ' ' + cast(cast(Bed as bigint) as varchar) + ' ' + cast(cast(Bes as bigint) as varchar) from SanadDetail where SanadId = "
                 + sanad + " order by Bes, Moien_Code"));
         }
+
+        /// <summary> a staff discount refused for want of a sub-group, then its window closed by its close box </summary>
+        [Fact]
+        public void StaffDiscountRefusedThenClosedByItsCloseBox()
+        {
+            var list = Door<Form>("DiscountBySubGroupToPersonelList");
+            bool keptOpen = false;
+            Press<DiscountBySubGroupToPersonelForm>(list, "barButtonItem_New", f =>
+            {
+                Get<LookUpEdit>(f, "lookUpEdit_SubGroup").EditValue = null;
+                Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+            }, f => f.Close(), f =>
+            {
+                keptOpen = true;
+                Get<SimpleButton>(f, "simpleButton_Enseraf").PerformClick();
+            });
+            list.Close();
+            Assert.False(keptOpen, "the close after the refused OK was cancelled");
+        }
     }
 }
