@@ -47,7 +47,7 @@ namespace Welvevik.WinUI.Forms
             Text = "";
             simpleButton_Taeed.Click += new EventHandler(simpleButton_Taeed_Click);
             simpleButton_Enseraf.Click += new EventHandler(simpleButton_Enseraf_Click);
-            FormClosing += (s, e) => e.Cancel = _Error;
+            FormClosing += (s, e) => { e.Cancel = _Error; _Error = false; };
             Load += (s, e) => { if (SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0) TopMost = true; };
             ResumeLayout(false);
 
@@ -108,7 +108,7 @@ namespace Welvevik.WinUI.Forms
             Text = "";
             simpleButton_Taeed.Click += new EventHandler(simpleButton_Taeed_Click);
             simpleButton_Enseraf.Click += (s, e) => _Error = false;
-            FormClosing += (s, e) => e.Cancel = _Error;
+            FormClosing += (s, e) => { e.Cancel = _Error; _Error = false; };
             Load += (s, e) => { if (SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0) TopMost = true; };
             ResumeLayout(false);
 
@@ -167,7 +167,7 @@ namespace Welvevik.WinUI.Forms
             Text = "";
             simpleButton_Taeed.Click += new EventHandler(simpleButton_Taeed_Click);
             simpleButton_Enseraf.Click += (s, e) => _Error = false;
-            FormClosing += (s, e) => e.Cancel = _Error;
+            FormClosing += (s, e) => { e.Cancel = _Error; _Error = false; };
             Load += (s, e) => { if (SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0) TopMost = true; };
             ResumeLayout(false);
 
