@@ -47,7 +47,7 @@ namespace Welvevik.WinUI.Forms
             CancelButton = simpleButton_Enseraf;
             simpleButton_Taeed.Click += new EventHandler(simpleButton_Taeed_Click);
             simpleButton_Enseraf.Click += (s, e) => _Error = false;
-            FormClosing += (s, e) => e.Cancel = _Error;
+            FormClosing += (s, e) => { e.Cancel = _Error; _Error = false; };
             Load += (s, e) => { if (SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0) TopMost = true; };
             ResumeLayout(false);
             textEdit_HavalehComment.Select();
