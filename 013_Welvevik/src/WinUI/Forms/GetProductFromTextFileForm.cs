@@ -54,7 +54,7 @@ namespace Welvevik.WinUI.Forms
             CancelButton = simpleButton_Enseraf;
             simpleButton_Taeed.Click += (s, e) => _Error = myList.Count == 0;
             simpleButton_Enseraf.Click += (s, e) => _Error = false;
-            FormClosing += (s, e) => e.Cancel = _Error;
+            FormClosing += (s, e) => { e.Cancel = _Error; _Error = false; };
             Load += (s, e) => { if (SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0) TopMost = true; };
             ResumeLayout(false);
         }
