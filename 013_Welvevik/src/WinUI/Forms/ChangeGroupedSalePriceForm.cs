@@ -395,9 +395,10 @@ namespace Welvevik.WinUI.Forms
         //................Closing
         private void ChangeGroupedSalePriceForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing is blocked while the last confirm attempt left _Error set, including when
-            // Close() is not reached.
+            // A close is blocked once after a confirm attempt left _Error set; the flag is then
+            // cleared, so the close box still closes the form.
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
