@@ -112,12 +112,13 @@ namespace Welvevik.WinUI.Forms
         }
         /// <summary>
         /// Closing is cancelled while _Error is true, so a failed validation in the confirm handler
-        /// keeps the dialog open; the cancel handler clears _Error first so cancelling always
-        /// closes.
+        /// keeps the dialog open; the flag is then cleared, so the close box still closes it, and
+        /// the cancel handler clears _Error first so cancelling always closes.
         /// </summary>
         private void DeskNumberForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
