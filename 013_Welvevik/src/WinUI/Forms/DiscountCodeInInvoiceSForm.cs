@@ -775,12 +775,13 @@ namespace Welvevik.WinUI.Forms
         }
 
         /// <summary>
-        /// Cancels any close, including one from the window's close box, while the last confirm
-        /// failed validation.
+        /// Cancels the close that follows a confirm that failed validation; the flag is then
+        /// cleared, so the window's close box still closes it.
         /// </summary>
         private void DiscountCodeInInvoiceSForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void textEdit_FirstDefinedByBranchSerial_EditValueChanged(object sender, EventArgs e)
