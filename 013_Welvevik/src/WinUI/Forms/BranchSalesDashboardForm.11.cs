@@ -55,9 +55,10 @@ namespace Welvevik.WinUI.Forms
                 // The dashboard asks for rows by data source name, so this name must match the one
                 // given to objectDataSource1 exactly, or the dashboard gets no data. The lambda
                 // holds on to the table passed in, not a copy.
+                System.Data.DataTable seasonlyData = oldSpeedInvoiceSeasonly;
                 SetDashboardDataLoading((s, ev) => {
                     if (ev.DataSourceName == "Data Source 1")
-                        ev.Data = oldSpeedInvoiceSeasonly;
+                        ev.Data = seasonlyData;
                 });
                 // Add a data source to the dashboard.
                 dashboard1.DataSources.Add(objectDataSource1);
