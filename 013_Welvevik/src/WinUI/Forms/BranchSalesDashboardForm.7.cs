@@ -134,11 +134,12 @@ namespace Welvevik.WinUI.Forms
                 DashboardObjectDataSource objDataSource = new DashboardObjectDataSource("Data Source 1");
                 // The viewer asks for data by source name. This name must match the one given to
                 // the DashboardObjectDataSource, or the table is never supplied.
+                System.Data.DataTable loadedData = InvoiceHourly;
                 SetDashboardDataLoading((s, ev) =>
                 {
                     if (ev.DataSourceName == "Data Source 1")
                     {
-                        ev.Data = InvoiceHourly;
+                        ev.Data = loadedData;
                     }
                 });
 
@@ -319,11 +320,12 @@ namespace Welvevik.WinUI.Forms
 
                 // Create a data source.
                 DashboardObjectDataSource objDataSource = new DashboardObjectDataSource("Data Source 1");
+                System.Data.DataTable loadedData = InvoiceHourly;
                 SetDashboardDataLoading((s, ev) =>
                 {
                     if (ev.DataSourceName == "Data Source 1")
                     {
-                        ev.Data = InvoiceHourly;
+                        ev.Data = loadedData;
                     }
                 });
 
