@@ -50,11 +50,12 @@ namespace Welvevik.WinUI.Forms
 
                 // create a binding to a specified Dashboard data source
                 DashboardObjectDataSource dod1 = new DashboardObjectDataSource("Data Source 1");
+                System.Data.DataTable loadedData = InvoiceHourly;
                 SetDashboardDataLoading((s, ev) =>
                 {
                     if (ev.DataSourceName == "Data Source 1")
                     {
-                        ev.Data = InvoiceHourly;
+                        ev.Data = loadedData;
                     }
                 });
 
@@ -281,11 +282,12 @@ namespace Welvevik.WinUI.Forms
 
                 // create a binding to a specified Dashboard data source
                 DashboardObjectDataSource dod1 = new DashboardObjectDataSource("Data Source 1");
+                System.Data.DataTable loadedData = invoiceSeasonly;
                 SetDashboardDataLoading((s, ev) =>
                 {
                     if (ev.DataSourceName == "Data Source 1")
                     {
-                        ev.Data = invoiceSeasonly;
+                        ev.Data = loadedData;
                     }
                 });
 
