@@ -311,10 +311,11 @@ namespace Welvevik.WinUI.Forms
 
                 // The name checked here must stay equal to the one given to the data source above,
                 // or the dashboard loads with no rows.
+                System.Data.DataTable loadedData = OldSpeedInvoiceHourly;
                 SetDashboardDataLoading((s, ev) =>
                 {
                     if (ev.DataSourceName == "Data Source 1")
-                        ev.Data = OldSpeedInvoiceHourly;
+                        ev.Data = loadedData;
                 });
 
                 dashboard.DataSources.Add(dataSource);
