@@ -69,12 +69,13 @@ namespace Welvevik.WinUI.Forms
                 DashboardObjectDataSource objectDashboardDataSource = new DashboardObjectDataSource("Data Source 1");
                 // The handler matches on the name given to the data source above, so both strings
                 // must change together, or the viewer gets no rows.
+                System.Data.DataTable loadedData = InvoiceHourly;
                 SetDashboardDataLoading((s, ev) => {
                     if (ev.DataSourceName == "Data Source 1")
                     {
                         // The table is handed over when the viewer asks for data, which happens on
                         // the ReloadData call at the end of the try block.
-                        ev.Data = InvoiceHourly;
+                        ev.Data = loadedData;
                     }
                 });
                 dashboard.DataSources.Add(objectDashboardDataSource);
@@ -370,10 +371,11 @@ namespace Welvevik.WinUI.Forms
                 DashboardObjectDataSource objectDashboardDataSource = new DashboardObjectDataSource("Data Source 1");
                 // Must match the data source name above; ReloadData at the end makes the viewer
                 // request the table.
+                System.Data.DataTable loadedData = oldSpeedInvoiceMonthly;
                 SetDashboardDataLoading((s, ev) => {
                     if (ev.DataSourceName == "Data Source 1")
                     {
-                        ev.Data = oldSpeedInvoiceMonthly;
+                        ev.Data = loadedData;
                     }
                 });
                 dashboard.DataSources.Add(objectDashboardDataSource);
