@@ -445,7 +445,8 @@ namespace Welvevik.WinUI.Forms
                 gridView1.OptionsBehavior.Editable = false;
 
 
-                myWhereStr = myWhereStr + " AND BranchSerial IN (" + string.Join(",", mySelectedBranchList.Select(b => b.BranchSerial)) + ")";
+                if (mySelectedBranchList.Count > 0)
+                    myWhereStr = myWhereStr + " AND BranchSerial IN (" + string.Join(",", mySelectedBranchList.Select(b => b.BranchSerial)) + ")";
                 if (usePaging)
                 {
                     gridControl1.UseEmbeddedNavigator = true;
