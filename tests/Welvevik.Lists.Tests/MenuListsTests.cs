@@ -66,5 +66,26 @@ namespace Welvevik.Lists.Tests
             Assert.Contains("برج یک", Column(list, "MalekGroupName"));
             NewEditDelete<MalekGroupForm>(list, "MalekGroupName", "textEdit_MalekGroupName", "برج دو", "برج سه");
         }
+
+        [Fact]
+        public void ABranchWithItsSalePercentClearedIsRefusedByBranchesForm()
+        {
+            var list = Open(new BranchesList(false));
+            db.Messages.Clear();
+            Exception thrown = null;
+            Press<BranchesForm>(list, "barButtonItem_New", form =>
+            {
+                Get<TextEdit>(form, "textEdit_BranchSerial").EditValue = "B7";
+                Get<TextEdit>(form, "textEdit_BranchName").EditValue = "شعبه هفتم";
+                Get<TextEdit>(form, "textEdit_SalePercent").EditValue = "";
+                try { Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick(); }
+                catch (Exception e) { thrown = e; }
+                form.Close();
+            });
+            Assert.Null(thrown);
+            Assert.Contains("لطفا مسافت و درصد فروش را به صورت عدد وارد کنید", db.Messages);
+            Assert.DoesNotContain("B7", Column(list, "BranchSerial"));
+            list.Close();
+        }
     }
 }
