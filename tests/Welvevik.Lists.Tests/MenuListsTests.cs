@@ -87,5 +87,29 @@ namespace Welvevik.Lists.Tests
             Assert.DoesNotContain("B7", Column(list, "BranchSerial"));
             list.Close();
         }
+
+        [Fact]
+        public void ASubServersSecondChangeOfABranchIsSavedByBranchesSubServerForm()
+        {
+            db.Sql("insert into Branches (BranchSerial, BranchName, IsActive, CustomerId) values ('B8', N'شعبه هشتم', 1, " + db.Customer("3008") + ")");
+            var list = Open(new BranchesList(false));
+            db.Messages.Clear();
+            SplashForm._Kit = "SubServer";
+            try
+            {
+                Focus(list, "BranchSerial", "B8");
+                Press<BranchesSubServerForm>(list, "barButtonItem_Edit", form =>
+                {
+                    Get<TextEdit>(form, "textEdit_BranchDistanceByKM").EditValue = 12m;
+                    Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                    Get<TextEdit>(form, "textEdit_BranchDistanceByKM").EditValue = 15m;
+                    Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                    form.Close();
+                });
+                Assert.Empty(db.Messages);
+                Assert.Equal(15, db.Number("select BranchDistanceByKM from Branches where BranchSerial = 'B8'"));
+            }
+            finally { SplashForm._Kit = ""; list.Close(); db.Sql("delete from Branches where BranchSerial = 'B8'"); }
+        }
     }
 }
