@@ -88,9 +88,9 @@ namespace Welvevik.WinUI.Forms
             var prompt = new Welvevik.WinUI.Forms.PreviewReport.GetDecimalValueForm("سطر جاری به کدام سطر منتقل شود ؟", caption);
             if (prompt.ShowDialog() == DialogResult.OK)
             {
-                // The target is 1-based; 0 means no move, and anything above DataRowCount is out
-                // of range.
-                if ((int)prompt.myValue == 0)
+                // The target is 1-based; 0 or less means no move, and anything above DataRowCount
+                // is out of range.
+                if ((int)prompt.myValue <= 0)
                 {
                     return;
                 }
