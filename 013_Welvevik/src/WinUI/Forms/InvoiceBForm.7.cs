@@ -100,7 +100,7 @@ namespace Welvevik.WinUI.Forms
                             {
                                 // Either prefix marks this format. The product code is the 10
                                 // characters after the 3-character prefix.
-                                if (strEditValue1.Substring(0, 3).ToUpper() == "]C1" || strEditValue1.Substring(0, 3).ToUpper() == "چژ1")
+                                if (strEditValue1.Length >= 13 && (strEditValue1.Substring(0, 3).ToUpper() == "]C1" || strEditValue1.Substring(0, 3).ToUpper() == "چژ1"))
                                 {
                                     // Example: for "]C1ABCDEFGHIJ99" this takes characters 3 to
                                     // 12, "ABCDEFGHIJ". Anything after that is ignored.
