@@ -164,7 +164,7 @@ namespace Welvevik.WinUI.Forms
                         if (myEnteredCode.Length >= 12)//عبورآزاد 3سه حرفی را دارد
                         {
                             //ضروری برای عبورآزاد
-                            if (myEnteredCode.Substring(0, 3).ToUpper() == "]C1" || myEnteredCode.Substring(0, 3).ToUpper() == "چژ1")
+                            if (myEnteredCode.Length >= 13 && (myEnteredCode.Substring(0, 3).ToUpper() == "]C1" || myEnteredCode.Substring(0, 3).ToUpper() == "چژ1"))
                             {
                                 // The 10 characters right after the three-character prefix are
                                 // taken as the product code. For example "]C1" + "0123456789" +
