@@ -110,7 +110,7 @@ namespace Welvevik.WinUI.Forms
                                 // the 3-character prefix. For a 13-character scan "]C1" +
                                 // "0123456789", tmpProductCode is "0123456789". Both accepted
                                 // prefix spellings are compared after ToUpper.
-                                if (A.Substring(0, 3).ToUpper() == "]C1" || A.Substring(0, 3).ToUpper() == "چژ1")
+                                if (A.Length >= 13 && (A.Substring(0, 3).ToUpper() == "]C1" || A.Substring(0, 3).ToUpper() == "چژ1"))
                                 {
                                     var tmpProductCode = A.Substring(3, 10);
                                     // For this prefix only the main product code table is
