@@ -115,7 +115,7 @@ namespace Welvevik.WinUI.Forms
                                 // Either three-character prefix sends the scan down the
                                 // prefixed-barcode path. ToUpper makes the Latin prefix match in
                                 // any letter case.
-                                if (strSearch.Substring(0, 3).ToUpper() == "]C1" || strSearch.Substring(0, 3).ToUpper() == "چژ1")
+                                if (strSearch.Length >= 13 && (strSearch.Substring(0, 3).ToUpper() == "]C1" || strSearch.Substring(0, 3).ToUpper() == "چژ1"))
                                 {
                                     // The product code is the ten characters that follow the
                                     // three-character prefix. For "]C1" followed by "0123456789…",
