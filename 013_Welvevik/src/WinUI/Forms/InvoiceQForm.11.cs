@@ -114,7 +114,7 @@ namespace Welvevik.WinUI.Forms
                                 // followed by "0123456789" gives pc = "0123456789". With a
                                 // 12-character string, Substring(3, 10) runs past the end and
                                 // throws, so this branch really needs at least 13 characters.
-                                if (str.Substring(0, 3).ToUpper() == "]C1" || str.Substring(0, 3).ToUpper() == "چژ1")
+                                if (str.Length >= 13 && (str.Substring(0, 3).ToUpper() == "]C1" || str.Substring(0, 3).ToUpper() == "چژ1"))
                                 {
                                     string pc = str.Substring(3, 10);
                                     data = m_ProductDA.GetSimpleByCode(pc);
