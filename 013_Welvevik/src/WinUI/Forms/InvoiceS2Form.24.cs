@@ -214,7 +214,7 @@ namespace Welvevik.WinUI.Forms
                         if (BarcodeStr.Length >= 12)//98/01/28----چون کد شماره قبض دارای 12 کاراکتر می باشد ------ اس ای دی آر هم 12 کاراکتر دارد
                         {
                             //----------------------------------- بارکد ایساکو (فروشگاهی)
-                            if ((BarcodeStr.Substring(0, 3).ToUpper() == "]C1") || (BarcodeStr.Substring(0, 3).ToUpper() == "چژ1"))
+                            if (BarcodeStr.Length >= 13 && ((BarcodeStr.Substring(0, 3).ToUpper() == "]C1") || (BarcodeStr.Substring(0, 3).ToUpper() == "چژ1")))
                             {
                                 // The product code is the ten characters after the three-character
                                 // prefix. For example "]C1" + "0000012345" + "…" gives
