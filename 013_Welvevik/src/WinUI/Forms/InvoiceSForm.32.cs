@@ -193,7 +193,7 @@ namespace Welvevik.WinUI.Forms
                                 }
                                 if (str.Length >= 12)
                                 {
-                                    if ((str.Substring(0, 3).ToUpper() == "]C1") || (str.Substring(0, 3).ToUpper() == "چژ1"))
+                                    if (str.Length >= 13 && ((str.Substring(0, 3).ToUpper() == "]C1") || (str.Substring(0, 3).ToUpper() == "چژ1")))
                                     {
                                         // The ten characters after the three-character prefix are
                                         // the product code. Example: prefix + "1234567890" + ...
