@@ -177,7 +177,7 @@ namespace Welvevik.WinUI.Forms
                                     // when a Persian keyboard layout is active. The product code
                                     // is the 10 characters after the 3-character prefix. For
                                     // example, "]C1" + "1234567890..." gives "1234567890".
-                                    if (ProductCodeEVENT.Substring(0, 3).ToUpper() == "]C1" || ProductCodeEVENT.Substring(0, 3).ToUpper() == "چژ1")
+                                    if (ProductCodeEVENT.Length >= 13 && (ProductCodeEVENT.Substring(0, 3).ToUpper() == "]C1" || ProductCodeEVENT.Substring(0, 3).ToUpper() == "چژ1"))
                                     {
                                         string productCodeIsakooei = ProductCodeEVENT.Substring(3, 10);
 
