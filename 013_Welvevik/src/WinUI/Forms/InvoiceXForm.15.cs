@@ -148,7 +148,7 @@ namespace Welvevik.WinUI.Forms
                                 // The first three characters are the symbology prefix. The product
                                 // code is the next 10 characters: for a scan of "]C1" followed by
                                 // 0123456789, ProductCodeIm is "0123456789".
-                                if (SearchText.Substring(0, 3).ToUpper() == "]C1" || SearchText.Substring(0, 3).ToUpper() == "چژ1")
+                                if (SearchText.Length >= 13 && (SearchText.Substring(0, 3).ToUpper() == "]C1" || SearchText.Substring(0, 3).ToUpper() == "چژ1"))
                                 {
                                     // Substring(3, 10) needs at least 13 characters.
                                     var ProductCodeIm = SearchText.Substring(3, 10);
