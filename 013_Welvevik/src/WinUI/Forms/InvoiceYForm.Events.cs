@@ -84,7 +84,7 @@ namespace Welvevik.WinUI.Forms {
                             if (stringCode.Length >= 12) {
                                 // The prefix test is case-insensitive through ToUpper, and it
                                 // accepts two spellings of the same three-character marker.
-                                if (stringCode.Substring(0, 3).ToUpper() == "]C1" || stringCode.Substring(0, 3).ToUpper() == "چژ1") {
+                                if (stringCode.Length >= 13 && (stringCode.Substring(0, 3).ToUpper() == "]C1" || stringCode.Substring(0, 3).ToUpper() == "چژ1")) {
                                     // The product code is the 10 characters after the
                                     // three-character prefix. For example, "]C1" followed by
                                     // "0123456789" yields "0123456789".
