@@ -111,7 +111,7 @@ namespace Welvevik.WinUI.Forms
                                 // compared case-insensitively. A match always ends the handler at
                                 // the return below, so this branch never reaches the common insert
                                 // step at the end.
-                                if (key.Substring(0, 3).ToUpper() == "]C1" || key.Substring(0, 3).ToUpper() == "چژ1")
+                                if (key.Length >= 13 && (key.Substring(0, 3).ToUpper() == "]C1" || key.Substring(0, 3).ToUpper() == "چژ1"))
                                 {
                                     // Ten characters right after the prefix form the product code.
                                     // For example, a key of "]C11234567890" gives "1234567890",
