@@ -480,7 +480,7 @@ namespace Welvevik.WinUI.Forms
                 {
                     // The second prefix is the same key sequence typed on a Persian keyboard
                     // layout.
-                    if (barcode.Substring(0, 3).ToUpper() == "]C1" || barcode.Substring(0, 3).ToUpper() == "چژ1")
+                    if (barcode.Length >= 13 && (barcode.Substring(0, 3).ToUpper() == "]C1" || barcode.Substring(0, 3).ToUpper() == "چژ1"))
                     {
                         string newBarcode = barcode.Substring(3, 10);
                         this.textEdit_ProductCode.EditValue = newBarcode;
