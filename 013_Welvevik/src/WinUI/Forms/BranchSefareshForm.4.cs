@@ -738,22 +738,22 @@ namespace Welvevik.WinUI.Forms
                                             // told to obtain the kit and nothing is added.
                                             if (SplashForm._Kit.IndexOf("dibal") >= 0)
                                             {
-                                                // Characters 11 to 14 are the receipt number and 15
-                                                // to 17 the scale number, so the barcode must have
-                                                // at least 18 characters. A shorter code throws
-                                                // ArgumentOutOfRangeException from Substring here,
-                                                // outside the try.
-                                                _RecieptNO = Convert.ToInt32(ProductCode.Substring(11, 4));
-                                                // The last three characters are the scale number.
-                                                // For example, a code ending in "0042" + "007" gives
-                                                // receipt 42 on scale 7.
-                                                _ScaleNO = Convert.ToInt32(ProductCode.Substring(15, 3));
                                                 //***
                                                 string _CheckGhabzDate =
                                                     m_CommonDA.MiladiToShamsi(System.DateTime.Now).Substring(2);
                                                 //***
                                                 try
                                                 {
+                                                    // Characters 11 to 14 are the receipt number and 15
+                                                    // to 17 the scale number, so the barcode must have
+                                                    // at least 18 characters. A shorter code throws
+                                                    // ArgumentOutOfRangeException from Substring here,
+                                                    // which the catch below shows.
+                                                    _RecieptNO = Convert.ToInt32(ProductCode.Substring(11, 4));
+                                                    // The last three characters are the scale number.
+                                                    // For example, a code ending in "0042" + "007" gives
+                                                    // receipt 42 on scale 7.
+                                                    _ScaleNO = Convert.ToInt32(ProductCode.Substring(15, 3));
                                                     // The lookup is by scale, receipt and today's date
                                                     // together.
                                                     IList<DibalScaleSalesDATA> aDibalScaleSalesDATA =
