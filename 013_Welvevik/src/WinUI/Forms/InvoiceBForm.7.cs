@@ -494,13 +494,6 @@ namespace Welvevik.WinUI.Forms
                                             // shown.
                                             if (SplashForm._Kit.IndexOf("dibal") >= 0)
                                             {
-                                                // Receipt number is characters 11 to 14 and scale
-                                                // number 15 to 17, so the full code has 18
-                                                // characters. Example: for "123456789012345678",
-                                                // receipt is 2345 and scale is 678. A code of 12 to
-                                                // 17 characters throws here.
-                                                _RecieptNO = Convert.ToInt32(strEditValue1.Substring(11, 4));
-                                                _ScaleNO = Convert.ToInt32(strEditValue1.Substring(15, 3));
                                                 // The converted current date loses its first two
                                                 // characters to match the date text stored with the
                                                 // scale sales. Because of this, only receipts from
@@ -508,6 +501,13 @@ namespace Welvevik.WinUI.Forms
                                                 var DateStr = m_CommonDA.MiladiToShamsi(DateTime.Now).Substring(2);
                                                 try
                                                 {
+                                                    // Receipt number is characters 11 to 14 and scale
+                                                    // number 15 to 17, so the full code has 18
+                                                    // characters. Example: for "123456789012345678",
+                                                    // receipt is 2345 and scale is 678. A code of 12 to
+                                                    // 17 characters throws here, caught below.
+                                                    _RecieptNO = Convert.ToInt32(strEditValue1.Substring(11, 4));
+                                                    _ScaleNO = Convert.ToInt32(strEditValue1.Substring(15, 3));
                                                     var DibalScaleSalesDatas = m_DibalScaleSalesDA.GetByScalNoANDRecieptNo(_ScaleNO, _RecieptNO, DateStr);
 
                                                     // An empty result shows the guidance message and
