@@ -639,11 +639,6 @@ namespace Welvevik.WinUI.Forms
 									// user is told to buy the kit and nothing is added.
 									if (SplashForm._Kit.IndexOf("dibal") >= 0)
 									{
-										// The receipt number is in characters 11 to 14 and the
-										// scale number in 15 to 17, so this code must be at least
-										// 18 characters long. The message below says the same.
-										_RecieptNO = Convert.ToInt32(code.Substring(11, 4));
-										_ScaleNO = Convert.ToInt32(code.Substring(15, 3));
 										// Only today's sales are searched, with the Shamsi date
 										// minus its first two characters. A receipt from another
 										// day, or a scale clock that differs from the PC, finds
@@ -652,6 +647,11 @@ namespace Welvevik.WinUI.Forms
 
 										try
 										{
+											// The receipt number is in characters 11 to 14 and the
+											// scale number in 15 to 17, so this code must be at least
+											// 18 characters long. The message below says the same.
+											_RecieptNO = Convert.ToInt32(code.Substring(11, 4));
+											_ScaleNO = Convert.ToInt32(code.Substring(15, 3));
 											IList<DibalScaleSalesDATA> _ListDaTa = m_DibalScaleSalesDA.GetByScalNoANDRecieptNo(_ScaleNO, _RecieptNO, Today);
 											if (_ListDaTa.Count > 0)
 											{
