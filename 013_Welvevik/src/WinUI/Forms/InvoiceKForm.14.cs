@@ -608,13 +608,6 @@ namespace Welvevik.WinUI.Forms
                                             // test is case-sensitive.
                                             if (SplashForm._Kit.IndexOf("dibal") >= 0)
                                             {
-                                                // Receipt number from positions 11 to 14 and scale
-                                                // number from 15 to 17. For an 18-character code
-                                                // ending in "0123" + "004", the receipt is 123 and
-                                                // the scale is 4. Both conversions are outside the
-                                                // try, so non-digits there throw.
-                                                _RecieptNO = Convert.ToInt32(A.Substring(11, 4));
-                                                _ScaleNO = Convert.ToInt32(A.Substring(15, 3));
 
                                                 // The search is limited to today's sales. The date
                                                 // is today's converted date with its first two
@@ -624,6 +617,13 @@ namespace Welvevik.WinUI.Forms
                                                 string DibalDate = m_CommonDA.MiladiToShamsi(DateTime.Now).Substring(2);
                                                 try
                                                 {
+                                                    // Receipt number from positions 11 to 14 and scale
+                                                    // number from 15 to 17. For an 18-character code
+                                                    // ending in "0123" + "004", the receipt is 123 and
+                                                    // the scale is 4. Both conversions are inside the
+                                                    // try, so non-digits there show the error.
+                                                    _RecieptNO = Convert.ToInt32(A.Substring(11, 4));
+                                                    _ScaleNO = Convert.ToInt32(A.Substring(15, 3));
                                                     IList<DibalScaleSalesDATA> collDibalScaleSalesDATA =
                                                         m_DibalScaleSalesDA.GetByScalNoANDRecieptNo(_ScaleNO, _RecieptNO, DibalDate);
 
