@@ -568,13 +568,6 @@ namespace Welvevik.WinUI.Forms
                                             // kit, and nothing is inserted.
                                             if (SplashForm._Kit.IndexOf("dibal") >= 0)
                                             {
-                                                // The receipt number is at characters 11 to 14 and
-                                                // the scale number at 15 to 17, so a DIBAL total
-                                                // code must be at least 18 characters. The error
-                                                // text below gives the same layout. These reads sit
-                                                // outside the try block.
-                                                _RecieptNO = Convert.ToInt32(strSearch.Substring(11, 4));
-                                                _ScaleNO = Convert.ToInt32(strSearch.Substring(15, 3));
                                                 // The receipt is matched by the current Shamsi date
                                                 // with its first two characters removed, so a
                                                 // receipt from another day, or from a scale whose
@@ -582,6 +575,13 @@ namespace Welvevik.WinUI.Forms
                                                 string _EndPartOfBarCode = m_CommonDA.MiladiToShamsi(System.DateTime.Now).Substring(2);
                                                 try
                                                 {
+                                                    // The receipt number is at characters 11 to 14 and
+                                                    // the scale number at 15 to 17, so a DIBAL total
+                                                    // code must be at least 18 characters. The error
+                                                    // text below gives the same layout. These reads sit
+                                                    // inside the try block.
+                                                    _RecieptNO = Convert.ToInt32(strSearch.Substring(11, 4));
+                                                    _ScaleNO = Convert.ToInt32(strSearch.Substring(15, 3));
                                                     IList<DibalScaleSalesDATA> my_DibalScaleSalesDATA = m_DibalScaleSalesDA.GetByScalNoANDRecieptNo(_ScaleNO, _RecieptNO, _EndPartOfBarCode);
                                                     // Only a non-empty result is inserted. An empty
                                                     // result shows the layout hint and ends the
