@@ -650,12 +650,6 @@ namespace Welvevik.WinUI.Forms
                                             // nothing is added.
                                             if (SplashForm._Kit.IndexOf("dibal") >= 0)
                                             {
-                                                // DIBAL combined layout: characters 11–14 are the
-                                                // receipt number and 15–17 the scale number, so the
-                                                // full key is 18 characters, as the error message
-                                                // below states.
-                                                _RecieptNO = Convert.ToInt32(strSearchKey.Substring(11, 4));//'9903051011184440295
-                                                _ScaleNO = Convert.ToInt32(strSearchKey.Substring(15, 3));
 
                                                 // The lookup date is today's Shamsi date with its
                                                 // first two characters dropped. For example, a
@@ -665,6 +659,12 @@ namespace Welvevik.WinUI.Forms
                                                 string pDate = m_CommonDA.MiladiToShamsi(DateTime.Now).Substring(2);
                                                 try
                                                 {
+                                                    // DIBAL combined layout: characters 11–14 are the
+                                                    // receipt number and 15–17 the scale number, so the
+                                                    // full key is 18 characters, as the error message
+                                                    // below states.
+                                                    _RecieptNO = Convert.ToInt32(strSearchKey.Substring(11, 4));//'9903051011184440295
+                                                    _ScaleNO = Convert.ToInt32(strSearchKey.Substring(15, 3));
                                                     IList<DibalScaleSalesDATA> tmpDibalScaleSalesDATAList = m_DibalScaleSalesDA.GetByScalNoANDRecieptNo(_ScaleNO, _RecieptNO, pDate);
                                                     if (tmpDibalScaleSalesDATAList.Count > 0)
                                                     {
