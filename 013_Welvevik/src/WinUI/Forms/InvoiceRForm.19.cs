@@ -501,18 +501,18 @@ namespace Welvevik.WinUI.Forms
 											// appearing anywhere in _Kit.
 											if (SplashForm._Kit.IndexOf("dibal") >= 0)
 											{
-												// Dibal layout: the receipt is characters 11 to 14
-												// and the scale is 15 to 17, so at least 18
-												// characters are needed. A shorter code throws here,
-												// before the try.
-												_RecieptNO = Convert.ToInt32(ProductCode.Substring(11, 4));
-												_ScaleNO = Convert.ToInt32(ProductCode.Substring(15, 3));
 												// The date is today's Shamsi date with its first two
 												// characters dropped. Only a receipt recorded under
 												// today's date is found.
 												string _Date = m_CommonDA.MiladiToShamsi(DateTime.Now).Substring(2);
 												try
 												{
+													// Dibal layout: the receipt is characters 11 to 14
+													// and the scale is 15 to 17, so at least 18
+													// characters are needed. A shorter code throws here,
+													// caught below.
+													_RecieptNO = Convert.ToInt32(ProductCode.Substring(11, 4));
+													_ScaleNO = Convert.ToInt32(ProductCode.Substring(15, 3));
 													IList<DibalScaleSalesDATA> MyDibalScaleSalesDATAList;
 													MyDibalScaleSalesDATAList = m_DibalScaleSalesDA.GetByScalNoANDRecieptNo(_ScaleNO, _RecieptNO, _Date);
 
