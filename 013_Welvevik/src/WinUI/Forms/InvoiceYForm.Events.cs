@@ -515,17 +515,17 @@ namespace Welvevik.WinUI.Forms {
                                             // kit string. Without it the user is warned and
                                             // nothing is inserted.
                                             if (SplashForm._Kit.IndexOf("dibal") >= 0) {
-                                                // The receipt number is read from characters 11-14
-                                                // and the scale number from characters 15-17. Fewer
-                                                // than 18 characters throws here, before the try.
-                                                _RecieptNO = Convert.ToInt32(stringCode.Substring(11, 4));
-                                                _ScaleNO = Convert.ToInt32(stringCode.Substring(15, 3));
                                                 // The sales rows are filtered by today's date as
                                                 // returned by MiladiToShamsi, with its first two
                                                 // characters removed. A scale whose date differs
                                                 // from the PC's date finds no rows.
                                                 string _Cdate = m_CommonDA.MiladiToShamsi(DateTime.Now).Substring(2);
                                                 try {
+                                                    // The receipt number is read from characters 11-14
+                                                    // and the scale number from characters 15-17. Fewer
+                                                    // than 18 characters throws here, caught below.
+                                                    _RecieptNO = Convert.ToInt32(stringCode.Substring(11, 4));
+                                                    _ScaleNO = Convert.ToInt32(stringCode.Substring(15, 3));
                                                     System.Collections.Generic.IList<Welvevik.MODEL.DATA.DibalScaleSalesDATA> _DibalScaleSalesDATAList = m_DibalScaleSalesDA.GetByScalNoANDRecieptNo(_ScaleNO, _RecieptNO, _Cdate);
                                                     if (_DibalScaleSalesDATAList.Count > 0) {
                                                         InsertProductsInGridXFromDIBALRecieption(gridView1.FocusedRowHandle, _DibalScaleSalesDATAList);
