@@ -539,13 +539,6 @@ namespace Welvevik.WinUI.Forms
                                                     // told and nothing is looked up.
                                                     if (SplashForm._Kit.IndexOf("dibal") >= 0)
                                                     {
-                                                        // The receipt number is read from characters 11 to
-                                                        // 14 and the scale number from characters 15 to 17.
-                                                        // This needs an 18-character key, as the error text
-                                                        // below says. A shorter key throws here, outside the
-                                                        // try block.
-                                                        _RecieptNO = Convert.ToInt32(key.Substring(11, 4));
-                                                        _ScaleNO = Convert.ToInt32(key.Substring(15, 3));
                                                         // Sales are searched only under today's Shamsi date
                                                         // with its first two characters removed. A receipt
                                                         // from another day, or a scale whose date differs
@@ -554,6 +547,13 @@ namespace Welvevik.WinUI.Forms
                                                         mysalesiridate = mysalesiridate.Substring(2);
                                                         try
                                                         {
+                                                            // The receipt number is read from characters 11 to
+                                                            // 14 and the scale number from characters 15 to 17.
+                                                            // This needs an 18-character key, as the error text
+                                                            // below says. A shorter key throws here, inside the
+                                                            // try block.
+                                                            _RecieptNO = Convert.ToInt32(key.Substring(11, 4));
+                                                            _ScaleNO = Convert.ToInt32(key.Substring(15, 3));
                                                             IList<DibalScaleSalesDATA> myrecieption = m_DibalScaleSalesDA.GetByScalNoANDRecieptNo(_ScaleNO, _RecieptNO, mysalesiridate);
                                                             if (myrecieption.Count > 0)
                                                             {
