@@ -490,13 +490,6 @@ namespace Welvevik.WinUI.Forms
                                             // a purchase notice and nothing is added.
                                             if (SplashForm._Kit.IndexOf("dibal") >= 0)
                                             {
-                                                // Receipt number is at offsets 11–14 and scale
-                                                // number at 15–17, so the barcode needs at least 18
-                                                // characters or Substring throws. For example,
-                                                // offsets 11–17 "0042007" give receipt 42 and scale
-                                                // 7.
-                                                _RecieptNO = Convert.ToInt32(ss.Substring(11, 4));
-                                                _ScaleNO = Convert.ToInt32(ss.Substring(15, 3));
 
                                                 // Today's Shamsi date with its first two characters
                                                 // removed is used as a filter. A receipt weighed on
@@ -506,6 +499,13 @@ namespace Welvevik.WinUI.Forms
 
                                                 try
                                                 {
+                                                    // Receipt number is at offsets 11–14 and scale
+                                                    // number at 15–17, so the barcode needs at least 18
+                                                    // characters or Substring throws. For example,
+                                                    // offsets 11–17 "0042007" give receipt 42 and scale
+                                                    // 7.
+                                                    _RecieptNO = Convert.ToInt32(ss.Substring(11, 4));
+                                                    _ScaleNO = Convert.ToInt32(ss.Substring(15, 3));
                                                     IList<DibalScaleSalesDATA> _IList = m_DibalScaleSalesDA.GetByScalNoANDRecieptNo(_ScaleNO, _RecieptNO, currDate);
 
                                                     if (_IList.Count > 0)
