@@ -195,7 +195,8 @@ namespace Welvevik.WinUI.Forms
                                 myProduct_AnbarData = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(mpc.AnbarId, mpc.ProductId);
                                 // The matched alternate code is recorded on the product so that
                                 // the code actually scanned is carried forward.
-                                myProduct_AnbarData.TheProduct.ProductCode = Code;
+                                if (myProduct_AnbarData != null)
+                                    myProduct_AnbarData.TheProduct.ProductCode = Code;
                             }
                         }
                         else
