@@ -228,7 +228,8 @@ namespace Welvevik.WinUI.Forms
                                 theSelectedProduct_AnbarDATA = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(myCode.AnbarId, myCode.ProductId);
                                 // When the product is found through an extra code, the row shows
                                 // the scanned code instead of the product's main code.
-                                theSelectedProduct_AnbarDATA.TheProduct.ProductCode = myItemCode;
+                                if (theSelectedProduct_AnbarDATA != null)
+                                    theSelectedProduct_AnbarDATA.TheProduct.ProductCode = myItemCode;
                             }
                         }
                         else
@@ -454,7 +455,8 @@ namespace Welvevik.WinUI.Forms
                     else
                     {
                         theSelectedProduct_AnbarDATA = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(myCode.AnbarId, myCode.ProductId);
-                        theSelectedProduct_AnbarDATA.TheProduct.ProductCode = myItemCode;
+                        if (theSelectedProduct_AnbarDATA != null)
+                            theSelectedProduct_AnbarDATA.TheProduct.ProductCode = myItemCode;
                     }
                 }
                 else
