@@ -241,7 +241,8 @@ namespace Welvevik.WinUI.Forms
                         myProduct_AnbarData = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(m_ProductCodeDATA.AnbarId, m_ProductCodeDATA.ProductId);
                         // This overwrites the code on the loaded product with the alternate code
                         // that matched, so the grid line carries the code the scale sent.
-                        myProduct_AnbarData.TheProduct.ProductCode = theCODE;
+                        if (myProduct_AnbarData != null)
+                            myProduct_AnbarData.TheProduct.ProductCode = theCODE;
                     }
                 }
                 else
@@ -452,7 +453,8 @@ namespace Welvevik.WinUI.Forms
                     else
                     {
                         myProduct_AnbarData = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(m_ProductCodeDATA.AnbarId, m_ProductCodeDATA.ProductId);
-                        myProduct_AnbarData.TheProduct.ProductCode = theCODE;
+                        if (myProduct_AnbarData != null)
+                            myProduct_AnbarData.TheProduct.ProductCode = theCODE;
                     }
                 }
                 else
