@@ -216,7 +216,8 @@ namespace Welvevik.WinUI.Forms
                             // Overwrites the product code on the loaded record with the scanned
                             // alternate code, so the grid row shows the code the scale sent. The
                             // main code is not used.
-                            theSelectedProductReceipt.TheProduct.ProductCode = productCode;
+                            if (theSelectedProductReceipt != null)
+                                theSelectedProductReceipt.TheProduct.ProductCode = productCode;
                         }
                     }
                     else
@@ -414,7 +415,8 @@ namespace Welvevik.WinUI.Forms
                     else
                     {
                         theSelectedProductReceipt = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(productCodeDATA.AnbarId, productCodeDATA.ProductId);
-                        theSelectedProductReceipt.TheProduct.ProductCode = productCode;
+                        if (theSelectedProductReceipt != null)
+                            theSelectedProductReceipt.TheProduct.ProductCode = productCode;
                     }
                 }
                 else
