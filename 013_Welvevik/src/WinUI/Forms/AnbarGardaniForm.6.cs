@@ -69,7 +69,7 @@ namespace Welvevik.WinUI.Forms
             {
                 // The decimal from the dialog is truncated by the cast. 0 and values above the row
                 // count are ignored, so 2.9 means row 2.
-                if ((int)g.myValue == 0) return;
+                if ((int)g.myValue <= 0) return;
                 if ((int)g.myValue > View.DataRowCount) return;
 
                 // Target rows are entered 1-based and data rows are 0-based, so a target equal to
