@@ -228,7 +228,7 @@ namespace Welvevik.WinUI.Forms
             if (mForm.ShowDialog() == DialogResult.OK)
             {
                 // The decimal is truncated by the cast, so 2.9 is treated as row 2.
-                if ((int)mForm.myValue == 0)
+                if ((int)mForm.myValue <= 0)
                     return;
 
                 if ((int)mForm.myValue > mGridView.DataRowCount)
