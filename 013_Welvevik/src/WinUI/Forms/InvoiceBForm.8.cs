@@ -578,7 +578,7 @@ namespace Welvevik.WinUI.Forms
             {
                 // The typed decimal is truncated to an int, so 2.7 means position 2. Zero and
                 // values above the row count end here. Negative values are not rejected here.
-                if ( (int )frm.myValue == 0)
+                if ( (int )frm.myValue <= 0)
                     return;
                 if ((int) frm.myValue > myGridView.DataRowCount)
                 {
