@@ -335,7 +335,7 @@ namespace Welvevik.WinUI.Forms
             {
                 // The decimal input is truncated by the int cast, so 2.7 becomes row 2. Zero is
                 // rejected here. A value above the row count would point past the end of the list.
-                if ((int)getDecimalValueForm.myValue == 0) return;
+                if ((int)getDecimalValueForm.myValue <= 0) return;
                 if ((int)getDecimalValueForm.myValue > view.DataRowCount) return;
                 // The row is already at the requested position, so no move is needed.
                 if (focusedDataSource == (int)getDecimalValueForm.myValue - 1) return;
