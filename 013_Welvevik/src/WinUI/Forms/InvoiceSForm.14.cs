@@ -395,7 +395,7 @@ namespace Welvevik.WinUI.Forms
 			{
 				// The entered position is 1-based, and the cast drops any fraction. 0 or a value
 				// above the row count is ignored, as is the row's own position.
-				if ((int)TheOrderForm.myValue == 0)
+				if ((int)TheOrderForm.myValue <= 0)
 					return;
 
 				if ((int)TheOrderForm.myValue > gridView1.DataRowCount)
