@@ -360,7 +360,7 @@ namespace Welvevik.WinUI.Forms
                 {
                     // A target of 0, a target beyond the last row, or the row's own position means
                     // there is nothing to move.
-                    if ((int)frm.myValue == 0) { return; }
+                    if ((int)frm.myValue <= 0) { return; }
                     if ((int)frm.myValue > gridView1.DataRowCount) { return; }
                     if (_rowIndex == ((int)frm.myValue - 1)) { return; }
                     var dataSource = (gridView1.GridControl.DataSource as IEnumerable<TolidFormulaItemFromFormulaGrid_DapperDATA>).ToList();
