@@ -238,7 +238,7 @@ namespace Welvevik.WinUI.Forms
         {
         // The entered value is a 1-based row number truncated to int. Zero, a number past the last
         // row, or the row the focus is already on leaves the list untouched.
-        if ((int)frm.myValue == 0)
+        if ((int)frm.myValue <= 0)
           return;
         if ((int)frm.myValue > view.DataRowCount)
           return;
