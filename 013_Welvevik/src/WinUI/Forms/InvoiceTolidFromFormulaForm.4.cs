@@ -485,7 +485,7 @@ namespace Welvevik.WinUI.Forms
                 // The entered value is 1-based and is cast to int, so a fraction is truncated.
                 // Zero, any value above the row count and the current row all leave the list
                 // unchanged.
-                if ((int)my_GetNumberForm.myValue == 0)
+                if ((int)my_GetNumberForm.myValue <= 0)
                 {//در صورتي که کاربر رديف صفر را انتخاب کرده باشد
                     return;
                 }
