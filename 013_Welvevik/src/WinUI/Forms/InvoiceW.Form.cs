@@ -160,7 +160,7 @@ namespace Welvevik.WinUI.Forms
             {
                 // Zero, a number past the last row and the row's own position are all ignored
                 // without a message.
-                if ((int)MyForm.myValue == 0)
+                if ((int)MyForm.myValue <= 0)
                 {
                     return;
                 }
