@@ -82,7 +82,7 @@ namespace Welvevik.WinUI.Forms
             {
                 // Row 0, a number past the last row, or the row's own position all leave the list
                 // as it is.
-                if ((int)f.myValue == 0)
+                if ((int)f.myValue <= 0)
                     return;
                 if ((int)f.myValue > gridView1.DataRowCount)
                     return;
