@@ -430,7 +430,7 @@ namespace Welvevik.WinUI.Forms
             {
                 // Row numbers start at 1, so 0 is rejected; a number above the row count would be
                 // out of range for the insert.
-                if ((int)GetDecimalValueForm.myValue == 0)
+                if ((int)GetDecimalValueForm.myValue <= 0)
                     return;
 
                 if ((int)GetDecimalValueForm.myValue > view.DataRowCount)
