@@ -170,7 +170,7 @@ namespace Welvevik.WinUI.Forms
                 // The entered decimal is cast to int, which drops any fraction, so 2.7 becomes 2.
                 // A 0 or a value past the row count is ignored, and a target equal to the current
                 // position does nothing.
-                if ((int)newForm.myValue == 0) return;
+                if ((int)newForm.myValue <= 0) return;
                 if ((int)newForm.myValue > gridview.DataRowCount) return;
                 if (selectedRowHandle == (int)newForm.myValue - 1) return;
                 List<ManualSanadItemGrid_DapperDATA> data = (gridview.GridControl.DataSource as IEnumerable<ManualSanadItemGrid_DapperDATA>).ToList();
