@@ -114,7 +114,7 @@ namespace Welvevik.WinUI.Forms
                 // Zero, a number past the last row, or the row's own position leave the list
                 // unchanged. The cast to int truncates any fraction the dialog returns, so 2.7
                 // means row 2.
-                if ((int)myForm2.myValue == 0) return;
+                if ((int)myForm2.myValue <= 0) return;
                 if ((int)myForm2.myValue > grdView.DataRowCount) return;
                 if (currentRowIndex == (int)myForm2.myValue - 1) return;
 
