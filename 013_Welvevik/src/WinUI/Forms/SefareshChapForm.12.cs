@@ -228,7 +228,7 @@ namespace Welvevik.WinUI.Forms
             GetDecimalValueForm _GetDecimalValuFormq = new GetDecimalValueForm("سطر جاری به کدام سطر منتقل شود ؟", "");
             if (_GetDecimalValuFormq.ShowDialog() == DialogResult.OK)
             {
-                if ((int)_GetDecimalValuFormq.myValue == 0)
+                if ((int)_GetDecimalValuFormq.myValue <= 0)
                 {
                     return;
                 }
