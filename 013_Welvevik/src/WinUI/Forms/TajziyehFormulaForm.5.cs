@@ -496,7 +496,7 @@ namespace Welvevik.WinUI.Forms
                 // Row 0 and rows past DataRowCount are rejected, and choosing the row's own
                 // position is a no-op. The cast truncates any fraction typed into the decimal
                 // prompt.
-                if ((int)mGetDecimalValueForm.myValue == 0) return;
+                if ((int)mGetDecimalValueForm.myValue <= 0) return;
                 if ((int)mGetDecimalValueForm.myValue > gv.DataRowCount) return;
                 if (TheIndex == (int)mGetDecimalValueForm.myValue - 1) return;
 
