@@ -512,7 +512,7 @@ private void barButtonItem_GotoCustomRow_ItemClick(object sender, DevExpress.Xtr
     {
         // The entered value is a 1-based row number; 0, anything past the last row, or the row's
         // own position does nothing.
-        if ((int)mygetVal.myValue == 0) { return; }
+        if ((int)mygetVal.myValue <= 0) { return; }
         if ((int)mygetVal.myValue > theView.DataRowCount) { return; }
         if (tmpDataRowIndex == (int)mygetVal.myValue - 1) { return; }
 
