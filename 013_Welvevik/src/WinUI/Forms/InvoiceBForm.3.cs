@@ -526,13 +526,16 @@ namespace Welvevik.WinUI.Forms
 
                 // A null record means the customer was removed by another user after the lookup
                 // list was filled. The invoice is unlinked before the message so no stale customer
-                // stays attached. The grid and the date and description boxes keep their earlier
-                // enabled state.
+                // stays attached. The grid and the date and description boxes are locked, as for
+                // an empty customer.
                 if (myCustomerData == null)
                 {
                     my_PreInvoiceDATA.CustomerId = 0;
                     my_PreInvoiceDATA.theCustomer = null;
 
+                    gridControl1.Enabled = false;
+                    dateEdit_InvoiceDate.Enabled = false;
+                    textEdit_InvoiceDescription.Enabled = false;
                     XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
 
                     return;
