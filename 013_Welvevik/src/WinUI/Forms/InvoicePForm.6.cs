@@ -243,13 +243,16 @@ namespace Welvevik.WinUI.Forms
 
                 
                 // The record may have been deleted by another user after the list was filled. The
-                // invoice is then left without a customer, but the fields and the item grid keep
-                // their earlier state.
+                // invoice is then left without a customer, and the item grid, date and description
+                // are locked, as for an empty customer.
                 if (custData == null)
                 {
 
                     my_PreInvoiceDATA.CustomerId = 0;
                     my_PreInvoiceDATA.theCustomer = null;
+                    gridControl1.Enabled = false;
+                    dateEdit_InvoiceDate.Enabled = false;
+                    buttonEdit_InvoiceDescription.Enabled = false;
                     DevExpress.XtraEditors.XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
 
 
