@@ -36,6 +36,9 @@ namespace Welvevik.WinUI.Forms
                 {
                     my_InvoiceDATA.CustomerId = 0;
                     my_InvoiceDATA.theCustomer = null;
+                    gridControl1.Enabled = false;
+                    dateEdit_InvoiceDate.Enabled = false;
+                    buttonEdit_InvoiceDescription.Enabled = false;
                     XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
                     return;
                 }
