@@ -326,11 +326,14 @@ namespace Welvevik.WinUI.Forms
                 }
                 CustomerData myCustomerData = m_CustomerDA.GetByIdByDapper(Convert.ToInt32(lookUpEdit_Customer.EditValue));
                 // The customer may have been deleted after the lookup list was filled. The order
-                // is then cleared of its customer and the editors are left as they were.
+                // is then cleared of its customer and the grid, date and description are locked.
                 if (myCustomerData == null)
                 {
                     my_ProductOrderDATA.CustomerId = 0;
                     my_ProductOrderDATA.TheCustomer = null;
+                    gridControl1.Enabled = false;
+                    dateEdit_OrderDate.Enabled = false;
+                    buttonEdit_Description.Enabled = false;
                     XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
                     return;
                 }
