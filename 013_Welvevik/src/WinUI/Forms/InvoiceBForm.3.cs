@@ -511,6 +511,7 @@ namespace Welvevik.WinUI.Forms
                     string myText1 = m_InvoiceDA.RETFewInvoiceOfCustomer(myInvoiceType, Convert.ToInt32(lookUpEdit_Customer.EditValue)).ToString();
 
                     labelControl_FewInvoiceOfCustomerInInvoiceForm.Text = myText + myText1;
+                    labelControl_FewInvoiceOfCustomerInInvoiceForm.Visible = true;
                 }
                 else
                 {
