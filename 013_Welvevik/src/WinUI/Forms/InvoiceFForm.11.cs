@@ -30,6 +30,7 @@ namespace Welvevik.WinUI.Forms
                     string ss = "تعداد فاکتور فروش طرف حساب : ";
                     string ss1 = m_InvoiceDA.RETFewInvoiceOfCustomer(myInvoiceType, Convert.ToInt32(lookUpEdit_Customer.EditValue)).ToString();
                     labelControl_FewInvoiceOfCustomerInInvoiceForm.Text = ss + ss1;
+                    labelControl_FewInvoiceOfCustomerInInvoiceForm.Visible = true;
                 }
                 else
                 {
