@@ -353,6 +353,7 @@ namespace Welvevik.WinUI.Forms
                 labelControl_FewInvoiceOfCustomerInInvoiceForm.Text = "تعداد فاکتور طرف حساب : " + m_InvoiceDA.RETFewInvoiceOfCustomer(myInvoiceType, customerId).ToString();
             else
                 labelControl_FewInvoiceOfCustomerInInvoiceForm.Text = "";
+            labelControl_FewInvoiceOfCustomerInInvoiceForm.Visible = FewInvoiceOfCustomerInInvoiceForm;
 
             CustomerData customer = m_CustomerDA.GetByIdByDapper(customerId);
             // The customer may have been deleted by another user since the list loaded. The
