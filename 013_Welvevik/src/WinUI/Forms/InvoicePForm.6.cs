@@ -232,6 +232,7 @@ namespace Welvevik.WinUI.Forms
                     string intcontrol = m_InvoiceDA.RETFewInvoiceOfCustomer(myInvoiceType, Convert.ToInt32(lookUpEdit_Customer.EditValue)).ToString();
 
                     labelControl_FewInvoiceOfCustomerInInvoiceForm.Text = labcontrol_text + intcontrol;
+                    labelControl_FewInvoiceOfCustomerInInvoiceForm.Visible = true;
 
                 }
                 else
