@@ -39,6 +39,7 @@ namespace Welvevik.WinUI.Forms
                     string s1 = "تعداد فاکتور فروش طرف حساب : ";
                     string s2 = m_InvoiceDA.RETFewInvoiceOfCustomer(myInvoiceType, Convert.ToInt32(lookUpEdit_Customer.EditValue)).ToString();
                     labelControl_FewInvoiceOfCustomerInInvoiceForm.Text = s1 + s2;
+                    labelControl_FewInvoiceOfCustomerInInvoiceForm.Visible = true;
                 }
                 else
                 {
