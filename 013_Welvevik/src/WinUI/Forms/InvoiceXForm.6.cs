@@ -299,6 +299,7 @@ namespace Welvevik.WinUI.Forms
                     // The invoice count is looked up for the current invoice type only.
                     string myNumber = m_InvoiceDA.RETFewInvoiceOfCustomer(myInvoiceType, Convert.ToInt32(lookUpEdit_Customer.EditValue)).ToString();
                     labelControl_FewInvoiceOfCustomerInInvoiceForm.Text = Str + myNumber;
+                    labelControl_FewInvoiceOfCustomerInInvoiceForm.Visible = true;
                 }
                 else
                 {
