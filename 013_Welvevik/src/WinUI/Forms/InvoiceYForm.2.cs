@@ -22,6 +22,7 @@ namespace Welvevik.WinUI.Forms
                     string Label1 = "تعداد فاکتور طرف حساب : ";
                     string Labe2 = m_InvoiceDA.RETFewInvoiceOfCustomer(myInvoiceType, System.Convert.ToInt32(lookUpEdit_Customer.EditValue)).ToString();
                     labelControl_FewInvoiceOfCustomerInInvoiceForm.Text = Label1 + Labe2;
+                    labelControl_FewInvoiceOfCustomerInInvoiceForm.Visible = true;
                 }
                 else
                 {
