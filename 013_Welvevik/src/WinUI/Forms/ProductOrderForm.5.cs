@@ -319,6 +319,7 @@ namespace Welvevik.WinUI.Forms
                     // invoices of that kind for the customer.
                     string myText2 = m_InvoiceDA.RETFewInvoiceOfCustomer(myOrderType, Convert.ToInt32(lookUpEdit_Customer.EditValue)).ToString();
                     labelControl_FewInvoiceOfCustomerInInvoiceForm.Text = myText1 + myText2;
+                    labelControl_FewInvoiceOfCustomerInInvoiceForm.Visible = true;
                 }
                 else
                 {
