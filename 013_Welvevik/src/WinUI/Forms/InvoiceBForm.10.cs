@@ -534,6 +534,8 @@ namespace Welvevik.WinUI.Forms
             string reportTitle = "فاکتور امانی دریافتی";
 
             InvoiceB_DataSet nwRptInvoiceB_RdlcDataSetByDapper = this.GetInvoiceBGridDtos(myPreInvoiceWithoutDetail.PreInvoiceId);
+            if (nwRptInvoiceB_RdlcDataSetByDapper == null)
+                return;
             // The chosen report design is stored per machine. An empty name or the default design
             // name selects the built-in report.
             string ItemName = this.m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "InvoiceB_RepDefaultName");
