@@ -55,6 +55,7 @@ dbo.PreInvoice.SumAvarez, dbo.PreInvoice.TimeUser, dbo.PreInvoice.Description " 
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
              // Reads the customer id from the first header row, so the pre-invoice must exist and
@@ -89,6 +90,7 @@ WHERE     (dbo.Customer.CustomerId = @CustomerId) " ;
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
 
