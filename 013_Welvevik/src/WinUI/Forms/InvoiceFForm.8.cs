@@ -695,6 +695,10 @@ namespace Welvevik.WinUI.Forms
             // through.
             decimal myAmount = Convert.ToDecimal(Convert.ToString(mytextEdit.EditValue));
             CallFewChanged(gridView1.FocusedRowHandle, myAmount);
+            // A quantity refused at the limit's question is taken back out of the open cell, so the
+            // grid does not post it beside the row's old totals.
+            if (gridView1.GetRow(gridView1.FocusedRowHandle) is InvoiceFItemGrid_DapperDATA _row && _row.Few != myAmount)
+                mytextEdit.EditValue = _row.Few;
         }
         #endregion Few
 
