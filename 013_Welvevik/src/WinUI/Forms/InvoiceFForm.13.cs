@@ -122,18 +122,13 @@ namespace Welvevik.WinUI.Forms
             {
                 if (Few > m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"))
                 {
-                    do
-                    {
-                    }
-                    // The prompt repeats until the user answers Yes, so answering No never rejects
-                    // the quantity. The loop exists only to keep asking; the value is always
-                    // applied afterwards.
-                    while (DevExpress.XtraEditors.XtraMessageBox.Show(this,
+                    // Answering No refuses the quantity and leaves the row as it was.
+                    if (DevExpress.XtraEditors.XtraMessageBox.Show(this,
                     "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟",
                     " ",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2)
-
-                    != DialogResult.Yes) ;
+                    != DialogResult.Yes)
+                        return;
 
                 }
             }
