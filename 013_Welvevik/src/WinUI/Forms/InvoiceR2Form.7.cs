@@ -145,6 +145,10 @@ namespace Welvevik.WinUI.Forms
             if (Convert.ToString(theSender.EditValue).EndsWith(".")) return;
             var valueFew = Convert.ToDecimal(Convert.ToString(theSender.EditValue));
             this.CallFewChanged(gridView1.FocusedRowHandle, valueFew);
+            // A quantity refused at the limit's question is taken back out of the open cell, so the
+            // grid does not post it beside the row's old totals.
+            if (gridView1.GetRow(gridView1.FocusedRowHandle) is InvoiceRItemGrid_DapperDATA _row && _row.Few != valueFew)
+                theSender.EditValue = _row.Few;
         }
 
         #endregion RepositoryItemTextEdit_Few
