@@ -120,12 +120,10 @@ namespace Welvevik.WinUI.Forms
             if (m_SoftwareSettingDA.GetBoolByName("MaxFewInvoiceCheck") == true && Few > m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"))
             {
                 DialogResult myresult;
-                // Only Yes leaves this loop. No shows the same dialog again, so the over-limit
-                // quantity is always kept once the user answers Yes.
-                do
-                {
-                    myresult = DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : " + "\n\n" + " تعداد کالا را بیشتر از حد مجاز وارد نموده اید." + "  " + "\n\n" + "آیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-                } while (myresult != DialogResult.Yes);
+                // Answering No refuses the quantity and leaves the row as it was.
+                myresult = DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : " + "\n\n" + " تعداد کالا را بیشتر از حد مجاز وارد نموده اید." + "  " + "\n\n" + "آیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                if (myresult != DialogResult.Yes)
+                    return;
             }
 
             
