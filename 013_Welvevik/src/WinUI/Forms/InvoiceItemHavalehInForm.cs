@@ -337,6 +337,10 @@ namespace Welvevik.WinUI.Forms
 
             // گذاشتن مقدار برای سطر جاری
             this.CallFewChanged(gridView1.FocusedRowHandle, myvalue);
+            // A quantity refused at the limit's question is taken back out of the open cell, so the
+            // grid does not post it beside the row's old totals.
+            if (gridView1.GetRow(gridView1.FocusedRowHandle) is InvoiceItemHavalehInItemGridDATA _row && _row.Few != myvalue)
+                tedit.EditValue = _row.Few;
         }
 
         private void CallFewChanged(int rowHandle, decimal myvalue)
@@ -349,13 +353,10 @@ namespace Welvevik.WinUI.Forms
                 if (few > m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"))
                 {
                     DialogResult result;
-                    do
-                    {
-                        // The question is shown again until Yes is chosen, so the entered quantity
-                        // is always kept after the warning.
-                        result = XtraMessageBox.Show(this, "کاربر گرامی : \n\n" + " تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-                    }
-                    while (result != DialogResult.Yes);
+                    // Answering No refuses the quantity and leaves the row as it was.
+                    result = XtraMessageBox.Show(this, "کاربر گرامی : \n\n" + " تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                    if (result != DialogResult.Yes)
+                        return;
                 }
             }
 
