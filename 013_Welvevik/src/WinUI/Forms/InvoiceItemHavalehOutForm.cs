@@ -361,6 +361,10 @@ namespace Welvevik.WinUI.Forms
             {
                 var myvalue = Convert.ToDecimal(Convert.ToString(theTextEdit.EditValue));
                 CallFewChanged(gridView1.FocusedRowHandle, myvalue);
+                // A quantity refused at the limit's question is taken back out of the open cell, so the
+                // grid does not post it beside the row's old totals.
+                if (gridView1.GetRow(gridView1.FocusedRowHandle) is InvoiceItemHavalehOutItemGridDATA _row && _row.Few != myvalue)
+                    theTextEdit.EditValue = _row.Few;
 
 
             }
@@ -379,15 +383,14 @@ namespace Welvevik.WinUI.Forms
                 theFew > m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"))
             {
 
-                // The question repeats until the user answers Yes. An over-limit quantity can be
-                // confirmed but never refused here.
-                while (XtraMessageBox.Show(this,
+                // Answering No refuses the quantity and leaves the row as it was.
+                if (XtraMessageBox.Show(this,
                     "کاربر گرامی : \n\n" +
                     " تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\n" +
                     "آیا ادامه می دهید؟", " ",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                     MessageBoxDefaultButton.Button2) != DialogResult.Yes)
-                    ;
+                    return;
             }
 
 
