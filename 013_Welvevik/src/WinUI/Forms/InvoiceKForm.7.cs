@@ -318,12 +318,13 @@ namespace Welvevik.WinUI.Forms
         {
              decimal _value = myvalue;
 
-            // When the limit check is on and the quantity is over the limit, the prompt is shown
-            // again until the user answers Yes. The quantity is never dropped or reduced by this
-            // check.
+            // When the limit check is on and the quantity is over the limit, the user is asked
+            // whether to go on.
             if (m_SoftwareSettingDA.GetBoolByName("MaxFewInvoiceCheck") && _value > m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"))
             {
-                while (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ",MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes);
+                // Answering No refuses the quantity and leaves the row as it was.
+                if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ",MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                    return;
             }
 
 
@@ -474,6 +475,10 @@ namespace Welvevik.WinUI.Forms
                 decimal controlValue = System.Convert.ToDecimal(m_sender.EditValue.ToString().Replace('/', '.'));
 
                 CallFewChanged(gridView1.FocusedRowHandle, controlValue);
+                // A quantity refused at the limit's question is taken back out of the open cell, so the
+                // grid does not post it beside the row's old totals.
+                if (gridView1.GetRow(gridView1.FocusedRowHandle) is Welvevik.MODEL.DapperDATA.InvoiceKItemGrid_DapperDATA _row && _row.Few != controlValue)
+                    m_sender.EditValue = _row.Few;
             }
             catch (Exception)
             {
