@@ -408,7 +408,9 @@ namespace Welvevik.WinUI.Forms
             {
                 if (decFew > m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"))
                 {
-                    while (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : " + "\n\n" + " تعداد کالا را بیشتر از حد مجاز وارد نموده اید. " + " \n\n" + "آیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes) ;
+                    // Answering No refuses the quantity and leaves the row as it was.
+                    if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : " + "\n\n" + " تعداد کالا را بیشتر از حد مجاز وارد نموده اید. " + " \n\n" + "آیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                        return;
                 }
             }
 
@@ -504,6 +506,10 @@ namespace Welvevik.WinUI.Forms
 
             decimal Few = Convert.ToDecimal(Convert.ToString(textEdit.EditValue));
             CallFewChanged(gridView1.FocusedRowHandle, Few);
+            // A quantity refused at the limit's question is taken back out of the open cell, so the
+            // grid does not post it beside the row's old totals.
+            if (gridView1.GetRow(gridView1.FocusedRowHandle) is InvoicePItemGrid_DapperDATA _row && _row.Few != Few)
+                textEdit.EditValue = _row.Few;
         }
 
         private void CallDiscountPercentChanged(int rowHandle, decimal myvalue)
