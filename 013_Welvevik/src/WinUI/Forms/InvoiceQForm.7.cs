@@ -88,11 +88,9 @@ namespace Welvevik.WinUI.Forms
             {
                 if (Few > m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"))
                 {
-                    // The loop only ends on Yes, so an over-limit quantity can't be rejected here.
-                    // The dialog simply repeats until the user confirms.
-                    while (XtraMessageBox.Show(this, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
-                    {
-                    }
+                    // Answering No refuses the quantity and leaves the row as it was.
+                    if (XtraMessageBox.Show(this, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                        return;
                 }
             }
             var myRowtemp = (gridView1.GetRow(rowHandle) as Welvevik.MODEL.DapperDATA.InvoiceQItemGrid_DapperDATA);
@@ -161,6 +159,10 @@ namespace Welvevik.WinUI.Forms
             }
             decimal value = Convert.ToDecimal(Convert.ToString(((BaseEdit)textEdit).EditValue));
             CallFewChanged(((ColumnView)gridView1).FocusedRowHandle, value);
+            // A quantity refused at the limit's question is taken back out of the open cell, so the
+            // grid does not post it beside the row's old totals.
+            if (gridView1.GetRow(gridView1.FocusedRowHandle) is Welvevik.MODEL.DapperDATA.InvoiceQItemGrid_DapperDATA _row && _row.Few != value)
+                textEdit.EditValue = _row.Few;
         }
         private void groupControl_Invoice_CustomButtonClick(object sender, DevExpress.XtraBars.Docking2010.BaseButtonEventArgs e)
         {
