@@ -404,11 +404,15 @@ WHERE     (dbo.Invoice_TolidItem.Invoice_TolidId = @Invoice_TolidId)";
 
             decimal myFew = Convert.ToDecimal(Convert.ToString(myTextEdit.EditValue));
             CallFewChanged(gridView1.FocusedRowHandle, myFew);
+            // A quantity refused at the limit's question is taken back out of the open cell, so the
+            // grid does not post it beside the row's old totals.
+            if (gridView1.GetRow(gridView1.FocusedRowHandle) is Invoice_TolidItemGrid_DapperDATA _row && _row.Few != myFew)
+                myTextEdit.EditValue = _row.Few;
         }
 
         /// <summary>
         /// Stores the new quantity and recomputes the total as Few times Price, for example 2.5 ×
-        /// 400 = 1000. As with price, the limit warning repeats until the user answers Yes.
+        /// 400 = 1000. No at the limit warning leaves the quantity as it was.
         /// </summary>
         private void CallFewChanged(int rowHandle, decimal myvalue)
         {
@@ -418,7 +422,8 @@ WHERE     (dbo.Invoice_TolidItem.Invoice_TolidId = @Invoice_TolidId)";
             {
                 if (NewFew > m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"))
                 {
-                    while (XtraMessageBox.Show(this,
+                    // Answering No refuses the quantity and leaves the row as it was.
+                    if (XtraMessageBox.Show(this,
                                        "کاربر گرامی : \n\n" +
                                        " تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  " +
                                        "\n\n" +
@@ -427,9 +432,7 @@ WHERE     (dbo.Invoice_TolidItem.Invoice_TolidId = @Invoice_TolidId)";
                                        MessageBoxButtons.YesNo,
                                        MessageBoxIcon.Question,
                                        MessageBoxDefaultButton.Button2) != DialogResult.Yes)
-                    {
-
-                    }
+                        return;
                 }
             }
 
