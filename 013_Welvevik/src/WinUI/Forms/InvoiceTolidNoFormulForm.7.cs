@@ -369,6 +369,10 @@ namespace Welvevik.WinUI.Forms
             if (Convert.ToString(txtedit.EditValue).EndsWith(".")) return;
             decimal myFewNewValue = Convert.ToDecimal(Convert.ToString(txtedit.EditValue));
             CallFewChanged(gridView1.FocusedRowHandle, myFewNewValue);
+            // A quantity refused at the limit's question is taken back out of the open cell, so the
+            // grid does not post it beside the row's old totals.
+            if (gridView1.GetRow(gridView1.FocusedRowHandle) is Invoice_TolidItemGrid_DapperDATA _row && _row.Few != myFewNewValue)
+                txtedit.EditValue = _row.Few;
         }
 
 
@@ -379,13 +383,13 @@ namespace Welvevik.WinUI.Forms
             {
                 if (myNewFew > m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"))
                 {
-                    // As with price, the prompt repeats until Yes, so a quantity over
-                    // MaxFewInvoice is always kept.
-                    while (DevExpress.XtraEditors.XtraMessageBox.Show(this,
+                    // Answering No refuses the quantity and leaves the row as it was.
+                    if (DevExpress.XtraEditors.XtraMessageBox.Show(this,
                         "کاربر گرامی : \n\n" +
                         " تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\n" +
                         "آیا ادامه می دهید؟", " ",
-                        MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes) ;
+                        MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                        return;
                 }
             }
             Invoice_TolidItemGrid_DapperDATA selectedRow = gridView1.GetRow(rowHandle) as Invoice_TolidItemGrid_DapperDATA;
