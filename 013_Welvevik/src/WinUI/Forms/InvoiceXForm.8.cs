@@ -263,9 +263,8 @@ namespace Welvevik.WinUI.Forms
                 decimal XMaxFewInvoice = m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice");
                 if (myvalue2 > XMaxFewInvoice)
                 {
-                    // The loop repeats the question until the user answers Yes, so No only asks
-                    // again. There is no way to cancel the entered quantity from this dialog.
-                    while (
+                    // Answering No refuses the quantity and leaves the row as it was.
+                    if (
                                DevExpress.XtraEditors.XtraMessageBox.Show(this,
                                 "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟" 
                                 , " "
@@ -273,9 +272,7 @@ namespace Welvevik.WinUI.Forms
                                 , System.Windows.Forms.MessageBoxIcon.Question
                                 , System.Windows.Forms.MessageBoxDefaultButton.Button2
                                 ) != System.Windows.Forms.DialogResult.Yes)
-                    {
-
-                    }
+                        return;
                 }
             }
 
@@ -396,6 +393,10 @@ namespace Welvevik.WinUI.Forms
 
             decimal myvalue = Convert.ToDecimal(Convert.ToString(myEdit.EditValue));
             CallFewChanged(gridView1.FocusedRowHandle, myvalue);
+            // A quantity refused at the limit's question is taken back out of the open cell, so the
+            // grid does not post it beside the row's old totals.
+            if (gridView1.GetRow(gridView1.FocusedRowHandle) is Welvevik.MODEL.DapperDATA.InvoiceXItemGrid_DapperDATA _row && _row.Few != myvalue)
+                myEdit.EditValue = _row.Few;
 
 
 
