@@ -410,14 +410,11 @@ namespace Welvevik.WinUI.Forms
 
             decimal few = myvalue;
 
-            // The loop shows the warning again until the user answers Yes, so the quantity over
-            // the limit is always accepted in the end.
             if (m_SoftwareSettingDA.GetBoolByName("MaxFewInvoiceCheck") && few > m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"))
             {
-                do
-                {
-
-                } while (XtraMessageBox.Show(this, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes) ;
+                // Answering No refuses the quantity and leaves the row as it was.
+                if (XtraMessageBox.Show(this, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                    return;
             }
 
             InvoiceYItemGrid_DapperDATA row = gridView1.GetRow(rowHandle) as InvoiceYItemGrid_DapperDATA;
@@ -538,6 +535,10 @@ namespace Welvevik.WinUI.Forms
             }
             decimal few = Convert.ToDecimal(Convert.ToString(sndr.EditValue));
             CallFewChanged(gridView1.FocusedRowHandle, few);
+            // A quantity refused at the limit's question is taken back out of the open cell, so the
+            // grid does not post it beside the row's old totals.
+            if (gridView1.GetRow(gridView1.FocusedRowHandle) is InvoiceYItemGrid_DapperDATA _row && _row.Few != few)
+                sndr.EditValue = _row.Few;
         }
         #endregion
         #region "DiscountPercent Method"
