@@ -152,12 +152,10 @@ namespace Welvevik.WinUI.Forms
 
                 if (Few > maxfew)
                 {
-                    // The loop runs until Yes is chosen, so No only shows the warning again and
-                    // the over-limit quantity is always kept.
-                    do
-                    {
-                    } while (XtraMessageBox.Show(this, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟"
-                                   , " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes);
+                    // Answering No refuses the quantity and leaves the row as it was.
+                    if (XtraMessageBox.Show(this, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟"
+                                   , " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                        return;
 
                 }
 
@@ -230,6 +228,10 @@ namespace Welvevik.WinUI.Forms
             decimal MyValue = Convert.ToDecimal(Convert.ToString(txt.EditValue));
 
             CallFewChanged(gridView1.FocusedRowHandle, MyValue);
+            // A quantity refused at the limit's question is taken back out of the open cell, so the
+            // grid does not post it beside the row's old totals.
+            if (gridView1.GetRow(gridView1.FocusedRowHandle) is InvoiceZItemGrid_DapperDATA _row && _row.Few != MyValue)
+                txt.EditValue = _row.Few;
 
         }
 
