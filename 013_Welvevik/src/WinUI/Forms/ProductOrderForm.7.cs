@@ -358,11 +358,13 @@ namespace Welvevik.WinUI.Forms
         {
 
             decimal few = myvalue;
-            // When the limit check is on and the quantity is over MaxFewInvoice, the question
-            // keeps coming back until the user answers Yes, so No cannot cancel the entry.
+            // When the limit check is on and the quantity is over MaxFewInvoice, the user is
+            // asked whether to go on.
             if (m_SoftwareSettingDA.GetBoolByName("MaxFewInvoiceCheck") == true && few > m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"))
             {
-                while (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟"," ",MessageBoxButtons.YesNo,MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes);
+                // Answering No refuses the quantity and leaves the row as it was.
+                if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟"," ",MessageBoxButtons.YesNo,MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                    return;
             }
             ProductOrderItemGrid_DapperDATA myitem = this.gridView1.GetRow(rowHandle) as ProductOrderItemGrid_DapperDATA;
             if (myitem == null)
@@ -445,6 +447,10 @@ namespace Welvevik.WinUI.Forms
             }
             decimal few = Convert.ToDecimal(Convert.ToString(edit.EditValue));
             CallFewChanged(this.gridView1.FocusedRowHandle, few);
+            // A quantity refused at the limit's question is taken back out of the open cell, so the
+            // grid does not post it beside the row's old totals.
+            if (gridView1.GetRow(gridView1.FocusedRowHandle) is ProductOrderItemGrid_DapperDATA _row && _row.Few != few)
+                edit.EditValue = _row.Few;
         }
 
         /// <summary>
