@@ -322,5 +322,50 @@ insert into Setup1 (Name, IntegerValue) values ('FewColInRestMenu', 4)");
                 return Convert.ToInt32(cmd.ExecuteScalar());
             }
         }
+
+        /// <summary>
+        /// issue 87: a quantity over the invoices' limit typed into a consignment invoice's line and refused by No at
+        /// the limit's question (asked once) leaves the line's quantity and total as they were
+        /// </summary>
+        [Fact]
+        public void ConsignmentInvoiceLineRefusesAQuantityOverTheLimitAtNo()
+        {
+            Menu();
+            db.Sql("delete from Setup1 where Name in ('MaxFewInvoiceCheck', 'MaxFewInvoice')\ninsert into Setup1 (Name, BooleanValue) values ('MaxFewInvoiceCheck', 1)\ninsert into Setup1 (Name, DecimalValue) values ('MaxFewInvoice', 5)");
+            var list = Open(new PreInvoiceList(false, 'P', ' '));
+            var answer = XtraMessageBox.Answer;
+            int asked = 0;
+            decimal fewBefore = 0, totalBefore = 0, few = 0, total = 0;
+            try
+            {
+                Press<InvoiceAForm>(list, "barSubItem_New2", form =>
+                {
+                    Dish(form).PerformClick();
+                    var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1");
+                    view.FocusedRowHandle = 0;
+                    fewBefore = Convert.ToDecimal(view.GetRowCellValue(0, "Few"));
+                    totalBefore = Convert.ToDecimal(view.GetRowCellValue(0, "TotalPrice"));
+                    // No at the limit's question, Yes at any question after it
+                    XtraMessageBox.Answer = (text, caption, buttons) => text.Contains("حد مجاز") && asked++ == 0 ? DialogResult.No : DialogResult.Yes;
+                    form.GetType().GetMethod("repositoryItemTextEdit_Few_EditValueChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(form, new object[] { new TextEdit { EditValue = "10" }, EventArgs.Empty });
+                    XtraMessageBox.Answer = answer;
+                    few = Convert.ToDecimal(view.GetRowCellValue(0, "Few"));
+                    total = Convert.ToDecimal(view.GetRowCellValue(0, "TotalPrice"));
+                    db.Answer = DialogResult.Yes;
+                    form.Close();
+                    db.Answer = DialogResult.OK;
+                });
+            }
+            finally
+            {
+                XtraMessageBox.Answer = answer;
+                db.Sql("delete from Setup1 where Name in ('MaxFewInvoiceCheck', 'MaxFewInvoice')");
+                list.Close();
+            }
+            Assert.Equal(1, asked);
+            Assert.Equal(fewBefore, few);
+            Assert.Equal(totalBefore, total);
+        }
     }
 }
