@@ -323,8 +323,8 @@ namespace Welvevik.WinUI.Forms
             if (myRowCount.ShowDialog() == DialogResult.OK)
             {
                 // The entered value is a 1-based row number cast to int, so any fraction is
-                // truncated. Zero is ignored.
-                if ((int)myRowCount.myValue == 0)
+                // truncated. Zero and negative values are ignored.
+                if ((int)myRowCount.myValue <= 0)
                 {
                     return;
                 }
