@@ -35,7 +35,7 @@ namespace Welvevik.WinUI.Forms
         private Welvevik.MODEL.DA.SarfaslDA m_SarfaslDA;
         /// <summary>
         /// Confirmed rows are appended here for the caller. The list is created once in the
-        /// constructor and is not cleared between confirm attempts.
+        /// constructor and is cleared at the start of each confirm attempt.
         /// </summary>
         public List<ManualSanadItemGrid_DapperDATA> TheManualSanadItemGridByDapper;
 
@@ -249,6 +249,7 @@ namespace Welvevik.WinUI.Forms
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
             _Error = false;
+            TheManualSanadItemGridByDapper.Clear();
 
             // Filters are cleared first so that DataRowCount and the selection cover every loaded
             // row rather than only the visible ones.
