@@ -269,7 +269,7 @@ namespace Welvevik.WinUI.Forms
             // DataRowCount is used as the insert position, so the copy is appended after the last
             // row. The original, still ahead of it, is then removed at its own index, and the
             // moved row ends up last.
-            myTempList.Insert(myGridView.DataRowCount, temp);
+            myTempList.Insert(myTempList.Count, temp);
             myTempList.RemoveAt(mySourceHandle);
             myGridItemList = myTempList;
 
