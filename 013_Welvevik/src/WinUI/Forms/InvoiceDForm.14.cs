@@ -335,13 +335,26 @@ namespace Welvevik.WinUI.Forms
                             // Each scale is disposed and then closed, and its slot in the array is
                             // left as it is. The shared holder is set to null afterwards, so this
                             // runs only once.
-                            HomePageForm._solriVel.solriVels[i].Dispose();
-                            HomePageForm._solriVel.solriVels[i].CloseConnection();
+                            try
+                            {
+                                HomePageForm._solriVel.solriVels[i].Dispose();
+                                HomePageForm._solriVel.solriVels[i].CloseConnection();
+                            }
+                            catch (Exception ex)
+                            {
+                                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا در آزاد سازی ترازوهای محک");
+                            }
                         }
                     }
 
-                    HomePageForm._solriVel.Dispose();
-                    HomePageForm._solriVel = null;
+                    try
+                    {
+                        HomePageForm._solriVel.Dispose();
+                    }
+                    finally
+                    {
+                        HomePageForm._solriVel = null;
+                    }
                 }
             }
             catch (Exception ex)
