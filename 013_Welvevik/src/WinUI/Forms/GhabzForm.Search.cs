@@ -447,7 +447,7 @@ namespace Welvevik.WinUI.Forms
             // The position is counted from 1; 0, one past the rows or the row's own place move
             // nothing.
             int position = (int)TheOrderForm.myValue;
-            if (position == 0 || position > gridView1.DataRowCount || position - 1 == RowIndex) return;
+            if (position <= 0 || position > gridView1.DataRowCount || position - 1 == RowIndex) return;
             MoveRow(RowIndex, position - 1);
         }
 
