@@ -78,7 +78,7 @@ namespace Welvevik.WinUI.Forms
             {
                 // The entered value is a 1-based row position truncated to int. Zero and values
                 // past the last row are ignored.
-                if ((int)f.myValue == 0)
+                if ((int)f.myValue <= 0)
                 {
                     return;
                 }
