@@ -256,7 +256,7 @@ namespace Welvevik.WinUI.Forms
 
                 // The decimal entry is cast to int, so a fraction is cut off. A zero position is
                 // rejected.
-                if ((int)findRowFrm.myValue == 0)
+                if ((int)findRowFrm.myValue <= 0)
                 {
                     return;
                 }
