@@ -202,7 +202,7 @@ namespace Welvevik.WinUI.Forms
             if (getDecimalValueForm.ShowDialog() != DialogResult.OK)
                 return;
             int target = (int)getDecimalValueForm.myValue;
-            if (target == 0 || target > gridView1.DataRowCount || index == target - 1)
+            if (target <= 0 || target > gridView1.DataRowCount || index == target - 1)
                 return;
             List<InvoiceRItemGrid_DapperDATA> list = (gridControl1.DataSource as IEnumerable<InvoiceRItemGrid_DapperDATA>).ToList();
             InvoiceRItemGrid_DapperDATA item = gridView1.GetRow(index) as InvoiceRItemGrid_DapperDATA;
