@@ -67,7 +67,7 @@ public partial class InvoiceRForm : MySimpleBasedSizableForm
 			GetDecimalValueForm getDecimalValueForm = new GetDecimalValueForm("سطر جاری به کدام سطر منتقل شود ؟", "");
 			// Accepted targets run from 1 to DataRowCount and must differ from the current 1-based
 			// position. A cancel, zero, a number past the end, or the same row does nothing.
-			if (((System.Windows.Forms.Form)getDecimalValueForm).ShowDialog() == System.Windows.Forms.DialogResult.OK && (int)getDecimalValueForm.myValue != 0 && (int)getDecimalValueForm.myValue <= ((DevExpress.XtraGrid.Views.Base.BaseView)(object)gridView).DataRowCount && dataSourceRowIndex != (int)getDecimalValueForm.myValue - 1)
+			if (((System.Windows.Forms.Form)getDecimalValueForm).ShowDialog() == System.Windows.Forms.DialogResult.OK && (int)getDecimalValueForm.myValue > 0 && (int)getDecimalValueForm.myValue <= ((DevExpress.XtraGrid.Views.Base.BaseView)(object)gridView).DataRowCount && dataSourceRowIndex != (int)getDecimalValueForm.myValue - 1)
 			{
 				List<InvoiceRItemGrid_DapperDATA> list = (gridView.GridControl.DataSource as IEnumerable<InvoiceRItemGrid_DapperDATA>).ToList();
 				InvoiceRItemGrid_DapperDATA item = gridView.GetRow(dataSourceRowIndex) as InvoiceRItemGrid_DapperDATA;
