@@ -372,7 +372,7 @@ namespace Welvevik.WinUI.Forms
 
                 // The value is cast to int, which truncates it, so 2.7 means row 2. 0 or a value
                 // above the row count is ignored.
-                if ((int)myform.myValue == 0) return;
+                if ((int)myform.myValue <= 0) return;
                 if ((int)myform.myValue > view.DataRowCount) return;
 
                 // The row is already at that position.
