@@ -117,7 +117,7 @@ namespace Welvevik.WinUI.Forms
 			{
 				// The entered value is a 1-based row number. 0, a number past the last row, or the
 				// current row is ignored. Negative values are not rejected here.
-				if ((int)MyFrom.myValue == 0)
+				if ((int)MyFrom.myValue <= 0)
 					return;
 
 				if ((int)MyFrom.myValue > gridView.DataRowCount)
