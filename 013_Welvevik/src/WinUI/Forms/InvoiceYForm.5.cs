@@ -294,7 +294,7 @@ namespace Welvevik.WinUI.Forms
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 // Reject 0, row numbers past the end, and the row's own current position.
-                if ((int)frm.myValue == 0)
+                if ((int)frm.myValue <= 0)
                     return;
                 if ((int)frm.myValue > view.DataRowCount)
                     return;
