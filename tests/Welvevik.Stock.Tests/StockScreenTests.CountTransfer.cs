@@ -149,5 +149,66 @@ namespace Welvevik.Stock.Tests
             Assert.DoesNotContain(number.ToString(), Column(list, "InvoiceNumber"));
             list.Close();
         }
+
+        [Fact]
+        public void TransferConfirmedAgainAfterARefusedRowSavesItsCountOnce()
+        {
+            var from = Warehouse("انبار مبدا دوباره");
+            var to = Warehouse("انبار مقصد دوباره");
+            int first = Product(from.anbar, from.sub, from.uom, "TT-1", "نمک", 10);
+            int second = Product(from.anbar, from.sub, from.uom, "TT-2", "شکر", 10);
+            db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + to.anbar + ", " + first + ", 0), (" + to.anbar + ", " + second + ", 0)");
+            NoSearchWindow();
+            db.Sql("if not exists (select * from Sanad where End_Save = 1) insert into Sanad (SanadDate, End_Save, Comment) values ('2000-01-01', 1, N'افتتاحیه')");
+
+            var list = Open(new HavalehAnbarList(false, 0));
+            db.Answer = DialogResult.Yes;
+            Press<HavaleBayneAnabarhaForm>(list, "barButtonItem_New", form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_FromAnbar").EditValue = from.anbar;
+                Get<LookUpEdit>(form, "lookUpEdit_ToAnbar").EditValue = to.anbar;
+                Get<SimpleButton>(form, "simpleButton_Continue").PerformClick();
+
+                var view = Get<GridView>(form, "gridView1");
+                TypeCode(form, "TT-1");
+                view.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+                TypeCode(form, "TT-2");
+                view.SetRowCellValue(0, "Few", 4m);
+                view.SetRowCellValue(1, "Few", 0m);
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                Assert.Contains(db.Messages, m => m.Contains("را اصلاح فرمایید"));
+                view.SetRowCellValue(1, "Few", 1m);
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                Assert.Contains(db.Messages, m => m.Contains("با موفقیت"));
+                form.Close();
+            });
+            db.Answer = DialogResult.OK;
+            // the slip's total count is its rows' 4 and 1, not the refused attempt's 4 again
+            Assert.True(5m == Convert.ToDecimal(Scalar("select TotalProduct from Invoice where InvoiceType = 'H' and InvoiceId = (select max(InvoiceId) from Invoice where InvoiceType = 'H')")), string.Join("\n", db.Messages));
+            list.Close();
+        }
+
+        [Fact]
+        public void TransferOffersToDefineInTheSourceWarehouseAProductNotYetThere()
+        {
+            var from = Warehouse("انبار مبدا خالی");
+            var to = Warehouse("انبار مقصد پر");
+            int product = Product(to.anbar, to.sub, to.uom, "TD-1", "عدس", 3);
+            NoSearchWindow();
+
+            var list = Open(new HavalehAnbarList(false, 0));
+            db.Answer = DialogResult.Yes;
+            Press<HavaleBayneAnabarhaForm>(list, "barButtonItem_New", form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_FromAnbar").EditValue = from.anbar;
+                Get<LookUpEdit>(form, "lookUpEdit_ToAnbar").EditValue = to.anbar;
+                Get<SimpleButton>(form, "simpleButton_Continue").PerformClick();
+                TypeCode(form, "TD-1");
+                form.Close();
+            });
+            db.Answer = DialogResult.OK;
+            Assert.True(1 == Convert.ToInt32(Scalar("select count(*) from Product_Anbar where AnbarId = " + from.anbar + " and ProductId = " + product)), string.Join("\n", db.Messages));
+            list.Close();
+        }
     }
 }
