@@ -179,7 +179,7 @@ namespace Welvevik.WinUI.Forms
             // Inserting at the end before removing keeps rowIndex pointing at the original. With 5
             // rows and rowIndex 1, the copy goes in at 5 (6 items), index 1 is removed, and the
             // row ends at index 4.
-            myResult.Insert(grdView.DataRowCount, row);
+            myResult.Insert(myResult.Count, row);
             myResult.RemoveAt(rowIndex);
 
             my_PreInvoiceDATA.TheInvoicePItemGridByDapper = myResult;
