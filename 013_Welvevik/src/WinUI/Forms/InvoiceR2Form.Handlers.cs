@@ -186,7 +186,7 @@ namespace Welvevik.WinUI.Forms
             List<InvoiceRItemGrid_DapperDATA> list = (gridControl1.DataSource as IEnumerable<InvoiceRItemGrid_DapperDATA>).ToList();
             InvoiceRItemGrid_DapperDATA item = gridView1.GetRow(index) as InvoiceRItemGrid_DapperDATA;
             // The copy goes in at the end first; the original, before it, is then removed.
-            list.Insert(gridView1.DataRowCount, item);
+            list.Insert(list.Count, item);
             list.RemoveAt(index);
             ShowLines(list, gridView1.DataRowCount - 1);
         }
