@@ -315,7 +315,7 @@ namespace Welvevik.WinUI.Forms
             var source = (view.GridControl.DataSource as IEnumerable<InvoiceSItemGrid_DapperDATA>).ToList();
             var row = view.GetRow(rowindex) as InvoiceSItemGrid_DapperDATA;
 
-            source.Insert(view.DataRowCount, row);
+            source.Insert(source.Count, row);
             source.RemoveAt(rowindex);
             my_SpeedInvoiceDATA.TheInvoiceSItemGridByDapper = source;
 
