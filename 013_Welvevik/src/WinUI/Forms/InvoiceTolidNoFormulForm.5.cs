@@ -63,7 +63,7 @@ namespace Welvevik.WinUI.Forms
 			Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA MyRecent = gridView.GetRow(gridView.FocusedRowHandle) as Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA;
 			// Inserting at DataRowCount appends the row; RemoveAt(Index1) then takes out the
 			// original, which still sits before it.
-			MyList.Insert(gridView.DataRowCount, MyRecent);
+			MyList.Insert(MyList.Count, MyRecent);
 			MyList.RemoveAt(Index1);
 
 			// The document's item list and the grid source are both replaced with the new list so
