@@ -250,7 +250,7 @@ namespace Welvevik.WinUI.Forms
             InvoiceYItemGrid_DapperDATA he1 = view.GetRow(idx) as InvoiceYItemGrid_DapperDATA;
             // Append before removing so idx still points at the original row. Example: 5 rows, idx
             // 1: insert at 5 gives 6 items, then removing index 1 leaves the row at index 4.
-            he.Insert(view.DataRowCount, he1);
+            he.Insert(he.Count, he1);
             he.RemoveAt(idx);
             my_InvoiceDATA.TheInvoiceYItemGridByDapper = he;
             view.GridControl.DataSource = he;
