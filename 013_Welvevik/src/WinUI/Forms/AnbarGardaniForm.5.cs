@@ -512,7 +512,7 @@ namespace Welvevik.WinUI.Forms
                     // ActiveRowIndex still hits the original because the index lies before the
                     // insert point. For example, with 5 rows and index 1: insert at 5, remove at
                     // 1, and the row ends at index 4.
-                    All_AnbargardaniItemGridList.Insert(oGridView1.DataRowCount, Tempn_AnbargardaniItemGrid_DapperDATA);
+                    All_AnbargardaniItemGridList.Insert(All_AnbargardaniItemGridList.Count, Tempn_AnbargardaniItemGrid_DapperDATA);
                     All_AnbargardaniItemGridList.RemoveAt(ActiveRowIndex);
 
                     myAnbarGardani_Data.TheAnbargardaniItemGridByDapper = All_AnbargardaniItemGridList;
