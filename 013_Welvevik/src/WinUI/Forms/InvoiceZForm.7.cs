@@ -368,7 +368,7 @@ namespace Welvevik.WinUI.Forms
             InvoiceZItemGrid_DapperDATA itm = ((ColumnView)view).GetRow(rowHandle) != null ? ((ColumnView)view).GetRow(rowHandle) as InvoiceZItemGrid_DapperDATA : null;
             // The copy goes in at the end before the original is removed, so index rowHandle still
             // points at the original row; removing first would shift the end position by one.
-            invItemGridList.Insert(view.DataRowCount, itm);
+            invItemGridList.Insert(invItemGridList.Count, itm);
             // With rows 0..4 and rowHandle 1: insert at 5 gives six entries, removing index 1
             // leaves the moved item at index 4, the last row.
             invItemGridList.RemoveAt(rowHandle);
