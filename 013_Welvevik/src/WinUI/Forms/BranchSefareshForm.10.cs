@@ -173,7 +173,7 @@ namespace Welvevik.WinUI.Forms
 
             // Appending before removing keeps mRowHandle valid; after the removal the row is at
             // DataRowCount - 1.
-            myLists.Insert(mGridView.DataRowCount, myRow);
+            myLists.Insert(myLists.Count, myRow);
             myLists.RemoveAt(mRowHandle);
 
             my_BranchSefareshDATA.TheBranchSefareshItemGrid_Dapper = myLists;
