@@ -336,7 +336,7 @@ namespace Welvevik.WinUI.Forms
 			// Insert at the end before removing. The item's index is unchanged, so
 			// RemoveAt(selectedIndex) still hits the original. For example, with 5 rows, moving
 			// index 1 inserts at 5 and removes at 1.
-			xList.Insert(gridView1.DataRowCount, tInvoiceSItemGridByDapper);
+			xList.Insert(xList.Count, tInvoiceSItemGridByDapper);
 
 			xList.RemoveAt(selectedIndex);
 
