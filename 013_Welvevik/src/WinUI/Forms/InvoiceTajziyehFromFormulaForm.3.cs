@@ -317,7 +317,7 @@ namespace Welvevik.WinUI.Forms
                 //موقعیت سطر مورد نظر را تغییر دهد
                 TolidFormulaItemFromFormulaGrid_DapperDATA selectedItem = gridView1.GetRow(gridView1.FocusedRowHandle) as TolidFormulaItemFromFormulaGrid_DapperDATA;
                 //ابتدا ردیف مورد نظر را در آخر لیست قرار می دهیم
-                dataSource.Insert(gridView1.DataRowCount, selectedItem);
+                dataSource.Insert(dataSource.Count, selectedItem);
                 //سپس مححل قبلی ردیف مورد نظر را حذف می کنیم
                 dataSource.RemoveAt(_rowIndex);
                 //لیست را مجددا به جدول باز می گردانیم تا آیتم های آن را به روز نموده و دکمه های فعال/غیرفعال سازی بروز نمایند
