@@ -418,9 +418,9 @@ namespace Welvevik.WinUI.Forms
                     Math.DivRem(j + 1, FewCol, out RowIndex);
                     if (RowIndex == 0)
                     {
-                        // The next row starts at the tab page's Left rather than 0, and moves down
+                        // The next row starts at 0, like the first, and moves down
                         // by one button height plus the 3-pixel gap.
-                        xNewColPoint = xNewColPoint = xtraTabControl_Sarbarg.TabPages[i].Left;
+                        xNewColPoint = 0;
                         yNewRowPoint += b.Size.Height + 3;
                     }
 
