@@ -77,7 +77,8 @@ namespace  Welvevik.WinUI.Forms
             DevExpress.XtraEditors.TextEdit DiscountValue = sender as DevExpress.XtraEditors.TextEdit;
             if (DiscountValue == null) return;
             if (System.Convert.ToString(DiscountValue.EditValue) == "") return;
-            decimal myDiscountValue = System.Convert.ToDecimal(DiscountValue.EditValue);
+            decimal myDiscountValue;
+            if (!decimal.TryParse(System.Convert.ToString(DiscountValue.EditValue), out myDiscountValue)) return;
 
             CallDiscountValueChanged(gridView1.FocusedRowHandle, myDiscountValue);
         }
@@ -86,7 +87,8 @@ namespace  Welvevik.WinUI.Forms
             DevExpress.XtraEditors.TextEdit Maliat = sender as DevExpress.XtraEditors.TextEdit;
             if (Maliat == null) return;
             if (System.Convert.ToString(Maliat.EditValue) == "") return;
-            decimal myMaliat = System.Convert.ToDecimal(Maliat.EditValue);
+            decimal myMaliat;
+            if (!decimal.TryParse(System.Convert.ToString(Maliat.EditValue), out myMaliat)) return;
 
             CallMaliatChanged(gridView1.FocusedRowHandle, myMaliat);
         }
@@ -108,7 +110,8 @@ namespace  Welvevik.WinUI.Forms
             DevExpress.XtraEditors.TextEdit Avarez = sender as DevExpress.XtraEditors.TextEdit;
             if (Avarez == null) return;
             if (System.Convert.ToString(Avarez.EditValue) == "") return;
-            decimal myAvarez = System.Convert.ToDecimal(Avarez.EditValue);
+            decimal myAvarez;
+            if (!decimal.TryParse(System.Convert.ToString(Avarez.EditValue), out myAvarez)) return;
 
             CallAvarezChanged(gridView1.FocusedRowHandle, myAvarez);
         }
