@@ -385,7 +385,8 @@ namespace Welvevik.WinUI.Forms
             }
             // Convert.ToDecimal parses using the current culture, so the decimal separator typed
             // must match it.
-            decimal myvalue = System.Convert.ToDecimal(System.Convert.ToString(MyTextEdit.EditValue));
+            decimal myvalue;
+            if (!decimal.TryParse(System.Convert.ToString(MyTextEdit.EditValue), out myvalue)) return;
             CallFewChanged(gridView1.FocusedRowHandle, myvalue);
         }
 
@@ -535,7 +536,8 @@ namespace Welvevik.WinUI.Forms
             {
                 return;
             }
-            decimal myvalue = System.Convert.ToDecimal(MyTextEdit.EditValue);
+            decimal myvalue;
+            if (!decimal.TryParse(System.Convert.ToString(MyTextEdit.EditValue), out myvalue)) return;
             CallDiscountPercentChanged(gridView1.FocusedRowHandle, myvalue);
         }
     }
