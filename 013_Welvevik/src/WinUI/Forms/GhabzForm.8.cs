@@ -462,10 +462,9 @@ namespace Welvevik.WinUI.Forms
                 l_GhabzId = my_GhabzData.GhabzId;
                 int RefreshFlag = 0;
                 m_GhabzDA.Update(my_GhabzData, out RefreshFlag);
-                // Any nonzero flag, including -1, takes this first branch, so the "deleted"
-                // message below is never reached. In both cases the method goes on to print and
-                // clear the form.
-                if (RefreshFlag != 0)
+                // A flag of 1 shows the "changed" message and -1 the "deleted" message. In both
+                // cases the method goes on to print and clear the form.
+                if (RefreshFlag == 1)
                 {
                     XtraMessageBox.Show(this, "فاکتور مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح فاکتور ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                 }
