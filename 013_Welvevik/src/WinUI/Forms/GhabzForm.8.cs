@@ -41,11 +41,12 @@ namespace Welvevik.WinUI.Forms
 
         /// <summary>
         /// The copy-count options behave like radio buttons. Checking one clears all the others,
-        /// and its number is saved as the "GhabzFewPrint" copy count. Unchecking it sets the others
-        /// to checked, yet the count is still saved as the number of the clicked option.
+        /// and its number is saved as the "GhabzFewPrint" copy count. A click on a checked option
+        /// keeps it checked.
         /// </summary>
         private void barCheckItem_Print2_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            barCheckItem_Print2.Checked = true;
             barCheckItem_Print0.Checked = !barCheckItem_Print2.Checked;
             barCheckItem_Print1.Checked = !barCheckItem_Print2.Checked;
             barCheckItem_Print3.Checked = !barCheckItem_Print2.Checked;
@@ -57,6 +58,7 @@ namespace Welvevik.WinUI.Forms
 
         private void barCheckItem_Print4_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            barCheckItem_Print4.Checked = true;
             barCheckItem_Print0.Checked = !barCheckItem_Print4.Checked;
             barCheckItem_Print1.Checked = !barCheckItem_Print4.Checked;
             barCheckItem_Print2.Checked = !barCheckItem_Print4.Checked;
@@ -67,6 +69,7 @@ namespace Welvevik.WinUI.Forms
         }
         private void barCheckItem_Print3_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            barCheckItem_Print3.Checked = true;
             barCheckItem_Print0.Checked = !barCheckItem_Print3.Checked;
             barCheckItem_Print1.Checked = !barCheckItem_Print3.Checked;
             barCheckItem_Print2.Checked = !barCheckItem_Print3.Checked;
@@ -78,6 +81,7 @@ namespace Welvevik.WinUI.Forms
 
         private void barCheckItem_Print5_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            barCheckItem_Print5.Checked = true;
             barCheckItem_Print0.Checked = !barCheckItem_Print5.Checked;
             barCheckItem_Print1.Checked = !barCheckItem_Print5.Checked;
             barCheckItem_Print2.Checked = !barCheckItem_Print5.Checked;
@@ -89,6 +93,7 @@ namespace Welvevik.WinUI.Forms
 
         private void barCheckItem_Print6_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            barCheckItem_Print6.Checked = true;
             barCheckItem_Print0.Checked = !barCheckItem_Print6.Checked;
             barCheckItem_Print1.Checked = !barCheckItem_Print6.Checked;
             barCheckItem_Print2.Checked = !barCheckItem_Print6.Checked;
