@@ -283,13 +283,13 @@ namespace Welvevik.WinUI.Forms
 
         private void textEdit_Price_EditValueChanged(object sender, EventArgs e)
         {
-            // Errors from the words conversion are ignored, so the label keeps its last text when
-            // the value cannot be converted.
+            // Errors from the words conversion clear the label, so no earlier amount's words stay
+            // when the value cannot be converted.
             try
             {
                 labelControl_PriceToText.Text = m_CommonDA.GetFigures(textEdit_Price.EditValue.ToString()) + " " + m_InvoicePrintSettingDA.GetStringLowByName("UnitMali") + " ";
             }
-            catch (Exception myException) { }
+            catch (Exception myException) { labelControl_PriceToText.Text = ""; }
         }
 
         private void lookUpEdit_Customer_KeyPress(object sender, KeyPressEventArgs e)
