@@ -181,5 +181,22 @@ namespace Welvevik.Accounting.Tests
             Assert.True(200m == Sum("Bed", sanad.SanadId, "Col_Code = '102' and Moien_Code = '0082'"), string.Join("\n", db.Messages));
             Assert.Equal(0m, Sum("Bed", sanad.SanadId, "Moien_Code = '0081'"));
         }
+
+        /// <summary> issue 87: a group cheque's amount typed and then cleared leaves no words of the old amount for the cheque's print </summary>
+        [Fact]
+        public void GroupChequeAmountClearedKeepsNoWordsOfTheOldAmount()
+        {
+            string words = null;
+            var list = Open(new GroupCheckOutList());
+            Press<GroupCheckOutForm>(list, "barButtonItem_New", form =>
+            {
+                Get<TextEdit>(form, "textEdit_Price").EditValue = 800000m;
+                Get<TextEdit>(form, "textEdit_Price").EditValue = null;
+                words = Get<LabelControl>(form, "labelControl_PriceToText").Text;
+                Get<SimpleButton>(form, "simpleButton_Enseraf").PerformClick();
+            });
+            list.Close();
+            Assert.Equal("", words);
+        }
     }
 }
