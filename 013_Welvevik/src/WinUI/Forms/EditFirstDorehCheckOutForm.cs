@@ -374,6 +374,7 @@ namespace Welvevik.WinUI.Forms
             }
             textEdit_Price.EditValue = 0;
             textEdit_Description.EditValue = "";
+            textEdit_ShenasehSayyad.EditValue = "";
         }
 
         /// <summary>
