@@ -311,6 +311,7 @@ namespace Welvevik.WinUI.Forms
             // the next cheque.
             textEdit_Price.EditValue = 0;
             textEdit_Description.EditValue = "";
+            textEdit_ShenasehSayyad.EditValue = "";
         }
 
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
