@@ -108,7 +108,7 @@ namespace Welvevik.WinUI.Forms
             // index is always smaller than DataRowCount, the removal position is unaffected.
             // Example with 5 rows and index 1: after the insert there are 6 items with the copy at
             // 5, and removing at 1 leaves the row last, at 4.
-            list.Insert(myView.DataRowCount, myrow);
+            list.Insert(list.Count, myrow);
             list.RemoveAt(index);
 
             myList = list;
