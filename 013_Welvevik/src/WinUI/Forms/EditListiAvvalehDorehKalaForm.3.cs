@@ -152,7 +152,7 @@ namespace Welvevik.WinUI.Forms
             {
                 // The value typed by the user is a 1-based row number and is truncated to int. A
                 // value of 0 does not name a row, so nothing happens.
-                if ((int)frmGetDecimalValueForm.myValue == 0) return;
+                if ((int)frmGetDecimalValueForm.myValue <= 0) return;
 
                 // A row number past the last data row is ignored rather than clamped.
                 if ((int)frmGetDecimalValueForm.myValue > myView.DataRowCount) return;
