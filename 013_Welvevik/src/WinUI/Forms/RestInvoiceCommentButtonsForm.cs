@@ -157,7 +157,7 @@ namespace Welvevik.WinUI.Forms
                         Math.DivRem(j + 1, fewColComment, out mReminder);
                         if (mReminder == 0)
                         {
-                            CommentButtonsLeft = this.xtraTabControl_Sarbarg.TabPages[i].Left;
+                            CommentButtonsLeft = 0;
                             CommentButtonTop = CommentButtonTop + b.Size.Height + 3;
                         }
 
