@@ -413,7 +413,7 @@ namespace Welvevik.WinUI.Forms
                     int _aa = Math.DivRem(j + 1, _FewInCol, out _RemIndex);
                     if (_RemIndex == 0)
                     {
-                        _BtnLeft = _BtnLeft = xtraTabControl_Sarbarg.TabPages[i].Left;
+                        _BtnLeft = 0;
                         _BtnTop = _BtnTop + b.Size.Height + 3;
                     }
                 }
