@@ -309,7 +309,7 @@ namespace Welvevik.WinUI.Forms
                     Math.DivRem(m + 1, tmpFewColInRestMenu, out Remainder);
                     if (Remainder == 0)
                     {
-                        Left = Left = xtraTabControl_Sarbarg.TabPages[j].Left;
+                        Left = 0;
                         Top += b.Size.Height + 3;
                     }
                 }
