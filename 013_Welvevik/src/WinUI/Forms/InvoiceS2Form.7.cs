@@ -440,7 +440,7 @@ namespace Welvevik.WinUI.Forms
                     Math.DivRem(j + 1, FewCol, out int remain);
                     if (remain == 0)
                     {
-                        XLocation = XLocation = xtraTabControl_Sarbarg.TabPages[r].Left;
+                        XLocation = 0;
                         YLocation = YLocation + b.Size.Height + 3;
                     }
                 }
