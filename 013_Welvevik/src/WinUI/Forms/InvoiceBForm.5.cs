@@ -685,9 +685,8 @@ namespace Welvevik.WinUI.Forms
                     int _Quotient = Math.DivRem(j + 1, _FewCol, out _Remaind);
                     if (_Remaind == 0)
                     {
-                        // The new row starts at the tab page's Left, not at 0, so it lines up with
-                        // where the page sits in the control.
-                        x = x = xtraTabControl_Sarbarg.TabPages[i].Left;
+                        // The new row starts at 0, so it lines up with the first row.
+                        x = 0;
                         y = y + b.Size.Height + 3;
                     }
 
