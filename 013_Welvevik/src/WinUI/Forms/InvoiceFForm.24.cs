@@ -616,7 +616,7 @@ namespace Welvevik.WinUI.Forms
                     q = Math.DivRem((j + 1), SoftwareSetting_FewColInRestMenu, out r);
                     if (r == 0)
                     {
-                        curX = curX = xtraTabControl_Sarbarg.TabPages[i].Left;
+                        curX = 0;
                         // Rows step down by the button height plus the same 3-pixel gap used
                         // between columns.
                         curY += b.Size.Height + 3;
