@@ -365,7 +365,7 @@ namespace Welvevik.WinUI.Forms
                         Math.DivRem(k + 1, FewCol, out Valuem);
                         if (Valuem == 0)
                         {
-                            ShomarandeX = ShomarandeX = xtraTabControl_Sarbarg.TabPages[P].Left;
+                            ShomarandeX = 0;
                             ShomarandeY = ShomarandeY + b.Size.Height + 3;
 
                         }
