@@ -479,9 +479,8 @@ namespace Welvevik.WinUI.Forms
                     Math.DivRem(j + 1, MenuButton_btnCol, out mod1);
                     if (mod1 == 0)
                     {
-                        // A new row restarts at the tab page's Left, which is not necessarily 0
-                        // like the first row.
-                        btnLeft = btnLeft = xtraTabControl_Sarbarg.TabPages[i].Left;
+                        // A new row restarts at 0, like the first row.
+                        btnLeft = 0;
                         btnTop += b.Size.Height + 3;
                     }
                 }
