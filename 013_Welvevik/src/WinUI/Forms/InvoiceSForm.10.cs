@@ -185,7 +185,7 @@ namespace Welvevik.WinUI.Forms
                     Math.DivRem((k + 1), fewColInRestMenu, out d);
                     if (d == 0)
                     {
-                        leftX = leftX = xtraTabControl_Sarbarg.TabPages[j].Left;
+                        leftX = 0;
                         topY = topY + b.Size.Height + 3;
                     }
                 }
