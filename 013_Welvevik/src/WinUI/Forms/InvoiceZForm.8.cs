@@ -543,7 +543,7 @@ namespace Welvevik.WinUI.Forms
                     Math.DivRem(j + 1, myFewCol, out mod);
                     if (mod == 0)
                     {
-                        myButtonX = myButtonX = xtraTabControl_Sarbarg.TabPages[i].Left;
+                        myButtonX = 0;
                         myButtonY += b.Size.Height + 3;
                     }
                 }
