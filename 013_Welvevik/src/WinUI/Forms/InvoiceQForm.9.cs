@@ -569,9 +569,9 @@ namespace Welvevik.WinUI.Forms
 
                     if (r == 0)
                     {
-                        // The x position goes back to the tab page's Left for the next row, and y
+                        // The x position goes back to 0 for the next row, and y
                         // moves down by the button height plus 3.
-                        CommonLeft = CommonLeft = xtraTabControl_Sarbarg.TabPages[i].Left;
+                        CommonLeft = 0;
 
                         CommonTop = CommonTop + b.Size.Height + 3;
                     }
