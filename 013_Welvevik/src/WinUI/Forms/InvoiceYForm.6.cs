@@ -543,9 +543,9 @@ namespace Welvevik.WinUI.Forms
                     Math.DivRem((j + 1), FewColInRestMenu, out rem);
                     if (rem == 0)
                     {
-                        // The next row starts at the tab page's Left, which is taken to be its
-                        // left edge, and moves down by one button height plus the 3 pixel gap.
-                        nX = nX = xtraTabControl_Sarbarg.TabPages[i].Left;
+                        // The next row starts at 0, like the first row,
+                        // and moves down by one button height plus the 3 pixel gap.
+                        nX = 0;
                         nY += b.Size.Height + 3;
                     }
                 }
