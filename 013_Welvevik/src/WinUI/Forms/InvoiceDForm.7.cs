@@ -604,7 +604,7 @@ namespace Welvevik.WinUI.Forms
                     int Q = Math.DivRem(l + 1, FewCol, out r);
                     if (r == 0)
                     {
-                        Left = xtraTabControl_Sarbarg.TabPages[i].Left;
+                        Left = 0;
                         Top += (b.Size.Height + 3);
                     }
                 }
