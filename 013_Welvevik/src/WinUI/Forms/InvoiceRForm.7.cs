@@ -135,7 +135,7 @@ namespace Welvevik.WinUI.Forms
                     Math.DivRem(num5 + 1, restMenuButtonCol, out num6);
                     if (num6 == 0)
                     {
-                        num3 = num3 = xtraTabControl_Sarbarg.TabPages[s].Left;
+                        num3 = 0;
                         num4 += value2.Size.Height + 3;
                     }
                 }
