@@ -303,9 +303,9 @@ namespace Welvevik.WinUI.Forms
 
                     if (div == 0)
                     {
-                        // At the end of a row the x position goes back to the tab page's left edge
+                        // At the end of a row the x position goes back to 0
                         // and y moves down by one button height plus 3.
-                        temp1 = temp1 = this.xtraTabControl_Sarbarg.TabPages[i].Left;
+                        temp1 = 0;
                         temp2 = temp2 + b.Size.Height + 3;
                     }
 
