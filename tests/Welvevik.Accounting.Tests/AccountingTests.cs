@@ -754,5 +754,35 @@ namespace Welvevik.Accounting.Tests
             Assert.Contains("801003", numbers);
             Assert.DoesNotContain("801002", numbers);
         }
+
+        [Fact]
+        public void OpeningPaidChequesSayadIdIsNotKeptForTheNextCheque()
+        {
+            int customer = db.Customer("EF-2");
+            db.Sql("insert into Banks (BankName) values (N'ملت')");
+            int bank = Convert.ToInt32(Scalar("select max(BankId) from Banks"));
+            db.Sql("insert into BankAccounts (BankId, BranchName, BranchNumber, CustomerId, AccountNumber, Jari_Hasaneh, IsActive, Col_Code, Moien_Code, Tafzili_Code, AsnadPardakhtaniColCode, AsnadPardakhtaniMoienCode, AsnadPardakhtaniTafziliCode) values ("
+                + bank + ", N'مرکزی', '21', 0, '3013', 1, 1, '102', '', '', '402', '', '')");
+            int account = Convert.ToInt32(Scalar("select max(AccountId) from BankAccounts"));
+            db.Sql("insert into CheckNumbers (CheckNumber, Description, AccountId, UserId, SanadId, BargashtSanadId, VosoolSanadId) values ('889001', N'', " + account + ", 1, 0, 0, 0)");
+
+            var list = Open(new EditFirstDorehCheckOutList(new Welvevik.MODEL.DA.CheckDA().FindFirstDorehCheckOutDTO()));
+            string left = null;
+            Press<EditFirstDorehCheckOutForm>(list, "barButtonItem_New", form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_CustomerDest").EditValue = customer;
+                Get<LookUpEdit>(form, "lookUpEdit_AccountNumber").EditValue = account;
+                Get<TextEdit>(form, "textEdit_Price").EditValue = 500000m;
+                Get<TextEdit>(form, "textEdit_CheckNumber").EditValue = "889001";
+                Get<TextEdit>(form, "textEdit_ShenasehSayyad").EditValue = "1234567890123456";
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                // the form stays open for the next cheque
+                left = Convert.ToString(Get<TextEdit>(form, "textEdit_ShenasehSayyad").EditValue);
+            }, form => form.Close());
+            var numbers = Column(list, "CheckNumber");
+            list.Close();
+            Assert.Equal(new[] { "889001" }, numbers);
+            Assert.Equal("", left);
+        }
     }
 }
