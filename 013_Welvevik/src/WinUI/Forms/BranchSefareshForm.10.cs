@@ -173,7 +173,7 @@ namespace Welvevik.WinUI.Forms
 
             // Appending before removing keeps mRowHandle valid; after the removal the row is at
             // DataRowCount - 1.
-            myLists.Insert(mGridView.DataRowCount, myRow);
+            myLists.Insert(myLists.Count, myRow);
             myLists.RemoveAt(mRowHandle);
 
             my_BranchSefareshDATA.TheBranchSefareshItemGrid_Dapper = myLists;
@@ -228,7 +228,7 @@ namespace Welvevik.WinUI.Forms
             if (mForm.ShowDialog() == DialogResult.OK)
             {
                 // The decimal is truncated by the cast, so 2.9 is treated as row 2.
-                if ((int)mForm.myValue == 0)
+                if ((int)mForm.myValue <= 0)
                     return;
 
                 if ((int)mForm.myValue > mGridView.DataRowCount)

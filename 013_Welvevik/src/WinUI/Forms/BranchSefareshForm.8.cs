@@ -320,7 +320,18 @@ namespace Welvevik.WinUI.Forms
                 }
             }
 
+            List<XtraTabPage> oldTabPages = xtraTabControl_Sarbarg.TabPages.Cast<XtraTabPage>().ToList();
             xtraTabControl_Sarbarg.TabPages.Clear();
+            foreach (XtraTabPage oldTabPage in oldTabPages)
+            {
+                foreach (SimpleButton oldButton in oldTabPage.Controls.OfType<SimpleButton>().ToList())
+                {
+                    Font oldFont = oldButton.Font;
+                    oldButton.Dispose();
+                    oldFont.Dispose();
+                }
+                oldTabPage.Dispose();
+            }
 
             bool SarbargWithoutCaption = m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "SarbargWithoutCaption");
             for (int i = 0; i < m_Rest_ProductMenuByCategoryCode.Count; i++)
@@ -407,9 +418,9 @@ namespace Welvevik.WinUI.Forms
                     Math.DivRem(j + 1, FewCol, out RowIndex);
                     if (RowIndex == 0)
                     {
-                        // The next row starts at the tab page's Left rather than 0, and moves down
+                        // The next row starts at 0, like the first, and moves down
                         // by one button height plus the 3-pixel gap.
-                        xNewColPoint = xNewColPoint = xtraTabControl_Sarbarg.TabPages[i].Left;
+                        xNewColPoint = 0;
                         yNewRowPoint += b.Size.Height + 3;
                     }
 

@@ -158,13 +158,13 @@ namespace Welvevik.WinUI.Forms
 
             tmpInvoiceData.SumTakhfifSatri = tmpInvoiceData.SumTakhfifSatri + tmpInvoiceItemData.DiscountValue;
 
-            // The row total is the payable amount less tax and Avarez. With a price of 1,000,000,
+            // The row total is the payable amount less tax, Avarez and the delivery fee. With a price of 1,000,000,
             // a discount of 100,000, tax of 81,000, Avarez of 0 and a fee of 50,000, the payable
-            // amount is 1,031,000 and this row holds 950,000, which still includes the delivery
+            // amount is 1,031,000 and this row holds 900,000, without the delivery
             // fee.
             tmpInvoiceItemData.TotalPrice = Convert.ToDecimal(textEdit_SefareshTotalPrice.EditValue);
             tmpInvoiceItemData.TotalPrice = Convert.ToDecimal(string.Format("{0:N0}", tmpInvoiceItemData.TotalPrice));
-            tmpInvoiceItemData.TotalPrice = tmpInvoiceItemData.TotalPrice - tmpInvoiceItemData.Maliat - tmpInvoiceItemData.Avarez;
+            tmpInvoiceItemData.TotalPrice = tmpInvoiceItemData.TotalPrice - tmpInvoiceItemData.Maliat - tmpInvoiceItemData.Avarez - Convert.ToDecimal(textEdit_Kerayeh.EditValue);
 
             //محاسبه جمع خالص کل ردیفها
             tmpInvoiceData.SubTotalPrice = tmpInvoiceData.SubTotalPrice + tmpInvoiceItemData.TotalPrice;
@@ -410,13 +410,17 @@ namespace Welvevik.WinUI.Forms
                 Stimulsoft.Report.StiReport myReport2;
                 myReport2 = new Stimulsoft.Report.StiReport();
 
-                myReport2.ReportName = Text + @"- سفارش کیک شماره " + _myDs.Tables[0].Columns["SefareshCakeNumber"];
+                myReport2.ReportName = Text + @"- سفارش کیک شماره " + _myDs.Tables[0].Rows[0]["SefareshCakeNumber"];
 
                 //بازسازی گزارش از فایل ساخت گزارسازی آنلاین بر روی سرور
                 myReport2.Load(tmpStiFileData.StiReportFileStream);
 
                 // The report is compiled before data is registered and rendered, and the
                 // dictionary is synchronized only after rendering.
+                if (directPrint)
+                {
+                    myReport2.PrinterSettings.PrinterName = tmpPrinterName;
+                }
                 myReport2.Compile();
                 myReport2.RegData("جدول اطلاعات تحویل کیک", _myDs);
                 myReport2.Render();
@@ -452,7 +456,7 @@ namespace Welvevik.WinUI.Forms
 
             //شروع چاپ گزارش
             //با فرض گزینه پیش نمایش در نظر گرفته میشود
-            stiReport_sefareshCakeTahvilToCustomer.ReportName = Text + @"- سفارش کیک شماره " + _myDs.Tables[0].Columns["SefareshCakeNumber"];
+            stiReport_sefareshCakeTahvilToCustomer.ReportName = Text + @"- سفارش کیک شماره " + _myDs.Tables[0].Rows[0]["SefareshCakeNumber"];
             try
             {
                 //چاپ مستقیم
@@ -533,11 +537,11 @@ namespace Welvevik.WinUI.Forms
                 Stimulsoft.Report.StiReport myReport2;
                 myReport2 = new Stimulsoft.Report.StiReport();
 
-                myReport2.ReportName = Text + @"- سفارش کیک شماره " + _myDs.Tables[0].Columns["SefareshCakeNumber"];
+                myReport2.ReportName = Text + @"- سفارش کیک شماره " + _myDs.Tables[0].Rows[0]["SefareshCakeNumber"];
 
                 //بازسازی گزارش از فایل ساخت گزارسازی آنلاین بر روی سرور
                 myReport2.Load(tmpStiFileData.StiReportFileStream);
-                // Unlike the customer version, the loaded layout also gets the stored printer name
+                // As in the customer version, the loaded layout also gets the stored printer name
                 // before compiling.
                 if (directPrint)
                 {
@@ -575,7 +579,7 @@ namespace Welvevik.WinUI.Forms
 
             //شروع چاپ گزارش
             //با فرض گزینه پیش نمایش در نظر گرفته میشود
-            stiReport_sefareshCakeTahvilToDriver.ReportName = Text + @"- سفارش کیک شماره " + _myDs.Tables[0].Columns["SefareshCakeNumber"];
+            stiReport_sefareshCakeTahvilToDriver.ReportName = Text + @"- سفارش کیک شماره " + _myDs.Tables[0].Rows[0]["SefareshCakeNumber"];
             try
             {
                 //چاپ مستقیم

@@ -95,8 +95,7 @@ namespace Welvevik.WinUI.Forms
                 dxErrorProvider1.SetError(textEdit_FewGuest, @"لطفا ، تعداد مهمان را وارد نمایید ");
                 return;
             }
-            // A conversion failure only shows the message and leaves _Error false, so the dialog
-            // still closes and the public fields keep their earlier values.
+            // A conversion failure shows the message and sets _Error, so the dialog stays open.
             try
             {
                 myDeskNumber = Convert.ToDecimal( textEdit_DeskNumber.EditValue);
@@ -105,7 +104,7 @@ namespace Welvevik.WinUI.Forms
             }
             catch (Exception ex)
             {
-                
+                _Error = true;
                 XtraMessageBox.Show(this,ex.Message);
 
             }
@@ -113,12 +112,13 @@ namespace Welvevik.WinUI.Forms
         }
         /// <summary>
         /// Closing is cancelled while _Error is true, so a failed validation in the confirm handler
-        /// keeps the dialog open; the cancel handler clears _Error first so cancelling always
-        /// closes.
+        /// keeps the dialog open; the flag is then cleared, so the close box still closes it, and
+        /// the cancel handler clears _Error first so cancelling always closes.
         /// </summary>
         private void DeskNumberForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)

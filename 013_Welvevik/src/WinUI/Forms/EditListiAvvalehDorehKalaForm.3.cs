@@ -108,7 +108,7 @@ namespace Welvevik.WinUI.Forms
             // index is always smaller than DataRowCount, the removal position is unaffected.
             // Example with 5 rows and index 1: after the insert there are 6 items with the copy at
             // 5, and removing at 1 leaves the row last, at 4.
-            list.Insert(myView.DataRowCount, myrow);
+            list.Insert(list.Count, myrow);
             list.RemoveAt(index);
 
             myList = list;
@@ -152,7 +152,7 @@ namespace Welvevik.WinUI.Forms
             {
                 // The value typed by the user is a 1-based row number and is truncated to int. A
                 // value of 0 does not name a row, so nothing happens.
-                if ((int)frmGetDecimalValueForm.myValue == 0) return;
+                if ((int)frmGetDecimalValueForm.myValue <= 0) return;
 
                 // A row number past the last data row is ignored rather than clamped.
                 if ((int)frmGetDecimalValueForm.myValue > myView.DataRowCount) return;

@@ -77,7 +77,8 @@ namespace  Welvevik.WinUI.Forms
             DevExpress.XtraEditors.TextEdit DiscountValue = sender as DevExpress.XtraEditors.TextEdit;
             if (DiscountValue == null) return;
             if (System.Convert.ToString(DiscountValue.EditValue) == "") return;
-            decimal myDiscountValue = System.Convert.ToDecimal(DiscountValue.EditValue);
+            decimal myDiscountValue;
+            if (!decimal.TryParse(System.Convert.ToString(DiscountValue.EditValue), out myDiscountValue)) return;
 
             CallDiscountValueChanged(gridView1.FocusedRowHandle, myDiscountValue);
         }
@@ -86,7 +87,8 @@ namespace  Welvevik.WinUI.Forms
             DevExpress.XtraEditors.TextEdit Maliat = sender as DevExpress.XtraEditors.TextEdit;
             if (Maliat == null) return;
             if (System.Convert.ToString(Maliat.EditValue) == "") return;
-            decimal myMaliat = System.Convert.ToDecimal(Maliat.EditValue);
+            decimal myMaliat;
+            if (!decimal.TryParse(System.Convert.ToString(Maliat.EditValue), out myMaliat)) return;
 
             CallMaliatChanged(gridView1.FocusedRowHandle, myMaliat);
         }
@@ -94,6 +96,7 @@ namespace  Welvevik.WinUI.Forms
         private void CallMaliatChanged(int rowHandle,decimal myvalue)
         {
             Welvevik.MODEL.DapperDATA.GhabzItemGrid_DapperDATA MyItem = gridView1.GetRow(rowHandle) as Welvevik.MODEL.DapperDATA.GhabzItemGrid_DapperDATA;
+            if (MyItem == null) return;
 
             // A hand-typed tax is added as given, with no recalculation from rates. For example,
             // subtotal 1000 + tax 50 + levy 20 - discount 100 = 970.
@@ -107,7 +110,8 @@ namespace  Welvevik.WinUI.Forms
             DevExpress.XtraEditors.TextEdit Avarez = sender as DevExpress.XtraEditors.TextEdit;
             if (Avarez == null) return;
             if (System.Convert.ToString(Avarez.EditValue) == "") return;
-            decimal myAvarez = System.Convert.ToDecimal(Avarez.EditValue);
+            decimal myAvarez;
+            if (!decimal.TryParse(System.Convert.ToString(Avarez.EditValue), out myAvarez)) return;
 
             CallAvarezChanged(gridView1.FocusedRowHandle, myAvarez);
         }
@@ -231,7 +235,8 @@ namespace  Welvevik.WinUI.Forms
             // A value ending in a decimal point is still being typed, so recalculation waits for
             // the next digit.
             if (System.Convert.ToString(Price.EditValue).EndsWith(".")) return;
-            decimal myPrice = System.Convert.ToDecimal(Price.EditValue);
+            decimal myPrice;
+            if (!decimal.TryParse(System.Convert.ToString(Price.EditValue), out myPrice)) return;
             CallPriceChanged(gridView1.FocusedRowHandle, myPrice);
         }                
         private void repositoryItemTextEdit_ProductFanniCode_KeyPress(object sender, KeyPressEventArgs e)
@@ -646,6 +651,7 @@ namespace  Welvevik.WinUI.Forms
         {
             // The check items act like radio buttons: ticking one unticks the rest, and the choice
             // is saved under GhabzFewPrint.
+            barCheckItem_Print1.Checked = true;
             barCheckItem_Print0.Checked = !barCheckItem_Print1.Checked;            
             barCheckItem_Print2.Checked = !barCheckItem_Print1.Checked;
             barCheckItem_Print3.Checked = !barCheckItem_Print1.Checked;
@@ -657,6 +663,7 @@ namespace  Welvevik.WinUI.Forms
 
         private void barCheckItem_Print0_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            barCheckItem_Print0.Checked = true;
             barCheckItem_Print1.Checked = !barCheckItem_Print0.Checked;
             barCheckItem_Print2.Checked = !barCheckItem_Print0.Checked;
             barCheckItem_Print3.Checked = !barCheckItem_Print0.Checked;

@@ -269,7 +269,7 @@ namespace Welvevik.WinUI.Forms
             // DataRowCount is used as the insert position, so the copy is appended after the last
             // row. The original, still ahead of it, is then removed at its own index, and the
             // moved row ends up last.
-            myTempList.Insert(myGridView.DataRowCount, temp);
+            myTempList.Insert(myTempList.Count, temp);
             myTempList.RemoveAt(mySourceHandle);
             myGridItemList = myTempList;
 
@@ -323,8 +323,8 @@ namespace Welvevik.WinUI.Forms
             if (myRowCount.ShowDialog() == DialogResult.OK)
             {
                 // The entered value is a 1-based row number cast to int, so any fraction is
-                // truncated. Zero is ignored.
-                if ((int)myRowCount.myValue == 0)
+                // truncated. Zero and negative values are ignored.
+                if ((int)myRowCount.myValue <= 0)
                 {
                     return;
                 }

@@ -195,7 +195,8 @@ namespace Welvevik.WinUI.Forms
                                 myProduct_AnbarData = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(mpc.AnbarId, mpc.ProductId);
                                 // The matched alternate code is recorded on the product so that
                                 // the code actually scanned is carried forward.
-                                myProduct_AnbarData.TheProduct.ProductCode = Code;
+                                if (myProduct_AnbarData != null)
+                                    myProduct_AnbarData.TheProduct.ProductCode = Code;
                             }
                         }
                         else
@@ -577,7 +578,7 @@ namespace Welvevik.WinUI.Forms
             {
                 // The typed decimal is truncated to an int, so 2.7 means position 2. Zero and
                 // values above the row count end here. Negative values are not rejected here.
-                if ( (int )frm.myValue == 0)
+                if ( (int )frm.myValue <= 0)
                     return;
                 if ((int) frm.myValue > myGridView.DataRowCount)
                 {

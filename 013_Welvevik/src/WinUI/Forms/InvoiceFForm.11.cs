@@ -30,6 +30,7 @@ namespace Welvevik.WinUI.Forms
                     string ss = "تعداد فاکتور فروش طرف حساب : ";
                     string ss1 = m_InvoiceDA.RETFewInvoiceOfCustomer(myInvoiceType, Convert.ToInt32(lookUpEdit_Customer.EditValue)).ToString();
                     labelControl_FewInvoiceOfCustomerInInvoiceForm.Text = ss + ss1;
+                    labelControl_FewInvoiceOfCustomerInInvoiceForm.Visible = true;
                 }
                 else
                 {
@@ -44,6 +45,9 @@ namespace Welvevik.WinUI.Forms
                 {
                     this.my_InvoiceDATA.CustomerId = 0;
                     this.my_InvoiceDATA.theCustomer = null;
+                    gridControl1.Enabled = false;
+                    dateEdit_InvoiceDate.Enabled = false;
+                    buttonEdit_InvoiceDescription.Enabled = false;
                     XtraMessageBox.Show(this,
                     "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ",
                     "خطای شبکه ");

@@ -353,6 +353,7 @@ namespace Welvevik.WinUI.Forms
                 labelControl_FewInvoiceOfCustomerInInvoiceForm.Text = "تعداد فاکتور طرف حساب : " + m_InvoiceDA.RETFewInvoiceOfCustomer(myInvoiceType, customerId).ToString();
             else
                 labelControl_FewInvoiceOfCustomerInInvoiceForm.Text = "";
+            labelControl_FewInvoiceOfCustomerInInvoiceForm.Visible = FewInvoiceOfCustomerInInvoiceForm;
 
             CustomerData customer = m_CustomerDA.GetByIdByDapper(customerId);
             // The customer may have been deleted by another user since the list loaded. The
@@ -362,6 +363,9 @@ namespace Welvevik.WinUI.Forms
             {
                 my_InvoiceDATA.CustomerId = 0;
                 my_InvoiceDATA.theCustomer = null;
+                gridControl1.Enabled = false;
+                dateEdit_InvoiceDate.Enabled = false;
+                buttonEdit_InvoiceDescription.Enabled = false;
                 XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
                 return;
             }

@@ -39,6 +39,7 @@ namespace Welvevik.WinUI.Forms
                     string s1 = "تعداد فاکتور فروش طرف حساب : ";
                     string s2 = m_InvoiceDA.RETFewInvoiceOfCustomer(myInvoiceType, Convert.ToInt32(lookUpEdit_Customer.EditValue)).ToString();
                     labelControl_FewInvoiceOfCustomerInInvoiceForm.Text = s1 + s2;
+                    labelControl_FewInvoiceOfCustomerInInvoiceForm.Visible = true;
                 }
                 else
                 {
@@ -53,6 +54,9 @@ namespace Welvevik.WinUI.Forms
                     my_InvoiceDATA.CustomerId = 0;
                     my_InvoiceDATA.theCustomer = null;
 
+                    gridControl1.Enabled = false;
+                    dateEdit_InvoiceDate.Enabled = false;
+                    textEdit_InvoiceDescription.Enabled = false;
                     XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
                     return;
                 }

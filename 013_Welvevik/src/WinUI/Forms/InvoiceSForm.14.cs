@@ -336,7 +336,7 @@ namespace Welvevik.WinUI.Forms
 			// Insert at the end before removing. The item's index is unchanged, so
 			// RemoveAt(selectedIndex) still hits the original. For example, with 5 rows, moving
 			// index 1 inserts at 5 and removes at 1.
-			xList.Insert(gridView1.DataRowCount, tInvoiceSItemGridByDapper);
+			xList.Insert(xList.Count, tInvoiceSItemGridByDapper);
 
 			xList.RemoveAt(selectedIndex);
 
@@ -395,7 +395,7 @@ namespace Welvevik.WinUI.Forms
 			{
 				// The entered position is 1-based, and the cast drops any fraction. 0 or a value
 				// above the row count is ignored, as is the row's own position.
-				if ((int)TheOrderForm.myValue == 0)
+				if ((int)TheOrderForm.myValue <= 0)
 					return;
 
 				if ((int)TheOrderForm.myValue > gridView1.DataRowCount)

@@ -317,7 +317,7 @@ namespace Welvevik.WinUI.Forms
                 //موقعیت سطر مورد نظر را تغییر دهد
                 TolidFormulaItemFromFormulaGrid_DapperDATA selectedItem = gridView1.GetRow(gridView1.FocusedRowHandle) as TolidFormulaItemFromFormulaGrid_DapperDATA;
                 //ابتدا ردیف مورد نظر را در آخر لیست قرار می دهیم
-                dataSource.Insert(gridView1.DataRowCount, selectedItem);
+                dataSource.Insert(dataSource.Count, selectedItem);
                 //سپس مححل قبلی ردیف مورد نظر را حذف می کنیم
                 dataSource.RemoveAt(_rowIndex);
                 //لیست را مجددا به جدول باز می گردانیم تا آیتم های آن را به روز نموده و دکمه های فعال/غیرفعال سازی بروز نمایند
@@ -360,7 +360,7 @@ namespace Welvevik.WinUI.Forms
                 {
                     // A target of 0, a target beyond the last row, or the row's own position means
                     // there is nothing to move.
-                    if ((int)frm.myValue == 0) { return; }
+                    if ((int)frm.myValue <= 0) { return; }
                     if ((int)frm.myValue > gridView1.DataRowCount) { return; }
                     if (_rowIndex == ((int)frm.myValue - 1)) { return; }
                     var dataSource = (gridView1.GridControl.DataSource as IEnumerable<TolidFormulaItemFromFormulaGrid_DapperDATA>).ToList();

@@ -299,6 +299,7 @@ namespace Welvevik.WinUI.Forms
                     // The invoice count is looked up for the current invoice type only.
                     string myNumber = m_InvoiceDA.RETFewInvoiceOfCustomer(myInvoiceType, Convert.ToInt32(lookUpEdit_Customer.EditValue)).ToString();
                     labelControl_FewInvoiceOfCustomerInInvoiceForm.Text = Str + myNumber;
+                    labelControl_FewInvoiceOfCustomerInInvoiceForm.Visible = true;
                 }
                 else
                 {
@@ -313,6 +314,9 @@ namespace Welvevik.WinUI.Forms
                 {
                     my_InvoiceDATA.CustomerId = 0;
                     my_InvoiceDATA.theCustomer = null;
+                    gridControl1.Enabled = false;
+                    dateEdit_InvoiceDate.Enabled = false;
+                    buttonEdit_InvoiceDescription.Enabled = false;
                     XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
                     return;
                 }

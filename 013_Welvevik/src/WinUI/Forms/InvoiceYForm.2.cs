@@ -22,6 +22,7 @@ namespace Welvevik.WinUI.Forms
                     string Label1 = "تعداد فاکتور طرف حساب : ";
                     string Labe2 = m_InvoiceDA.RETFewInvoiceOfCustomer(myInvoiceType, System.Convert.ToInt32(lookUpEdit_Customer.EditValue)).ToString();
                     labelControl_FewInvoiceOfCustomerInInvoiceForm.Text = Label1 + Labe2;
+                    labelControl_FewInvoiceOfCustomerInInvoiceForm.Visible = true;
                 }
                 else
                 {
@@ -36,6 +37,9 @@ namespace Welvevik.WinUI.Forms
                 {
                     my_InvoiceDATA.CustomerId = 0;
                     my_InvoiceDATA.theCustomer = null;
+                    gridControl1.Enabled = false;
+                    dateEdit_InvoiceDate.Enabled = false;
+                    buttonEdit_InvoiceDescription.Enabled = false;
                     XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
                     return;
                 }
