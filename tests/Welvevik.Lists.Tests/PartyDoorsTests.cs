@@ -58,7 +58,11 @@ namespace Welvevik.Lists.Tests
             var list = Open(new CustomersList(false, true));
             Focus(list, "CustomerCode", "7101");
             Assert.Equal("بهرام پ7101", Door<BedBesAvvaledorehForm>(list, "barButtonItem_BedBesAvvaledoreh", f => Get<TextEdit>(f, "textEdit_FullName").Text));
+            var shown = Get<DevExpress.XtraGrid.GridControl>(list, "gridControl1").DataSource;
             Assert.Equal("بهرام پ7101", Door<CustomerChangeHesandariCodeForm>(list, "barButtonItem_ChangeHesabdariCode", f => Get<TextEdit>(f, "textEdit_CustomerName").Text));
+            // the list is loaded anew after the code's dialog, its rows in the order the database gives: the party is focused again
+            for (var until = DateTime.Now.AddSeconds(20); Get<DevExpress.XtraGrid.GridControl>(list, "gridControl1").DataSource == shown && DateTime.Now < until;) Pump(50);
+            Focus(list, "CustomerCode", "7101");
             Assert.Equal(party, Door<GardeshAnbarOfCustomerForm>(list, "barButtonItem_GardeshAnbar", f => Get<LookUpEdit>(f, "lookUpEdit_Customer").EditValue));
             Assert.Equal("بهرام پ7101", Door<AndroidVisitorMasirInWeekForm>(list, "barButtonItem_VisitorMasirInWeek", f => Get<TextEdit>(f, "textEdit_VasetehName").Text));
             Assert.Equal("بهرام", Door<PersoneliForm>(list, "barButtonItem_Personeli", f => Get<TextEdit>(f, "textEdit_FirstName").EditValue));
