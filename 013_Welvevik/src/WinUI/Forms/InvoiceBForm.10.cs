@@ -527,8 +527,8 @@ namespace Welvevik.WinUI.Forms
         private void PrintMyInvoiceB(PreInvoiceDATA myPreInvoiceWithoutDetail)
         {
             // The page-painting handler is static and application wide, so it applies to every
-            // Stimulsoft page shown afterwards. It is removed before it is added, so each print
-            // keeps one subscription, and removed again when the form closes.
+            // Stimulsoft page shown while it is subscribed. It is removed before it is added, so each
+            // print keeps one subscription, and removed again after the preview and when the form closes.
             Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             string reportTitle = "فاکتور امانی دریافتی";
@@ -586,6 +586,7 @@ namespace Welvevik.WinUI.Forms
                     this.Close();
                 }
             }
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
         }
     }
 }
