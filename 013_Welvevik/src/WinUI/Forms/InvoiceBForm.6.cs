@@ -24,7 +24,7 @@ namespace Welvevik.WinUI.Forms
 
             Welvevik.MODEL.DATA.Rest_ProductMenuItemDATA restMenu =
                 m_Rest_ProductMenuItemDA.GetByRest_ProductMenuIdANDButtonNoByDapper(ProductMenuId, sarbarg);
-            Welvevik.MODEL.DATA.Product_AnbarDATA A = m_Product_AnbarDA.GetByIdByDapper(restMenu.Product_AnbarID);
+            Welvevik.MODEL.DATA.Product_AnbarDATA A = restMenu == null ? null : m_Product_AnbarDA.GetByIdByDapper(restMenu.Product_AnbarID);
             if (A == null)
             {
                 XtraMessageBox.Show(this, "کالا یافت نشد");
