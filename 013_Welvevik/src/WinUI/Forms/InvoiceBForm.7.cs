@@ -267,17 +267,16 @@ namespace Welvevik.WinUI.Forms
                                                 // Example: "0701234..." gives scale 7 from "07" and
                                                 // receipt 1234 from characters 2 to 6, "01234".
                                                 // Non-digits in these places throw FormatException,
-                                                // and that is not inside the try.
-                                                _ScaleNO_MizanNet = Convert.ToInt32(strEditValue1.Substring(0, 2));
-                                                _RecieptNO_MizanNet = Convert.ToInt32(strEditValue1.Substring(2, 5));
+                                                // which the catch below shows as a message.
                                                 try
                                                 {
+                                                    _ScaleNO_MizanNet = Convert.ToInt32(strEditValue1.Substring(0, 2));
+                                                    _RecieptNO_MizanNet = Convert.ToInt32(strEditValue1.Substring(2, 5));
                                                     MODEL.DATA.MizanNetTotalDATA MZNDT = m_MizanNetTotalDA.GetByScaleID_RecieptNo(_ScaleNO_MizanNet, _RecieptNO_MizanNet);
                                                     if (MZNDT != null)
                                                     {
                                                         // A receipt with no detail lines adds nothing and
-                                                        // leaves the flag false. The code then reaches the
-                                                        // normal insert step with an empty PAM.
+                                                        // ends the lookup.
                                                         if (MZNDT.TheMizanNetDetail.Count > 0)
                                                         {
                                                             // The receipt lines are inserted starting at the
@@ -286,6 +285,10 @@ namespace Welvevik.WinUI.Forms
                                                             // Setting this flag makes the single-item insert at
                                                             // the end be skipped.
                                                             _HasTajmiDIGI_MizanNet = true;
+                                                        }
+                                                        else
+                                                        {
+                                                            return;
                                                         }
                                                     }
                                                     else
