@@ -374,9 +374,8 @@ namespace Welvevik.WinUI.Forms
 
                     // Net line value is Few × (price − DiscountValue / Few) / conversion factor.
                     // Example: Few 10, price 500, discount 200 give 10 × (500 − 20) = 4,800, and
-                    // with factor 2 that is 2,400. A row with Few equal to 0 makes this division
-                    // throw.
-                    MyTempPriceValue = (Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["Few"]) * (Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["price"]) - (Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["DiscountValue"]) / Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["Few"])))) / MyC_Factor;
+                    // with factor 2 that is 2,400. A row with Few equal to 0 adds no value.
+                    MyTempPriceValue = Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["Few"]) == 0 ? 0 : (Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["Few"]) * (Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["price"]) - (Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["DiscountValue"]) / Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["Few"])))) / MyC_Factor;
                     // The quantity added below is Few as recorded, not divided by the conversion
                     // factor.
                     My_Few = Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["Few"]);
