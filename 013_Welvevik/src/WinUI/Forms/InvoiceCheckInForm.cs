@@ -697,6 +697,7 @@ namespace Welvevik.WinUI.Forms
         {
             if (InvoiceCheckInList.DvDataGridView.RowCount > 0)
             {
+                InvoiceCheckInDTO oldCheckDto = _myCheckDto; bool oldNewMode = _NewMode;
                 _NewMode = false;
                 //--
                 InvoiceCheckInList.DvDataGridView.MoveLast();
@@ -736,12 +737,12 @@ namespace Welvevik.WinUI.Forms
                             //------
 
                             var newCheckData = m_CheckDA.GetByIdByDapper(_myCheckDto.CheckId);
-                            // A null result means the stored cheque no longer exists. The return
-                            // happens after _myCheckDto was replaced, so the fields still show the
-                            // previous row.
+                            // A null result means the stored cheque no longer exists. The form goes
+                            // back to the entry and mode it had, whose values the fields still show.
                             if (newCheckData == null)
                             {
                                 XtraMessageBox.Show(this, "چک مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                                _myCheckDto = oldCheckDto; _NewMode = oldNewMode;
                                 return;
                             }
                             //------
@@ -786,6 +787,7 @@ namespace Welvevik.WinUI.Forms
         {
             if (InvoiceCheckInList.DvDataGridView.RowCount > 0)
             {
+                InvoiceCheckInDTO oldCheckDto = _myCheckDto; bool oldNewMode = _NewMode;
                 _NewMode = false;
                 //--
                 InvoiceCheckInList.DvDataGridView.MovePrev();
@@ -821,6 +823,7 @@ namespace Welvevik.WinUI.Forms
                             if (newCheckData == null)
                             {
                                 XtraMessageBox.Show(this, "چک مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                                _myCheckDto = oldCheckDto; _NewMode = oldNewMode;
                                 return;
                             }
                             //------
@@ -862,6 +865,7 @@ namespace Welvevik.WinUI.Forms
         {
             if (InvoiceCheckInList.DvDataGridView.RowCount > 0)
             {
+                InvoiceCheckInDTO oldCheckDto = _myCheckDto; bool oldNewMode = _NewMode;
                 _NewMode = false;
                 //--
                 InvoiceCheckInList.DvDataGridView.MoveFirst();
@@ -897,6 +901,7 @@ namespace Welvevik.WinUI.Forms
                             if (newCheckData == null)
                             {
                                 XtraMessageBox.Show(this, "چک مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                                _myCheckDto = oldCheckDto; _NewMode = oldNewMode;
                                 return;
                             }
                             //------
@@ -1050,6 +1055,7 @@ namespace Welvevik.WinUI.Forms
         {
             if (InvoiceCheckInList.DvDataGridView.RowCount > 0)
             {
+                InvoiceCheckInDTO oldCheckDto = _myCheckDto; bool oldNewMode = _NewMode;
                 _NewMode = false;
                 //--
                 InvoiceCheckInList.DvDataGridView.MoveNext();
@@ -1085,6 +1091,7 @@ namespace Welvevik.WinUI.Forms
                             if (newCheckData == null)
                             {
                                 XtraMessageBox.Show(this, "چک مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                                _myCheckDto = oldCheckDto; _NewMode = oldNewMode;
                                 return;
                             }
                             //------
