@@ -173,6 +173,11 @@ namespace Welvevik.WinUI.Forms
             }
             
             Ghabz_DataSet myPrintDs = GetGhabzGridDtos(GhabzId);
+            if (myPrintDs == null)
+            {
+                this.Enabled = true;
+                return;
+            }
 
             // اگر فیلد کد فنی درصورت روشن بودن مقداردهی می شود و در غیر این صورت حذف می گردد
             if (SplashForm._Kit.IndexOf("ProductFanniCode") < 0)
@@ -280,11 +285,12 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception _Err)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, _Err.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
-            // This runs even when the header query above failed, since that catch only shows the
-            // message and carries on.
+            // This runs only when the header query above succeeded; on failure the method
+            // returns null.
             string GhabzJamFlagCode = m_SoftwareSettingDA.GetStringByName("GhabzJamFlagCode");
             string myBarcode = GhabzJamFlagCode + GhabzId.ToString();
             // An odd-length id gets a leading zero so the digits after the flag code always come
@@ -294,8 +300,8 @@ namespace Welvevik.WinUI.Forms
             {
                 myBarcode = GhabzJamFlagCode + "0" + GhabzId.ToString();
             }
-            // Assumes the header query returned at least one row; if the fill failed or the id is
-            // unknown, Rows[0] throws.
+            // Returns null when the header query found no row for this id.
+            if (myDs.Tables["اطلاعات قبض"].Rows.Count == 0) return null;
             myDs.Tables["اطلاعات قبض"].Rows[0]["TotalBarcode"] = myBarcode;
 
             using (SqlConnection MyConnection = new SqlConnection(SplashForm.ConStr))
@@ -330,6 +336,7 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception _Err)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, _Err.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
