@@ -99,7 +99,7 @@ namespace Welvevik.WinUI.Forms
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(this, err.Message);
                 }
-                myList.RemoveAt(rowHandle);
+                myList.RemoveAt(gridView1.GetDataSourceRowIndex(rowHandle));
                 my_SpeedInvoiceDATA.TheInvoiceDItemGridByDapper = myList;
                 gridControl1.DataSource = (List<InvoiceDItemGrid_DapperDATA>)myList;
                 gridControl1.ForceInitialize();
@@ -114,11 +114,12 @@ namespace Welvevik.WinUI.Forms
                     GhabzDATA myghabzdata = m_GhabzDA.GetGhabzSimpleById(myDataRow.GhabzId);
                     if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nسطری که می خواهید حذف نمایید ، مربوط به قبض شماره  " + myghabzdata.GhabzNumber.ToString() + " می باشد .\n\nلذا با حذف این سطر ، تمام سطرهای مربوط به این شماره قبض ، حذف خواهد شد . \n\n آیا از حذف سطر مربوطه مطمئن هستید ؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     {
+                        long selectedGhabzId = myDataRow.GhabzId;
                         for (int i = 0; i < myList.Count; i++)
                         {
                             myDataRow = myList[i];
 
-                            if (myDataRow.GhabzId > 0)
+                            if (myDataRow.GhabzId == selectedGhabzId)
                             {
                                 try
                                 {
@@ -219,7 +220,7 @@ namespace Welvevik.WinUI.Forms
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, err.Message);
                     }
-                    myList.RemoveAt(rowHandle);
+                    myList.RemoveAt(gridView1.GetDataSourceRowIndex(rowHandle));
 
                     my_SpeedInvoiceDATA.TheInvoiceDItemGridByDapper = myList;
                     gridControl1.DataSource = (List<InvoiceDItemGrid_DapperDATA>)myList;
@@ -399,7 +400,7 @@ namespace Welvevik.WinUI.Forms
 
                         string PhoneNumber1 = "";
                         PhoneNumber = MySTR.Substring(2, MySTR.Length - 3);
-                        PhoneNumber1 = PhoneNumber.Substring(PhoneNumber.Length - 7, 7);
+                        PhoneNumber1 = PhoneNumber.Length >= 7 ? PhoneNumber.Substring(PhoneNumber.Length - 7, 7) : PhoneNumber;
                         PhoneNumber1 = PhoneNumber1.Replace("'", "''");
 
                         IList<CustomerDTO> myItems = m_CustomerDA.FindDTO(" Where OfficeTel Like '%" + PhoneNumber1 + "' OR OfficeMobile Like '%" + PhoneNumber1 + "' OR FaxNo Like '%" + PhoneNumber1 + "'");
