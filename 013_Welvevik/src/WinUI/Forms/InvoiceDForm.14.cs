@@ -239,11 +239,16 @@ namespace Welvevik.WinUI.Forms
                 // The surcharge is rounded to whole units the same way, using the discount that
                 // was already rounded.
                 textEdit_Afzoodeh.EditValue = Convert.ToDecimal(string.Format("{0:N0}", textEdit_Afzoodeh.EditValue));
+                textEdit_GhabelePardakht.EditValue =
+                    Convert.ToDecimal(textEdit_TotalPrice.EditValue) +
+                    Convert.ToDecimal(textEdit_Service.EditValue) +
+                    Convert.ToDecimal(textEdit_Afzoodeh.EditValue) -
+                    Convert.ToDecimal(textEdit_Discount.EditValue);
             }
             else
             {
-                // Without a percentage surcharge, the payable total is recomputed here only; in
-                // the percentage branch it is left as it was.
+                // Without a percentage surcharge, the payable total is recomputed here from the
+                // current surcharge.
                 textEdit_GhabelePardakht.EditValue =
                     Convert.ToDecimal(textEdit_TotalPrice.EditValue) +
                     Convert.ToDecimal(textEdit_Service.EditValue) +
@@ -261,37 +266,9 @@ namespace Welvevik.WinUI.Forms
 
         private void InvoiceDForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (UseComScale)
-            {
-                // Scale types 4 and 5 use the shared scale objects and are released through
-                // Disconnect; the other types use a serial port.
-                if (ComScaleType == 4 || ComScaleType == 5)//mahak
-                {
-                    this.Disconnect();
-                    timer_ComScale.Stop();
-                    timer_ComScale.Dispose();
-                }
-                else
-                {
-                    // A port object is created if there is none, so that close_port can always be
-                    // called.
-                    if (m_ComScalePort == null)
-                        m_ComScalePort = new ComScalePort(ComScaleType);
-
-                    timer_ComScale.Stop();
-                    timer_ComScale.Dispose();
-                    m_ComScalePort.close_port();
-                    // The pause gives the port time to close before the form goes away.
-                    System.Threading.Thread.Sleep(700);
-                }
-            }
-
             // On a restore or a forced close, the confirmation and the autosave cleanup are
             // skipped.
-            if (_RestoreFormClick || myLockForm.forceclose)
-                return;
-
-            if (NewMode)
+            if (NewMode && !_RestoreFormClick && !myLockForm.forceclose)
             {
                 if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "آیا از بستن این فرم مطمئن هستید ؟",
                         "تائیدیه خروج", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
@@ -318,6 +295,31 @@ namespace Welvevik.WinUI.Forms
                 {
                     e.Cancel = true;
                     return;
+                }
+            }
+
+            if (UseComScale)
+            {
+                // Scale types 4 and 5 use the shared scale objects and are released through
+                // Disconnect; the other types use a serial port.
+                if (ComScaleType == 4 || ComScaleType == 5)//mahak
+                {
+                    this.Disconnect();
+                    timer_ComScale.Stop();
+                    timer_ComScale.Dispose();
+                }
+                else
+                {
+                    // A port object is created if there is none, so that close_port can always be
+                    // called.
+                    if (m_ComScalePort == null)
+                        m_ComScalePort = new ComScalePort(ComScaleType);
+
+                    timer_ComScale.Stop();
+                    timer_ComScale.Dispose();
+                    m_ComScalePort.close_port();
+                    // The pause gives the port time to close before the form goes away.
+                    System.Threading.Thread.Sleep(700);
                 }
             }
         }
