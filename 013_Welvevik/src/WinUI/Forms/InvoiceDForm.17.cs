@@ -59,7 +59,7 @@ namespace Welvevik.WinUI.Forms
             int PrintPlaceIdBoofehAndKitchen = m_MyPcDefaultDA.GetIdByName(Dns.GetHostName().Trim().ToLower(), "FewPrintNoBoofAndKitchen");
             string BoofehAndKitchenName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "DefaultRestNoBoofehAndKitchenPrinterName");
 
-            bool Outer_Order = Convert.ToBoolean(NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[0]["Outer_Order"]);
+            bool Outer_Order = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows.Count > 0 && Convert.ToBoolean(NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[0]["Outer_Order"]);
 
             #region اگر تفکیک چاپ فعال نباشد
 
@@ -372,13 +372,13 @@ namespace Welvevik.WinUI.Forms
                 for (int k = 0; k < reprintKitchen.Count; k++)
                 {
                     bool find = false;
-                    // Only the first edited row with the same product is copied for each linked
-                    // kitchen, so a product that appears on several rows yields one reprint row
-                    // per linked kitchen for each of those rows.
+                    // Only the current edited row itself is copied for each linked kitchen, so a
+                    // product that appears on several rows yields one reprint row per linked
+                    // kitchen for each of those rows.
                     for (int p = 0; p < NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows.Count; p++)
                     {
                         int kitchenIdp = Convert.ToInt32(NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[p]["KitchenId"]);
-                        if (Convert.ToInt32(NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[p]["ProductId"]) == productId)
+                        if (p == j && Convert.ToInt32(NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[p]["ProductId"]) == productId)
                         {
                             bool OkAdd = true;
                             // With ReprintInKitchenIfOtherExist on, a linked kitchen only gets the
