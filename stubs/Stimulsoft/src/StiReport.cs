@@ -22,7 +22,7 @@ namespace Stimulsoft.Report
     /// as it came and handed back by Save; this engine does not interpret it. Render, Show, Print,
     /// ExportDocument and Design present the registered data and the variables as plain tables.
     /// </summary>
-    public class StiReport
+    public class StiReport : IDisposable
     {
         private byte[] template;
 
@@ -262,6 +262,11 @@ namespace Stimulsoft.Report
                 document.SaveBitmap(this, file);
             else
                 File.WriteAllText(file, document.ToText(), new UTF8Encoding(true));
+        }
+
+        /// <summary>The engine's report is a component; this one holds nothing to release.</summary>
+        public void Dispose()
+        {
         }
     }
 }

@@ -31,7 +31,8 @@ namespace Welvevik.WinUI.Forms
                     return;
                 }
 
-                var localStiReport = new StiReport();
+                using (var localStiReport = new StiReport())
+                {
                 localStiReport.Load(stiuserrep.StiReportFileStream);
                 localStiReport.ReportName = this.Text;
                 localStiReport.PrinterSettings.PrinterName = printerName;
@@ -46,6 +47,7 @@ namespace Welvevik.WinUI.Forms
                 localStiReport.Dictionary.Synchronize();
                 // fewPrint is the copy count, narrowed to short, so values above 32767 wrap.
                 localStiReport.Print(false, (short)fewPrint);
+                }
             }
             else
             {
