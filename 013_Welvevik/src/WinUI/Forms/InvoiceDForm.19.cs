@@ -91,8 +91,8 @@ namespace Welvevik.WinUI.Forms
             // NewRow calls below rely on.
             Kitchen_DataSet dsBoof = new Kitchen_DataSet();
             // i is declared outside the loop so the kitchen scan can start where the buffet scan
-            // stopped. When FewPrintBoofeh is 0, i stays 0 and the kitchen scan begins at the
-            // first row.
+            // stopped. When FewPrintBoofeh is 0, the buffet rows are skipped before the kitchen
+            // scan begins.
             int i = 0;
             if (FewPrintBoofeh > 0)
             {
@@ -135,6 +135,8 @@ namespace Welvevik.WinUI.Forms
             // which only happens when FewPrintBoofeh is above zero.
             if (printKitchenForModir && FewPrintModir > 0 && dsBoof.Tables["اطلاعات فاکتور"].Rows.Count > 0)
                 SetPrint(dsBoof, " بوفه", FewPrintModir, modirPrint);
+            while (i < ds.Tables["اطلاعات فاکتور"].Rows.Count && ds.Tables["اطلاعات فاکتور"].Rows[i]["PlaceId"].ToString() == "1")
+                i++;
 
             Kitchen_DataSet dsKitchen_DataSet = new Kitchen_DataSet();
             IList<PublicRestPrinterItemKitchenDATA> dtPublicRestPRinter = new List<PublicRestPrinterItemKitchenDATA>();
@@ -589,22 +591,29 @@ namespace Welvevik.WinUI.Forms
                     return;
                 }
                 StiReport stiReport = new StiReport();  
-                // A fresh report is built for each print, so loading a design never changes the
-                // form's built-in report.
-                stiReport.Load(reportFile.StiReportFileStream);
-                stiReport.ReportName = Text;
-                stiReport.PrinterSettings.PrinterName = printerName;
-                // The report is compiled before data is registered. The data is registered under
-                // the name the design expects, and the report is then rendered without showing
-                // progress before printing.
-                stiReport.Compile();
-                stiReport.RegData("جدول اطلاعات آشپزخانه", ds);
-                stiReport.Render(false);
-                stiReport.Dictionary.Synchronize();
-                // The copy count is cast to short, so values above 32767 do not carry through as
-                // they are. This branch has no try block, so a load, compile or print error goes
-                // to the caller.
-                stiReport.Print(false, (short)fewPrint);
+                try
+                {
+                    // A fresh report is built for each print, so loading a design never changes the
+                    // form's built-in report.
+                    stiReport.Load(reportFile.StiReportFileStream);
+                    stiReport.ReportName = Text;
+                    stiReport.PrinterSettings.PrinterName = printerName;
+                    // The report is compiled before data is registered. The data is registered under
+                    // the name the design expects, and the report is then rendered without showing
+                    // progress before printing.
+                    stiReport.Compile();
+                    stiReport.RegData("جدول اطلاعات آشپزخانه", ds);
+                    stiReport.Render(false);
+                    stiReport.Dictionary.Synchronize();
+                    // The copy count is cast to short, so values above 32767 do not carry through as
+                    // they are. This branch has no catch block, so a load, compile or print error goes
+                    // to the caller.
+                    stiReport.Print(false, (short)fewPrint);
+                }
+                finally
+                {
+                    stiReport.Dispose();
+                }
                 return;
             }
 
