@@ -64,8 +64,11 @@ namespace Welvevik.WinUI.Forms
                 textEdit_Discount.EditValue = Convert.ToDecimal(string.Format("{0:N0}", textEdit_Discount.EditValue));
                 // The surcharge is recomputed here because its base depends on the discount. It
                 // has to run after the discount above is stored.
-                textEdit_Afzoodeh.EditValue = Convert.ToDecimal(textEdit_AfzoodehDarsad.EditValue) * (Convert.ToDecimal(textEdit_TotalPrice.EditValue) - Convert.ToDecimal(textEdit_Discount.EditValue)) / 100;
-                textEdit_Afzoodeh.EditValue = Convert.ToDecimal(string.Format("{0:N0}", textEdit_Afzoodeh.EditValue));
+                if (AfzoodehIsPercent || Convert.ToDecimal(textEdit_AfzoodehDarsad.EditValue) > 0)
+                {
+                    textEdit_Afzoodeh.EditValue = Convert.ToDecimal(textEdit_AfzoodehDarsad.EditValue) * (Convert.ToDecimal(textEdit_TotalPrice.EditValue) - Convert.ToDecimal(textEdit_Discount.EditValue)) / 100;
+                    textEdit_Afzoodeh.EditValue = Convert.ToDecimal(string.Format("{0:N0}", textEdit_Afzoodeh.EditValue));
+                }
             }
             catch (Exception)
             {
@@ -415,7 +418,15 @@ namespace Welvevik.WinUI.Forms
                 decimal LastSpeedInvoiceTotalPrice = 0;
                 // Looks up an earlier invoice of type 'D' for the current user by its number and
                 // shows that invoice's total in the bar.
-                m_SpeedInvoiceDA.LastSpeedInvoiceOfUserIdBySpeedId(HomePageForm.CurrentUser_Data.UserId, 'D', Convert.ToInt32(_TextEdit.EditValue), out LastSpeedInvoiceTotalPrice);
+                try
+                {
+                    m_SpeedInvoiceDA.LastSpeedInvoiceOfUserIdBySpeedId(HomePageForm.CurrentUser_Data.UserId, 'D', Convert.ToInt32(_TextEdit.EditValue), out LastSpeedInvoiceTotalPrice);
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(this, ex.Message);
+                    return;
+                }
                 barEditItem_LastSpeedInvoiceTotalPrice.EditValue = LastSpeedInvoiceTotalPrice;
             }
         }
