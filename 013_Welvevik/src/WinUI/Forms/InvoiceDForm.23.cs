@@ -362,6 +362,7 @@ Where (dbo.SpeedInvoiceItem.SpeedInvoiceId=@SpeedInvoiceId) ";
                             stiReport.Print(false);
                         else
                             stiReport.Show(true);
+                        stiReport.Dispose();
                     }
                     else
                     {
@@ -389,6 +390,7 @@ Where (dbo.SpeedInvoiceItem.SpeedInvoiceId=@SpeedInvoiceId) ";
                             // is shown.
                             XtraMessageBox.Show(ex.Message);
                             this.Close();
+                            return;
 
                         }
                     }
