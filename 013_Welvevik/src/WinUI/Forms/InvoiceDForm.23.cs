@@ -316,8 +316,9 @@ Where (dbo.SpeedInvoiceItem.SpeedInvoiceId=@SpeedInvoiceId) ";
                 }
                 // One slip is printed for each unit of the item. Convert.ToInt32 rounds a
                 // fractional Few to the nearest integer, with halves going to the even value, so
-                // 2.5 gives 2. A Few of 0 or less prints nothing. The loop needs the item query to
-                // have returned a row.
+                // 2.5 gives 2. A Few of 0 or less prints nothing. A failed read leaves no item row
+                // and stops the slips.
+                if (stiDataSet_InvoiceD_TotalFew.Tables["اطلاعات اقلام فاکتور"].Rows.Count == 0) return;
                 for (int j = Convert.ToInt32(stiDataSet_InvoiceD_TotalFew.Tables["اطلاعات اقلام فاکتور"].Rows[0]["Few"]); j > 0; j--)
                 {
                     // The chosen report name is read again for every slip, so a change to the

@@ -193,6 +193,7 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return dataSet;
                     }
                 }
             }
@@ -253,6 +254,7 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return dataSet;
                     }
                 }
             }
