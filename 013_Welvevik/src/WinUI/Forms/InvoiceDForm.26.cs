@@ -549,7 +549,7 @@ namespace Welvevik.WinUI.Forms
                     // The image is re-encoded in its original format so the viewer gets the same
                     // kind of bytes. The picture size mode is reapplied after the viewer closes.
                     pictureEdit_ProductPicture.Image.Save(ms, pictureEdit_ProductPicture.Image.RawFormat);
-                    byte[] bytes = ms.GetBuffer();
+                    byte[] bytes = ms.ToArray();
                     ms.Close();
                     ShowPictureForm frm=new ShowPictureForm(bytes);
                     frm.ShowDialog();
