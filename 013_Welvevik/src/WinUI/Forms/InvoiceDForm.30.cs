@@ -216,11 +216,12 @@ namespace Welvevik.WinUI.Forms
                         {
                             aProduct_AnbarDATA = this.m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(
                                 _productCode.AnbarId, _productCode.ProductId);
-                            // Assumes the stock record exists for the alternate code. It is
-                            // dereferenced here before the null check below. The padded code
+                            // A missing stock record for the alternate code is reported by the
+                            // null check below. The padded code
                             // replaces the product code so the grid line shows the code that was
                             // scanned.
-                            aProduct_AnbarDATA.TheProduct.ProductCode = ori_code;
+                            if (aProduct_AnbarDATA != null)
+                                aProduct_AnbarDATA.TheProduct.ProductCode = ori_code;
                         }
                     }
                     else
