@@ -85,10 +85,9 @@ namespace Welvevik.WinUI.Forms {
             }
             catch(Exception ex)
             {
-                // On a parse failure the error is shown but pricing still continues. myTimeSpend
-                // then keeps its starting value of 1, or the plain difference if the failure came
-                // later.
+                // On a parse failure the error is shown and the row keeps its previous totals.
                 DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                return;
             }
             // SubTotalPrice is hours × Few × Price. For example, 2.5 hours × 2 × 100000 gives
             // 500000.
