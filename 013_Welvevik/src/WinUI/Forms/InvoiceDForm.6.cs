@@ -489,7 +489,7 @@ namespace Welvevik.WinUI.Forms
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, "Failed to load POS_CIDR.DLL!");
                         this.Close();
-
+                        return;
                     }
                     // The CIDR_Event handler is stored in a field before registration, not passed
                     // inline, so its lifetime matches the form's rather than this call's.
