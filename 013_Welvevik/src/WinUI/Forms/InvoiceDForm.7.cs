@@ -96,7 +96,7 @@ namespace Welvevik.WinUI.Forms
 
                 string Numbers = "";
                 PhoneNumber = Caller;
-                Numbers = PhoneNumber.Substring(PhoneNumber.Length - 7, 7).Replace("'", "''");
+                Numbers = PhoneNumber.Substring(Math.Max(0, PhoneNumber.Length - 7)).Replace("'", "''");
                 var coll = m_CustomerDA.FindDTO(" Where OfficeTel Like '%" + Numbers + "' OR OfficeMobile Like '%" + Numbers + "' OR FaxNo Like '%" + Numbers + "'");
 
 
@@ -320,7 +320,10 @@ namespace Welvevik.WinUI.Forms
                     xtraTabPage1.AutoScroll = true;
                     xtraTabControl_Category.TabPages.Add(xtraTabPage1);
                 }
-                xtraTabControl_Category.SelectedTabPage = xtraTabControl_Category.TabPages[0];
+                if (xtraTabControl_Category.TabPages.Count > 0)
+                {
+                    xtraTabControl_Category.SelectedTabPage = xtraTabControl_Category.TabPages[0];
+                }
 
                 if (xtraTabControl_Category.TabPages.Count == 1)
                 {
@@ -330,6 +333,7 @@ namespace Welvevik.WinUI.Forms
             }
             catch (Exception ex)
             {
+                XtraMessageBox.Show(this, ex.Message);
             }
 
 
@@ -512,7 +516,25 @@ namespace Welvevik.WinUI.Forms
                 }
             }
 
+            XtraTabPage[] oldPages = new XtraTabPage[xtraTabControl_Sarbarg.TabPages.Count];
+            for (int p = 0; p < oldPages.Length; p++)
+            {
+                oldPages[p] = xtraTabControl_Sarbarg.TabPages[p];
+            }
             xtraTabControl_Sarbarg.TabPages.Clear();
+            foreach (XtraTabPage oldPage in oldPages)
+            {
+                Font[] oldFonts = new Font[oldPage.Controls.Count];
+                for (int c = 0; c < oldFonts.Length; c++)
+                {
+                    oldFonts[c] = oldPage.Controls[c].Font;
+                }
+                oldPage.Dispose();
+                foreach (Font oldFont in oldFonts)
+                {
+                    oldFont.Dispose();
+                }
+            }
             bool _WithoutCaption = m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "SarbargWithoutCaption");
 
             for (int i = 0; i < collEx.Count; i++)
@@ -600,8 +622,8 @@ namespace Welvevik.WinUI.Forms
                     Left += b.Size.Width + 3;
 
                     //Height
-                    int r = 0;
-                    int Q = Math.DivRem(l + 1, FewCol, out r);
+                    int r = 1;
+                    int Q = FewCol > 0 ? Math.DivRem(l + 1, FewCol, out r) : 0;
                     if (r == 0)
                     {
                         Left = 0;
