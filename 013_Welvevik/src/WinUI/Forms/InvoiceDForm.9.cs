@@ -324,6 +324,7 @@ namespace Welvevik.WinUI.Forms
             if (ShowImageOfProductInInvoice)
             {
                 var bytearraey = m_ProductDA.GetProductPictureById(row.ProductId);
+                var oldImage = pictureEdit_ProductPicture.Image;
                 if (bytearraey != null)
                 {
                     System.IO.MemoryStream ms = new System.IO.MemoryStream(bytearraey);
@@ -336,6 +337,8 @@ namespace Welvevik.WinUI.Forms
                     pictureEdit_ProductPicture.EditValue = null;
                     pictureEdit_ProductPicture.Properties.Caption.Text = "عکس کالا";
                 }
+                if (oldImage != null && !ReferenceEquals(oldImage, pictureEdit_ProductPicture.Image))
+                    oldImage.Dispose();
             }
 
             // The first auto-save creates the draft header with the customer, user, date,
