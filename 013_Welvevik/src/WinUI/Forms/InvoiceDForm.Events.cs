@@ -26,7 +26,7 @@ namespace Welvevik.WinUI.Forms
             int _CustomerId = 0;
             if (lookUpEdit_Customer.EditValue != null)
                 _CustomerId = Convert.ToInt32(lookUpEdit_Customer.EditValue);
-            CustomersList theCustomersList = new CustomersList(true, ColName, myChar);
+            using (CustomersList theCustomersList = new CustomersList(true, ColName, myChar))
             if (theCustomersList.ShowDialog() == DialogResult.OK)
             {
                 List<CustomerSimpleDTO> myFindAllCustomerByDapper = m_CustomerDA.FindAllCustomerByDapper(" WHERE     ( Kharid = 1 ) AND (IsActive=1) ");
@@ -216,6 +216,7 @@ namespace Welvevik.WinUI.Forms
                 // accepted. Accept would otherwise mark whichever line was shown before.
                 _ActiveCallerIdLodId = Line1CallerIdLodId;
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line1CustomerId);
+                if (TelCustomer == null) { DevExpress.XtraEditors.XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه "); return; }
                 // The caller box shows the name, the address and the customer code on separate
                 // lines.
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
@@ -229,6 +230,7 @@ namespace Welvevik.WinUI.Forms
             {
                 _ActiveCallerIdLodId = Line2CallerIdLodId;
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line2CustomerId);
+                if (TelCustomer == null) { DevExpress.XtraEditors.XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه "); return; }
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
                 textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
                 textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
@@ -240,6 +242,7 @@ namespace Welvevik.WinUI.Forms
             {
                 _ActiveCallerIdLodId = Line3CallerIdLodId;
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line3CustomerId);
+                if (TelCustomer == null) { DevExpress.XtraEditors.XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه "); return; }
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
                 textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
                 textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
@@ -251,6 +254,7 @@ namespace Welvevik.WinUI.Forms
             {
                 _ActiveCallerIdLodId = Line4CallerIdLodId;
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line4CustomerId);
+                if (TelCustomer == null) { DevExpress.XtraEditors.XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه "); return; }
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
                 textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
                 textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
@@ -262,6 +266,7 @@ namespace Welvevik.WinUI.Forms
             {
                 _ActiveCallerIdLodId = Line5CallerIdLodId;
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line5CustomerId);
+                if (TelCustomer == null) { DevExpress.XtraEditors.XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه "); return; }
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
                 textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
                 textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
@@ -273,6 +278,7 @@ namespace Welvevik.WinUI.Forms
             {
                 _ActiveCallerIdLodId = Line6CallerIdLodId;
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line6CustomerId);
+                if (TelCustomer == null) { DevExpress.XtraEditors.XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه "); return; }
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
                 textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
                 textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
@@ -284,6 +290,7 @@ namespace Welvevik.WinUI.Forms
             {
                 _ActiveCallerIdLodId = Line7CallerIdLodId;
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line7CustomerId);
+                if (TelCustomer == null) { DevExpress.XtraEditors.XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه "); return; }
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
                 textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
                 textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
@@ -295,6 +302,7 @@ namespace Welvevik.WinUI.Forms
             {
                 _ActiveCallerIdLodId = Line8CallerIdLodId;
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line8CustomerId);
+                if (TelCustomer == null) { DevExpress.XtraEditors.XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه "); return; }
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
                 textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
                 textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
@@ -399,65 +407,89 @@ namespace Welvevik.WinUI.Forms
                     {
                         _ActiveCallerIdLodId = Line1CallerIdLodId;
                         TelCustomer = m_CustomerDA.GetByIdByDapper(Line1CustomerId);
-                        textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
-                        textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
-                        textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
+                        if (TelCustomer != null)
+                        {
+                            textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
+                            textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
+                            textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
+                        }
                     }
                     else if (Line2NumbersOfCallerId > 0 && Line2CustomerId > 0)
                     {
                         _ActiveCallerIdLodId = Line2CallerIdLodId;
                         TelCustomer = m_CustomerDA.GetByIdByDapper(Line2CustomerId);
-                        textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
-                        textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
-                        textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
+                        if (TelCustomer != null)
+                        {
+                            textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
+                            textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
+                            textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
+                        }
                     }
                     else if (Line3NumbersOfCallerId > 0 && Line3CustomerId > 0)
                     {
                         _ActiveCallerIdLodId = Line3CallerIdLodId;
                         TelCustomer = m_CustomerDA.GetByIdByDapper(Line3CustomerId);
-                        textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
-                        textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
-                        textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
+                        if (TelCustomer != null)
+                        {
+                            textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
+                            textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
+                            textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
+                        }
                     }
                     else if (Line4NumbersOfCallerId > 0 && Line4CustomerId > 0)
                     {
                         _ActiveCallerIdLodId = Line4CallerIdLodId;
                         TelCustomer = m_CustomerDA.GetByIdByDapper(Line4CustomerId);
-                        textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
-                        textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
-                        textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
+                        if (TelCustomer != null)
+                        {
+                            textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
+                            textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
+                            textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
+                        }
                     }
                     else if (Line5NumbersOfCallerId > 0 && Line5CustomerId > 0)
                     {
                         _ActiveCallerIdLodId = Line5CallerIdLodId;
                         TelCustomer = m_CustomerDA.GetByIdByDapper(Line5CustomerId);
-                        textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
-                        textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
-                        textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
+                        if (TelCustomer != null)
+                        {
+                            textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
+                            textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
+                            textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
+                        }
                     }
                     else if (Line6NumbersOfCallerId > 0 && Line6CustomerId > 0)
                     {
                         _ActiveCallerIdLodId = Line6CallerIdLodId;
                         TelCustomer = m_CustomerDA.GetByIdByDapper(Line6CustomerId);
-                        textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
-                        textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
-                        textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
+                        if (TelCustomer != null)
+                        {
+                            textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
+                            textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
+                            textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
+                        }
                     }
                     else if (Line7NumbersOfCallerId > 0 && Line7CustomerId > 0)
                     {
                         _ActiveCallerIdLodId = Line7CallerIdLodId;
                         TelCustomer = m_CustomerDA.GetByIdByDapper(Line7CustomerId);
-                        textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
-                        textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
-                        textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
+                        if (TelCustomer != null)
+                        {
+                            textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
+                            textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
+                            textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
+                        }
                     }
                     else if (Line8NumbersOfCallerId > 0 && Line8CustomerId > 0)
                     {
                         _ActiveCallerIdLodId = Line8CallerIdLodId;
                         TelCustomer = m_CustomerDA.GetByIdByDapper(Line8CustomerId);
-                        textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
-                        textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
-                        textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
+                        if (TelCustomer != null)
+                        {
+                            textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
+                            textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
+                            textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
+                        }
                     }
                     // No line is left waiting, so the caller panel is hidden. TelCustomer is
                     // cleared so that pressing accept again shows the "no call" message.
