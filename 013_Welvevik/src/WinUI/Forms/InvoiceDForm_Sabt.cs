@@ -435,10 +435,12 @@ namespace Welvevik.WinUI.Forms
             if (checkEdit_UseBon.Checked == false)
             {
                 my_SpeedInvoiceDATA.Bon = Convert.ToDecimal(textEdit_Bon.EditValue);
+                my_SpeedInvoiceDATA.BonBes = 0;
             }
             else
             {
                 my_SpeedInvoiceDATA.BonBes = Convert.ToDecimal(textEdit_Bon.EditValue);
+                my_SpeedInvoiceDATA.Bon = 0;
             }
 
             if (my_SpeedInvoiceDATA.Bon > 0 || my_SpeedInvoiceDATA.BonBes > 0)
@@ -574,9 +576,15 @@ namespace Welvevik.WinUI.Forms
                 if (_FaktorSabtShod == false)//جلوگیری ثبت مضاعف
                 {
                     // ErrorTimeStamp is -1 when the invoice was deleted by another user and any
-                    // other nonzero value when another user changed it. Either way the code that
-                    // follows still runs; only a message is shown at the end.
+                    // other nonzero value when another user changed it. Either way a message is
+                    // shown and the save stops, leaving the entered data on the form.
                     m_SpeedInvoiceDA.Update(my_SpeedInvoiceDATA, out ErrorTimeStamp);
+
+                    if (ErrorTimeStamp != 0)
+                    {
+                        XtraMessageBox.Show(this, ErrorTimeStamp == -1 ? "فاکتور مورد نظر توسط کاربر دیگری حذف شده است " : "فاکتور مورد نظر توسط کاربر دیگری تغییر داده شده است " + "\n" + "لطفا فرم را بسته و جهت اصلاح فاکتور ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
+                        return;
+                    }
 
                     _ = ErrorTimeStamp;
 
