@@ -200,6 +200,7 @@ namespace Welvevik.WinUI.Forms
                         {
                             XtraMessageBox.Show(this, "Failed to load POS_CIDR.DLL!");
                             Close();
+                            return;
                         }
                         // The native caller-ID library raises CIDR_Event through this delegate. It
                         // is wired only when the per-PC UsePosCallerIdDLL flag is set; otherwise
