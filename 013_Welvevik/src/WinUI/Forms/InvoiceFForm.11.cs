@@ -189,7 +189,7 @@ namespace Welvevik.WinUI.Forms
                 {
                     CustomerData _customerData = m_CustomerDA.GetByIdByDapper(Convert.ToInt32(lookUpEdit_Customer.EditValue));
 
-                    if (_customerData.VasetehCode > 0)
+                    if (_customerData != null && _customerData.VasetehCode > 0)
                         lookUpEdit_Vaseteh.EditValue = _customerData.VasetehCode;
                     else
                         lookUpEdit_Vaseteh.EditValue = myList[0].CustomerId;
