@@ -301,7 +301,7 @@ namespace Welvevik.WinUI.Forms
                         // base unit (FewInUOM 1). Packaged units always use the percentage.
                         if (grad.FewInUOM == 1)
                         {
-                            if (productAnbarData.TheProduct.ForceDiscountByValue)
+                            if (productAnbarData.TheProduct.ForceDiscountByValue && grad.DiscountPercent > 0)
                             {
                                 grad.DiscountValue = grad.Few * productAnbarData.TheProduct.DiscountValue;
                             }
