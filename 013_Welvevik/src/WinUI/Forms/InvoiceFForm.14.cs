@@ -133,15 +133,14 @@ namespace Welvevik.WinUI.Forms
 
             // A zero price marks the row as a free item by replacing its description with
             // _EshantionText. When the price becomes non-zero again, the whole description is
-            // cleared, but only if it contains that text. The IndexOf call throws if Description
-            // is null.
+            // cleared, but only if it contains that text. A null Description is left as it is.
             if (_myInvoiceItemGridData.Price == 0)
             {
                 _myInvoiceItemGridData.Description = _EshantionText;
             }
             else
             {
-                if (_myInvoiceItemGridData.Description.IndexOf(_EshantionText) >= 0)
+                if (_myInvoiceItemGridData.Description != null && _myInvoiceItemGridData.Description.IndexOf(_EshantionText) >= 0)
                 {
                     _myInvoiceItemGridData.Description = "";
                 }
