@@ -24,7 +24,8 @@ namespace Welvevik.WinUI.Forms
         /// Builds the dataset for one intermediary's receipt: invoice header, goods and service
         /// totals, customer with balance, the invoice lines tied to this intermediary, and the
         /// intermediary's own details. Each query opens its own connection and shows any error in a
-        /// message box, then carries on, so a failed step leaves its table empty or missing.
+        /// message box. A failed header or customer step returns null; any other failed step
+        /// carries on and leaves its table empty or missing.
         /// </summary>
         private VasetehSatriFish_DataSet GetInvoiceFGridDtos(int invoiceId, int vasetehId)
         {
@@ -57,6 +58,7 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -115,8 +117,8 @@ namespace Welvevik.WinUI.Forms
                 }
             }
 
-            // Row 0 must exist here. If the header query found no invoice or failed, indexing
-            // Rows[0] throws and nothing later in the method runs.
+            // Row 0 must exist here. If the header query found no invoice, indexing Rows[0]
+            // throws and nothing later in the method runs.
             vds.Tables["اطلاعات فاکتور"].Rows[0]["SumKala"] = productSump;
             vds.Tables["اطلاعات فاکتور"].Rows[0]["SumKhadamaat"] = khadamaatSump;
             // The customer is taken from the invoice header, so the customer query depends on the
@@ -152,6 +154,7 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -288,6 +291,11 @@ namespace Welvevik.WinUI.Forms
             Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             var vds = GetInvoiceFGridDtos(invoiceId, vasetehId);
+            if (vds == null)
+            {
+                Enabled = true;
+                return;
+            }
 
 
             // Columns for features missing from _Kit are dropped before the data is registered, so
