@@ -267,9 +267,9 @@ namespace Welvevik.WinUI.Forms
                 {
                     textEdit_Porsant.EditValue = MyAndroidInoviceDATA.TheCustomer.VasetehPorsant * MyAndroidInoviceDATA.TotalPrice / 100;
                 }
-                else
+                else if (VasetehCustomerDATA != null)
                 {
-                    // VasetehCustomerDATA is used here without a null check.
+                    // The visitor's percentage is used only when the visitor was found.
                     textEdit_Porsant.EditValue = VasetehCustomerDATA.Porsant * MyAndroidInoviceDATA.TotalPrice / (decimal)100;
                 }
 
@@ -413,8 +413,9 @@ namespace Welvevik.WinUI.Forms
                         TheInvoiceVaseteh.VasetehId = MyPreInviceDATA.VasetehId;
                         TheInvoiceVaseteh.Price = MyPreInviceDATA.TotalPrice + MyPreInviceDATA.SumMaliat + MyPreInviceDATA.SumAvarez;
                         TheInvoiceVaseteh.Value_Porsant = MyPreInviceDATA.VasetehPorsant;
-                        // This list is not cleared first. Importing twice with MoreVaseteh on adds
-                        // the visitor twice.
+                        // The list is cleared first, so importing twice with MoreVaseteh on does
+                        // not add the visitor twice.
+                        my_InvoiceDATA.TheInvoiceVaseteh.Clear();
                         my_InvoiceDATA.TheInvoiceVaseteh.Add(TheInvoiceVaseteh);
                     }
                 }
@@ -608,12 +609,13 @@ namespace Welvevik.WinUI.Forms
                     // 100 the buttons sit at x = 0, 103, 206 and so on.
                     curX += b.Size.Width + 3;
 
-                    int q;
-                    int r;
+                    int q = 0;
+                    int r = -1;
                     // A line break happens after every FewColInRestMenu buttons. With 4 columns, j
                     // = 3 gives (3 + 1) % 4 = 0, so the fifth button starts a new row. A setting
-                    // of zero here makes DivRem throw a DivideByZeroException.
-                    q = Math.DivRem((j + 1), SoftwareSetting_FewColInRestMenu, out r);
+                    // of zero here means no line breaks.
+                    if (SoftwareSetting_FewColInRestMenu > 0)
+                        q = Math.DivRem((j + 1), SoftwareSetting_FewColInRestMenu, out r);
                     if (r == 0)
                     {
                         curX = 0;
