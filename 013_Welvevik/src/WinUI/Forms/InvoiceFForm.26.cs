@@ -138,7 +138,7 @@ namespace Welvevik.WinUI.Forms
         /// <summary>
         /// Builds the typed data set behind the invoice report. Each table comes from its own
         /// connection and query. A failing query shows its message and leaves its table empty, and
-        /// the later steps still run.
+        /// the later steps still run, except that without a header row the data set is returned as it is.
         /// </summary>
         private InvoiceF_DataSet GetInvoiceFGridDtos(int invoiceId)
         {
@@ -172,6 +172,10 @@ namespace Welvevik.WinUI.Forms
                         XtraMessageBox.Show(this, exp.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                     }
                 }
+            }
+            if (ds.Tables["اطلاعات فاکتور"].Rows.Count == 0)
+            {
+                return ds;
             }
             decimal sumKala=0, SumKhadamaat=0;
             using (SqlConnection conSum = new SqlConnection(SplashForm.ConStr))
