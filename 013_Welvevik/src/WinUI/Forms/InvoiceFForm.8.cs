@@ -299,10 +299,11 @@ namespace Welvevik.WinUI.Forms
                 {
                     Product_SerialDATA myProduct_SerialData = m_Product_SerialDA.GetByIdByDapper(myInvoiceItem.TheProduct_SerialList[i].Product_SerialId);
                     // Each chosen serial is checked again against stored data. One inactive serial
-                    // discards the whole selection and leaves the cell text as it was.
+                    // discards the whole selection and clears the cell text.
                     if (myProduct_SerialData.IsActive == false)
                     {
                         myInvoiceItem.TheProduct_SerialList = new List<Product_SerialInInvoiceGrid_DapperDATA>();
+                        mybuttonEdit.EditValue = "";
                         XtraMessageBox.Show(this, "کاربر گرامی : \n\nسریال انتخاب شده غیر فعال است\nسریال = " + myProduct_SerialData.ProductSerial);
 
                         return;
@@ -360,6 +361,11 @@ namespace Welvevik.WinUI.Forms
             if (Convert.ToString(mytextEdit.EditValue) ==("" )) 
             { 
                 return; 
+            }
+
+            if (Convert.ToString(mytextEdit.EditValue).EndsWith("."))
+            {
+                return;
             }
 
             decimal Myamount = Convert.ToDecimal(mytextEdit.EditValue);
@@ -423,6 +429,11 @@ namespace Welvevik.WinUI.Forms
             }
 
             if (Convert.ToString(mytextEdit.EditValue) == "")
+            {
+                return;
+            }
+
+            if (Convert.ToString(mytextEdit.EditValue).EndsWith("."))
             {
                 return;
             }
