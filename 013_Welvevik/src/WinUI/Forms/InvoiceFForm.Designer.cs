@@ -166,6 +166,13 @@ namespace Welvevik.WinUI.Forms
                 else
                 {
                     decimal mySumTotalPrice = myDATA.Sum(item => item.TotalPrice);
+                    if (m_CustomerData == null)
+                    {
+                        labelControl_WaitCalcPorsantKolli.Visible = false;
+                        labelControl_WaitCalcPorsantKolli.Update();
+                        XtraMessageBox.Show(this, "مشتری مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                        return;
+                    }
 
                     if (m_CustomerData.VasetehCode > 0 && m_CustomerData.VasetehPorsant > 0)
                     {
@@ -395,16 +402,24 @@ namespace Welvevik.WinUI.Forms
         private async void RefreshGridByExcellFile(List<MODEL.DTO.ProductListWithFewAfterLoadExcellFileDTO> MyProductListWithFewAfterLoadExcellFile)
         {
             gridView1.ShowLoadingPanel();
-            List<D.InvoiceFItemGrid_DapperDATA> AllProductList = new List<MODEL.DapperDATA.InvoiceFItemGrid_DapperDATA>();
-            await Task.Run(() =>
+            try
             {
-                AllProductList = GetDataFromExcellFile(MyProductListWithFewAfterLoadExcellFile);
-            });
-            my_InvoiceDATA.TheInvoiceFItemGridByDapper = AllProductList;
-            gridControl1.DataSource = AllProductList.ToArray();
-            gridControl1.ForceInitialize();
-            gridView1.HideLoadingPanel();
-            SelectActiveRowAndColumn();
+                List<D.InvoiceFItemGrid_DapperDATA> AllProductList = new List<MODEL.DapperDATA.InvoiceFItemGrid_DapperDATA>();
+                await Task.Run(() =>
+                {
+                    AllProductList = GetDataFromExcellFile(MyProductListWithFewAfterLoadExcellFile);
+                });
+                my_InvoiceDATA.TheInvoiceFItemGridByDapper = AllProductList;
+                gridControl1.DataSource = AllProductList.ToArray();
+                gridControl1.ForceInitialize();
+                gridView1.HideLoadingPanel();
+                SelectActiveRowAndColumn();
+            }
+            catch (Exception exp)
+            {
+                gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(this, exp.Message);
+            }
         }
 
         private List<D.InvoiceFItemGrid_DapperDATA> GetDataFromExcellFile(List<MODEL.DTO.ProductListWithFewAfterLoadExcellFileDTO> MyProductListWithFewAfterLoadExcellFile)
