@@ -118,10 +118,9 @@ namespace Welvevik.WinUI.Forms
                     ExpenseCenterDATA myExpenseCenterDATA = m_ExpenseCenterDA.GetById(Convert.ToInt32(lookUpEdit_Mhazineh.EditValue));
                     if (myExpenseCenterDATA.Thecustomer != null)
                     {
-                        // This compares the invoice's CustomerId as it was before line 137, not
-                        // the customer just picked in the lookup. The value is still the loaded
-                        // one, or the one from a previous confirm attempt.
-                        if (my_InvoiceDATA.CustomerId != myExpenseCenterDATA.CustomerId)
+                        // This compares the customer just picked in the lookup with the
+                        // customer assigned to the expense centre.
+                        if (Convert.ToInt32(lookUpEdit_Customer.EditValue) != myExpenseCenterDATA.CustomerId)
                         {
                             DevExpress.XtraEditors.XtraMessageBox.Show("نام طرف حساب فاکتور با نام طرف حساب منتسب به مرکز هزینه ، برابر نمی باشد");
                             return;
