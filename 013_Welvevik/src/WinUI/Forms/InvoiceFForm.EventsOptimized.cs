@@ -124,7 +124,8 @@ namespace Welvevik.WinUI.Forms
 
         private List<ProductSearchInInvoiceFPopupContainerDapperDTO> GetproductByPartialProductName(string myPartialProductName)
         {
-            return m_ProductDA.FindProductSearchByPartialProductNameInInvoiceFDTOByDapper(myPartialProductName, (radioGroup_InnerSearchTypeInPartialName.SelectedIndex == 0 ? true : false));
+            bool MyInnerSearchType = (bool)Invoke(new Func<bool>(() => radioGroup_InnerSearchTypeInPartialName.SelectedIndex == 0));
+            return m_ProductDA.FindProductSearchByPartialProductNameInInvoiceFDTOByDapper(myPartialProductName, MyInnerSearchType);
         }
 
         private List<ProductSearchInInvoiceFPopupContainerDapperDTO> GetproductByCode(string myProductCode)
@@ -249,7 +250,7 @@ namespace Welvevik.WinUI.Forms
             List<ProductSearchInInvoiceFPopupContainerDapperDTO> dt = new List<ProductSearchInInvoiceFPopupContainerDapperDTO>();
 
             // The radio group's first option selects one matching mode of the partial-name search
-            // and any other index selects the other; the index is read on the background thread.
+            // and any other index selects the other; the index is read on the UI thread.
             dt = await Task.Run(() => GetproductByPartialProductName(myPartialProductName));
 
             gridControl_PopupContainerEdit_ProductCode.DataSource = dt;
