@@ -44,7 +44,9 @@ namespace Welvevik.WinUI.Forms
             if (Convert.ToString(textedit.EditValue).EndsWith("."))
                 return;
 
-            decimal myvalue = Convert.ToDecimal(Convert.ToString(textedit.EditValue));
+            decimal myvalue;
+            if (!decimal.TryParse(Convert.ToString(textedit.EditValue), out myvalue))
+                return;
 
             CallArzChanged(gridView1.FocusedRowHandle, myvalue);
         }
@@ -212,7 +214,9 @@ namespace Welvevik.WinUI.Forms
             if (Convert.ToString(textedit.EditValue).EndsWith("."))
                 return;
         
-            decimal myvalue = Convert.ToDecimal(Convert.ToString(textedit.EditValue));
+            decimal myvalue;
+            if (!decimal.TryParse(Convert.ToString(textedit.EditValue), out myvalue))
+                return;
 
             CallToolChanged(gridView1.FocusedRowHandle, myvalue);
         }
