@@ -72,7 +72,7 @@ namespace Welvevik.WinUI.Forms
                     $" Where (dbo.Product_Serial.ProductSerial='{safeSerialStr}') AND " +
                     $"(dbo.Product_Serial.AnbarId={serialData.AnbarId}) " +
                     $" AND (dbo.Product_Serial.ProductId={serialData.ProductId}) " +
-                    $" AND ( ISNULL(dbo.Product_Serial.IsBlock, 0) = 0 ) OR (ISNULL(dbo.Invoice.InvoiceType, '') = 'X') ";
+                    $" AND ( ( ISNULL(dbo.Product_Serial.IsBlock, 0) = 0 ) OR (ISNULL(dbo.Invoice.InvoiceType, '') = 'X') ) ";
                 // No matching row means the serial may not be used on a purchase invoice, so
                 // nothing is added.
                 if (m_Product_SerialDA.FindSerialDTOByDapper(wherePrd_Serial).Count == 0)
