@@ -216,7 +216,7 @@ namespace Welvevik.WinUI.Forms
                                                                             // On this scale path the new product is proposed
                                                                             // with the 5-character label code, not the full
                                                                             // scanned text.
-                                                                            var pqdf = new ProductQuikeDefineForm(A.Substring(2, 5));
+                                                                            using (var pqdf = new ProductQuikeDefineForm(A.Substring(2, 5)))
                                                                             if (pqdf.ShowDialog() == DialogResult.OK)
                                                                             {
                                                                                 // A product defined here is loaded, and the product
@@ -250,6 +250,9 @@ namespace Welvevik.WinUI.Forms
                                                                     MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                                                 return;
                                                             }
+                                                            DevExpress.XtraEditors.XtraMessageBox.Show(this, "کد یافت نشد", "اخطار",
+                                                                MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                                            return;
                                                         }
                                                         else
                                                         {
@@ -332,9 +335,8 @@ namespace Welvevik.WinUI.Forms
                                                     if (theMizanNetTotalDATA != null)
                                                     {
                                                         // A receipt found with no detail lines adds nothing
-                                                        // and shows no message. The flag stays false, so the
-                                                        // code falls through to the single-product check
-                                                        // below.
+                                                        // and shows no message, and the handler ends without
+                                                        // the single-product check below.
                                                         if (theMizanNetTotalDATA.TheMizanNetDetail.Count > 0)
                                                         {
                                                             // Every line of the receipt is inserted from the
@@ -342,6 +344,10 @@ namespace Welvevik.WinUI.Forms
                                                             // skips the single-product insert at the end.
                                                             InsertProductsInGridXFromDIGIMizanNetRecieption(gridView1.FocusedRowHandle, theMizanNetTotalDATA);
                                                             _HasTajmiDIGI_MizanNet = true;
+                                                        }
+                                                        else
+                                                        {
+                                                            return;
                                                         }
                                                     }
                                                     else
@@ -397,7 +403,7 @@ namespace Welvevik.WinUI.Forms
                                                                         if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار",
                                                                             MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                                                                         {
-                                                                            var pqdf = new ProductQuikeDefineForm(A);
+                                                                            using (var pqdf = new ProductQuikeDefineForm(A))
                                                                             if (pqdf.ShowDialog() == DialogResult.OK)
                                                                             {
                                                                                 if (pqdf.Product_AnbarId > 0)
@@ -422,6 +428,9 @@ namespace Welvevik.WinUI.Forms
                                                                     MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                                                 return;
                                                             }
+                                                            DevExpress.XtraEditors.XtraMessageBox.Show(this, "کد یافت نشد", "اخطار",
+                                                                MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                                            return;
                                                         }
                                                         else
                                                         {
@@ -485,12 +494,16 @@ namespace Welvevik.WinUI.Forms
                                                     if (collReceiptHeaderDATA != null)
                                                     {
                                                         // As with DIGI, an empty receipt adds nothing and
-                                                        // shows no message, and control reaches the final
-                                                        // single-product check.
+                                                        // shows no message, and the handler ends without
+                                                        // the single-product check.
                                                         if (collReceiptHeaderDATA.TheReceiptDetail.Count > 0)
                                                         {
                                                             InsertProductsInGridXFromRadinRecieption(gridView1.FocusedRowHandle, collReceiptHeaderDATA);
                                                             _HasTajmiRadin = true;
+                                                        }
+                                                        else
+                                                        {
+                                                            return;
                                                         }
                                                     }
                                                     else
@@ -551,7 +564,7 @@ namespace Welvevik.WinUI.Forms
                                                                         if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار",
                                                                             MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                                                                         {
-                                                                            var pqdf = new ProductQuikeDefineForm(A);
+                                                                            using (var pqdf = new ProductQuikeDefineForm(A))
                                                                             if (pqdf.ShowDialog() == DialogResult.OK)
                                                                             {
                                                                                 if (pqdf.Product_AnbarId > 0)
@@ -576,6 +589,9 @@ namespace Welvevik.WinUI.Forms
                                                                     MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                                                 return;
                                                             }
+                                                            DevExpress.XtraEditors.XtraMessageBox.Show(this, "کد یافت نشد", "اخطار",
+                                                                MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                                            return;
                                                         }
                                                         else
                                                         {
@@ -629,7 +645,7 @@ namespace Welvevik.WinUI.Forms
 
                                                     // An empty result is reported as "not found", unlike
                                                     // the DIGI and Radin paths where an empty receipt
-                                                    // passes silently.
+                                                    // shows no message.
                                                     if (collDibalScaleSalesDATA.Count > 0)
                                                     {
                                                         InsertProductsInGridXFromDIBALRecieption(gridView1.FocusedRowHandle, collDibalScaleSalesDATA);
@@ -725,7 +741,7 @@ namespace Welvevik.WinUI.Forms
                                                                     if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار",
                                                                         MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                                                                     {
-                                                                        var pqdf = new ProductQuikeDefineForm(A);
+                                                                        using (var pqdf = new ProductQuikeDefineForm(A))
                                                                         if (pqdf.ShowDialog() == DialogResult.OK)
                                                                         {
                                                                             if (pqdf.Product_AnbarId > 0)
@@ -751,6 +767,9 @@ namespace Welvevik.WinUI.Forms
                                                                 MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                                             return;
                                                         }
+                                                        DevExpress.XtraEditors.XtraMessageBox.Show(this, "کد یافت نشد", "اخطار",
+                                                            MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                                        return;
                                                     }
                                                     else
                                                     {
@@ -804,7 +823,7 @@ namespace Welvevik.WinUI.Forms
                                                                 if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار",
                                                                     MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                                                                 {
-                                                                    var pqdf = new ProductQuikeDefineForm(A);
+                                                                    using (var pqdf = new ProductQuikeDefineForm(A))
                                                                     if (pqdf.ShowDialog() == DialogResult.OK)
                                                                     {
                                                                         if (pqdf.Product_AnbarId > 0)
@@ -829,6 +848,9 @@ namespace Welvevik.WinUI.Forms
                                                             MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                                         return;
                                                     }
+                                                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "کد یافت نشد", "اخطار",
+                                                        MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                                    return;
                                                 }
                                                 else
                                                 {
@@ -882,7 +904,7 @@ namespace Welvevik.WinUI.Forms
                                                         if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار",
                                                             MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                                                         {
-                                                            var pqdf = new ProductQuikeDefineForm(A);
+                                                            using (var pqdf = new ProductQuikeDefineForm(A))
                                                             if (pqdf.ShowDialog() == DialogResult.OK)
                                                             {
                                                                 if (pqdf.Product_AnbarId > 0)
@@ -974,7 +996,7 @@ namespace Welvevik.WinUI.Forms
                                                 if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار",
                                                     MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                                                 {
-                                                    var pqdf = new ProductQuikeDefineForm(A);
+                                                    using (var pqdf = new ProductQuikeDefineForm(A))
                                                     if (pqdf.ShowDialog() == DialogResult.OK)
                                                     {
                                                         if (pqdf.Product_AnbarId > 0)
@@ -1000,6 +1022,9 @@ namespace Welvevik.WinUI.Forms
                                             MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                         return;
                                     }
+                                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "کد یافت نشد", "اخطار",
+                                        MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                    return;
                                 }
                                 else
                                 {
