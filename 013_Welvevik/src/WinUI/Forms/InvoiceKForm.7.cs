@@ -469,16 +469,11 @@ namespace Welvevik.WinUI.Forms
             { return; }
 
 
+            decimal controlValue;
             try
             {
                 //تبدیل به ارقام انگلیسی/
-                decimal controlValue = System.Convert.ToDecimal(m_sender.EditValue.ToString().Replace('/', '.'));
-
-                CallFewChanged(gridView1.FocusedRowHandle, controlValue);
-                // A quantity refused at the limit's question is taken back out of the open cell, so the
-                // grid does not post it beside the row's old totals.
-                if (gridView1.GetRow(gridView1.FocusedRowHandle) is Welvevik.MODEL.DapperDATA.InvoiceKItemGrid_DapperDATA _row && _row.Few != controlValue)
-                    m_sender.EditValue = _row.Few;
+                controlValue = System.Convert.ToDecimal(m_sender.EditValue.ToString().Replace('/', '.'));
             }
             catch (Exception)
             {
@@ -487,6 +482,11 @@ namespace Welvevik.WinUI.Forms
                 return;
             }
 
+            CallFewChanged(gridView1.FocusedRowHandle, controlValue);
+            // A quantity refused at the limit's question is taken back out of the open cell, so the
+            // grid does not post it beside the row's old totals.
+            if (gridView1.GetRow(gridView1.FocusedRowHandle) is Welvevik.MODEL.DapperDATA.InvoiceKItemGrid_DapperDATA _row && _row.Few != controlValue)
+                m_sender.EditValue = _row.Few;
 
         }
         /// <summary>
