@@ -474,12 +474,12 @@ namespace Welvevik.WinUI.Forms
                 Invoice_Data.theFCheckKharji.Clear();
 
                 // Under head-office settlement every payment field is zeroed and the whole net
-                // amount goes to credit: first total minus discount, line discount and rounding.
-                // Example: 1000 - 50 - 20 - 5 gives 925.
+                // amount goes to credit: first total minus discount and line discount, plus rounding,
+                // since the sum subtracts rounding again. Example: 1000 - 50 - 20 + 5 gives 935.
                 textEdit_Nesieh.EditValue =
                     (Convert.ToDecimal(textEdit_FirstTotal.EditValue) -
                     Convert.ToDecimal(textEdit_Discount.EditValue) -
-                    Convert.ToDecimal(textEdit_SumTakhfifSatri.EditValue) -
+                    Convert.ToDecimal(textEdit_SumTakhfifSatri.EditValue) +
                     Convert.ToDecimal(textEdit_GerdShodeh.EditValue));
             }
         }
