@@ -939,7 +939,7 @@ namespace Welvevik.WinUI.Forms
                 if (returninfo == 0)
                 {
                     // A reply counts as successful only when both the application code and the
-                    // switch code are "00". For codes not listed, qResult stays empty.
+                    // switch code are "00". Codes not listed are shown as an undefined error.
                     switch (Message.cresponse.AppResponseCode)
                     {
                         case "00":
@@ -966,6 +966,7 @@ namespace Welvevik.WinUI.Forms
                             qResult = "کارت فعال نیست";
                             break;
                         default:
+                            qResult = "خطای تعریف نشده";
                             break;
 
                     }
@@ -1000,7 +1001,7 @@ namespace Welvevik.WinUI.Forms
                             qResult = "عدم امکان انجام تراکنش در زمان جاری";
                             break;
                         // Return value 98 carries the bank switch's reason in SwitchResponseCode,
-                        // which is mapped here. Switch codes not listed leave qResult empty.
+                        // which is mapped here. Switch codes not listed are shown as an undefined error.
                         case 98:
                             switch (Message.cresponse.SwitchResponseCode)
                             {
@@ -1035,6 +1036,7 @@ namespace Welvevik.WinUI.Forms
                                     qResult = "خرید مبلغ نامعتبر";
                                     break;
                                 default:
+                                    qResult = "خطای تعریف نشده";
                                     break;
                             }
                             break;
