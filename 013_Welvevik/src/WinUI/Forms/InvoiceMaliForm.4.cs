@@ -122,7 +122,7 @@ namespace Welvevik.WinUI.Forms
             }
             catch (Exception ex)
             {
-                if (client != null)
+                if (client != null && IsClientStream_Parsian(nwStream))
                 {
                     client.Close();
                 }
@@ -131,6 +131,17 @@ namespace Welvevik.WinUI.Forms
                     nwStream.Close();
                 }
                 showResponse_Parsian("Exception happend : " + ex.Message);
+            }
+        }
+        private bool IsClientStream_Parsian(NetworkStream nwStream)
+        {
+            try
+            {
+                return client != null && client.GetStream() == nwStream;
+            }
+            catch (Exception)
+            {
+                return false;
             }
         }
         private void showResponse_Parsian(string msg)
@@ -226,10 +237,12 @@ namespace Welvevik.WinUI.Forms
                 // A short wait lets more of the reply arrive before reading, since DataReceived
                 // can fire on the first few bytes.
                 Thread.Sleep(300);
+                DateTime deadline = DateTime.Now.AddMilliseconds(serialPort.ReadTimeout);
 
                 // 4 byte از پاسخ شامل طول پاسخ ارسالی است
                 while (response.Length < 4)
                 {
+                    if (DateTime.Now > deadline) throw new TimeoutException();
                     response += serialPort.ReadExisting();
                 }
                 // The first four characters give the body length, in the same form as the request
@@ -240,6 +253,7 @@ namespace Welvevik.WinUI.Forms
                 // بقیه ان شامل پاسخ است
                 while (response.Length < responseMsgLength + 4)
                 {
+                    if (DateTime.Now > deadline) throw new TimeoutException();
                     response += serialPort.ReadExisting();
                 }
                 // Keep exactly the declared body length and drop the prefix and anything after it.
