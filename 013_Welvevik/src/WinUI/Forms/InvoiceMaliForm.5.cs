@@ -390,9 +390,13 @@ namespace Welvevik.WinUI.Forms
 			// position 3, must be "00" for success.
 			if (txt_resp.Text.Trim() != "" && !ParsianFinished)
 			{
-				ParsianFinished = true;
 				string text = txt_resp.Text.Replace(" ", "");
 				int length = text.IndexOf("\r");
+				if (length < 3)
+				{
+					return;
+				}
+				ParsianFinished = true;
 				if (text.Substring(0, length).Substring(3) == "00")
 				{
 					XtraMessageBox.Show(this, "عملیات پوز با موفقیت انجام شد");
