@@ -90,10 +90,10 @@ namespace Welvevik.WinUI.Forms
             }
             else
             {
-                // With no cash box the form reports a database problem and closes itself from the
-                // constructor.
+                // With no cash box the form reports a database problem and closes itself once it
+                // is shown.
                 XtraMessageBox.Show(this, "بانک اطلاعاتی ، دچار مشکل شده است ");
-                this.Close();
+                this.Shown += (s, e) => this.Close();
             }
 
             string pcname = Dns.GetHostName().Trim().ToLower();
