@@ -242,6 +242,8 @@ namespace Welvevik.WinUI.Forms
                                                             XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                                             return;
                                                         }
+                                                        XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                                        return;
                                                     }
                                                     else
                                                     {
@@ -402,6 +404,8 @@ namespace Welvevik.WinUI.Forms
                                                                 XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                                                 return;
                                                             }
+                                                            XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                                            return;
                                                         }
                                                         else
                                                         {
@@ -428,7 +432,7 @@ namespace Welvevik.WinUI.Forms
                                             bool HasRadinScaleNo = false;
                                             // A code is treated as a Radin receipt only when
                                             // characters 13 and 14 equal a workstation number as
-                                            // text. As with MizanNet, there is no zero padding.
+                                            // text. There is no zero padding.
                                             List<RadinScaleDTO> my_Scales = m_RadinScaleDA.FindDTO("");
                                             for (int i = 0; i < my_Scales.Count; i++)
                                             {
@@ -540,6 +544,8 @@ namespace Welvevik.WinUI.Forms
                                                                 XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                                                 return;
                                                             }
+                                                            XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                                            return;
                                                         }
                                                         else
                                                         {
@@ -695,6 +701,8 @@ namespace Welvevik.WinUI.Forms
                                                             XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                                             return;
                                                         }
+                                                        XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                                        return;
                                                     }
                                                     else
                                                     {
@@ -773,6 +781,8 @@ namespace Welvevik.WinUI.Forms
                                                         XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                                         return;
                                                     }
+                                                    XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                                    return;
                                                 }
                                                 else
                                                 {
@@ -848,6 +858,8 @@ namespace Welvevik.WinUI.Forms
                                                     XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                                     return;
                                                 }
+                                                XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                                return;
                                             }
                                             else
                                             {
@@ -1011,6 +1023,8 @@ namespace Welvevik.WinUI.Forms
                                         XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                         return;
                                     }
+                                    XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                    return;
                                 }
                                 else
                                 {
