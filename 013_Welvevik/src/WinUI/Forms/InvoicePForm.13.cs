@@ -183,14 +183,13 @@ namespace Welvevik.WinUI.Forms
                     else
                         _ConvertionFactor = mypro.ConvertionFactor;
 
-                    // Row value = Few × (price − DiscountValue / Few) / factor, which equals (Few
-                    // × price − DiscountValue) / factor. For example, Few 4, price 500,
-                    // DiscountValue 200, factor 2 gives 4 × (500 − 50) / 2 = 900. A Few of 0
-                    // throws DivideByZeroException.
+                    // Row value = (Few × price − DiscountValue) / factor, the same as Few × (price
+                    // − DiscountValue / Few) / factor. For example, Few 4, price 500,
+                    // DiscountValue 200, factor 2 gives (2,000 − 200) / 2 = 900.
                     _TotalValue =
-                        Convert.ToDecimal(tempDataSet.Tables["Invoice"].Rows[i]["Few"])
-                       * (Convert.ToDecimal(tempDataSet.Tables["Invoice"].Rows[i]["price"])
-                       - (Convert.ToDecimal(tempDataSet.Tables["Invoice"].Rows[i]["DiscountValue"]) / Convert.ToDecimal(tempDataSet.Tables["Invoice"].Rows[i]["Few"])))
+                        (Convert.ToDecimal(tempDataSet.Tables["Invoice"].Rows[i]["Few"])
+                       * Convert.ToDecimal(tempDataSet.Tables["Invoice"].Rows[i]["price"])
+                       - Convert.ToDecimal(tempDataSet.Tables["Invoice"].Rows[i]["DiscountValue"]))
                       / _ConvertionFactor;
                     // Quantity is added unconverted, while the value above is divided by the
                     // factor. The average is therefore not adjusted per unit on the quantity side.
