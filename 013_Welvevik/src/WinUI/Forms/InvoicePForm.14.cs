@@ -80,10 +80,20 @@ namespace Welvevik.WinUI.Forms
             gridView1.ShowLoadingPanel();
             // GetDataFromExcellFile makes several database calls per row. Running it here keeps
             // the form responsive while the loading panel shows.
-            var TheInvoicePItemGridByDapper = await Task.Run(() =>
+            List<InvoicePItemGrid_DapperDATA> TheInvoicePItemGridByDapper;
+            try
             {
-                return GetDataFromExcellFile(MyProductListWithFewAfterLoadExcellFile);
-            });
+                TheInvoicePItemGridByDapper = await Task.Run(() =>
+                {
+                    return GetDataFromExcellFile(MyProductListWithFewAfterLoadExcellFile);
+                });
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
             // The form's data object and the grid source are both replaced, so every existing row
             // is discarded, not merged.
             my_PreInvoiceDATA.TheInvoicePItemGridByDapper = TheInvoicePItemGridByDapper;
