@@ -37,7 +37,7 @@ namespace Welvevik.WinUI.Forms
             // An empty in-memory line list is taken to mean no draft header exists yet. The header
             // is inserted first so that InvoiceAutoSaveId is set before any line is written
             // against it.
-            if (my_InvoiceAutoSaveDapperDATA.TheInvoiceFItemGridByDapper.Count == 0)
+            if (my_InvoiceAutoSaveDapperDATA.TheInvoiceFItemGridByDapper.Count == 0 && gridView1.SortedColumns.Count == 0 && gridView1.GroupedColumns.Count == 0)
             {
                 my_InvoiceAutoSaveDapperDATA.CustomerId = Convert.ToInt32(lookUpEdit_Customer.EditValue);
                 my_InvoiceAutoSaveDapperDATA.UserId = HomePageForm.CurrentUser_Data.UserId;
@@ -195,7 +195,7 @@ namespace Welvevik.WinUI.Forms
             {
                 myid = Convert.ToInt32(lookUpEdit_Customer.EditValue);
             }
-            CustomersList frm = new CustomersList(true, ColName, myChar, false);
+            using (CustomersList frm = new CustomersList(true, ColName, myChar, false))
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 List<CustomerSimpleDTO> TheIList = m_CustomerDA.FindAllCustomerByDapper(" WHERE     ( Kharid = 1 ) AND (IsActive=1) ");
@@ -358,7 +358,7 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void VasetehButtonClick(string fullname, string myCaptionForm, string myCriteria)
         {
-            VasetehListForm frm = new VasetehListForm(true, fullname, myCaptionForm, myCriteria);
+            using (VasetehListForm frm = new VasetehListForm(true, fullname, myCaptionForm, myCriteria))
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 List<CustomerSimpleDTO> TheIList = m_CustomerDA.FindAllCustomerByDapper(myCriteria);
