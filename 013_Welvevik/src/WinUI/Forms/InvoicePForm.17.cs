@@ -567,6 +567,8 @@ namespace Welvevik.WinUI.Forms
 
             }
 
+            preInvoiceAdjustment.Dispose();
+
             if (result == DialogResult.OK)
             {
                 // The Mali form returns its own PreInvoice_Data, which replaces the local object.
@@ -575,6 +577,7 @@ namespace Welvevik.WinUI.Forms
                 if (preInvoiceMali.ShowDialog() == DialogResult.OK)
                 {
                     this.my_PreInvoiceDATA = preInvoiceMali.PreInvoice_Data;
+                    preInvoiceMali.Dispose();
 
                     // This branch and the update below repeat the insert and update steps above.
                     // The one difference is that the data here comes from the Mali form.
@@ -724,6 +727,10 @@ namespace Welvevik.WinUI.Forms
                     this.my_InvoiceAutoSaveDapperDATA = new InvoiceAutoSaveDapperDATA();
                     this.InvoiceAutoSaveId = 0;
                     this.Close();
+                }
+                else
+                {
+                    preInvoiceMali.Dispose();
                 }
             }
         }
