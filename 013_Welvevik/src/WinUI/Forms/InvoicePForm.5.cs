@@ -440,7 +440,7 @@ namespace Welvevik.WinUI.Forms
             #endregion
 
             // Any failure while reading font settings, building a Font or loading categories is
-            // swallowed here, so the form still opens without a category menu.
+            // reported here, and the form still opens without a category menu.
             try
             {
                 #region PPC_CategoryCategory And Sarbarg FONT
@@ -539,9 +539,11 @@ namespace Welvevik.WinUI.Forms
 
                     xtraTabControl_Category.TabPages.Add(TabPage);
                 }
-                // Runs even when the query returns no rows; with no tab pages, TabPages[0] throws,
-                // and the catch below swallows it, leaving the menu empty with no message.
-                xtraTabControl_Category.SelectedTabPage = xtraTabControl_Category.TabPages[0];
+                // The first tab is selected only when the query returned rows.
+                if (xtraTabControl_Category.TabPages.Count > 0)
+                {
+                    xtraTabControl_Category.SelectedTabPage = xtraTabControl_Category.TabPages[0];
+                }
 
                 // With a single category the tab header serves no purpose, so the whole category
                 // control is hidden.
@@ -553,6 +555,7 @@ namespace Welvevik.WinUI.Forms
             }
             catch (Exception ex)
             {
+                XtraMessageBox.Show(this, ex.Message, "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
             }
 
             #endregion
