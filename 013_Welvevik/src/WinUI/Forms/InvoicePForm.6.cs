@@ -397,7 +397,7 @@ namespace Welvevik.WinUI.Forms
                 {
                     CustomerData cutmData = m_CustomerDA.GetByIdByDapper(Convert.ToInt32(lookUpEdit_Customer.EditValue));
 
-                    if (cutmData.VasetehCode > 0)
+                    if (cutmData != null && cutmData.VasetehCode > 0)
                     {
 
                         lookUpEdit_Vaseteh.EditValue = cutmData.VasetehCode;
@@ -424,8 +424,8 @@ namespace Welvevik.WinUI.Forms
             if (lookUpEdit_Vaseteh.EditValue != null && lookUpEdit_Customer.EditValue != null)
             {
 
-                // cutmData is read without a null check. A customer deleted elsewhere would fail
-                // at the VasetehCode access below.
+                // cutmData may be null for a customer deleted elsewhere. The intermediary's own
+                // rate is then used below.
                 CustomerData cutmData = m_CustomerDA.GetByIdByDapper(Convert.ToInt32(lookUpEdit_Customer.EditValue));
                 CustomerData cutmDataVas = m_CustomerDA.GetByIdByDapper(Convert.ToInt32(lookUpEdit_Vaseteh.EditValue));
 
@@ -449,7 +449,7 @@ namespace Welvevik.WinUI.Forms
 
                 decimal porsant = 0;
 
-                if (cutmData.VasetehCode > 0 && cutmData.VasetehPorsant > 0)
+                if (cutmData != null && cutmData.VasetehCode > 0 && cutmData.VasetehPorsant > 0)
                 {
                     // The customer's own rate takes precedence over the intermediary's rate,
                     // matching the rule used when the customer changes. For example, a 1,000,000
