@@ -380,7 +380,7 @@ namespace Welvevik.WinUI.Forms
                 my_InvoiceItemData.Kasri = 0;
                 my_InvoiceItemData.ProductOrderId = 0;
                 my_InvoiceItemData.ProductOrderItemId = 0;
-                my_InvoiceItemData.Vazn = 0;
+                my_InvoiceItemData.Vazn = my_InvoiceQItemGrid_DapperDATA.Vazn;
                 my_InvoiceItemData.ProductArea = my_InvoiceQItemGrid_DapperDATA.ProductArea;
                 my_InvoiceItemData.UOMId2 = 0;
                 my_InvoiceItemData.UOM2Value = 0;
