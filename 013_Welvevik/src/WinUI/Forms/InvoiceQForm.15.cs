@@ -151,6 +151,7 @@ namespace Welvevik.WinUI.Forms
                         // are left as they are.
                         if (!this.GridView_details1.IsNewItemRow(i)
                             && (this.GridView_details1.GetRowCellValue(i, colID) == null ||
+                            this.GridView_details1.GetRowCellValue(i, colID) == DBNull.Value ||
                             ((Guid)this.GridView_details1.GetRowCellValue(i, colID)) != ProductAnbar_Data.ID))
                         {
                             DataRow[] rows =
