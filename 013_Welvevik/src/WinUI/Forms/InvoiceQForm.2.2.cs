@@ -158,8 +158,8 @@ m_AnbarDA                    = new AnbarDA();
         }
 
         /// <summary>
-        /// Each if and else branch below replaces whereClause2, so the IsActive filter from the
-        /// first assignment is dropped. A product that is not an article is always left out, and
+        /// Each if and else branch below appends to whereClause2, so the IsActive filter from the
+        /// first assignment is kept. A product that is not an article is always left out, and
         /// stock above zero is required unless negative sale is allowed.
         /// </summary>
         void RefreshNewModeProductListInRepositoryProductId()
@@ -169,11 +169,11 @@ m_AnbarDA                    = new AnbarDA();
             string whereClause2 = " where (Product.IsActive=1) ";
             if (myMasrafiNegativeSale)
             {
-                whereClause2 = " AND (Model <> '#*Not_Article*#')";
+                whereClause2 = whereClause2 + " AND (Model <> '#*Not_Article*#')";
             }
             else
             {
-                whereClause2 = " AND (Exist>0) AND (Model <> '#*Not_Article*#')";
+                whereClause2 = whereClause2 + " AND (Exist>0) AND (Model <> '#*Not_Article*#')";
             }
 
             ////barcode check for by anbar default
@@ -212,11 +212,11 @@ m_AnbarDA                    = new AnbarDA();
             string whereClause2 = " where  (Product.IsActive=1)  ";
             if (myMasrafiNegativeSale)
             {
-                whereClause2 = " AND (Model <> '#*Not_Article*#')";
+                whereClause2 = whereClause2 + " AND (Model <> '#*Not_Article*#')";
             }
             else
             {
-                whereClause2 = " AND (Exist>0) AND (Model <> '#*Not_Article*#')";
+                whereClause2 = whereClause2 + " AND (Exist>0) AND (Model <> '#*Not_Article*#')";
             }
 
             ////barcode check for by anbar default
