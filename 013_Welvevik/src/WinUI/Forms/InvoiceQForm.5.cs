@@ -269,6 +269,8 @@ namespace Welvevik.WinUI.Forms
                     xtraTabControl_CategoryStyle = "Bold";
                     xtraTabControl_CategorySize = 12;
                 }
+                if (xtraTabControl_CategorySize <= 0)
+                    xtraTabControl_CategorySize = 12;
 
                 // The style text is matched by lower-case substring, in this order. "bold" sets
                 // Bold, then "regular" resets it to Regular, so a value holding both words ends up
@@ -298,9 +300,9 @@ namespace Welvevik.WinUI.Forms
                     xtraTabControl_CategoryStyleApply = xtraTabControl_CategoryStyleApply | FontStyle.Underline;
                 }
 
-                // A size of zero or a font name the system cannot resolve makes this constructor
-                // fail or substitute a font. A throw skips the rest of the block, including the
-                // category tabs.
+                // A size of zero or less was set to 12 above. A font name the system cannot
+                // resolve makes this constructor fail or substitute a font. A throw skips the rest
+                // of the block, including the category tabs.
                 Font font = new Font(xtraTabControl_CategoryName, xtraTabControl_CategorySize, xtraTabControl_CategoryStyleApply);
 
                 xtraTabControl_Category.AppearancePage.Header.Font = font;
@@ -317,6 +319,8 @@ namespace Welvevik.WinUI.Forms
                     xtraTabControl_SarbargStyle = "Bold";
                     xtraTabControl_SarbargSize = 12;
                 }
+                if (xtraTabControl_SarbargSize <= 0)
+                    xtraTabControl_SarbargSize = 12;
 
                 // The same style variable is reused for the Sarbarg font and reset to Regular
                 // first, so no flags carry over from the category font.
