@@ -251,8 +251,8 @@ namespace Welvevik.WinUI.Forms
         }
         /// <summary>
         /// This repeats the refill done on the checkbox change. Setting EditValue inside its own
-        /// EditValueChanged handler can raise the event again, and when a stored courier exists the
-        /// user's choice is replaced by that stored courier.
+        /// EditValueChanged handler can raise the event again, so the stored or first courier is
+        /// set only when the lookup has no value, and the user's choice is kept.
         /// </summary>
         private void lookUpEdit_Peik_EditValueChanged(object sender, EventArgs e)
         {
@@ -266,7 +266,7 @@ namespace Welvevik.WinUI.Forms
                 lookUpEdit_Peik.Properties.DataSource = TheList;
                 lookUpEdit_Peik.Properties.DisplayMember = "CustomerName";
                 lookUpEdit_Peik.Properties.ValueMember = "CustomerId";
-                if (TheList.Count > 0)
+                if ((TheList.Count > 0) && (lookUpEdit_Peik.EditValue == null))
                 {
                     if (my_InvoiceDATA.TheInvoiceVaseteh.Count > 0)
                     {
