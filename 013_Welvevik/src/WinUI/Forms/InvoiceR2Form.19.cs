@@ -20,7 +20,8 @@ namespace Welvevik.WinUI.Forms
 
 
             // Each block below fills one named table in this dataset with its own connection. A
-            // failing block shows its error and the method goes on with the remaining blocks.
+            // failing block shows its error and the method goes on with the remaining blocks,
+            // except that a missing invoice header row ends the method early.
             var TheDataSet = new stiDataSet.InvoiceR_DataSet();
 
             #region(اطلاعآت فاکتور)
@@ -65,6 +66,11 @@ namespace Welvevik.WinUI.Forms
 
             #endregion
 
+
+            if (TheDataSet.Tables["اطلاعات فاکتور"].Rows.Count == 0)
+            {
+                return TheDataSet;
+            }
 
             #region(اططلاعآت مجموع)
 
@@ -181,7 +187,10 @@ namespace Welvevik.WinUI.Forms
             // placeholder in row 0.
             decimal theMandeh = m_CustomerDA.RetMandehHesab(Selected_CustomerId);
 
-            TheDataSet.Tables["اطلاعات طرف حساب"].Rows[0]["Mandeh"] = theMandeh;
+            if (TheDataSet.Tables["اطلاعات طرف حساب"].Rows.Count > 0)
+            {
+                TheDataSet.Tables["اطلاعات طرف حساب"].Rows[0]["Mandeh"] = theMandeh;
+            }
 
 
 
@@ -460,14 +469,18 @@ namespace Welvevik.WinUI.Forms
                 // in the service dialog. All other products open in the goods dialog.
                 if (my_Product_AnbarDATA.TheProduct.Model == "#*Not_Article*#")
                 {
-                    ProductKhadamatForm my_ProductKhadamatForm = new ProductKhadamatForm(my_Product_AnbarDATA, true);
-                    my_ProductKhadamatForm.ShowDialog();
+                    using (ProductKhadamatForm my_ProductKhadamatForm = new ProductKhadamatForm(my_Product_AnbarDATA, true))
+                    {
+                        my_ProductKhadamatForm.ShowDialog();
+                    }
 
                 }
                 else
                 {
-                    ProductForm my_ProductForm = new ProductForm(my_Product_AnbarDATA, true);
-                    my_ProductForm.ShowDialog();
+                    using (ProductForm my_ProductForm = new ProductForm(my_Product_AnbarDATA, true))
+                    {
+                        my_ProductForm.ShowDialog();
+                    }
                 }
 
 
