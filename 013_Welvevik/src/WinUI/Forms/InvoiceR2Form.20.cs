@@ -125,7 +125,7 @@ namespace Welvevik.WinUI.Forms
                 row[6] = lastProductAnbarCost;
                 row[7] = lastProductAnbarPrice;
                 row[8] = lastProductAnbarPriceWithoutTax;
-                row[8] = MainUnit;
+                row[15] = MainUnit;
                 row[9] = addTax;
                 row[10] = false;
                 row[11] = default_ExpireDateID;
