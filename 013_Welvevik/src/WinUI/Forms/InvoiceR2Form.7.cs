@@ -66,7 +66,9 @@ namespace Welvevik.WinUI.Forms
                 // types.
                 dto.Pro_SellTypeId = 0;
                 dto.SellTypeName = "قیمت جدید";
-                dto.Price = Convert.ToDecimal(e.DisplayValue);
+                decimal newPrice;
+                if (!decimal.TryParse(ToLatinDigits(Convert.ToString(e.DisplayValue)), out newPrice)) return;
+                dto.Price = newPrice;
                 SourceDataSource.Add(dto);
 
                 this.CallPriceChanged(gridView1.FocusedRowHandle, dto.Price);
@@ -86,10 +88,11 @@ namespace Welvevik.WinUI.Forms
             var theSender = sender as TextEdit;
             if (theSender == null) return;
             // Empty text and a trailing '.' (for example "12.") are skipped while the user is
-            // still typing, so Convert.ToDecimal only sees complete numbers.
+            // still typing, so only complete numbers are parsed.
             if (Convert.ToString(theSender.EditValue) == "") return;
             if (Convert.ToString(theSender.EditValue).EndsWith(".")) return;
-            var discountPercent = Convert.ToDecimal(theSender.EditValue);
+            decimal discountPercent;
+            if (!decimal.TryParse(ToLatinDigits(Convert.ToString(theSender.EditValue)), out discountPercent)) return;
             this.CallDiscountPercentChanged(gridView1.FocusedRowHandle, discountPercent);
         }
 
@@ -121,7 +124,8 @@ namespace Welvevik.WinUI.Forms
             // push the parsed price into the focused row.
             if (Convert.ToString(theSender.EditValue) == "") return;
             if (Convert.ToString(theSender.EditValue).EndsWith(".")) return;
-            var price = Convert.ToDecimal(theSender.EditValue);
+            decimal price;
+            if (!decimal.TryParse(ToLatinDigits(Convert.ToString(theSender.EditValue)), out price)) return;
             this.CallPriceChanged(gridView1.FocusedRowHandle, price);
         }
 
@@ -143,7 +147,8 @@ namespace Welvevik.WinUI.Forms
             // always parses text.
             if (Convert.ToString(theSender.EditValue) == "") return;
             if (Convert.ToString(theSender.EditValue).EndsWith(".")) return;
-            var valueFew = Convert.ToDecimal(Convert.ToString(theSender.EditValue));
+            decimal valueFew;
+            if (!decimal.TryParse(ToLatinDigits(Convert.ToString(theSender.EditValue)), out valueFew)) return;
             this.CallFewChanged(gridView1.FocusedRowHandle, valueFew);
             // A quantity refused at the limit's question is taken back out of the open cell, so the
             // grid does not post it beside the row's old totals.
@@ -154,6 +159,21 @@ namespace Welvevik.WinUI.Forms
         #endregion RepositoryItemTextEdit_Few
 
         #endregion Events
+
+        // The key filters let any Unicode digit through (char.IsNumber), so Persian digits are
+        // turned into Latin ones before the value is parsed.
+        private static string ToLatinDigits(string text)
+        {
+            char[] chars = text.ToCharArray();
+            for (int i = 0; i < chars.Length; i++)
+            {
+                if (char.IsDigit(chars[i]))
+                {
+                    chars[i] = (char)('0' + (int)char.GetNumericValue(chars[i]));
+                }
+            }
+            return new string(chars);
+        }
 
         #region Methods
 
