@@ -291,6 +291,7 @@ namespace Welvevik.WinUI.Forms
 				{
 					XtraMessageBox.Show(this, "Failed to load POS_CIDR.DLL!");
 					this.Close();
+					return;
 				}
 				callback_pin = new CIDR.Callback(this.CIDR_Event);
 				// The delegate is kept in a field so the native library's callback target is not
