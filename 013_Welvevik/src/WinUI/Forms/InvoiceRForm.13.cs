@@ -101,10 +101,10 @@ namespace Welvevik.WinUI.Forms
                     var DtGrid = GetGridKithenDtos(SpeedInvoiveTemp);
 
 
-                    // If the full invoice has no rows, the whole method returns at this point, so
-                    // no buffet, kitchen or cashier slips for the edits are printed either.
-                    if (DtGrid.Tables["اطلاعات فاکتور"].Rows.Count == 0)
-                        return;
+                    // If the full invoice has no rows, only the full-order print is skipped; the
+                    // buffet, kitchen and cashier slips for the edits are still printed.
+                    if (DtGrid.Tables["اطلاعات فاکتور"].Rows.Count > 0)
+                    {
 
                     // The full invoice is sorted the same way as the edited items before it is
                     // passed to SetPrintForBack.
@@ -120,6 +120,7 @@ namespace Welvevik.WinUI.Forms
 
                     // The full order is sent with the buffet copy count and the buffet printer.
                     SetPrintForBack(DtGrid, FewBoofePrint, BoofePrinter);
+                    }
 
 
 
@@ -474,9 +475,9 @@ namespace Welvevik.WinUI.Forms
                 catch (Exception eex)
                 {
                     XtraMessageBox.Show(eex.Message);
-                    // Closing the form here does not stop the caller, which goes on to the
-                    // remaining groups and calls this method again.
-                    Close();
+                    // The form is closed only after the caller has finished with the
+                    // remaining groups, so the report is not used after the form is closed.
+                    BeginInvoke(new Action(Close));
                 }
             }
         }
