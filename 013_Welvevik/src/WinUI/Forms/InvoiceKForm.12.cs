@@ -274,8 +274,20 @@ namespace Welvevik.WinUI.Forms
                     }
                 }
                 // Rebuilds every menu tab from scratch on each category change. Buttons from the
-                // previous category are discarded along with their pages.
+                // previous category are disposed along with their pages and fonts.
+                List<XtraTabPage> oldPages = new List<XtraTabPage>();
+                foreach (XtraTabPage oldPage in xtraTabControl_Sarbarg.TabPages)
+                    oldPages.Add(oldPage);
                 xtraTabControl_Sarbarg.TabPages.Clear();
+                foreach (XtraTabPage oldPage in oldPages)
+                {
+                    List<Font> oldFonts = new List<Font>();
+                    foreach (Control oldButton in oldPage.Controls)
+                        oldFonts.Add(oldButton.Font);
+                    oldPage.Dispose();
+                    foreach (Font oldFont in oldFonts)
+                        oldFont.Dispose();
+                }
                 bool SarbargWithoutCaption = m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "SarbargWithoutCaption");
                 for (int P = 0; P < mySource.Count; P++)
                 {
@@ -671,6 +683,11 @@ namespace Welvevik.WinUI.Forms
             }
 
             Rest_ProductMenuItemDATA myRMI = m_Rest_ProductMenuItemDA.GetByRest_ProductMenuIdANDButtonNoByDapper(Rest_ProductMenuId, buttonNo);
+            if (myRMI == null)
+            {
+                XtraMessageBox.Show(this, "کالا یافت نشد");
+                return;
+            }
 
             Product_AnbarDATA myProduct_AnbarDATA = m_Product_AnbarDA.GetByIdByDapper(myRMI.Product_AnbarID);
             if (myProduct_AnbarDATA == null)
