@@ -333,7 +333,8 @@ namespace Welvevik.WinUI.Forms
             // before it is parsed.
             if (System.Convert.ToString(tedit.EditValue).EndsWith(".")) return;
 
-            decimal myvalue = System.Convert.ToDecimal(System.Convert.ToString(tedit.EditValue));
+            decimal myvalue;
+            if (!decimal.TryParse(System.Convert.ToString(tedit.EditValue), out myvalue)) return;
 
             // گذاشتن مقدار برای سطر جاری
             this.CallFewChanged(gridView1.FocusedRowHandle, myvalue);
@@ -1174,6 +1175,8 @@ namespace Welvevik.WinUI.Forms
             // close while it is true, so a rejected save keeps the form open with its rows.
             _ERROR = false;
             gridView1.ClearColumnsFilter();
+            gridView1.ApplyFindFilter(string.Empty);
+            gridView1.FindFilterText = string.Empty;
 
             if (gridView1.DataRowCount == 0)
             {
@@ -1202,6 +1205,7 @@ namespace Welvevik.WinUI.Forms
             int DayAfterNow = HomePageForm.CurrentUser_Data.DayAfterNowSabteSanad;
             if (DifferenceDayFromNow > DayAfterNow)
             {
+                _ERROR = true;
                 if (DayAfterNow == 0)
                 {
                     XtraMessageBox.Show("کاربر گرامی : \n\n" + "شما در این تاریخ ، مجاز به ثبت سند نمی باشید \n" + "شما فقط به تاریخ امروز اجازه ثبت سند دارید ", " ", MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1);
@@ -1219,6 +1223,7 @@ namespace Welvevik.WinUI.Forms
             int DayBeforNow = HomePageForm.CurrentUser_Data.DayBeforeNowSabteSanad;
             if (DifferenceDayAfterNow > DayBeforNow)
             {
+                _ERROR = true;
                 if (DayBeforNow == 0)
                 {
                     XtraMessageBox.Show("کاربر گرامی : \n\n" + "شما در این تاریخ ، مجاز به ثبت سند نمی باشید \n" + "شما فقط به تاریخ امروز اجازه ثبت سند دارید ", " ", MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1);
@@ -1377,6 +1382,7 @@ namespace Welvevik.WinUI.Forms
                 if (result != 0)
                 {
                     XtraMessageBox.Show(this, "حواله مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح حواله ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
+                    resultId = 0;
                 }
                 else
                 {
