@@ -641,12 +641,16 @@ namespace Welvevik.WinUI.Forms
             // ParsianFinished makes the result show once even though the timer keeps firing.
             if (txt_resp.Text.Trim() != "" && ParsianFinished == false)
             {
-                ParsianFinished = true;
                 string strResult = txt_resp.Text.Replace(" ", "");
                 // The status code is read from the first line of the reply with spaces removed,
-                // skipping its first three characters; if no "\r" is present, IndexOf returns -1
-                // and Substring throws.
+                // skipping its first three characters; a reply without its "\r" yet is read on a
+                // later tick.
                 int ind = strResult.IndexOf("\r");
+                if (ind < 3)
+                {
+                    return;
+                }
+                ParsianFinished = true;
                 string strResult2 = strResult.Substring(0, ind);
                 string strResp = strResult2.Substring(3);
                 // "00" is the only status treated as success.
