@@ -130,6 +130,43 @@ namespace Welvevik.Purchase.Tests
             Assert.Equal("Price", next);
         }
 
+        /// <summary>
+        /// issue 89: a serial already used (blocked) is refused on a purchase while another serial sits on a purchase
+        /// return: the return's serial does not let it through
+        /// </summary>
+        [Fact]
+        public void ABlockedSerialIsRefusedBesideAPurchaseReturnsSerial()
+        {
+            int uom = Id("insert into UOM (UOMName) values (N'عدد')");
+            int anbar = Id("insert into Anbar (AnbarName) values (N'انبار 89')");
+            int product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive) values (N'K-89', 'K-89', " + uom + ", " + anbar + ", 1000, 1)");
+            Scalar("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 5)");
+            Scalar("insert into Product_Serial (ProductId, ProductSerial, AnbarId, IsBlock, IsActive) values (" + product + ", 'SN-89-1', " + anbar + ", 1, 1)");
+            // another serial of the product on a purchase return
+            int back = Id("insert into Invoice (InvoiceType, InvoiceNumber, InvoiceDate, CustomerId, UserId, StatusId, TimeUser, SubTotalPrice, TotalPrice, TotalProduct) values ('X', 89, '" + DateTime.Today.ToString("yyyy/MM/dd") + "', " + db.Customer("K-89") + ", 1, 1, '10:00:00', 1000, 1000, 1)");
+            int item = Id("insert into InvoiceItem (InvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, SubTotalPrice, TotalPrice) values (" + back + ", " + anbar + ", " + product + ", 'K-89', " + uom + ", " + uom + ", 1, 1, 1000, 1000, 1000)");
+            int serial = Id("insert into Product_Serial (ProductId, ProductSerial, AnbarId, IsBlock, IsActive) values (" + product + ", 'SN-89-2', " + anbar + ", 1, 1)");
+            Scalar("insert into Product_Serial_Invoice (Product_SerialId, InvoiceItemId, InvoiceId) values (" + serial + ", " + item + ", " + back + ")");
+
+            var form = new InvoiceKForm(false, false);
+            int rows;
+            try
+            {
+                form.Show();
+                db.Messages.Clear();
+                form.GetType().GetMethod("RepositoryItemTextEdit_SearchByProductSerial_KeyDown", Hidden).Invoke(form, new object[] { new TextEdit { EditValue = "SN-89-1" }, new KeyEventArgs(Keys.Return) });
+                rows = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1").DataRowCount;
+            }
+            finally
+            {
+                db.Answer = DialogResult.Yes;
+                form.Close();
+                db.Answer = DialogResult.OK;
+            }
+            Assert.Equal(0, rows);
+            Assert.Contains(db.Messages, m => m.Contains("ثبت این سریال جهت فاکتور خرید معتبر نمی باشد"));
+        }
+
         /// <summary> issue 48: a line's list of serials is no column of the purchase grid </summary>
         [Fact]
         public void TheLinesSerialListIsNoColumn()

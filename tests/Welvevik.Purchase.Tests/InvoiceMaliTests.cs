@@ -25,6 +25,35 @@ namespace Welvevik.Purchase.Tests
 
         int Id(string insert) => Convert.ToInt32(Scalar(insert + " select scope_identity()"));
 
+        /// <summary> issue 89: with no cash box the payment form says so and closes as it is shown, instead of failing to open </summary>
+        [Fact]
+        public void WithNoCashBoxThePaymentFormClosesAsItIsShown()
+        {
+            int seller = db.Customer("S-89");
+            var purchase = new InvoiceData
+            {
+                CustomerId = seller, theCustomer = new CustomerDA().GetByIdByDapper(seller), UserId = 1, StatusId = 1, InvoiceType = 'K', InvoiceNumber = 89,
+                InvoiceDate = DateTime.Today, TasviehDate = DateTime.Today, TimeUser = "10:00:00", SubTotalPrice = 1000, TotalPrice = 1000, TotalProduct = 1
+            };
+            // the cash boxes (final accounts under 101) hidden for this test alone
+            Scalar("update Sarfasl set Moien_Code = 'h89' where Col_Code = '101' and Moien_Code = '' and Tafzili_Code = ''");
+            DialogResult result = DialogResult.None;
+            bool stayed = false;
+            try
+            {
+                db.Messages.Clear();
+                var mali = new InvoiceMaliForm(purchase, true, false, false);
+                Dialog<InvoiceMaliForm>(() => result = mali.ShowDialog(), form => { stayed = true; form.Close(); });
+            }
+            finally
+            {
+                Scalar("update Sarfasl set Moien_Code = '' where Col_Code = '101' and Moien_Code = 'h89'");
+            }
+            Assert.False(stayed);
+            Assert.Equal(DialogResult.Cancel, result);
+            Assert.Contains(db.Messages, m => m.Contains("بانک اطلاعاتی"));
+        }
+
         [Fact]
         public void PurchasePaidPartlyInCashAndPartlyOnCreditIsSavedWithItsStockAndDebt()
         {
