@@ -250,7 +250,7 @@ namespace Welvevik.WinUI.Forms
             if (rowIndex < 0)
                 return;
 
-            var findRowFrm = new Welvevik.WinUI.Forms.PreviewReport.GetDecimalValueForm("سطر جاری به کدام سطر منتقل شود ؟", "");
+            using (var findRowFrm = new Welvevik.WinUI.Forms.PreviewReport.GetDecimalValueForm("سطر جاری به کدام سطر منتقل شود ؟", ""))
             if (findRowFrm.ShowDialog() == DialogResult.OK)
             {
 
@@ -479,8 +479,8 @@ namespace Welvevik.WinUI.Forms
         {
             try
             {
-                var frm = new SoftWareSettingForm();
-                frm.ShowDialog();
+                using (var frm = new SoftWareSettingForm())
+                    frm.ShowDialog();
 
                 if (NewMode)
                 {
