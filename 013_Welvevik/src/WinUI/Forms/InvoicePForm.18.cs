@@ -286,18 +286,19 @@ namespace Welvevik.WinUI.Forms
                 // From here on the edited text is used, not orgBody.
                 var myText = theSmsPooyaBodyConfirmationForm.FinalSmsBody;
 
-                // The upload uses the same > 0 test as above. If the feature kit lacks
-                // SmsFileLink, myFileName is "" here and the export path points at the Report
-                // folder itself.
-                if (my_SMSPooya.SMSBody.IndexOf("[FileLink]") >= 0)
+                // The upload runs only when the body has the placeholder and the feature kit
+                // gave a file name.
+                if (my_SMSPooya.SMSBody.IndexOf("[FileLink]") >= 0 && myFileName != "")
                 {
                     #region "Upload PDF"
                     PreInvoiceDATA myPreInvoiceWithoutDetail;
                     myPreInvoiceWithoutDetail = m_PreInvoiceDA.GetPreInvoiceWithoutDetailById(my_PreInvoiceDATA.PreInvoiceId);
                     // The PDF is exported to a temporary file under Report, read back into memory
-                    // and deleted. If the export fails, the method can return null, and
-                    // ToBase64String then throws.
+                    // and deleted. If the export fails, the method returns null and the SMS is
+                    // not queued.
                     var myBaseFileContent = SaveMyInvoicePReportToPdfFile(myPreInvoiceWithoutDetail, myFileName);
+                    if (myBaseFileContent == null)
+                        return;
                     string myFileContent = Convert.ToBase64String(myBaseFileContent);
 
 
@@ -396,8 +397,8 @@ namespace Welvevik.WinUI.Forms
 
         /// <summary>
         /// Builds the report data set from three tables: the pre-invoice header, its customer and
-        /// its items. Each query shows its own error and keeps going, so a later step can fail on a
-        /// table that was left empty.
+        /// its items. Each query shows its own error and keeps going; an empty header ends it with
+        /// the tables read so far.
         /// </summary>
         private stiDataSet.InvoiceP_DataSet GetInvoicePGridDtos(int preInvoiceId)
         {
@@ -440,6 +441,8 @@ namespace Welvevik.WinUI.Forms
             }
 
             //بدست آوردن اطلاعات طرف حساب فاکتور
+            if (GridDto_InvoiceP.Tables["اطلاعات فاکتور"].Rows.Count == 0)
+                return GridDto_InvoiceP;
             int TheCustomerId_ = Convert.ToInt32(GridDto_InvoiceP.Tables["اطلاعات فاکتور"].Rows[0]["CustomerId"]);
             using (SqlConnection con = new SqlConnection(SplashForm.ConStr))
             {
@@ -476,8 +479,9 @@ namespace Welvevik.WinUI.Forms
             //بدست آوردن مانده طرف حساب فاکتور
             decimal x = m_CustomerDA.RetMandehHesab(TheCustomerId_);
             // Mandeh is selected as 0.0 in the customer query and is overwritten here with the
-            // live balance. Rows[0] again assumes the customer row exists.
-            GridDto_InvoiceP.Tables["اطلاعات طرف حساب"].Rows[0]["Mandeh"] = x;
+            // live balance, when the customer row was read.
+            if (GridDto_InvoiceP.Tables["اطلاعات طرف حساب"].Rows.Count > 0)
+                GridDto_InvoiceP.Tables["اطلاعات طرف حساب"].Rows[0]["Mandeh"] = x;
 
 
             //بدست آوردن اطلاعات اقلام فاکتور
