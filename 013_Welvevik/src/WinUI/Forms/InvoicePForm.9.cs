@@ -106,7 +106,10 @@ namespace Welvevik.WinUI.Forms
                 var productSellType = new InvoicePriceColumnDTO();
                 productSellType.Pro_SellTypeId = 0;
                 productSellType.SellTypeName = "قیمت جدید";
-                productSellType.Price = Convert.ToDecimal(e.DisplayValue);
+                decimal newPrice;
+                if (!decimal.TryParse(Convert.ToString(e.DisplayValue), out newPrice))
+                    return;
+                productSellType.Price = newPrice;
                 source.Add(productSellType);
                 CallPriceChanged(gridView1.FocusedRowHandle, productSellType.Price);
                 e.Handled = true;
@@ -229,7 +232,14 @@ namespace Welvevik.WinUI.Forms
             #endregion
 
             #region پاک کردن همه منوها و سپس ایجاد دوباره
+            List<XtraTabPage> oldPages = xtraTabControl_Sarbarg.TabPages.Cast<XtraTabPage>().ToList();
             xtraTabControl_Sarbarg.TabPages.Clear();
+            foreach (XtraTabPage oldPage in oldPages)
+            {
+                List<Font> oldFonts = oldPage.Controls.OfType<SimpleButton>().Select(c => c.Font).ToList();
+                oldPage.Dispose();
+                oldFonts.ForEach(f => f.Dispose());
+            }
             bool SarbargWithOutCaption = m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "SarbargWithoutCaption");
             for (int j = 0; j < thisItems.Count; j++)
             {
