@@ -115,6 +115,55 @@ namespace Welvevik.Sales.Tests
             list.Close();
         }
 
+        /// <summary>
+        /// issue 89: the intermediary box ticked on a new pro-forma whose customer another user has since deleted offers an
+        /// intermediary without an error; a new price typed on a line with two decimal points is refused, the line's price kept
+        /// </summary>
+        [Fact]
+        public void DeletedCustomersIntermediaryAndATwoPointPriceRaiseNoError()
+        {
+            int customer = db.Customer("C-P89");
+            db.Sql("update Customer set SellTypeId = 1, Kharid = 1 where CustomerId = " + customer);
+            int broker = db.Customer("C-PV89");
+            db.Sql("update Customer set Vaseteh = 1, Kharid = 1 where CustomerId = " + broker);
+            int anbar = Id("insert into Anbar (AnbarName) values (N'انبار واسطه')");
+            int uom = Id("insert into UOM (UOMName) values (N'بسته')");
+            int group = Id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'خشکبار', " + Id("insert into ProductMainGroup (ProductMainGroupName) values (N'خوراکی')") + ")");
+            int product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, ProductSubGroupId, SalePrice, IsActive) values (N'پسته', 'P-89', " + uom + ", " + anbar + ", " + group + ", 2500, 1)");
+            db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 10)");
+            db.Sql("if not exists (select * from MyPcDefault where Name = N'DontShowSearchProduct') insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + Dns.GetHostName().Trim().ToLower() + "', N'DontShowSearchProduct', 1)");
+
+            var list = Open(new PreInvoiceList(false, 'P', ' '));
+            Exception ticked = null, typed = null;
+            object price = null, intermediary = null;
+            Press<InvoicePForm>(list, "barSubItem_New1", form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                TypeCode(form, "P-89");
+                var view = Get<GridView>(form, "gridView1");
+                view.FocusedRowHandle = 0;
+                try
+                {
+                    form.GetType().GetMethod("RepositoryItemLookUpEdit_Price_ProcessNewValue", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(form, new object[] { new LookUpEdit { Properties = { DataSource = new System.Collections.Generic.List<Welvevik.MODEL.DapperDTO.InvoicePriceColumnDTO>() } }, new DevExpress.XtraEditors.Controls.ProcessNewValueEventArgs("1.2.3") });
+                }
+                catch (TargetInvocationException e) { typed = e.InnerException; }
+                price = view.GetRowCellValue(0, "Price");
+                db.Sql("delete from Customer where CustomerId = " + customer);
+                try { Get<CheckEdit>(form, "checkEdit_Vaseteh").Checked = true; }
+                catch (Exception e) { ticked = e; }
+                intermediary = Get<LookUpEdit>(form, "lookUpEdit_Vaseteh").EditValue;
+                db.Answer = DialogResult.Yes;
+                form.Close();
+                db.Answer = DialogResult.OK;
+            });
+            list.Close();
+            Assert.Null(typed);
+            Assert.Equal(2500m, Convert.ToDecimal(price));
+            Assert.Null(ticked);
+            Assert.NotNull(intermediary);
+        }
+
         /// <summary> the Other menu's settlement with no row focused (as on an empty list) does nothing </summary>
         [Fact]
         public void SettlementWithNoRowFocusedDoesNothing()
