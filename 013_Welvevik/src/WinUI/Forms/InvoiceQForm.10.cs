@@ -323,8 +323,8 @@ namespace Welvevik.WinUI.Forms
             // Row handles start at zero, so one is added to show numbers from 1.
             e.Info.DisplayText = (e.RowHandle + 1).ToString();
 
-            // The indicator width is set only when drawing happens off the UI thread; on the UI
-            // thread it is left as it is.
+            // The indicator width is set through Invoke when drawing happens off the UI thread.
+            // On the UI thread the width set from settings stays unless the number needs more.
             if (this.gridControl1.InvokeRequired)
             {
                 this.gridControl1.Invoke(new MethodInvoker(delegate
@@ -334,6 +334,12 @@ namespace Welvevik.WinUI.Forms
                     gridView1.IndicatorWidth = (Int32)Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20;
                 }
                 ));
+            }
+            else
+            {
+                int mIndicatorWidth = (Int32)Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20;
+                if (mIndicatorWidth > gridView1.IndicatorWidth)
+                    gridView1.IndicatorWidth = mIndicatorWidth;
             }
         }
 
@@ -426,6 +432,11 @@ namespace Welvevik.WinUI.Forms
                 }
 
                 product_AnbarDATA1 = this.m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(product_SerialDATA.AnbarId, product_SerialDATA.ProductId);
+                if (product_AnbarDATA1 == null)
+                {
+                    XtraMessageBox.Show(this, "کالا یافت نشد");
+                    return;
+                }
                 // Unlike the code paths, the entered serial text is passed as the product code and
                 // the serial record is handed over, so the row is tied to that serial.
                 this.insertProductIntoGridview(product_AnbarDATA1, product_AnbarDATA1.TheProduct.UOMId, Convert.ToDecimal(1), tmpFarsiString, false, false, 0, false, 0, false, 0, product_SerialDATA);
