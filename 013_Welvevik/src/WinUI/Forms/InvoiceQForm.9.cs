@@ -450,7 +450,13 @@ namespace Welvevik.WinUI.Forms
                 }
             }
 
+            // The old pages, their buttons and the buttons' fonts are disposed, so switching
+            // categories does not pile up window and GDI handles.
+            List<DevExpress.XtraTab.XtraTabPage> oldPages = xtraTabControl_Sarbarg.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().ToList();
+            List<System.Drawing.Font> oldFonts = oldPages.SelectMany(p => p.Controls.OfType<DevExpress.XtraEditors.SimpleButton>()).Select(c => c.Font).Distinct().ToList();
             xtraTabControl_Sarbarg.TabPages.Clear();
+            foreach (DevExpress.XtraTab.XtraTabPage oldPage in oldPages) { oldPage.Dispose(); }
+            foreach (System.Drawing.Font oldFont in oldFonts) { oldFont.Dispose(); }
 
             bool SetWithoutCaption = m_MyPcDefaultDA.GetBoolByName(hostname, "SarbargWithoutCaption");
 
@@ -561,11 +567,12 @@ namespace Welvevik.WinUI.Forms
 
 
 
-                    int r = 0;
+                    int r = -1;
 
                     // After every FewColInRestMenu buttons a new row begins. Example: with 4
-                    // columns, buttons j = 3, 7, 11 end a row. A setting of 0 throws here.
-                    int a = Math.DivRem(j + 1, FewColInRestMenu, out r);
+                    // columns, buttons j = 3, 7, 11 end a row. A setting of 0 (unset) means no
+                    // line breaks.
+                    int a = FewColInRestMenu > 0 ? Math.DivRem(j + 1, FewColInRestMenu, out r) : 0;
 
                     if (r == 0)
                     {
