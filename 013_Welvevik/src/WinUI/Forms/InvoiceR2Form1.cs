@@ -73,7 +73,8 @@ namespace Welvevik.WinUI.Forms
               product_AnbarDataa = this.m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(byCode1.AnbarId, byCode1.ProductId);
               // The matched alternate code overwrites the product code on the loaded row. That
               // code is what gets passed on to the grid insert.
-              product_AnbarDataa.TheProduct.ProductCode = str;
+              if (product_AnbarDataa != null)
+                product_AnbarDataa.TheProduct.ProductCode = str;
             }
           }
           else
