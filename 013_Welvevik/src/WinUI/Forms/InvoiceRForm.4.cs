@@ -469,7 +469,9 @@ namespace Welvevik.WinUI.Forms
                 {
                     Pro_SellTypeId = 0,
                     SellTypeName = "قیمت جدید",
-                    Price = Convert.ToDecimal(e.DisplayValue)
+                    // The key filter lets Persian digits through (char.IsNumber), so they are read
+                    // as Latin digits.
+                    Price = Convert.ToDecimal(new string(Array.ConvertAll(Convert.ToString(e.DisplayValue).ToCharArray(), c => char.IsDigit(c) ? (char)('0' + (int)char.GetNumericValue(c)) : c)))
                 };
                 dataSource.Add(newItem);
                 CallPriceChanged(gridView1.FocusedRowHandle, newItem.Price);
