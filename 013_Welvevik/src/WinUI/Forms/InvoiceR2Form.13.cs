@@ -79,7 +79,7 @@ namespace Welvevik.WinUI.Forms
 
                 string a = "";
                 PhoneNumber = message;
-                a = PhoneNumber.Substring(PhoneNumber.Length - 7, 7).Replace("'", "''");
+                a = PhoneNumber.Substring(Math.Max(0, PhoneNumber.Length - 7)).Replace("'", "''");
 
                 IList<CustomerDTO> MaliDTOList = m_CustomerDA.FindDTO(" Where OfficeTel Like '%" + a + "' OR OfficeMobile Like '%" + a + "' OR FaxNo Like '%" + a + "'");
                 if (MaliDTOList.Count > 0)
@@ -216,7 +216,7 @@ namespace Welvevik.WinUI.Forms
 
                         string a = "";
                         PhoneNumber = MySTR.Substring(2, MySTR.Length - 3);
-                        a = PhoneNumber.Substring(PhoneNumber.Length - 7, 7).Replace("'", "''");
+                        a = PhoneNumber.Substring(Math.Max(0, PhoneNumber.Length - 7)).Replace("'", "''");
 
                         IList<CustomerDTO> MaliDTOList = m_CustomerDA.FindDTO(" Where OfficeTel Like '%" + a + "' OR OfficeMobile Like '%" + a + "' OR FaxNo Like '%" + a + "'");
                         if (MaliDTOList.Count > 0)
