@@ -104,7 +104,7 @@ namespace Welvevik.WinUI.Forms
                             var Phone = "";
                             PhoneNumber = MySTR.Substring(2, MySTR.Length - 3);
 
-                            Phone = PhoneNumber.Substring(PhoneNumber.Length - 7, 7).Replace("'", "''");
+                            Phone = PhoneNumber.Substring(Math.Max(0, PhoneNumber.Length - 7)).Replace("'", "''");
 
                             var DTO = m_CustomerDA.FindDTO(" Where OfficeTel Like '%" + Phone + "' OR OfficeMobile Like '%" + Phone + "' OR FaxNo Like '%" + Phone + "'");
                             if (DTO.Count > 0)

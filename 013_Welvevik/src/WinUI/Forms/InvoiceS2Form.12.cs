@@ -489,8 +489,8 @@ namespace Welvevik.WinUI.Forms
 
                         // Customers are matched on the last 7 digits, so numbers stored with or
                         // without an area code still match. A phone number shorter than 7
-                        // characters throws here.
-                        _SearchNumber = PhoneNumber.Substring(PhoneNumber.Length - 7, 7);
+                        // characters is used whole.
+                        _SearchNumber = PhoneNumber.Substring(Math.Max(0, PhoneNumber.Length - 7));
                         // Single quotes are doubled because the number is put straight into the
                         // SQL text of the filter.
                         _SearchNumber = _SearchNumber.Replace("'", "''");

@@ -582,7 +582,7 @@ namespace Welvevik.WinUI.Forms
                         var MobileNo = "";
 
                         PhoneNumber = TelNo;
-                        MobileNo = PhoneNumber.Substring(PhoneNumber.Length - 7, 7);
+                        MobileNo = PhoneNumber.Substring(Math.Max(0, PhoneNumber.Length - 7));
                         var SafeMobileNo = MobileNo.Replace("'", "''");
 
                         var tel_list = m_CustomerDA.FindDTO(" Where OfficeTel Like '%" + SafeMobileNo + "' OR OfficeMobile Like '%" + SafeMobileNo + "' OR FaxNo Like '%" + SafeMobileNo + "'");

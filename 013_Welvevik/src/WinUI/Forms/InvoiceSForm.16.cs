@@ -417,9 +417,8 @@ namespace Welvevik.WinUI.Forms
                             // "0551234567".
                             PhoneNumber = MySTR.Substring(2, MySTR.Length - 3);
                             // Matching uses only the last seven digits, "1234567" in the example
-                            // above. A number shorter than seven characters throws here and is
-                            // caught below.
-                            myWhere1 = PhoneNumber.Substring(PhoneNumber.Length - 7, 7);
+                            // above. A number shorter than seven characters is used whole.
+                            myWhere1 = PhoneNumber.Substring(Math.Max(0, PhoneNumber.Length - 7));
                             // Single quotes are doubled because the digits are pasted straight
                             // into the SQL text below.
                             myWhere1 = myWhere1.Replace("'", "''");

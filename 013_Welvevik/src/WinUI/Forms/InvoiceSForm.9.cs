@@ -257,8 +257,8 @@ namespace Welvevik.WinUI.Forms
 				String LastChars = "";
 				PhoneNumber = MyPhoneNumber;
 				// Only the last 7 digits are matched, so a caller number is found whatever area or
-				// country prefix it has. A number shorter than 7 characters throws here.
-				LastChars = PhoneNumber.Substring(PhoneNumber.Length - 7, 7);
+				// country prefix it has. A number shorter than 7 characters is used whole.
+				LastChars = PhoneNumber.Substring(Math.Max(0, PhoneNumber.Length - 7));
 				// Single quotes are doubled because the digits are pasted into a SQL text filter
 				// below.
 				string SafeLastChars = LastChars.Replace("'", "''");
