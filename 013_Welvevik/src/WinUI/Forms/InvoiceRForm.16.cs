@@ -54,11 +54,15 @@ namespace Welvevik.WinUI.Forms
                 // failed.
                 this.errMsg = "Closing Thread Error";
                 // The reader from the previous request is aborted before its client is closed, so
-                // a stale reply cannot be reported for the new request.
-                if (this.tReader != null && this.tReader.ThreadState == System.Threading.ThreadState.Running)
+                // a stale reply cannot be reported for the new request. A reader blocked in Read
+                // is alive but not Running, so IsAlive is tested.
+                if (this.tReader != null && this.tReader.IsAlive)
                 {
                     this.tReader.Abort();
                 }
+                // The earlier reader is no longer the current one, so its failure on the closed
+                // client is not reported and does not close the new client.
+                this.tReader = null;
                 this.errMsg = "Closing Client Error";
                 if (this.client != null)
                 {
@@ -152,6 +156,14 @@ namespace Welvevik.WinUI.Forms
             }
             catch (System.Exception ex)
             {
+                if (Thread.CurrentThread != this.tReader)
+                {
+                    if (nwStream != null)
+                    {
+                        nwStream.Close();
+                    }
+                    return;
+                }
                 if (this.client != null)
                 {
                     this.client.Close();
@@ -255,8 +267,8 @@ namespace Welvevik.WinUI.Forms
                 {
                     this.serialPort.Close();
                 }
-                // This catch appends errMsg, which holds whatever step the LAN path last recorded.
-                this.showResponse_Parsian("Exception=" + ex.Message + ", Exception happend : " + this.errMsg);
+                // This catch reports the exception text of the serial step that failed.
+                this.showResponse_Parsian("Exception happend : " + ex.Message);
             }
         }
 
@@ -556,11 +568,12 @@ namespace Welvevik.WinUI.Forms
                 this.ParsianFinished = true;
                 // Spaces are removed, and only the text up to the first carriage return is
                 // examined. The characters from index 3 onward must equal "00" for success; for
-                // example, "ABC00" passes. Text with no "\r" gives IndexOf -1, and Substring then
-                // throws.
+                // example, "ABC00" passes. Text with no "\r" is read whole.
                 string formatted_result = txt_resp.Text.Replace(" ", "");
                 int indexEnter = formatted_result.IndexOf("\r");
-                if (formatted_result.Substring(0, indexEnter).Substring(3) == "00")
+                if (indexEnter < 0)
+                    indexEnter = formatted_result.Length;
+                if (indexEnter >= 3 && formatted_result.Substring(0, indexEnter).Substring(3) == "00")
                 {
                     if (this.InvokeRequired)
                     {
