@@ -410,12 +410,13 @@ namespace Welvevik.WinUI.Forms
 
                     // Buttons are placed left to right with a 3-pixel gap between them.
                     xNewColPoint += b.Size.Width + 3;
-                    int RowIndex;
+                    int RowIndex = -1;
                     // The remainder of (j + 1) / FewCol is zero after every FewCol-th button, and
                     // that is where the layout wraps to a new row. For example, with FewCol 4 the
-                    // wrap happens after buttons 4, 8, 12. A FewCol of 0 throws
-                    // DivideByZeroException here.
-                    Math.DivRem(j + 1, FewCol, out RowIndex);
+                    // wrap happens after buttons 4, 8, 12. A FewCol of 0 (unset) means no line
+                    // breaks.
+                    if (FewCol > 0)
+                        Math.DivRem(j + 1, FewCol, out RowIndex);
                     if (RowIndex == 0)
                     {
                         // The next row starts at 0, like the first, and moves down
