@@ -120,11 +120,12 @@ namespace Welvevik.WinUI.Forms
                     tabPage.Controls.Add(b);
                     // Buttons sit side by side with a 3 pixel gap.
                     X = X + b.Size.Width + 3;
-                    int remainder;
+                    int remainder = -1;
                     // Wraps the column count: after every FewCol buttons, e.g. FewCol = 4 after
                     // the 4th, 8th and so on, X resets and Y moves down one button height plus a 3
-                    // pixel gap. FewCol must not be zero, or DivRem throws.
-                    Math.DivRem(j + 1, FewCol, out remainder);
+                    // pixel gap. A FewCol of 0 (unset) means no line breaks.
+                    if (FewCol > 0)
+                        Math.DivRem(j + 1, FewCol, out remainder);
                     if (remainder == 0)
                     {
                         // X returns to zero, so each row after the first lines up with the first.
