@@ -129,10 +129,11 @@ namespace Welvevik.WinUI.Forms
                     toolTipController_MenuButtons.SetToolTip(value2, "قیمت فروش : " + m_CommonDA.FixedMyNumber(salePriceFromProductMenuItemByDapper.ToString()));
                     xtraTabControl_Sarbarg.TabPages[s].Controls.Add(value2);
                     num3 += value2.Size.Width + 3;
-                    int num6 = 0;
+                    int num6 = -1;
                     // After every restMenuButtonCol buttons the remainder is 0 and a new row
-                    // begins. A column setting of 0 would throw here.
-                    Math.DivRem(num5 + 1, restMenuButtonCol, out num6);
+                    // begins. A column setting of 0 (unset) means no line breaks.
+                    if (restMenuButtonCol > 0)
+                        Math.DivRem(num5 + 1, restMenuButtonCol, out num6);
                     if (num6 == 0)
                     {
                         num3 = 0;
