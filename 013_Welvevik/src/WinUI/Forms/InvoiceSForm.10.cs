@@ -177,12 +177,13 @@ namespace Welvevik.WinUI.Forms
                     // Each button moves the next one right by its width plus a 3 px gap.
                     leftX = leftX + b.Size.Width + 3;
 
-                    int d = 0;
+                    int d = -1;
                     // Buttons fill a row left to right; after every fewColInRestMenu buttons, x
                     // resets and y drops one button height plus a 3 px gap. With 4 columns,
-                    // buttons k=0..3 sit on row 0 and k=4 starts row 1. A setting of 0 makes
-                    // DivRem throw DivideByZeroException.
-                    Math.DivRem((k + 1), fewColInRestMenu, out d);
+                    // buttons k=0..3 sit on row 0 and k=4 starts row 1. A setting of 0 (unset)
+                    // means no line breaks.
+                    if (fewColInRestMenu > 0)
+                        Math.DivRem((k + 1), fewColInRestMenu, out d);
                     if (d == 0)
                     {
                         leftX = 0;
