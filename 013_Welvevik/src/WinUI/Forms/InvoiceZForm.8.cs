@@ -536,11 +536,12 @@ namespace Welvevik.WinUI.Forms
                     toolTipController_MenuButtons.SetToolTip(b, ("قیمت فروش : ") + m_CommonDA.FixedMyNumber(mySalePrice.ToString()));
                     xtraTabControl_Sarbarg.TabPages[i].Controls.Add(b);
                     myButtonX += b.Size.Width + 3;
-                    int mod = 0;
+                    int mod = -1;
                     // Buttons wrap after every myFewCol buttons. Example: with 4 per row, buttons
                     // 1 to 4 sit on the first row, and after the 4th, X resets and Y moves down by
-                    // the button height plus 3. A setting of 0 would make DivRem throw.
-                    Math.DivRem(j + 1, myFewCol, out mod);
+                    // the button height plus 3. A setting of 0 (unset) means no line breaks.
+                    if (myFewCol > 0)
+                        Math.DivRem(j + 1, myFewCol, out mod);
                     if (mod == 0)
                     {
                         myButtonX = 0;
