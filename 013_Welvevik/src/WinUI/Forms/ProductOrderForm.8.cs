@@ -295,11 +295,12 @@ namespace Welvevik.WinUI.Forms
                     // moves the next one 103 pixels right.
                     temp1 = temp1 + b.Size.Width + 3;
 
-                    int div = 0;
+                    int div = -1;
                     // The remainder of (j+1) divided by the column count decides when a row of
                     // buttons is full; with 4 columns, buttons 4, 8, 12 start a new row. A column
-                    // count of zero makes DivRem throw.
-                    Math.DivRem((j+1), foodfewcol, out div);
+                    // count of zero (unset) means no line breaks.
+                    if (foodfewcol > 0)
+                        Math.DivRem((j+1), foodfewcol, out div);
 
                     if (div == 0)
                     {
