@@ -79,6 +79,8 @@ namespace Welvevik.WinUI.Forms
                     _Style = "Bold";
                     _Size = 12;
                 }
+                if (_Size <= 0)
+                    _Size = 12;
                 //Style = "Bold" | "Italic" | "Regular" | "Strikeout" | "Underline".
                 FontStyle _Style_fs = FontStyle.Regular;
                 // Style names are matched as substrings in any case. "Bold" and "Regular" replace
@@ -115,6 +117,8 @@ namespace Welvevik.WinUI.Forms
                     _SarbargStyle = "Bold";
                     _SarbargSize = 12;
                 }
+                if (_SarbargSize <= 0)
+                    _SarbargSize = 12;
                 //Style = "Bold" | "Italic" | "Regular" | "Strikeout" | "Underline".
                 _Style_fs = FontStyle.Regular;
                 if (_SarbargStyle.ToLower().IndexOf("bold") >= 0)
