@@ -206,6 +206,8 @@ namespace Welvevik.WinUI.Forms
                         FontStyleCategory = "Bold";
                         FontSizeCategory = 12;
                     }
+                    if (FontSizeCategory <= 0)
+                        FontSizeCategory = 12;
                     FontStyle newFontStyleCategory = FontStyle.Regular;
                     if (FontStyleCategory.ToLower().IndexOf("bold") >= 0)
                     {
@@ -242,6 +244,8 @@ namespace Welvevik.WinUI.Forms
                         FontStyleSarbarg = "Bold";
                         FontSizeSarbarg = 12;
                     }
+                    if (FontSizeSarbarg <= 0)
+                        FontSizeSarbarg = 12;
                     FontStyle newFontStyleSarbarg = FontStyle.Regular;
                     // Same parsing rules as the category font: "regular" clears bold, and italic,
                     // strikeout and underline are OR-ed in.
