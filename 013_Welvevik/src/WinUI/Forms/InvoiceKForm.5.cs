@@ -67,6 +67,8 @@ namespace Welvevik.WinUI.Forms
                     categoryFontStyle = "Bold";
                     categoryFontSize = 12;
                 }
+                if (categoryFontSize <= 0)
+                    categoryFontSize = 12;
                 xtraTabControl_Category.AppearancePage.Header.Font = new Font(categoryFontName, (float)categoryFontSize, ParseMenuFontStyle(categoryFontStyle));
 
                 int sarbargFontSize = m_SoftwareSettingDA.GetIdByName("FontSizeSarbarg");
@@ -78,6 +80,8 @@ namespace Welvevik.WinUI.Forms
                     sarbargFontStyle = "Bold";
                     sarbargFontSize = 12;
                 }
+                if (sarbargFontSize <= 0)
+                    sarbargFontSize = 12;
                 xtraTabControl_Sarbarg.AppearancePage.Header.Font = new Font(sarbargFontName, (float)sarbargFontSize, ParseMenuFontStyle(sarbargFontStyle));
 
                 PPC_ProductMenuCategoryDA productMenuCategoryDA = new PPC_ProductMenuCategoryDA();
