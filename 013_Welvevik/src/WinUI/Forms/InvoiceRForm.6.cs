@@ -554,6 +554,8 @@ namespace Welvevik.WinUI.Forms
                     FontStyleCategory = "Bold";
                     FontSizeCategory = 12;
                 }
+                if (FontSizeCategory <= 0)
+                    FontSizeCategory = 12;
                 //    
                 System.Drawing.FontStyle FontStyle = System.Drawing.FontStyle.Regular;
                 // The order of these checks matters. "regular" resets any bold found before it,
@@ -577,6 +579,8 @@ namespace Welvevik.WinUI.Forms
                     FontStyleSarbarg = "Bold";
                     FontSizeSarbarg = 12;
                 }
+                if (FontSizeSarbarg <= 0)
+                    FontSizeSarbarg = 12;
                 //
                 FontStyle = System.Drawing.FontStyle.Regular;
                 if (FontStyleSarbarg.ToLower().IndexOf("bold") >= 0) FontStyle = System.Drawing.FontStyle.Bold;
