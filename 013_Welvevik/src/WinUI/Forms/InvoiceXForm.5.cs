@@ -322,6 +322,8 @@ namespace Welvevik.WinUI.Forms
                     fontstyle = "Bold";
                     fontsize = 12;
                 }
+                if (fontsize <= 0)
+                    fontsize = 12;
                 FontStyle fstyle = FontStyle.Regular;
                 // The checks run in order and the later ones win where they overlap. "Bold" sets
                 // the base style, and "regular" found anywhere afterwards resets it to Regular and
@@ -362,6 +364,8 @@ namespace Welvevik.WinUI.Forms
                     font_Sarbarg_style = "Bold";
                     font_Sarbarg_size = 12;
                 }
+                if (font_Sarbarg_size <= 0)
+                    font_Sarbarg_size = 12;
                 // The style flags are reset to Regular so nothing set for the category font
                 // carries over into the header font.
                 fstyle = FontStyle.Regular;
