@@ -403,6 +403,8 @@ namespace Welvevik.WinUI.Forms {
                         fST = "Bold";
                         fS = 12;
                     }
+                    if (fS <= 0)
+                        fS = 12;
                     // Style words are matched as lowercase substrings. "regular" is checked after
                     // "bold" and clears it. Italic, strikeout and underline are added on top
                     // afterwards. Example: "Bold Italic" gives Bold and Italic, while "Bold
@@ -443,6 +445,8 @@ namespace Welvevik.WinUI.Forms {
                         fST_2 = "Bold";
                         fS_2 = 12;
                     }
+                    if (fS_2 <= 0)
+                        fS_2 = 12;
                     // The style is reset here so the category style does not carry over into the
                     // header font.
                     fontstyle = FontStyle.Regular;
