@@ -300,6 +300,8 @@ namespace Welvevik.WinUI.Forms
                     t3 = "Bold";
                     t1 = 12;
                 }
+                if (t1 <= 0)
+                    t1 = 12;
                 // The style is matched by keyword. "regular" resets the style after "bold", and
                 // italic, strikeout and underline are added on top. For example, "Bold Italic"
                 // gives Bold|Italic, while "Bold Regular Underline" gives Regular|Underline.
@@ -314,8 +316,7 @@ namespace Welvevik.WinUI.Forms
                     f = f | System.Drawing.FontStyle.Strikeout;
                 if (t3.ToLower().IndexOf("underline") >= 0)
                     f = f | System.Drawing.FontStyle.Underline;
-                // The size is taken in points. A size of zero or less makes the Font constructor
-                // throw, and the catch then skips the rest of the menu setup.
+                // The size is taken in points. A size of zero or less was set to 12 above.
                 System.Drawing.Font ft = new System.Drawing.Font(t2, t1, f);
                 xtraTabControl_Category.AppearancePage.Header.Font = ft;
 
@@ -329,6 +330,8 @@ namespace Welvevik.WinUI.Forms
                     d3 = "Bold";
                     d1 = 12;
                 }
+                if (d1 <= 0)
+                    d1 = 12;
                 // The style must be reset here, otherwise flags from the category font would carry
                 // over into the Sarbarg font.
                 f = System.Drawing.FontStyle.Regular;
