@@ -143,6 +143,8 @@ namespace Welvevik.WinUI.Forms
                     mySettingFontStyle = "Bold";
                     mySettingFontSize = 12;
                 }
+                if (mySettingFontSize <= 0)
+                    mySettingFontSize = 12;
                 FontStyle mySettingFontStyleType = FontStyle.Regular;
                 // Style words are matched by substring, case-insensitive. "bold" and "regular"
                 // replace the style, while italic, strikeout and underline are ORed on. So "Bold
@@ -164,6 +166,8 @@ namespace Welvevik.WinUI.Forms
                     mySettingFontStyle = "Bold";
                     mySettingFontSize = 12;
                 }
+                if (mySettingFontSize <= 0)
+                    mySettingFontSize = 12;
                 // The style is reset before the header font is parsed, so nothing from the
                 // category font carries over.
                 mySettingFontStyleType = FontStyle.Regular;
