@@ -69,6 +69,8 @@ namespace Welvevik.WinUI.Forms
                     _FontStyleCategory = "Bold";
                     _FontSizeCategory = 12;
                 }
+                if (_FontSizeCategory <= 0)
+                    _FontSizeCategory = 12;
 
                 System.Drawing.FontStyle _FontStyle = FontStyle.Regular;
                 // Bold and regular each replace the whole style, and regular is checked second. A
@@ -107,6 +109,8 @@ namespace Welvevik.WinUI.Forms
                     _FontStyleSarbarg = "Bold";
                     _FontSizeSarbarg = 12;
                 }
+                if (_FontSizeSarbarg <= 0)
+                    _FontSizeSarbarg = 12;
                 _FontStyle = FontStyle.Regular;
                 if (_FontStyleSarbarg.ToLower().IndexOf("bold") >= 0)
                 {
@@ -409,12 +413,12 @@ namespace Welvevik.WinUI.Forms
                     // a width of 80, buttons sit at x = 0, 83, 166 and so on.
                     _RowX = _RowX + b.Size.Width + 3;
 
-                    int nn = 0;
+                    int nn = -1;
                     // The button just placed is number j+1, so a zero remainder means this row now
                     // holds _FewCol buttons and the next one starts a new row. With _FewCol at 4,
                     // buttons 0 to 3 share a row and button 4 starts the next, each row 3 pixels
-                    // below the last. If the setting is 0, DivRem throws DivideByZeroException.
-                    int q = Math.DivRem(j + 1, _FewCol, out nn);
+                    // below the last. A setting of 0 (unset) means no line breaks.
+                    int q = _FewCol > 0 ? Math.DivRem(j + 1, _FewCol, out nn) : 0;
                     if (nn == 0)
                     {
                         // At a new row, x goes back to the left edge of the sub-tab page.
