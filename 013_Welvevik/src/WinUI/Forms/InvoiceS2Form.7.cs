@@ -73,6 +73,8 @@ namespace Welvevik.WinUI.Forms
                     FontStyleCategory = "Bold";
                     FontSizeCategory = 12;
                 }
+                if (FontSizeCategory <= 0)
+                    FontSizeCategory = 12;
                 FontStyle FontStyleCategoryinPcControlPanel = FontStyle.Regular;
                 // "bold" sets Bold and a later "regular" resets it. The other styles are added as
                 // flags.
@@ -109,6 +111,8 @@ namespace Welvevik.WinUI.Forms
                     FontStyleSarbarg = "Bold";
                     FontSizeSarbarg = 12;
                 }
+                if (FontSizeSarbarg <= 0)
+                    FontSizeSarbarg = 12;
                 FontStyleCategoryinPcControlPanel = FontStyle.Regular;
                 if (FontStyleSarbarg.ToLower().IndexOf("bold") >= 0)
                 {
@@ -433,11 +437,12 @@ namespace Welvevik.WinUI.Forms
                     xtraTabControl_Sarbarg.TabPages[r].Controls.Add(b);
                     // Buttons are spaced with a 3-pixel gap.
                     XLocation = XLocation + b.Size.Width + 3;
-                    // FewCol is the number of buttons per row and must be positive, because DivRem
-                    // throws DivideByZeroException on 0. With a width of 100 and FewCol 4, x runs
-                    // 0, 103, 206, 309. After the fourth button x returns to the page's Left and y
-                    // grows by the height plus 3.
-                    Math.DivRem(j + 1, FewCol, out int remain);
+                    // FewCol is the number of buttons per row; 0 (unset) means no line breaks.
+                    // With a width of 100 and FewCol 4, x runs 0, 103, 206, 309. After the
+                    // fourth button x returns to the page's Left and y grows by the height plus 3.
+                    int remain = -1;
+                    if (FewCol > 0)
+                        Math.DivRem(j + 1, FewCol, out remain);
                     if (remain == 0)
                     {
                         XLocation = 0;
