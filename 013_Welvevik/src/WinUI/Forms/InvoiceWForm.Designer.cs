@@ -64,6 +64,8 @@ namespace Welvevik.WinUI.Forms
                     _FontStyle = "Bold";
                     _FontSize = 12;
                 }
+                if (_FontSize <= 0)
+                    _FontSize = 12;
 
                 System.Drawing.FontStyle _fs = System.Drawing.FontStyle.Regular;
                 if (_FontStyle.ToLower().IndexOf("bold") >= 0)
@@ -109,6 +111,8 @@ namespace Welvevik.WinUI.Forms
                     _FontStyle = "Bold";
                     _FontSize = 12;
                 }
+                if (_FontSize <= 0)
+                    _FontSize = 12;
 
                 _fs = System.Drawing.FontStyle.Regular;
                 if (_FontStyle.ToLower().IndexOf("bold") >= 0)
@@ -409,8 +413,8 @@ namespace Welvevik.WinUI.Forms
 
                     _tabPage.Controls.Add(b);
                     _BtnLeft = _BtnLeft + b.Size.Width + 3;
-                    int _RemIndex = 0;
-                    int _aa = Math.DivRem(j + 1, _FewInCol, out _RemIndex);
+                    int _RemIndex = -1;
+                    int _aa = _FewInCol > 0 ? Math.DivRem(j + 1, _FewInCol, out _RemIndex) : 0;
                     if (_RemIndex == 0)
                     {
                         _BtnLeft = 0;
