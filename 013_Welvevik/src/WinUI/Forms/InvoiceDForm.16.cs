@@ -114,7 +114,7 @@ namespace Welvevik.WinUI.Forms
                 }
                 if (SplashForm._Kit.IndexOf("SmsFileLink") < 0)
                 {
-                    my_SMSPooya.SMSBody.Replace("[FileLink]", "");
+                    my_SMSPooya.SMSBody = my_SMSPooya.SMSBody.Replace("[FileLink]", "");
                 }
                 else
                 {
@@ -160,7 +160,12 @@ namespace Welvevik.WinUI.Forms
                     //فایل را تولید ( و در فولدر پروژه ذخیره کن)
                     //فایل ۶۴ بیتی
                     //آن فایل را بخوان و چند تابع منتظر اجرا کن
-                    string ms64_MyPDFText = Convert.ToBase64String(SaveMyInvoiceSReportToPdfFile(my_SpeedInvoiceDATA.SpeedInvoiceId, myFileName));
+                    byte[] myPdfBytes = SaveMyInvoiceSReportToPdfFile(my_SpeedInvoiceDATA.SpeedInvoiceId, myFileName);
+                    if (myPdfBytes == null)
+                    {
+                        return;
+                    }
+                    string ms64_MyPDFText = Convert.ToBase64String(myPdfBytes);
 
                     var client = new RestClient("http://files.example:8088" + "/" + "Home" + "/" + "SaveSmsFileLink");
                     // In RestSharp's legacy client, -1 means no timeout, so a stalled server keeps
