@@ -54,7 +54,7 @@ namespace Welvevik.WinUI.Forms
                 // message it shows.
                 errMsg = "Closing Thread Error";
                 // Closing the thread.
-                if (tReader != null && tReader.ThreadState == System.Threading.ThreadState.Running)
+                if (tReader != null && tReader.IsAlive)
                 {
                     // A reader left over from an earlier payment is stopped before the shared
                     // client field is replaced, so that reader never reads from the new
@@ -324,9 +324,9 @@ namespace Welvevik.WinUI.Forms
             if (posResult.ResponseCode == "00")
             {
 
-                // This message box is shown on the calling thread, before the UI work is marshaled
+                // This message box is shown on the UI thread, before the UI work is marshaled
                 // below.
-                XtraMessageBox.Show(this, "تراکنش با موفقیت انجام شد", "تراکنش موفق");
+                this.Invoke(new MethodInvoker(delegate { XtraMessageBox.Show(this, "تراکنش با موفقیت انجام شد", "تراکنش موفق"); }));
 
                 if (this.InvokeRequired)
                 {
@@ -352,7 +352,7 @@ namespace Welvevik.WinUI.Forms
             }
             else
             {
-                XtraMessageBox.Show(this, posResult.ResponseDescription, "تراکنش ناموفق");
+                this.Invoke(new MethodInvoker(delegate { XtraMessageBox.Show(this, posResult.ResponseDescription, "تراکنش ناموفق"); }));
 
                 if (this.InvokeRequired)
                 {
@@ -421,10 +421,8 @@ namespace Welvevik.WinUI.Forms
                 SpeedInvoiceDATA mySpInvoiceD = m_SpeedInvoiceDA.GetFullName_Description_TotalPrice_LocationId_DeskNumber_ById_ForPanelMovaghat(result[i]);
                 if (mySpInvoiceD == null)
                 {
-                    // If a listed invoice has gone by the time its details are read, the update
-                    // batch is ended and the whole panel is rebuilt from a fresh query.
-                    barManager1.EndUpdate();
-                    RefreshPanelMovaghat();
+                    // If a listed invoice has gone by the time its details are read, it is
+                    // skipped; the refresh button rebuilds the panel from a fresh query.
                     continue;
                 }
 
@@ -494,8 +492,8 @@ namespace Welvevik.WinUI.Forms
                 superToolTip1.Setup(superTooltipargs1);
                 superToolTip1.AllowHtmlText = DefaultBoolean.True;
 
-                // This handler is attached to the shared default tooltip controller again on every
-                // item of every refresh.
+                // This handler is kept attached once to the shared default tooltip controller.
+                defaultToolTipController.HyperlinkClick -= new HyperlinkClickEventHandler(defaultTooltipController_HyperlinkClick);
                 defaultToolTipController.HyperlinkClick += new HyperlinkClickEventHandler(defaultTooltipController_HyperlinkClick);
                 myBarItem.SuperTip = superToolTip1;
 
