@@ -572,7 +572,7 @@ namespace Welvevik.WinUI.Forms
 
                 if (SplashForm._Kit.IndexOf("SmsFileLink") < 0)
                 {
-                    my_SMSPooya.SMSBody.Replace("[FileLink]", "");
+                    my_SMSPooya.SMSBody = my_SMSPooya.SMSBody.Replace("[FileLink]", "");
                 }
                 else
                 {
@@ -614,6 +614,10 @@ namespace Welvevik.WinUI.Forms
                 if (my_SMSPooya.SMSBody.IndexOf("[FileLink]") >= 0)
                 {
                     byte[] myStream = SaveMyInvoiceSReportToPdfFile(my_SpeedInvoiceDATA.SpeedInvoiceId, meain);
+                    if (myStream == null)
+                    {
+                        return;
+                    }
                     string str = Convert.ToBase64String(myStream);
 
                     //Upload file to official client server
