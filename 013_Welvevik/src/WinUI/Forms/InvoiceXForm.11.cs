@@ -267,7 +267,7 @@ namespace Welvevik.WinUI.Forms
                 // SmsFileLink.
                 if (SplashForm._Kit.IndexOf("SmsFileLink") < 0)
                 {
-                    my_SMSPooya.SMSBody.Replace("[FileLink]", "");
+                    my_SMSPooya.SMSBody = my_SMSPooya.SMSBody.Replace("[FileLink]", "");
                 }
                 else
                 {
