@@ -26,7 +26,7 @@ namespace Welvevik.WinUI.Forms
                 // Abort only a reader that is still running, so a reply from an earlier request
                 // cannot reach the UI after a new request starts. The thread is blocked in a
                 // network read, so the client is closed next as well.
-                if (tReader != null && tReader.ThreadState == System.Threading.ThreadState.Running)
+                if (tReader != null && tReader.IsAlive)
                 {
                     tReader.Abort();
                 }
