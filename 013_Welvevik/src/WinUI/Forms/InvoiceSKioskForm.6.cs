@@ -44,7 +44,7 @@ namespace Welvevik.WinUI.Forms
                 errMsg = "Closing Thread Error";
                 // A reader left from an earlier request would otherwise still be waiting on the
                 // old stream when the new client replaces it.
-                if (tReader != null && tReader.ThreadState == System.Threading.ThreadState.Running)
+                if (tReader != null && tReader.IsAlive)
                 {
                     tReader.Abort();
                 }
