@@ -425,6 +425,29 @@ namespace Welvevik.Sales.Tests
             }
         }
 
+        /// <summary> issue 89: a row of one receipt deleted from the restaurant quick sale (its question answered Yes) takes that
+        /// receipt's rows only, not another receipt's </summary>
+        [Fact]
+        public void QuickSaleRowOfAReceiptDeletesThatReceiptOnly()
+        {
+            Party();
+            int anbar = db.Number("select AnbarId from Product where ProductCode = 'DR-1'"), uom = db.Number("select UOMId from Product where ProductCode = 'DR-1'");
+            var rows = new[] { 1, 2 }.Select(n => new InvoiceDItemGrid_DapperDATA { AnbarId = anbar, UOMId = uom, BaseUOMId = uom, ProductCode = "DR-" + n, Few = 1, Price = 1000, TotalPrice = 1000,
+                GhabzId = Id("insert into Ghabz (UserId, GhabzNumber, GhabzDate, GhabzTime) values (1, " + n + ", getdate(), '10:00:00')") }).ToList();
+            db.Answer = DialogResult.Yes;
+            try
+            {
+                using (var f = new InvoiceDForm())
+                {
+                    f.Show();
+                    Get<DevExpress.XtraGrid.GridControl>(f, "gridControl1").DataSource = rows;
+                    f.GetType().GetMethod("ArshiveAndDeleteRow", Hidden).Invoke(f, new object[] { 0 });
+                    Assert.Equal(new[] { "DR-2" }, Get<SpeedInvoiceDATA>(f, "my_SpeedInvoiceDATA").TheInvoiceDItemGridByDapper.Select(r => r.ProductCode));
+                }
+            }
+            finally { db.Answer = DialogResult.OK; }
+        }
+
         /// <summary> the controls the quick sale's and the sale invoice's code reads (the product picture, the description, the
         /// scale's gauge) sit in their forms, where their first-commit kin puts them </summary>
         [Fact]
