@@ -403,6 +403,35 @@ namespace Welvevik.Sales.Tests
             finally { Clean(); }
         }
 
+        /// <summary> issue 89: a restaurant quick sale changed by another user while open for Edit is refused at its save, its rows
+        /// and their draft kept on the form </summary>
+        [Fact]
+        public void RestaurantQuickSaleChangedByAnotherUserIsRefusedWithItsDraftKept()
+        {
+            int desk = Quick('D', "DR-1", "DR-2");
+            try
+            {
+                var list = Open(new SpeedInvoiceDList(false));
+                Focus(list, "SpeedInvoiceId", desk.ToString());
+                db.Messages.Clear();
+                db.Answer = DialogResult.Yes;
+                var got = new List<object>();
+                Dialog<InvoiceDForm>(Get<BarItem>(list, "barButtonItem_Edit").PerformClick, f =>
+                {
+                    db.Sql("update SpeedInvoice set Description = N'دیگری' where SpeedInvoiceId = " + desk);
+                    Get<SimpleButton>(f, "simpleButton_ZakhirehForiNoPrint").PerformClick();
+                    got.Add(Get<GridView>(f, "gridView1").DataRowCount);
+                    got.Add(db.Number("select count(*) from InvoiceItemAutoSave where InvoiceAutoSaveId = " + Get<long>(f, "InvoiceAutoSaveId")));
+                    f.Close();
+                });
+                db.Answer = DialogResult.OK;
+                list.Close();
+                Assert.Equal(new object[] { 2, 2 }, got);
+                Assert.Contains(db.Messages, m => m.Contains("تغییر داده شده"));
+            }
+            finally { Clean(); }
+        }
+
         /// <summary> part of a code typed into the restaurant quick sale's code cell: its popup shows the matches in its grid </summary>
         [Fact]
         public void QuickSaleCodePopupShowsTheMatchesOfAPartOfACode()
