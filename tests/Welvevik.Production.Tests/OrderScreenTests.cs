@@ -306,6 +306,27 @@ insert into Setup1 (Name, IntegerValue, StringValue) values ('FontSizeInRestMenu
             list.Close();
         }
 
+        /// <summary> issue 89: a menu whose column count is not set (FewColInRestMenu 0) lays out all its buttons on the restaurant
+        /// quick sale, without a division by zero </summary>
+        [Fact]
+        public void QuickSaleMenuWithoutColumnCountShowsAllItsButtons()
+        {
+            Menu();
+            db.Sql("insert into Rest_ProductMenuItem (Rest_ProductMenuId, ButtonNo, Product_AnbarID, ProductMinName, ProductCode, IsActive) select Rest_ProductMenuId, 2, Product_AnbarID, N'کالای دوم', 'BS-2', 1 from Rest_ProductMenuItem where ButtonNo = 1\nupdate Setup1 set IntegerValue = 0 where Name = 'FewColInRestMenu'");
+            try
+            {
+                var list = Open(new SpeedInvoiceDList(false));
+                db.Answer = DialogResult.Yes;
+                int buttons = 0;
+                Press(list, "barButtonItem_New", Step<InvoiceDForm>(form => buttons = Get<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl_Sarbarg").TabPages[0].Controls.OfType<SimpleButton>().Count()));
+                db.Answer = DialogResult.OK;
+                Check();
+                list.Close();
+                Assert.Equal(2, buttons);
+            }
+            finally { db.Sql("delete from Rest_ProductMenuItem where ButtonNo = 2\nupdate Setup1 set IntegerValue = 4 where Name = 'FewColInRestMenu'"); }
+        }
+
         /// <summary> issue 52: on a computer whose product menu is off the bill's menu is hidden, and its folded strip with it </summary>
         [Fact]
         public void MenuSwitchedOffHidesItsStrip()
