@@ -18,7 +18,7 @@ namespace Welvevik.WinUI.Forms
         /// <summary>
         /// Builds the print dataset for one pre-invoice from three queries on separate connections:
         /// header, customer, then line items. Each query's database error is shown to the user and
-        /// not rethrown, so a later step can still run on a table that was never filled.
+        /// no data set is returned, so no later step runs on a table that was never filled.
         /// </summary>
         private  stiDataSet.InvoiceB_DataSet GetInvoiceBGridDtos(int preInvoiceId)
         {
@@ -141,6 +141,7 @@ Where (dbo.PreInvoiceItem.PreInvoiceId=@PreInvoiceId) ";
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             // Fills the placeholder columns of each item row. An invoice with no items skips the
