@@ -189,6 +189,7 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
