@@ -585,7 +585,7 @@ namespace Welvevik.WinUI.Forms
                 my_PreInvoiceDATA.CustomerId = 0;
 
                 // Only this branch hides the invoice count label. The branch with a selected
-                // customer sets its text but never shows it again.
+                // customer sets its text and shows it again.
                 labelControl_FewInvoiceOfCustomerInInvoiceForm.Visible = false;
                 gridControl1.Enabled = false;
                 dateEdit_InvoiceDate.Enabled = false;
