@@ -128,16 +128,13 @@ namespace Welvevik.WinUI.Forms
             {
                 if (_Few > m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"))
                 {
-                    // The loop has no body and the dialog is shown again until the user answers
-                    // Yes, so choosing No only repeats the question. The entered quantity is kept
-                    // either way.
-                    do
-                    {
-
-                    } while (XtraMessageBox.Show(this, "کاربر گرامی : " + "\n\n" +
+                    // The question is asked once. Answering No refuses the quantity and leaves
+                    // the row as it was.
+                    if (XtraMessageBox.Show(this, "کاربر گرامی : " + "\n\n" +
                                                       " تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  " + "\n\n" +
                                                       "آیا ادامه می دهید؟"
-                                                      , " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes) ;
+                                                      , " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                        return;
                 }
             }
             InvoiceBItemGrid_DapperDATA r = gridView1.GetRow(rowHandle) as InvoiceBItemGrid_DapperDATA;
@@ -206,10 +203,15 @@ namespace Welvevik.WinUI.Forms
             // digit follows it. Converting "12." would otherwise give 12 while the user is still
             // entering the fraction.
             if (Convert.ToString(te.EditValue).EndsWith(".") == true) return;
-            decimal _Few = Convert.ToDecimal(Convert.ToString(te.EditValue));
+            decimal _Few;
+            if (!decimal.TryParse(Convert.ToString(te.EditValue), out _Few)) return;
             
             int rowHandle = gridView1.FocusedRowHandle;
             CallFewChanged(rowHandle, _Few);
+            // A quantity refused at the limit's question is taken back out of the open cell, so the
+            // grid does not post it beside the row's old totals.
+            if (gridView1.GetRow(rowHandle) is InvoiceBItemGrid_DapperDATA _row && _row.Few != _Few)
+                te.EditValue = _row.Few;
 
         }
 
@@ -268,7 +270,8 @@ namespace Welvevik.WinUI.Forms
             if (te == null) return;
             if (Convert.ToString(te.EditValue) == "") return;
             if (Convert.ToString(te.EditValue).EndsWith(".") == true) return;
-            decimal _DiscountPercent = Convert.ToDecimal(te.EditValue);
+            decimal _DiscountPercent;
+            if (!decimal.TryParse(Convert.ToString(te.EditValue), out _DiscountPercent)) return;
             CallDiscountPercentChanged(gridView1.FocusedRowHandle, _DiscountPercent);
 
         }
@@ -329,7 +332,8 @@ namespace Welvevik.WinUI.Forms
             TextEdit te = sender as TextEdit;
             if (te == null) return;
             if (Convert.ToString(te.EditValue) == "") return;
-            decimal _DiscountValue = Convert.ToDecimal(te.EditValue);
+            decimal _DiscountValue;
+            if (!decimal.TryParse(Convert.ToString(te.EditValue), out _DiscountValue)) return;
 
             int rowHandle = gridView1.FocusedRowHandle;
             CallDiscountValueChanged(rowHandle, _DiscountValue);
@@ -599,7 +603,16 @@ namespace Welvevik.WinUI.Forms
                     imageList_Menu.Images.Add(list_ProductMenuDTO[i].Rest_ProductMenuId.ToString(), Image.FromStream(ms));
                 }
             }
+            List<XtraTabPage> oldPages = new List<XtraTabPage>();
+            foreach (XtraTabPage oldPage in xtraTabControl_Sarbarg.TabPages) oldPages.Add(oldPage);
             xtraTabControl_Sarbarg.TabPages.Clear();
+            // The old pages, their buttons and the font the buttons share are released.
+            foreach (XtraTabPage oldPage in oldPages)
+            {
+                Font oldFont = oldPage.Controls.Count > 0 ? oldPage.Controls[0].Font : null;
+                oldPage.Dispose();
+                if (oldFont != null) oldFont.Dispose();
+            }
 
             bool SarbargWithoutCaption = m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "SarbargWithoutCaption");
             for (int i = 0; i < list_ProductMenuDTO.Count; i++)
