@@ -307,7 +307,8 @@ namespace Welvevik.WinUI.Forms
             {
                 return;
             }
-            decimal myValue = Convert.ToDecimal(edit.EditValue);
+            decimal myValue;
+            if (!decimal.TryParse(Convert.ToString(edit.EditValue), out myValue)) return;
             CallPriceChanged(gridView1.FocusedRowHandle,myValue);
         }
 
@@ -577,7 +578,7 @@ namespace Welvevik.WinUI.Forms
             if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 // The typed decimal is truncated to an int, so 2.7 means position 2. Zero and
-                // values above the row count end here. Negative values are not rejected here.
+                // values above the row count end here. Negative values also end here.
                 if ( (int )frm.myValue <= 0)
                     return;
                 if ((int) frm.myValue > myGridView.DataRowCount)
