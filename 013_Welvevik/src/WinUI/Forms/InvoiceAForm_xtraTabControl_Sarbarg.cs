@@ -212,7 +212,7 @@ namespace Welvevik.WinUI.Forms
             if (xtraTabControl_Sarbarg.SelectedTabPage != null)
                 tabPageId = Convert.ToInt32(xtraTabControl_Sarbarg.SelectedTabPage.Name);
             Rest_ProductMenuItemDATA item = m_Rest_ProductMenuItemDA.GetByRest_ProductMenuIdANDButtonNoByDapper(tabPageId, buttonNo);
-            Product_AnbarDATA prodAnbar = m_Product_AnbarDA.GetByIdByDapper(item.Product_AnbarID);
+            Product_AnbarDATA prodAnbar = item == null ? null : m_Product_AnbarDA.GetByIdByDapper(item.Product_AnbarID);
 
             // The item is not added when its stock record can't be found; the user is shown a
             // message instead.
