@@ -355,10 +355,10 @@ namespace Welvevik.WinUI.Forms
                                                 // Scale number is taken from characters 0-1 and
                                                 // receipt number from characters 2-6, e.g.
                                                 // "0512345..." gives scale 5 and receipt 12345.
-                                                _ScaleNO_MizanNet = Convert.ToInt32(myCode.Substring(0, 2));
-                                                _RecieptNO_MizanNet = Convert.ToInt32(myCode.Substring(2, 5));
                                                 try
                                                 {
+                                                    _ScaleNO_MizanNet = Convert.ToInt32(myCode.Substring(0, 2));
+                                                    _RecieptNO_MizanNet = Convert.ToInt32(myCode.Substring(2, 5));
                                                     MizanNetTotalDATA theMNTDATA = m_MizanNetTotalDA.GetByScaleID_RecieptNo(_ScaleNO_MizanNet, _RecieptNO_MizanNet);
                                                     if (theMNTDATA != null)
                                                     {
@@ -371,6 +371,10 @@ namespace Welvevik.WinUI.Forms
                                                             (gridView1.FocusedRowHandle, theMNTDATA);
 
                                                             _HasTajmiDIGI_MizanNet = true;
+                                                        }
+                                                        else
+                                                        {
+                                                            return;
                                                         }
                                                     }
                                                     else
