@@ -532,8 +532,8 @@ namespace Welvevik.WinUI.Forms
 
                     // The discount is spread per unit before multiplying back by the quantity,
                     // then converted to base units. For example, Few 4, price 100, discount 40 and
-                    // factor 2 give 4 * (100 - 10) / 2 = 180.
-                    _idPrice = Convert.ToDecimal(_Mydataset.Tables["Invoice"].Rows[i]["Few"]) *
+                    // factor 2 give 4 * (100 - 10) / 2 = 180. A row with Few 0 adds no value.
+                    _idPrice = Convert.ToDecimal(_Mydataset.Tables["Invoice"].Rows[i]["Few"]) == 0 ? 0 : Convert.ToDecimal(_Mydataset.Tables["Invoice"].Rows[i]["Few"]) *
                        (Convert.ToDecimal(_Mydataset.Tables["Invoice"].Rows[i]["price"]) - Convert.ToDecimal(_Mydataset.Tables["Invoice"].Rows[i]["DiscountValue"]) / Convert.ToDecimal(_Mydataset.Tables["Invoice"].Rows[i]["Few"]))
                        / _tempcf;
 
