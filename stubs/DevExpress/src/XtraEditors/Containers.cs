@@ -373,6 +373,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public string DataMember { get; set; }
         public void SetError(Control control, string text) { SetError(control, text, ErrorType.Default); }
         public void SetError(Control control, string text, ErrorType type) { provider.SetError(control, text ?? ""); if (string.IsNullOrEmpty(text)) errors.Remove(control); else errors[control] = text; }
+        public void ClearErrors() { foreach (Control control in new List<Control>(errors.Keys)) SetError(control, ""); }
         public void BeginInit() { }
         public void EndInit() { }
         public void SetIconAlignment(Control control, ErrorIconAlignment a) => provider.SetIconAlignment(control, a);
