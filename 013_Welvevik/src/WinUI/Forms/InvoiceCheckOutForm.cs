@@ -184,6 +184,7 @@ namespace Welvevik.WinUI.Forms
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
             _Error = false;
+            dxErrorProvider1.ClearErrors();
             if (lookUpEdit_AccountNumber.EditValue == null)
             {
                 dxErrorProvider1.SetError(lookUpEdit_AccountNumber, "لطفا شماره حساب را وارد کنید");
@@ -414,8 +415,8 @@ namespace Welvevik.WinUI.Forms
                 {
                     lookUpEdit_AccountNumber.EditValue = BankAccountList.BankAccount_Data.AccountId;
                     textEdit_BankName.EditValue = BankAccountList.BankAccount_Data.theBank.BankName;
-                    textEdit_BranchName.EditValue = System.Convert.ToString(theData.Tables["BankAccountsDT"].Rows[0]["BranchName"]);
-                    textEdit_BranchNumber.EditValue = System.Convert.ToString(theData.Tables["BankAccountsDT"].Rows[0]["BranchNumber"]);
+                    textEdit_BranchName.EditValue = System.Convert.ToString(BankAccountList.BankAccount_Data.BranchName);
+                    textEdit_BranchNumber.EditValue = System.Convert.ToString(BankAccountList.BankAccount_Data.BranchNumber);
                 }
                 theData = null;
             }
@@ -451,6 +452,7 @@ namespace Welvevik.WinUI.Forms
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
         {
             _Error = false;
+            dxErrorProvider1.ClearErrors();
             if (lookUpEdit_AccountNumber.EditValue == null)
             {
                 dxErrorProvider1.SetError(lookUpEdit_AccountNumber, "لطفا شماره حساب را وارد کنید");
