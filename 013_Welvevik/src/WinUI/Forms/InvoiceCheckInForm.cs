@@ -323,9 +323,9 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
-            // The flag is reset on each click. Error icons set by earlier clicks are not cleared
-            // here, so a field keeps its icon until something else clears it.
+            // The flag and the error icons set by earlier clicks are reset on each click.
             _Error = false;
+            dxErrorProvider1.ClearErrors();
             //---
             if (Convert.ToString(textEdit_AccountNumber.EditValue).Trim() == "")
             {
@@ -529,6 +529,7 @@ namespace Welvevik.WinUI.Forms
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
         {
             _Error = false;
+            dxErrorProvider1.ClearErrors();
             //---
             if (Convert.ToString(textEdit_AccountNumber.EditValue).Trim() == "")
             {
