@@ -367,5 +367,88 @@ insert into Setup1 (Name, IntegerValue) values ('FewColInRestMenu', 4)");
             Assert.Equal(fewBefore, few);
             Assert.Equal(totalBefore, total);
         }
+
+        /// <summary>
+        /// issue 89: a quantity over the invoices' limit typed into a received consignment invoice's line (InvoiceBForm)
+        /// and refused by No at the limit's question (asked once) leaves the line's quantity and total as they were and
+        /// sets the open cell back to the line's quantity
+        /// </summary>
+        [Fact]
+        public void ReceivedConsignmentInvoiceLineRefusesAQuantityOverTheLimitAtNo()
+        {
+            Menu();
+            db.Sql("delete from Setup1 where Name in ('MaxFewInvoiceCheck', 'MaxFewInvoice')\ninsert into Setup1 (Name, BooleanValue) values ('MaxFewInvoiceCheck', 1)\ninsert into Setup1 (Name, DecimalValue) values ('MaxFewInvoice', 5)");
+            var list = Open(new PreInvoiceList(false, 'P', ' '));
+            var answer = XtraMessageBox.Answer;
+            int asked = 0;
+            decimal fewBefore = 0, totalBefore = 0, few = 0, total = 0;
+            object cell = null;
+            try
+            {
+                Press<InvoiceBForm>(list, "barSubItem_New3", form =>
+                {
+                    Dish(form).PerformClick();
+                    var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1");
+                    view.FocusedRowHandle = 0;
+                    fewBefore = Convert.ToDecimal(view.GetRowCellValue(0, "Few"));
+                    totalBefore = Convert.ToDecimal(view.GetRowCellValue(0, "TotalPrice"));
+                    // No at the limit's question, Yes at any question after it
+                    XtraMessageBox.Answer = (text, caption, buttons) => text.Contains("حد مجاز") && asked++ == 0 ? DialogResult.No : DialogResult.Yes;
+                    var editor = new TextEdit { EditValue = "10" };
+                    form.GetType().GetMethod("repositoryItemTextEdit_Few_EditValueChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(form, new object[] { editor, EventArgs.Empty });
+                    XtraMessageBox.Answer = answer;
+                    cell = editor.EditValue;
+                    few = Convert.ToDecimal(view.GetRowCellValue(0, "Few"));
+                    total = Convert.ToDecimal(view.GetRowCellValue(0, "TotalPrice"));
+                    db.Answer = DialogResult.Yes;
+                    form.Close();
+                    db.Answer = DialogResult.OK;
+                });
+            }
+            finally
+            {
+                XtraMessageBox.Answer = answer;
+                db.Sql("delete from Setup1 where Name in ('MaxFewInvoiceCheck', 'MaxFewInvoice')");
+                list.Close();
+            }
+            Assert.Equal(1, asked);
+            Assert.Equal(fewBefore, few);
+            Assert.Equal(totalBefore, total);
+            Assert.Equal(fewBefore, Convert.ToDecimal(cell));
+        }
+
+        /// <summary>
+        /// issue 89: a quantity typed with a second decimal point (1.2.3) into a received consignment invoice's line
+        /// (InvoiceBForm) is not taken, without an error, and the line keeps its quantity
+        /// </summary>
+        [Fact]
+        public void ReceivedConsignmentInvoiceLineTakesNoQuantityWithTwoDecimalPoints()
+        {
+            Menu();
+            var list = Open(new PreInvoiceList(false, 'P', ' '));
+            decimal fewBefore = 0, few = 0;
+            try
+            {
+                Press<InvoiceBForm>(list, "barSubItem_New3", form =>
+                {
+                    Dish(form).PerformClick();
+                    var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1");
+                    view.FocusedRowHandle = 0;
+                    fewBefore = Convert.ToDecimal(view.GetRowCellValue(0, "Few"));
+                    form.GetType().GetMethod("repositoryItemTextEdit_Few_EditValueChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(form, new object[] { new TextEdit { EditValue = "1.2.3" }, EventArgs.Empty });
+                    few = Convert.ToDecimal(view.GetRowCellValue(0, "Few"));
+                    db.Answer = DialogResult.Yes;
+                    form.Close();
+                    db.Answer = DialogResult.OK;
+                });
+            }
+            finally
+            {
+                list.Close();
+            }
+            Assert.Equal(fewBefore, few);
+        }
     }
 }
