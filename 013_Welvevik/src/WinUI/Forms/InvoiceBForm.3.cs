@@ -249,6 +249,8 @@ namespace Welvevik.WinUI.Forms
                     myFontStyleCategory = "Bold";
                     myFontSizeCategory = 12;
                 }
+                if (myFontSizeCategory <= 0)
+                    myFontSizeCategory = 12;
 
                 // Checks run in this order: bold, then regular, then the added flags. So "bold
                 // regular" ends up regular, while italic, strikeout and underline are added on top
@@ -296,6 +298,8 @@ namespace Welvevik.WinUI.Forms
                     myFontStyleSarbarg = "Bold";
                     myFontSizeSarbarg = 12;
                 }
+                if (myFontSizeSarbarg <= 0)
+                    myFontSizeSarbarg = 12;
 
                 myStyle = FontStyle.Regular;
 
