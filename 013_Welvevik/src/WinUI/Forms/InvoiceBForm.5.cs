@@ -691,11 +691,11 @@ namespace Welvevik.WinUI.Forms
                     toolTipController_MenuButtons.SetToolTip(b, "قیمت فروش : " + m_CommonDA.FixedMyNumber(_SalePrice.ToString()));
                     xtraTabPage.Controls.Add(b);
                     x = x + b.Size.Width + 3;
-                    int _Remaind = 0;
+                    int _Remaind = -1;
                     // After every _FewCol buttons, the next button starts a new row 3 pixels
                     // lower. With _FewCol = 4, the fourth button wraps the fifth to the start. A
-                    // setting of 0 makes DivRem throw DivideByZeroException.
-                    int _Quotient = Math.DivRem(j + 1, _FewCol, out _Remaind);
+                    // setting of 0 (unset) means no line breaks.
+                    int _Quotient = _FewCol > 0 ? Math.DivRem(j + 1, _FewCol, out _Remaind) : 0;
                     if (_Remaind == 0)
                     {
                         // The new row starts at 0, so it lines up with the first row.
