@@ -340,9 +340,11 @@ namespace Welvevik.WinUI.Forms
                 var frmSmsBody = new SmsPooyaBodyConfirmationForm(myText);
                 if (frmSmsBody.ShowDialog() == DialogResult.Cancel)
                 {
+                    frmSmsBody.Dispose();
                     return;
                 }
                 myText = frmSmsBody.FinalSmsBody;
+                frmSmsBody.Dispose();
 
                 // The upload runs only while the stored template still holds the [FileLink]
                 // placeholder. The branches above remove it when the kit lacks SmsFileLink or the
