@@ -71,7 +71,7 @@ namespace Welvevik.WinUI.Forms
 
                     var telType = "";
                     PhoneNumber = phoneNumber;
-                    telType = PhoneNumber.Substring(PhoneNumber.Length - 7, 7).Replace("'", "''");
+                    telType = PhoneNumber.Substring(Math.Max(0, PhoneNumber.Length - 7)).Replace("'", "''");
                     IList<CustomerDTO> dTO =
                         m_CustomerDA.FindDTO(
                             " Where OfficeTel Like '%" + telType + "' OR OfficeMobile Like '%" + telType +
@@ -168,7 +168,7 @@ namespace Welvevik.WinUI.Forms
                         if (pos >= 0)
                         {
                             panelControl_CallerId.Visible = true;
-                            MySTR = MySTR.Replace("\r", "").Replace("\n", "");
+                            MySTR = MySTR.Substring(pos).Replace("\r", "").Replace("\n", "");
                             var numberTell = Convert.ToInt32(MySTR.Substring(1, 1));
                             var CallerIdLog_Data = new CallerIdLogDATA();
                             var dateee = DateTime.Now;
@@ -211,7 +211,7 @@ namespace Welvevik.WinUI.Forms
 
                             var telType = "";
                             PhoneNumber = MySTR.Substring(2, MySTR.Length - 3);
-                            telType = PhoneNumber.Substring(PhoneNumber.Length - 7, 7).Replace("'", "''");
+                            telType = PhoneNumber.Substring(Math.Max(0, PhoneNumber.Length - 7)).Replace("'", "''");
                             IList<CustomerDTO> dTO =
                                 m_CustomerDA.FindDTO(
                                     " Where OfficeTel Like '%" + telType + "' OR OfficeMobile Like '%" + telType +
