@@ -535,12 +535,13 @@ namespace Welvevik.WinUI.Forms
                     p.Controls.Add(b);
 
                     // Buttons go left to right with a 3 pixel gap. After every FewColInRestMenu
-                    // buttons the row wraps. With 4 columns the 4th, 8th and so on end a row. If
-                    // that setting is 0, DivRem throws.
+                    // buttons the row wraps. With 4 columns the 4th, 8th and so on end a row. A
+                    // setting of 0 means no wrap.
                     nX += b.Size.Width + 3;
 
-                    int rem;
-                    Math.DivRem((j + 1), FewColInRestMenu, out rem);
+                    int rem = -1;
+                    if (FewColInRestMenu > 0)
+                        Math.DivRem((j + 1), FewColInRestMenu, out rem);
                     if (rem == 0)
                     {
                         // The next row starts at 0, like the first row,
