@@ -429,8 +429,9 @@ namespace Welvevik.WinUI.Forms
         private List<ProductSearchInInvoiceFPopupContainerDapperDTO> GetproductByPartialProductName(string myPartialProductName)
         {
             // Radio index 0 selects the first of the two inner search modes, and any other index
-            // selects the second.
-            return m_ProductDA.FindProductSearchByPartialProductNameInInvoiceFDTOByDapper(myPartialProductName, radioGroup_InnerSearchTypeInPartialName.SelectedIndex == 0);
+            // selects the second. The index is read on the UI thread.
+            bool MyInnerSearchType = (bool)Invoke(new Func<bool>(() => radioGroup_InnerSearchTypeInPartialName.SelectedIndex == 0));
+            return m_ProductDA.FindProductSearchByPartialProductNameInInvoiceFDTOByDapper(myPartialProductName, MyInnerSearchType);
         }
         private List<ProductSearchInInvoiceFPopupContainerDapperDTO> GetproductByCode(string myProductCode)
         {
