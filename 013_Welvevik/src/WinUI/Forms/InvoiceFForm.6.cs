@@ -82,10 +82,10 @@ namespace Welvevik.WinUI.Forms
                         if (myEnteredCode.Length > 2 && SplashForm._Kit.IndexOf("Ghabz") > 0 && myEnteredCode.Substring(0, 2) == GhabzJamFlagCode)
                         {
                             // The characters after the two-character flag are the receipt number.
-                            // For example flag + "12345" gives 12345. They must all be digits, or
-                            // Convert.ToInt64 throws.
-                            long _GhabzParent_GhabzNo = Convert.ToInt64(myEnteredCode.Substring(2));
-                            if (m_GhabzDA.GetGhabzSimpleById(_GhabzParent_GhabzNo) != null)
+                            // For example flag + "12345" gives 12345. If they are not all digits,
+                            // the code names no receipt.
+                            long _GhabzParent_GhabzNo;
+                            if (long.TryParse(myEnteredCode.Substring(2), out _GhabzParent_GhabzNo) && m_GhabzDA.GetGhabzSimpleById(_GhabzParent_GhabzNo) != null)
                             {
                                 _HazGhabzJamFlagCode = true;
                             }
@@ -276,6 +276,9 @@ namespace Welvevik.WinUI.Forms
                                                         DevExpress.XtraEditors.XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                                         return;
                                                     }
+
+                                                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                                    return;
                                                 }
                                                 else
                                                 {
@@ -428,6 +431,9 @@ namespace Welvevik.WinUI.Forms
                                                                 DevExpress.XtraEditors.XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                                                 return;
                                                             }
+
+                                                            DevExpress.XtraEditors.XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                                            return;
                                                         }
                                                         else
                                                         {
@@ -698,6 +704,9 @@ namespace Welvevik.WinUI.Forms
                                                                 DevExpress.XtraEditors.XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                                                 return;
                                                             }
+
+                                                            DevExpress.XtraEditors.XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                                            return;
                                                         }
                                                         else
                                                         {
@@ -914,6 +923,9 @@ namespace Welvevik.WinUI.Forms
                                                             DevExpress.XtraEditors.XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                                             return;
                                                         }
+
+                                                        DevExpress.XtraEditors.XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                                        return;
                                                     }
                                                     else
                                                     {
@@ -988,6 +1000,9 @@ namespace Welvevik.WinUI.Forms
                                                         DevExpress.XtraEditors.XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                                         return;
                                                     }
+
+                                                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                                    return;
                                                 }
                                                 else
                                                 {
@@ -1061,6 +1076,9 @@ namespace Welvevik.WinUI.Forms
                                                 DevExpress.XtraEditors.XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                                 return;
                                             }
+
+                                            DevExpress.XtraEditors.XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                            return;
                                         }
                                         else
                                         {
@@ -1218,6 +1236,9 @@ namespace Welvevik.WinUI.Forms
                                         DevExpress.XtraEditors.XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                         return;
                                     }
+
+                                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                    return;
                                 }
                                 else
                                 {
