@@ -508,6 +508,56 @@ namespace Welvevik.Sales.Tests
             Assert.Equal(2, rows);
         }
 
+        /// <summary> issue 89: a product discounted by value but without a discount percent, its code typed twice into a new sale that sums repeated items:
+        /// its one summed row takes no discount, as a new row takes none </summary>
+        [Fact]
+        public void SaleSummingARepeatedCodeTakesNoValueDiscountWithoutAPercent()
+        {
+            int party = Party(), anbar = db.Number("select AnbarId from Product where ProductCode = 'DR-1'"), product = db.Number("select isnull(max(ProductId), 0) from Product where ProductCode = 'VD-1'");
+            if (product == 0)
+            {
+                product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, ProductSubGroupId, Model, SalePrice, IsActive, WeightUnit, SarfaslIdForForosh, SarfaslIdForKharid, SarfaslIdForBarForosh, SarfaslIdForBarKharid, PercentDiscount, DiscountValue, ForceDiscountByValue) " +
+                    "select N'VD-1', 'VD-1', UOMId, AnbarId, ProductSubGroupId, '', 1000, 1, 0, SarfaslIdForForosh, SarfaslIdForKharid, SarfaslIdForBarForosh, SarfaslIdForBarKharid, 0, 300, 1 from Product where ProductCode = 'DR-1'");
+                db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist, FirstExist) values (" + anbar + ", " + product + ", 100, 100)");
+            }
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower();
+            db.Sql("if not exists (select * from MyPcDefault where Name = N'DontShowSearchProduct') insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + pc + "', N'DontShowSearchProduct', 1)");
+            db.Sql("delete from MyPcDefault where Name = N'SumTekrariInOwnRow' insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + pc + "', N'SumTekrariInOwnRow', 1)");
+            InvoiceFItemGrid_DapperDATA row = null;
+            int rows = 0;
+            try
+            {
+                db.Answer = DialogResult.Yes;
+                var sales = Open(new InvoiceList(false, 'F', ' '));
+                Dialog<InvoiceFForm>(Get<BarItem>(sales, "barSubItem_New1").PerformClick, f =>
+                {
+                    Get<LookUpEdit>(f, "lookUpEdit_Customer").EditValue = party;
+                    var view = Get<GridView>(f, "gridView1");
+                    for (int i = 0; i < 2; i++)
+                    {
+                        // typed into the empty row
+                        view.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+                        f.GetType().GetMethod("RepositoryItemTextEdit_ProductCode_KeyDown", Hidden).Invoke(f, new object[] { new TextEdit { EditValue = "VD-1" }, new KeyEventArgs(Keys.Return) });
+                        Pump(300);
+                    }
+                    rows = view.DataRowCount;
+                    row = view.GetRow(0) as InvoiceFItemGrid_DapperDATA;
+                    f.Close();
+                });
+                sales.Close();
+            }
+            finally
+            {
+                db.Answer = DialogResult.OK;
+                db.Sql("delete from MyPcDefault where Name = N'SumTekrariInOwnRow'");
+                Clean();
+                // the product goes again: the other tests list the products
+                db.Sql("delete from Product_Anbar where ProductId = " + product + "\nGO\ndelete from Product where ProductId = " + product);
+            }
+            Assert.True(rows == 1 && row != null && row.Few > 1, rows + " rows\n" + string.Join("\n", db.Messages));
+            Assert.Equal(0m, row.DiscountValue);
+        }
+
         /// <summary> the invoice headers' captions and the boxes after them, and the code search's boxes and the keys after them </summary>
         static readonly string[] Pairs = { "labelControl_Customer lookUpEdit_Customer", "labelControl_CustomerCode textEdit_CustomerCode", "labelControl_CustomerMandeh textEdit_CustomerMandeh",
             "labelControl_InvoiceDate dateEdit_InvoiceDate", "labelControl_InvoiceNumber textEdit_InvoiceNumber", "labelControl_OfficeTel textEdit_OfficeTel", "labelControl_OfficeMobile textEdit_OfficeMobile",
