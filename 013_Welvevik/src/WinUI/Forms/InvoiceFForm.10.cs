@@ -275,6 +275,8 @@ namespace Welvevik.WinUI.Forms
                     t_FontStyle = "Bold";
                     t_Size = 12;
                 }
+                if (t_Size <= 0)
+                    t_Size = 12;
                 // Style words are matched case-insensitively as substrings, in order. "Regular"
                 // clears a preceding "Bold", while italic, strikeout and underline are added on
                 // top. For example, "Bold Italic" gives Bold | Italic, but "Bold Regular Italic"
@@ -300,6 +302,8 @@ namespace Welvevik.WinUI.Forms
                     t_FontStyle = "Bold";
                     t_Size = 12;
                 }
+                if (t_Size <= 0)
+                    t_Size = 12;
                 fntStyle = FontStyle.Regular;
                 if (t_FontStyle.ToLower().IndexOf("bold") >= 0) fntStyle = FontStyle.Bold;
                 if (t_FontStyle.ToLower().IndexOf("regular") >= 0) fntStyle = FontStyle.Regular;
