@@ -312,11 +312,12 @@ namespace Welvevik.WinUI.Forms
                     myTP.Controls.Add(b);
                     // After every FewColInRestMenu buttons, the next button starts a new row. For
                     // example, with 4 columns, buttons 1 to 4 share a row, and button 5 goes back
-                    // to the left edge one button height plus 3 lower. A column count of 0 makes
-                    // DivRem throw.
+                    // to the left edge one button height plus 3 lower. A column count of 0 (unset)
+                    // means no line breaks.
                     Left += b.Size.Width + 3;
-                    int Remainder;
-                    Math.DivRem(m + 1, tmpFewColInRestMenu, out Remainder);
+                    int Remainder = -1;
+                    if (tmpFewColInRestMenu > 0)
+                        Math.DivRem(m + 1, tmpFewColInRestMenu, out Remainder);
                     if (Remainder == 0)
                     {
                         Left = 0;
