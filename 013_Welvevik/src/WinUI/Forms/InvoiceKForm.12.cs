@@ -370,11 +370,12 @@ namespace Welvevik.WinUI.Forms
                         xtraTabControl_Sarbarg.TabPages[P].Controls.Add(b);
 
                         ShomarandeX = ShomarandeX + b.Size.Width + 3;
-                        int Valuem = 0;
+                        int Valuem = -1;
                         // After every FewCol buttons, layout wraps to a new row with a 3-pixel
                         // gap. With FewCol 4, buttons 4, 8 and 12 end a row. A FewCol of zero
-                        // would make DivRem throw.
-                        Math.DivRem(k + 1, FewCol, out Valuem);
+                        // (unset) means no line breaks.
+                        if (FewCol > 0)
+                            Math.DivRem(k + 1, FewCol, out Valuem);
                         if (Valuem == 0)
                         {
                             ShomarandeX = 0;
