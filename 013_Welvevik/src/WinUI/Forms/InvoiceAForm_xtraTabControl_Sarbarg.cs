@@ -183,15 +183,15 @@ namespace Welvevik.WinUI.Forms
 
                     // Each button is placed 3 pixels after the right edge of the previous one.
                     left = left + b.Size.Width + 3;
-                    int remainInternal = 0;
+                    int remainInternal = -1;
                     // After every fewColMenuButtons buttons the row wraps. With fewColMenuButtons
                     // = 4, buttons 0 to 3 share the first row and button 4 starts the next one. A
-                    // zero setting makes DivRem throw.
-                    int qoutient = Math.DivRem(
+                    // zero (unset) setting means no line breaks.
+                    int qoutient = fewColMenuButtons > 0 ? Math.DivRem(
                         (j + 1),
                         fewColMenuButtons,
                         out remainInternal
-                        );
+                        ) : 0;
                     if (remainInternal == 0)
                     {
                         left = 0;
