@@ -472,11 +472,12 @@ namespace Welvevik.WinUI.Forms
                     xtraTabControl_Sarbarg.TabPages[i].Controls.Add(b);
 
                     btnLeft += b.Size.Width + 3;
-                    int mod1 = 0;
+                    int mod1 = -1;
                     // Buttons wrap after every MenuButton_btnCol buttons, with a 3-pixel gap. For
                     // example, with 4 columns and buttons 100 wide, the lefts are 0, 103, 206,
-                    // 309, then a new row. A column count of 0 throws here.
-                    Math.DivRem(j + 1, MenuButton_btnCol, out mod1);
+                    // 309, then a new row. A column count of 0 (unset) means no line breaks.
+                    if (MenuButton_btnCol > 0)
+                        Math.DivRem(j + 1, MenuButton_btnCol, out mod1);
                     if (mod1 == 0)
                     {
                         // A new row restarts at 0, like the first row.
