@@ -239,6 +239,8 @@ namespace Welvevik.WinUI.Forms
                     FontStyle = "Bold";
                     FontSize = 12;
                 }
+                if (FontSize <= 0)
+                    FontSize = 12;
 
                 System.Drawing.FontStyle Fontstyle1 = System.Drawing.FontStyle.Regular;
 
@@ -281,6 +283,8 @@ namespace Welvevik.WinUI.Forms
                     FontStyle = "Bold";
                     FontSize = 12;
                 }
+                if (FontSize <= 0)
+                    FontSize = 12;
 
                 Fontstyle1 = System.Drawing.FontStyle.Regular;
                 if (FontStyle.ToLower().IndexOf("bold") >= 0)
