@@ -456,6 +456,8 @@ namespace Welvevik.WinUI.Forms
                     SoftwareSetting_FontStyle_Category = "Bold";
                     SoftwareSetting_FontSize_Category = 12;
                 }
+                if (SoftwareSetting_FontSize_Category <= 0)
+                    SoftwareSetting_FontSize_Category = 12;
 
                 // Checks run in order: "bold" sets Bold, then "regular" replaces everything with
                 // Regular, so a value holding both words ends up Regular. Italic, Strikeout and
@@ -493,6 +495,8 @@ namespace Welvevik.WinUI.Forms
                     SoftwareSetting_FontStyle_Sarbarg = "Bold";
                     SoftwareSetting_FontSize_Sarbarg = 12;
                 }
+                if (SoftwareSetting_FontSize_Sarbarg <= 0)
+                    SoftwareSetting_FontSize_Sarbarg = 12;
 
                 // The style must be reset before the header font is parsed; otherwise flags from
                 // the category font would carry over.
