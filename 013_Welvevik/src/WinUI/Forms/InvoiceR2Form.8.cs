@@ -348,6 +348,8 @@ namespace Welvevik.WinUI.Forms
 					categoryFontStyle = "Bold";
 					categoryFontSize = 12;
 				}
+				if (categoryFontSize <= 0)
+					categoryFontSize = 12;
 				// Regular wins over bold when both words appear because it is checked later;
 				// italic, strikeout and underline add on top of either.
 				FontStyle fontStyle = FontStyle.Regular;
@@ -383,6 +385,8 @@ namespace Welvevik.WinUI.Forms
 					sarbargFontStyle = "Bold";
 					sarbargFontSize = 12;
 				}
+				if (sarbargFontSize <= 0)
+					sarbargFontSize = 12;
 				fontStyle = FontStyle.Regular;
 				if (sarbargFontStyle.ToLower().IndexOf("bold") >= 0)
 				{
