@@ -416,6 +416,8 @@ namespace Welvevik.WinUI.Forms
 					FontSizeCategory = 12;
 
 				}
+				if (FontSizeCategory <= 0)
+					FontSizeCategory = 12;
 				FontStyle FontStileCat = System.Drawing.FontStyle.Regular;
 				if (FontStyleCategory.ToLower().IndexOf("bold") >= 0)
 				{
@@ -454,6 +456,8 @@ namespace Welvevik.WinUI.Forms
 					FontSizeSarbarg = 12;
 
 				}
+				if (FontSizeSarbarg <= 0)
+					FontSizeSarbarg = 12;
 				FontStyle FontStileSar = System.Drawing.FontStyle.Regular;
 				if (FontStyleSarbarg.ToLower().IndexOf("bold") >= 0)
 				{
