@@ -471,7 +471,7 @@ namespace Welvevik.MODEL.DA
                 }
 
 
-                PriceRial_Sum = Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["Few"]) * (Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["price"]) - Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["DiscountValue"]) / Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["Few"])) / ConvertionFactor;
+                PriceRial_Sum = Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["Few"]) == 0 ? 0 : Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["Few"]) * (Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["price"]) - Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["DiscountValue"]) / Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["Few"])) / ConvertionFactor;
                 Few = Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["Few"]);
 
                 if (ds.Tables["Invoice"].Rows[i]["InvoiceType"].ToString() == "K")
