@@ -47,7 +47,7 @@ namespace Welvevik.WinUI.Forms
                 errMsg = "Closing Thread Error";
                 // A reader left over from an earlier request is stopped before the client is
                 // replaced, so that it cannot close the new client or report a stale response.
-                if ((tReader != null) && ((tReader.ThreadState == ThreadState.Running)))
+                if ((tReader != null) && (tReader.IsAlive))
                 {
                     tReader.Abort();
                 }
