@@ -26,7 +26,7 @@ namespace Welvevik.WinUI.Forms
                 // A previous reader still blocked on the old stream is stopped before its client
                 // is replaced, so two readers never report for one request.
                 if (tReader != null)
-                    if (tReader.ThreadState == ThreadState.Running)
+                    if (tReader.IsAlive)
                         tReader.Abort();
 
                 errMsg = "Closing Client Error";
