@@ -15,9 +15,9 @@ namespace Welvevik.WinUI.Forms
             try
             {
                 errMsg = "Closing Thread Error";
-                // Only a running reader is aborted; a reader blocked inside Read is in
-                // WaitSleepJoin, not Running, and is left alone.
-                if (tReader != null && tReader.ThreadState==System.Threading.ThreadState.Running)
+                // A reader still alive is aborted, including one blocked inside Read, which is in
+                // WaitSleepJoin, not Running.
+                if (tReader != null && tReader.IsAlive)
                 {
                     tReader.Abort();
                 }
