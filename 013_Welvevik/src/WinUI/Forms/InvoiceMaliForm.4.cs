@@ -31,7 +31,7 @@ namespace Welvevik.WinUI.Forms
                 errMsg = "Closing Thread Error";
                 // Abort a reader still waiting on the earlier connection, so only one thread reads
                 // replies at a time.
-                if (tReader != null && tReader.ThreadState == System.Threading.ThreadState.Running)
+                if (tReader != null && tReader.IsAlive)
                 {
                     tReader.Abort();
                 }
