@@ -403,6 +403,35 @@ namespace Welvevik.Sales.Tests
             finally { Clean(); }
         }
 
+        /// <summary> issue 89: a restaurant quick sale changed by another user while open for Edit is refused at its save, its rows
+        /// and their draft kept on the form </summary>
+        [Fact]
+        public void RestaurantQuickSaleChangedByAnotherUserIsRefusedWithItsDraftKept()
+        {
+            int desk = Quick('D', "DR-1", "DR-2");
+            try
+            {
+                var list = Open(new SpeedInvoiceDList(false));
+                Focus(list, "SpeedInvoiceId", desk.ToString());
+                db.Messages.Clear();
+                db.Answer = DialogResult.Yes;
+                var got = new List<object>();
+                Dialog<InvoiceDForm>(Get<BarItem>(list, "barButtonItem_Edit").PerformClick, f =>
+                {
+                    db.Sql("update SpeedInvoice set Description = N'دیگری' where SpeedInvoiceId = " + desk);
+                    Get<SimpleButton>(f, "simpleButton_ZakhirehForiNoPrint").PerformClick();
+                    got.Add(Get<GridView>(f, "gridView1").DataRowCount);
+                    got.Add(db.Number("select count(*) from InvoiceItemAutoSave where InvoiceAutoSaveId = " + Get<long>(f, "InvoiceAutoSaveId")));
+                    f.Close();
+                });
+                db.Answer = DialogResult.OK;
+                list.Close();
+                Assert.Equal(new object[] { 2, 2 }, got);
+                Assert.Contains(db.Messages, m => m.Contains("تغییر داده شده"));
+            }
+            finally { Clean(); }
+        }
+
         /// <summary> part of a code typed into the restaurant quick sale's code cell: its popup shows the matches in its grid </summary>
         [Fact]
         public void QuickSaleCodePopupShowsTheMatchesOfAPartOfACode()
@@ -423,6 +452,29 @@ namespace Welvevik.Sales.Tests
                 Assert.True(grid.Parent.ClientRectangle.Contains(grid.Bounds), grid.Bounds + " in " + grid.Parent.ClientRectangle);
                 cell.ClosePopup();
             }
+        }
+
+        /// <summary> issue 89: a row of one receipt deleted from the restaurant quick sale (its question answered Yes) takes that
+        /// receipt's rows only, not another receipt's </summary>
+        [Fact]
+        public void QuickSaleRowOfAReceiptDeletesThatReceiptOnly()
+        {
+            Party();
+            int anbar = db.Number("select AnbarId from Product where ProductCode = 'DR-1'"), uom = db.Number("select UOMId from Product where ProductCode = 'DR-1'");
+            var rows = new[] { 1, 2 }.Select(n => new InvoiceDItemGrid_DapperDATA { AnbarId = anbar, UOMId = uom, BaseUOMId = uom, ProductCode = "DR-" + n, Few = 1, Price = 1000, TotalPrice = 1000,
+                GhabzId = Id("insert into Ghabz (UserId, GhabzNumber, GhabzDate, GhabzTime) values (1, " + n + ", getdate(), '10:00:00')") }).ToList();
+            db.Answer = DialogResult.Yes;
+            try
+            {
+                using (var f = new InvoiceDForm())
+                {
+                    f.Show();
+                    Get<DevExpress.XtraGrid.GridControl>(f, "gridControl1").DataSource = rows;
+                    f.GetType().GetMethod("ArshiveAndDeleteRow", Hidden).Invoke(f, new object[] { 0 });
+                    Assert.Equal(new[] { "DR-2" }, Get<SpeedInvoiceDATA>(f, "my_SpeedInvoiceDATA").TheInvoiceDItemGridByDapper.Select(r => r.ProductCode));
+                }
+            }
+            finally { db.Answer = DialogResult.OK; }
         }
 
         /// <summary> the controls the quick sale's and the sale invoice's code reads (the product picture, the description, the
@@ -454,6 +506,56 @@ namespace Welvevik.Sales.Tests
             db.Answer = DialogResult.OK;
             list.Close();
             Assert.Equal(2, rows);
+        }
+
+        /// <summary> issue 89: a product discounted by value but without a discount percent, its code typed twice into a new sale that sums repeated items:
+        /// its one summed row takes no discount, as a new row takes none </summary>
+        [Fact]
+        public void SaleSummingARepeatedCodeTakesNoValueDiscountWithoutAPercent()
+        {
+            int party = Party(), anbar = db.Number("select AnbarId from Product where ProductCode = 'DR-1'"), product = db.Number("select isnull(max(ProductId), 0) from Product where ProductCode = 'VD-1'");
+            if (product == 0)
+            {
+                product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, ProductSubGroupId, Model, SalePrice, IsActive, WeightUnit, SarfaslIdForForosh, SarfaslIdForKharid, SarfaslIdForBarForosh, SarfaslIdForBarKharid, PercentDiscount, DiscountValue, ForceDiscountByValue) " +
+                    "select N'VD-1', 'VD-1', UOMId, AnbarId, ProductSubGroupId, '', 1000, 1, 0, SarfaslIdForForosh, SarfaslIdForKharid, SarfaslIdForBarForosh, SarfaslIdForBarKharid, 0, 300, 1 from Product where ProductCode = 'DR-1'");
+                db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist, FirstExist) values (" + anbar + ", " + product + ", 100, 100)");
+            }
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower();
+            db.Sql("if not exists (select * from MyPcDefault where Name = N'DontShowSearchProduct') insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + pc + "', N'DontShowSearchProduct', 1)");
+            db.Sql("delete from MyPcDefault where Name = N'SumTekrariInOwnRow' insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + pc + "', N'SumTekrariInOwnRow', 1)");
+            InvoiceFItemGrid_DapperDATA row = null;
+            int rows = 0;
+            try
+            {
+                db.Answer = DialogResult.Yes;
+                var sales = Open(new InvoiceList(false, 'F', ' '));
+                Dialog<InvoiceFForm>(Get<BarItem>(sales, "barSubItem_New1").PerformClick, f =>
+                {
+                    Get<LookUpEdit>(f, "lookUpEdit_Customer").EditValue = party;
+                    var view = Get<GridView>(f, "gridView1");
+                    for (int i = 0; i < 2; i++)
+                    {
+                        // typed into the empty row
+                        view.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+                        f.GetType().GetMethod("RepositoryItemTextEdit_ProductCode_KeyDown", Hidden).Invoke(f, new object[] { new TextEdit { EditValue = "VD-1" }, new KeyEventArgs(Keys.Return) });
+                        Pump(300);
+                    }
+                    rows = view.DataRowCount;
+                    row = view.GetRow(0) as InvoiceFItemGrid_DapperDATA;
+                    f.Close();
+                });
+                sales.Close();
+            }
+            finally
+            {
+                db.Answer = DialogResult.OK;
+                db.Sql("delete from MyPcDefault where Name = N'SumTekrariInOwnRow'");
+                Clean();
+                // the product goes again: the other tests list the products
+                db.Sql("delete from Product_Anbar where ProductId = " + product + "\nGO\ndelete from Product where ProductId = " + product);
+            }
+            Assert.True(rows == 1 && row != null && row.Few > 1, rows + " rows\n" + string.Join("\n", db.Messages));
+            Assert.Equal(0m, row.DiscountValue);
         }
 
         /// <summary> the invoice headers' captions and the boxes after them, and the code search's boxes and the keys after them </summary>

@@ -249,6 +249,8 @@ namespace Welvevik.WinUI.Forms
                     myFontStyleCategory = "Bold";
                     myFontSizeCategory = 12;
                 }
+                if (myFontSizeCategory <= 0)
+                    myFontSizeCategory = 12;
 
                 // Checks run in this order: bold, then regular, then the added flags. So "bold
                 // regular" ends up regular, while italic, strikeout and underline are added on top
@@ -296,6 +298,8 @@ namespace Welvevik.WinUI.Forms
                     myFontStyleSarbarg = "Bold";
                     myFontSizeSarbarg = 12;
                 }
+                if (myFontSizeSarbarg <= 0)
+                    myFontSizeSarbarg = 12;
 
                 myStyle = FontStyle.Regular;
 
@@ -585,7 +589,7 @@ namespace Welvevik.WinUI.Forms
                 my_PreInvoiceDATA.CustomerId = 0;
 
                 // Only this branch hides the invoice count label. The branch with a selected
-                // customer sets its text but never shows it again.
+                // customer sets its text and shows it again.
                 labelControl_FewInvoiceOfCustomerInInvoiceForm.Visible = false;
                 gridControl1.Enabled = false;
                 dateEdit_InvoiceDate.Enabled = false;

@@ -323,9 +323,9 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
-            // The flag is reset on each click. Error icons set by earlier clicks are not cleared
-            // here, so a field keeps its icon until something else clears it.
+            // The flag and the error icons set by earlier clicks are reset on each click.
             _Error = false;
+            dxErrorProvider1.ClearErrors();
             //---
             if (Convert.ToString(textEdit_AccountNumber.EditValue).Trim() == "")
             {
@@ -529,6 +529,7 @@ namespace Welvevik.WinUI.Forms
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
         {
             _Error = false;
+            dxErrorProvider1.ClearErrors();
             //---
             if (Convert.ToString(textEdit_AccountNumber.EditValue).Trim() == "")
             {
@@ -697,6 +698,7 @@ namespace Welvevik.WinUI.Forms
         {
             if (InvoiceCheckInList.DvDataGridView.RowCount > 0)
             {
+                InvoiceCheckInDTO oldCheckDto = _myCheckDto; bool oldNewMode = _NewMode;
                 _NewMode = false;
                 //--
                 InvoiceCheckInList.DvDataGridView.MoveLast();
@@ -736,12 +738,12 @@ namespace Welvevik.WinUI.Forms
                             //------
 
                             var newCheckData = m_CheckDA.GetByIdByDapper(_myCheckDto.CheckId);
-                            // A null result means the stored cheque no longer exists. The return
-                            // happens after _myCheckDto was replaced, so the fields still show the
-                            // previous row.
+                            // A null result means the stored cheque no longer exists. The form goes
+                            // back to the entry and mode it had, whose values the fields still show.
                             if (newCheckData == null)
                             {
                                 XtraMessageBox.Show(this, "چک مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                                _myCheckDto = oldCheckDto; _NewMode = oldNewMode;
                                 return;
                             }
                             //------
@@ -786,6 +788,7 @@ namespace Welvevik.WinUI.Forms
         {
             if (InvoiceCheckInList.DvDataGridView.RowCount > 0)
             {
+                InvoiceCheckInDTO oldCheckDto = _myCheckDto; bool oldNewMode = _NewMode;
                 _NewMode = false;
                 //--
                 InvoiceCheckInList.DvDataGridView.MovePrev();
@@ -821,6 +824,7 @@ namespace Welvevik.WinUI.Forms
                             if (newCheckData == null)
                             {
                                 XtraMessageBox.Show(this, "چک مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                                _myCheckDto = oldCheckDto; _NewMode = oldNewMode;
                                 return;
                             }
                             //------
@@ -862,6 +866,7 @@ namespace Welvevik.WinUI.Forms
         {
             if (InvoiceCheckInList.DvDataGridView.RowCount > 0)
             {
+                InvoiceCheckInDTO oldCheckDto = _myCheckDto; bool oldNewMode = _NewMode;
                 _NewMode = false;
                 //--
                 InvoiceCheckInList.DvDataGridView.MoveFirst();
@@ -897,6 +902,7 @@ namespace Welvevik.WinUI.Forms
                             if (newCheckData == null)
                             {
                                 XtraMessageBox.Show(this, "چک مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                                _myCheckDto = oldCheckDto; _NewMode = oldNewMode;
                                 return;
                             }
                             //------
@@ -1050,6 +1056,7 @@ namespace Welvevik.WinUI.Forms
         {
             if (InvoiceCheckInList.DvDataGridView.RowCount > 0)
             {
+                InvoiceCheckInDTO oldCheckDto = _myCheckDto; bool oldNewMode = _NewMode;
                 _NewMode = false;
                 //--
                 InvoiceCheckInList.DvDataGridView.MoveNext();
@@ -1085,6 +1092,7 @@ namespace Welvevik.WinUI.Forms
                             if (newCheckData == null)
                             {
                                 XtraMessageBox.Show(this, "چک مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                                _myCheckDto = oldCheckDto; _NewMode = oldNewMode;
                                 return;
                             }
                             //------

@@ -440,7 +440,7 @@ namespace Welvevik.WinUI.Forms
             #endregion
 
             // Any failure while reading font settings, building a Font or loading categories is
-            // swallowed here, so the form still opens without a category menu.
+            // reported here, and the form still opens without a category menu.
             try
             {
                 #region PPC_CategoryCategory And Sarbarg FONT
@@ -456,6 +456,8 @@ namespace Welvevik.WinUI.Forms
                     SoftwareSetting_FontStyle_Category = "Bold";
                     SoftwareSetting_FontSize_Category = 12;
                 }
+                if (SoftwareSetting_FontSize_Category <= 0)
+                    SoftwareSetting_FontSize_Category = 12;
 
                 // Checks run in order: "bold" sets Bold, then "regular" replaces everything with
                 // Regular, so a value holding both words ends up Regular. Italic, Strikeout and
@@ -493,6 +495,8 @@ namespace Welvevik.WinUI.Forms
                     SoftwareSetting_FontStyle_Sarbarg = "Bold";
                     SoftwareSetting_FontSize_Sarbarg = 12;
                 }
+                if (SoftwareSetting_FontSize_Sarbarg <= 0)
+                    SoftwareSetting_FontSize_Sarbarg = 12;
 
                 // The style must be reset before the header font is parsed; otherwise flags from
                 // the category font would carry over.
@@ -539,9 +543,11 @@ namespace Welvevik.WinUI.Forms
 
                     xtraTabControl_Category.TabPages.Add(TabPage);
                 }
-                // Runs even when the query returns no rows; with no tab pages, TabPages[0] throws,
-                // and the catch below swallows it, leaving the menu empty with no message.
-                xtraTabControl_Category.SelectedTabPage = xtraTabControl_Category.TabPages[0];
+                // The first tab is selected only when the query returned rows.
+                if (xtraTabControl_Category.TabPages.Count > 0)
+                {
+                    xtraTabControl_Category.SelectedTabPage = xtraTabControl_Category.TabPages[0];
+                }
 
                 // With a single category the tab header serves no purpose, so the whole category
                 // control is hidden.
@@ -553,6 +559,7 @@ namespace Welvevik.WinUI.Forms
             }
             catch (Exception ex)
             {
+                XtraMessageBox.Show(this, ex.Message, "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
             }
 
             #endregion
