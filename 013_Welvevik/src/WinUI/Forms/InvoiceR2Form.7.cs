@@ -67,7 +67,7 @@ namespace Welvevik.WinUI.Forms
                 dto.Pro_SellTypeId = 0;
                 dto.SellTypeName = "قیمت جدید";
                 decimal newPrice;
-                if (!decimal.TryParse(ToLatinDigits(Convert.ToString(e.DisplayValue)), out newPrice)) return;
+                if (!decimal.TryParse(SolriVelForm.ToLatinDigits(Convert.ToString(e.DisplayValue)), out newPrice)) return;
                 dto.Price = newPrice;
                 SourceDataSource.Add(dto);
 
@@ -92,7 +92,7 @@ namespace Welvevik.WinUI.Forms
             if (Convert.ToString(theSender.EditValue) == "") return;
             if (Convert.ToString(theSender.EditValue).EndsWith(".")) return;
             decimal discountPercent;
-            if (!decimal.TryParse(ToLatinDigits(Convert.ToString(theSender.EditValue)), out discountPercent)) return;
+            if (!decimal.TryParse(SolriVelForm.ToLatinDigits(Convert.ToString(theSender.EditValue)), out discountPercent)) return;
             this.CallDiscountPercentChanged(gridView1.FocusedRowHandle, discountPercent);
         }
 
@@ -125,7 +125,7 @@ namespace Welvevik.WinUI.Forms
             if (Convert.ToString(theSender.EditValue) == "") return;
             if (Convert.ToString(theSender.EditValue).EndsWith(".")) return;
             decimal price;
-            if (!decimal.TryParse(ToLatinDigits(Convert.ToString(theSender.EditValue)), out price)) return;
+            if (!decimal.TryParse(SolriVelForm.ToLatinDigits(Convert.ToString(theSender.EditValue)), out price)) return;
             this.CallPriceChanged(gridView1.FocusedRowHandle, price);
         }
 
@@ -148,7 +148,7 @@ namespace Welvevik.WinUI.Forms
             if (Convert.ToString(theSender.EditValue) == "") return;
             if (Convert.ToString(theSender.EditValue).EndsWith(".")) return;
             decimal valueFew;
-            if (!decimal.TryParse(ToLatinDigits(Convert.ToString(theSender.EditValue)), out valueFew)) return;
+            if (!decimal.TryParse(SolriVelForm.ToLatinDigits(Convert.ToString(theSender.EditValue)), out valueFew)) return;
             this.CallFewChanged(gridView1.FocusedRowHandle, valueFew);
             // A quantity refused at the limit's question is taken back out of the open cell, so the
             // grid does not post it beside the row's old totals.
@@ -159,21 +159,6 @@ namespace Welvevik.WinUI.Forms
         #endregion RepositoryItemTextEdit_Few
 
         #endregion Events
-
-        // The key filters let any Unicode digit through (char.IsNumber), so Persian digits are
-        // turned into Latin ones before the value is parsed.
-        private static string ToLatinDigits(string text)
-        {
-            char[] chars = text.ToCharArray();
-            for (int i = 0; i < chars.Length; i++)
-            {
-                if (char.IsDigit(chars[i]))
-                {
-                    chars[i] = (char)('0' + (int)char.GetNumericValue(chars[i]));
-                }
-            }
-            return new string(chars);
-        }
 
         #region Methods
 

@@ -471,7 +471,7 @@ namespace Welvevik.WinUI.Forms
                     SellTypeName = "قیمت جدید",
                     // The key filter lets Persian digits through (char.IsNumber), so they are read
                     // as Latin digits.
-                    Price = Convert.ToDecimal(new string(Array.ConvertAll(Convert.ToString(e.DisplayValue).ToCharArray(), c => char.IsDigit(c) ? (char)('0' + (int)char.GetNumericValue(c)) : c)))
+                    Price = Convert.ToDecimal(SolriVelForm.ToLatinDigits(Convert.ToString(e.DisplayValue)))
                 };
                 dataSource.Add(newItem);
                 CallPriceChanged(gridView1.FocusedRowHandle, newItem.Price);

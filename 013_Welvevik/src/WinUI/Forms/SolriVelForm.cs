@@ -198,7 +198,7 @@ namespace Welvevik.WinUI.Forms
             }
         }
 
-        private static string ToLatinDigits(string text)
+        internal static string ToLatinDigits(string text)
         {
             char[] chars = text.ToCharArray();
             for (int i = 0; i < chars.Length; i++)
