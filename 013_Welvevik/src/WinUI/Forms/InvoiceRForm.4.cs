@@ -279,6 +279,7 @@ namespace Welvevik.WinUI.Forms
                     gridView1.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
                     gridView1.SelectRow(DevExpress.XtraGrid.GridControl.NewItemRowHandle);
                 }
+                frm.Dispose();
             }
         }
         #endregion
