@@ -299,6 +299,7 @@ namespace Welvevik.WinUI.Forms
                         {
                             DevExpress.XtraEditors.XtraMessageBox.Show(this, "Failed to load POS_CIDR.DLL!");
                             this.Close();
+                            return;
                         }
                         // The delegate is kept in a field so native code can still call it after
                         // this method returns. If only a local referenced it, the garbage
