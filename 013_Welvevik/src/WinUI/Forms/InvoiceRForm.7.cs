@@ -53,6 +53,16 @@ namespace Welvevik.WinUI.Forms
                     imageList_Menu.Images.Add(list[i].Rest_ProductMenuId.ToString(), Image.FromStream(stream));
                 }
             }
+            foreach (DevExpress.XtraTab.XtraTabPage oldPage in xtraTabControl_Sarbarg.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().ToList())
+            {
+                foreach (DevExpress.XtraEditors.SimpleButton oldButton in oldPage.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().ToList())
+                {
+                    Font oldFont = oldButton.Font;
+                    oldButton.Dispose();
+                    oldFont.Dispose();
+                }
+                oldPage.Dispose();
+            }
             xtraTabControl_Sarbarg.TabPages.Clear();
             bool flag2 = m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "SarbargWithoutCaption");
             
