@@ -234,6 +234,11 @@ namespace Welvevik.WinUI.Forms
                 // The customer is read fresh from the database, so the preview shows current name,
                 // address and customer code rather than values captured when the call came in.
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line1CustomerId);
+                if (TelCustomer == null)
+                {
+                    XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
                 // The preview text is rebuilt from scratch (assignment, then appends), so
                 // switching lines replaces the previous caller's details.
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
@@ -256,6 +261,11 @@ namespace Welvevik.WinUI.Forms
 
 
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line2CustomerId);
+                if (TelCustomer == null)
+                {
+                    XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
 
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
 
@@ -272,6 +282,11 @@ namespace Welvevik.WinUI.Forms
 
 
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line3CustomerId);
+                if (TelCustomer == null)
+                {
+                    XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
 
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
 
@@ -288,6 +303,11 @@ namespace Welvevik.WinUI.Forms
 
 
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line4CustomerId);
+                if (TelCustomer == null)
+                {
+                    XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
 
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
 
@@ -304,6 +324,11 @@ namespace Welvevik.WinUI.Forms
 
 
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line5CustomerId);
+                if (TelCustomer == null)
+                {
+                    XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
 
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
 
@@ -320,6 +345,11 @@ namespace Welvevik.WinUI.Forms
 
 
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line6CustomerId);
+                if (TelCustomer == null)
+                {
+                    XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
 
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
 
@@ -336,6 +366,11 @@ namespace Welvevik.WinUI.Forms
 
 
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line7CustomerId);
+                if (TelCustomer == null)
+                {
+                    XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
 
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
 
@@ -351,6 +386,11 @@ namespace Welvevik.WinUI.Forms
                 this._ActiveCallerIdLodId = Line8CallerIdLodId;
 
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line8CustomerId);
+                if (TelCustomer == null)
+                {
+                    XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
                 textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
                 textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
