@@ -625,8 +625,8 @@ namespace Welvevik.WinUI.Forms
                     // Per-row cost is Few × (price − DiscountValue / Few), i.e. Few × price −
                     // DiscountValue, then divided by the unit conversion factor. Example: Few 10,
                     // price 50, DiscountValue 20, factor 2 gives (10 × (50 − 2)) / 2 = 240. A row
-                    // with Few 0 throws a divide-by-zero here.
-                    _InvoiceRowPrice = (Convert.ToDecimal(DsInvoiceJK.Tables["Invoice"].Rows[i]["Few"]) * (Convert.ToDecimal(DsInvoiceJK.Tables["Invoice"].Rows[i]["price"]) - (Convert.ToDecimal(DsInvoiceJK.Tables["Invoice"].Rows[i]["DiscountValue"]) / Convert.ToDecimal(DsInvoiceJK.Tables["Invoice"].Rows[i]["Few"])))) / mytabdil;
+                    // with Few 0 adds no value.
+                    _InvoiceRowPrice = Convert.ToDecimal(DsInvoiceJK.Tables["Invoice"].Rows[i]["Few"]) == 0 ? 0 : (Convert.ToDecimal(DsInvoiceJK.Tables["Invoice"].Rows[i]["Few"]) * (Convert.ToDecimal(DsInvoiceJK.Tables["Invoice"].Rows[i]["price"]) - (Convert.ToDecimal(DsInvoiceJK.Tables["Invoice"].Rows[i]["DiscountValue"]) / Convert.ToDecimal(DsInvoiceJK.Tables["Invoice"].Rows[i]["Few"])))) / mytabdil;
                     _InvoiceRowFew = Convert.ToDecimal(DsInvoiceJK.Tables["Invoice"].Rows[i]["Few"]);
 
                     // Only type "K" adds to the running value and quantity; every other
