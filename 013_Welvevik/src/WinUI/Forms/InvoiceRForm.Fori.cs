@@ -22,6 +22,7 @@ namespace Welvevik.WinUI.Forms
 {
     public partial class InvoiceRForm : MySimpleBasedSizableForm
     {
+        private bool _InvoiceSabtSaved;
         private void SabtFori()
         {
             // A negative payable amount stops the sale before anything is read or saved, and no
@@ -34,6 +35,7 @@ namespace Welvevik.WinUI.Forms
             decimal CashBonamount = Convert.ToDecimal(textEdit_Bon.EditValue);
             decimal FNaghd = Convert.ToDecimal(textEdit_Naghd.EditValue);
             decimal FCart = Convert.ToDecimal(textEdit_Pos.EditValue);
+            decimal FDiscount = Convert.ToDecimal(textEdit_Discount.EditValue);
 
             bool OuterOrder = checkEdit_BiroonBar.Checked;
             my_InvoiceDATA.CustomerId = Convert.ToInt32(lookUpEdit_Customer.EditValue);
@@ -86,9 +88,9 @@ namespace Welvevik.WinUI.Forms
                 InvoiceSabt();
             }
 
-            // SabtFactor is set whenever InvoiceSabt was called, including when InvoiceSabt
-            // returned early from one of its own checks.
-            if (SabtFactor)
+            // SabtFactor is set whenever InvoiceSabt was called; _InvoiceSabtSaved is set only
+            // when InvoiceSabt saved the invoice and did not return early from its own checks.
+            if (SabtFactor && _InvoiceSabtSaved)
             {
                 if (SendSMS && !String.IsNullOrEmpty(theCustomer.OfficeMobile))
                 {
@@ -114,9 +116,9 @@ namespace Welvevik.WinUI.Forms
                         // message carries the bank account id rather than a display name.
                         mylocalSMSText += string.Format("{0:N0}", FCart) + " " + m_InvoicePrintSettingDA.GetStringLowByName("UnitMali") + " کارت  به حساب " + lookUpEdit_CartBank.EditValue;
                     }
-                    if (Convert.ToDecimal(textEdit_Discount.EditValue) > 0)
+                    if (FDiscount > 0)
                     {
-                        mylocalSMSText += " و مبلغ " + string.Format("{0:N0}", Convert.ToDecimal(textEdit_Discount.EditValue)) + " " + m_InvoicePrintSettingDA.GetStringLowByName("UnitMali") + " تخفیف ";
+                        mylocalSMSText += " و مبلغ " + string.Format("{0:N0}", FDiscount) + " " + m_InvoicePrintSettingDA.GetStringLowByName("UnitMali") + " تخفیف ";
                     }
                     mylocalSMSText += "می باشد. ";
                     mylocalSMSText += "\nمورخه : " + m_CommonDA.MiladiToShamsi(DateTime.Now);
@@ -353,6 +355,7 @@ namespace Welvevik.WinUI.Forms
         {
             // The running totals are zeroed first, so calling this again after a failed attempt
             // does not add the rows twice.
+            _InvoiceSabtSaved = false;
             my_InvoiceDATA.TotalProduct = 0;
             my_InvoiceDATA.SubTotalPrice = 0;
             my_InvoiceDATA.TotalVazn = 0;
@@ -621,7 +624,7 @@ namespace Welvevik.WinUI.Forms
             my_InvoiceDATA.Personeli = checkEdit_PersoneliFood.Checked;
             if (NewMode)
             {
-                m_InvoiceDA.Insert(my_InvoiceDATA, false, "", false);
+                _InvoiceSabtSaved = m_InvoiceDA.Insert(my_InvoiceDATA, false, "", false) > 0;
             }
             else
             {
@@ -637,6 +640,7 @@ namespace Welvevik.WinUI.Forms
                 m_InvoiceDA.Update(my_InvoiceDATA, false, out Result, false, true);
                 if (Result == 0)
                 {
+                    _InvoiceSabtSaved = true;
                 }
                 else if (Result == -1)
                 {
