@@ -109,6 +109,13 @@ namespace Welvevik.WinUI.Forms
                         this.SetPrint(kitchen_dataSet, " بوفه", fewPrint, _BoofehPrinter);
                     }
                 }
+                else
+                {
+                    while ((boofehRowIndex < ds.Tables["اطلاعات فاکتور"].Rows.Count) && (ds.Tables["اطلاعات فاکتور"].Rows[boofehRowIndex]["PlaceId"].ToString() == "1"))
+                    {
+                        boofehRowIndex++;
+                    }
+                }
                 // The manager copy reuses the buffet rows collected above. When the buffet count
                 // is 0 that set stays empty and nothing is printed here.
                 if (_Extra_Kitchen && (_Few_Modir > 0))
