@@ -222,7 +222,12 @@ namespace Welvevik.WinUI.Forms
                 decimal _LastSpeedInvoiceTotalPrice = 0;
                 // The lookup is limited to the current user's sales ('S') invoices, and the typed
                 // number identifies the invoice. The out total is shown as returned.
-                m_SpeedInvoiceDA.LastSpeedInvoiceOfUserIdBySpeedId(HomePageForm.CurrentUser_Data.UserId, 'S', Convert.ToInt32(te.EditValue), out _LastSpeedInvoiceTotalPrice);
+                int _SpeedId;
+                if (!int.TryParse(Convert.ToString(te.EditValue), out _SpeedId))
+                {
+                    return;
+                }
+                m_SpeedInvoiceDA.LastSpeedInvoiceOfUserIdBySpeedId(HomePageForm.CurrentUser_Data.UserId, 'S', _SpeedId, out _LastSpeedInvoiceTotalPrice);
                 this.barEditItem_LastSpeedInvoiceTotalPrice.EditValue = _LastSpeedInvoiceTotalPrice;
             }
         }
@@ -570,6 +575,7 @@ namespace Welvevik.WinUI.Forms
                     superToolTipSetupArgs1.Footer.Font = new Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     superToolTip1.Setup(superToolTipSetupArgs1);
                     superToolTip1.AllowHtmlText = DevExpress.Utils.DefaultBoolean.True;
+                    defaultTooltipController.HyperlinkClick -= new DevExpress.Utils.HyperlinkClickEventHandler(defaultTooltipController_HyperlinkClick);
                     defaultTooltipController.HyperlinkClick += new DevExpress.Utils.HyperlinkClickEventHandler(defaultTooltipController_HyperlinkClick);
                     barEditItemMovaghat.SuperTip = superToolTip1;
 
@@ -581,6 +587,7 @@ namespace Welvevik.WinUI.Forms
                 {
                     this.barManager1.EndUpdate();
                     this.RefreshPanelMovaghat();//Baraye Az Bein Bordane 
+                    return;
                 }
 
             }
@@ -613,7 +620,7 @@ namespace Welvevik.WinUI.Forms
             int _Id = Convert.ToInt32(_SpeedInvoiceId);
             // The draft currently loaded in this form cannot be deleted from its own button.
             // Others are deleted only after confirmation.
-            if (my_SpeedInvoiceDATA.SpeedInvoiceId != _Id)
+            if (my_SpeedInvoiceDATA == null || my_SpeedInvoiceDATA.SpeedInvoiceId != _Id)
             {
                 if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "آیا از حذف فاکتور مورد نظر مطمئن می باشید ؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                 {
