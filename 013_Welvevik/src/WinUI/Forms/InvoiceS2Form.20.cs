@@ -809,16 +809,20 @@ namespace Welvevik.WinUI.Forms
                 // The number dialog is modal, so clearing the form waits until the user closes it.
                 if (ShowSpeedInvoiceId)
                 {
-                    var form = new SpeedInvoiceNumberForm(num3);
-                    form.ShowDialog();
+                    using (var form = new SpeedInvoiceNumberForm(num3))
+                    {
+                        form.ShowDialog();
+                    }
                 }
             }
             else
             {
                 if (ShowSpeedInvoiceIdMovaghat)
                 {
-                    var form3 = new SpeedInvoiceNumberForm(num3);
-                    form3.ShowDialog();
+                    using (var form3 = new SpeedInvoiceNumberForm(num3))
+                    {
+                        form3.ShowDialog();
+                    }
                 }
             }
             ClearAfter_FaktorSabtShod();
