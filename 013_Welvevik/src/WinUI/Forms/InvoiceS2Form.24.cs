@@ -120,11 +120,11 @@ namespace Welvevik.WinUI.Forms
                                 {
                                     // Everything after the two-character flag is read as the bill
                                     // id, for example flag + "1234" gives id 1234. A remainder
-                                    // that is not digits, or that does not fit in a long, makes
-                                    // Convert throw here, and this call sits outside any try
-                                    // block.
-                                    long ghabzId = Convert.ToInt64(BarcodeStr.Substring(2));
-                                    GhabzDATA myGhabzDATA = m_GhabzDA.GetGhabzSimpleById(ghabzId);
+                                    // that is not digits, or that does not fit in a long, is
+                                    // treated as an unknown bill id.
+                                    long ghabzId;
+                                    GhabzDATA myGhabzDATA = long.TryParse(BarcodeStr.Substring(2), out ghabzId)
+                                        ? m_GhabzDA.GetGhabzSimpleById(ghabzId) : null;
                                     if (myGhabzDATA != null)
                                     {
                                         InsertProductsInGridXFromGhabzJamFlagCode(gridView1.FocusedRowHandle, myGhabzDATA);
@@ -355,6 +355,9 @@ namespace Welvevik.WinUI.Forms
                                                         return;
                                                     } // end of SplashForm._Kit.IndexOf("SubServer") <= 0
                                                     //---------------------------------------------------------------------------------------
+                                                    XtraMessageBox.Show(this, "کد یافت نشد", "اخطار",
+                                                        MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                                    return;
                                                 }
                                                 else
                                                 {
@@ -439,13 +442,19 @@ namespace Welvevik.WinUI.Forms
 
                                                 if (myMizanNetTotalDATA != null)
                                                 {
-                                                    // A total with no detail lines leaves the flag
-                                                    // false. Handling then drops to the product insert
-                                                    // at the end with an empty warehouse-product record.
+                                                    // A total with no detail lines shows a message
+                                                    // and ends handling, so no product insert
+                                                    // follows.
                                                     if (myMizanNetTotalDATA.TheMizanNetDetail.Count > 0)
                                                     {
                                                         InsertProductsInGridXFromDIGIMizanNetRecieption(gridView1.FocusedRowHandle, myMizanNetTotalDATA);
                                                         _HasTajmiDIGI_MizanNet = true;
+                                                    }
+                                                    else
+                                                    {
+                                                        XtraMessageBox.Show(this, "کاربر گرامی : \n\nاقلام فاکتور خالی است ."
+                                                            , " ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                                        return;
                                                     }
                                                 }
                                                 else
@@ -538,6 +547,9 @@ namespace Welvevik.WinUI.Forms
                                                                 MessageBoxButtons.OK, MessageBoxIcon.Warning).ToString();
                                                             return;
                                                         } // end of SplashForm._Kit.IndexOf("SubServer") <= 0
+                                                        XtraMessageBox.Show(this, "کد یافت نشد", "اخطار",
+                                                            MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                                        return;
 
                                                     }
                                                     else //کد یافت شده در جدول تبدیل واحد تعریف شده
@@ -838,6 +850,9 @@ namespace Welvevik.WinUI.Forms
                                                                 .ToString();
                                                             return;
                                                         } // end of SplashForm._Kit.IndexOf("SubServer") <= 0
+                                                        XtraMessageBox.Show(this, "کد یافت نشد", "اخطار",
+                                                            MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                                        return;
 
                                                     }
                                                     else //کد یافت شده در جدول تبدیل واحد تعریف شده
@@ -908,13 +923,13 @@ namespace Welvevik.WinUI.Forms
                                                     DIBALScaleNOLength = 2;
                                             }
 
-                                            // A barcode shorter than the configured start plus
-                                            // length, or a slice that is not numeric, throws here.
-                                            // This is outside the try block that starts below.
-                                            _RecieptNO_DIBAL = Convert.ToInt32(BarcodeStr.Substring(DIBALRecieptNOStartIndex, DIBALRecieptNOLength));
-                                            _ScaleNO_DIBAL = Convert.ToInt32(BarcodeStr.Substring(DIBALScaleNOStartIndex, DIBALScaleNOLength));
                                             try
                                             {
+                                                // A barcode shorter than the configured start plus
+                                                // length, or a slice that is not numeric, throws here.
+                                                // The catch below shows the error and ends handling.
+                                                _RecieptNO_DIBAL = Convert.ToInt32(BarcodeStr.Substring(DIBALRecieptNOStartIndex, DIBALRecieptNOLength));
+                                                _ScaleNO_DIBAL = Convert.ToInt32(BarcodeStr.Substring(DIBALScaleNOStartIndex, DIBALScaleNOLength));
                                                 if (UseDibaService)
                                                 {
                                                     //ایجاد تاریخ امروز به تفکیک سال و ماه و روز جداگانه
@@ -1105,6 +1120,9 @@ namespace Welvevik.WinUI.Forms
                                                             .ToString();
                                                         return;
                                                     } // end of SplashForm._Kit.IndexOf("SubServer") <= 0
+                                                    XtraMessageBox.Show(this, "کد یافت نشد", "اخطار",
+                                                        MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                                    return;
 
                                                 }
                                                 else //کد یافت شده در جدول تبدیل واحد تعریف شده
@@ -1207,6 +1225,9 @@ namespace Welvevik.WinUI.Forms
                                             } // end of SplashForm._Kit.IndexOf("SubServer") <= 0
                                             //---------------------------------------------------------------------------------------
 
+                                            XtraMessageBox.Show(this, "کد یافت نشد", "اخطار",
+                                                MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                            return;
                                         }
                                         else //کد یافت شده در جدول تبدیل واحد تعریف شده
                                         {
@@ -1400,6 +1421,9 @@ namespace Welvevik.WinUI.Forms
                                         return;
                                     }
                                     //---------------------------------------------------------------------------------------
+                                    XtraMessageBox.Show(this, "کد یافت نشد", "اخطار",
+                                        MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                    return;
                                 }
                                 else //کد یافت شده در جدول تبدیل واحد تعریف شده
                                 {
