@@ -587,7 +587,10 @@ namespace Welvevik.WinUI.Forms
                             myDiscountValue_radin = mySubTotalPrice * myDiscountPercent_radin / 100;
                         }
                     }
-                    myDiscountValue_radin = mySubTotalPrice * myDiscountPercent_radin / 100;
+                    else
+                    {
+                        myDiscountValue_radin = mySubTotalPrice * myDiscountPercent_radin / 100;
+                    }
 
                     myDiscountValue_radin = Convert.ToDecimal(string.Format("{0:N0}", myDiscountValue_radin));
                     this.gridView1.SetRowCellValue(i, "DiscountValue", myDiscountValue_radin);
