@@ -124,7 +124,7 @@ namespace Welvevik.WinUI.Forms
 
         private void InvoiceS2Form_Load(object sender, EventArgs e)
         {
-            if (_ForceClose) this.Close();
+            if (_ForceClose) { this.Close(); return; }
 
             string today_shamsi = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
             barStaticItem_Today.Caption = "امروز : " + m_CommonDA.RetDayOfWeak(System.DateTime.Today) + " " + today_shamsi;
