@@ -305,6 +305,11 @@ namespace Welvevik.WinUI.Forms
             {
                 _ActiveCallerIdLodId = Line1CallerIdLodId;
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line1CustomerId);
+                if (TelCustomer == null)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
                 textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
                 textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
@@ -317,6 +322,11 @@ namespace Welvevik.WinUI.Forms
             {
                 _ActiveCallerIdLodId = Line2CallerIdLodId;
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line2CustomerId);
+                if (TelCustomer == null)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
                 textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
                 textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
@@ -330,6 +340,11 @@ namespace Welvevik.WinUI.Forms
             {
                 _ActiveCallerIdLodId = Line3CallerIdLodId;
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line3CustomerId);
+                if (TelCustomer == null)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
                 textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
                 textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
@@ -343,6 +358,11 @@ namespace Welvevik.WinUI.Forms
             {
                 _ActiveCallerIdLodId = Line4CallerIdLodId;
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line4CustomerId);
+                if (TelCustomer == null)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
                 textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
                 textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
@@ -355,6 +375,11 @@ namespace Welvevik.WinUI.Forms
             {
                 _ActiveCallerIdLodId = Line5CallerIdLodId;
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line5CustomerId);
+                if (TelCustomer == null)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
                 textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
                 textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
@@ -367,6 +392,11 @@ namespace Welvevik.WinUI.Forms
             {
                 _ActiveCallerIdLodId = Line6CallerIdLodId;
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line6CustomerId);
+                if (TelCustomer == null)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
                 textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
                 textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
@@ -379,6 +409,11 @@ namespace Welvevik.WinUI.Forms
             {
                 _ActiveCallerIdLodId = Line7CallerIdLodId;
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line7CustomerId);
+                if (TelCustomer == null)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
                 textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
                 textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
@@ -392,6 +427,11 @@ namespace Welvevik.WinUI.Forms
             {
                 _ActiveCallerIdLodId = Line8CallerIdLodId;
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line8CustomerId);
+                if (TelCustomer == null)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
                 textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
                 textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
