@@ -40,7 +40,7 @@ namespace Welvevik.WinUI.Forms
             //e.AcceptValue = false when user is writing and pressing down key for showing popup.
             //it seems to be bug, as the Value is shown correctly.
             // so finally, do it and Accept.
-            if (e.Value != null && e.CloseMode == PopupCloseMode.Normal && e.AcceptValue)
+            if (e.Value != null && e.CloseMode == PopupCloseMode.Normal)
             {
                 var obj = s.Properties.GetRowByKeyValue(e.Value);
                 if (obj == null) return;
