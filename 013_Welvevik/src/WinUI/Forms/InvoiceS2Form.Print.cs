@@ -68,13 +68,15 @@ WHERE        (dbo.SpeedInvoice.SpeedInvoiceId = @SpeedInvoiceId) ";
                     }
                     catch (Exception exp)
                     {
-                        // The error is shown and execution continues. The header row is then read
-                        // at Rows[0] below.
+                        // The error is shown and the still empty dataset is returned, because the
+                        // header row is read at Rows[0] below. With no item rows the caller prints
+                        // nothing.
                         XtraMessageBox.Show(this, exp.Message,
                                 "خطا  ",
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Hand,
                                 MessageBoxDefaultButton.Button1);
+                        return myDataSet;
                     }
                 }
             }
@@ -157,7 +159,8 @@ WHERE        (dbo.Customer.CustomerId = @CustomerId) ";
 
             // The balance is computed separately and written into the single customer row.
             decimal myMandehHesab = m_CustomerDA.RetMandehHesab(CustomerId);
-            myDataSet.Tables["اطلاعات طرف حساب"].Rows[0]["Mandeh"] = myMandehHesab;
+            if (myDataSet.Tables["اطلاعات طرف حساب"].Rows.Count > 0)
+                myDataSet.Tables["اطلاعات طرف حساب"].Rows[0]["Mandeh"] = myMandehHesab;
             #endregion
             #region اطلاعات اقلام فاکتور
             using (SqlConnection con = new SqlConnection(SplashForm.ConStr))
@@ -313,7 +316,7 @@ FROM            dbo.SpeedInvoiceItem INNER JOIN
         /// </summary>
         private void VasetehButtonClick(string fullname,string myCaptionForm,string myCriteria)
         {
-            VasetehListForm D = new VasetehListForm(true, fullname, myCaptionForm, myCriteria );
+            using (VasetehListForm D = new VasetehListForm(true, fullname, myCaptionForm, myCriteria ))
             if (D.ShowDialog() == DialogResult.OK)
             {
                 List<CustomerSimpleDTO> myList = m_CustomerDA.FindAllCustomerByDapper(myCriteria);
@@ -474,7 +477,7 @@ FROM            dbo.SpeedInvoiceItem INNER JOIN
             if (gridView11.GroupedColumns.Count > 0) { return; }
 
             // The order list opens filtered for the customer currently selected.
-            List.ProductOrderList f = new List.ProductOrderList('F', "S", Convert.ToInt32(lookUpEdit_Customer.EditValue));
+            using (List.ProductOrderList f = new List.ProductOrderList('F', "S", Convert.ToInt32(lookUpEdit_Customer.EditValue)))
             if (f.ShowDialog() == DialogResult.OK)
             {
                 CustomerData theCustomerData = m_CustomerDA.GetByIdByDapper(f.ProductOrderCustomerId);
@@ -533,7 +536,7 @@ FROM            dbo.SpeedInvoiceItem INNER JOIN
             }
             if (mylist.Count > 0)
             {
-                PrintBarcodeListiForm f = new PrintBarcodeListiForm(mylist, false);
+                using (PrintBarcodeListiForm f = new PrintBarcodeListiForm(mylist, false))
                 f.ShowDialog();
             }
             else
@@ -678,7 +681,7 @@ FROM            dbo.SpeedInvoiceItem INNER JOIN
                     return;
                 }
 
-                BarcodeLablePrintForm f = new BarcodeLablePrintForm(theProductDataGrid);
+                using (BarcodeLablePrintForm f = new BarcodeLablePrintForm(theProductDataGrid))
                 f.ShowDialog();
             }
         }
