@@ -56,11 +56,14 @@ namespace Welvevik.WinUI.Forms
                 // The discount is taken on the full total, before any surcharge.
                 textEdit_Discount.EditValue = Convert.ToDecimal(textEdit_DiscountDarsad.EditValue) * Convert.ToDecimal(textEdit_TotalPrice.EditValue) / 100;
                 textEdit_Discount.EditValue = Convert.ToDecimal(string.Format("{0:N0}", textEdit_Discount.EditValue));
-                // The surcharge is recomputed here because its base changed with the new discount.
+                // In percentage mode the surcharge is recomputed here because its base changed with the new discount.
                 // Assigning it fires textEdit_Afzoodeh_EditValueChanged, which refreshes the
                 // amount due.
-                textEdit_Afzoodeh.EditValue = (Convert.ToDecimal(textEdit_AfzoodehDarsad.EditValue) * (Convert.ToDecimal(textEdit_TotalPrice.EditValue) - Convert.ToDecimal(textEdit_Discount.EditValue))) / 100;
-                textEdit_Afzoodeh.EditValue = Convert.ToDecimal(string.Format("{0:N0}", textEdit_Afzoodeh.EditValue));
+                if (AfzoodehIsPercent == true)
+                {
+                    textEdit_Afzoodeh.EditValue = (Convert.ToDecimal(textEdit_AfzoodehDarsad.EditValue) * (Convert.ToDecimal(textEdit_TotalPrice.EditValue) - Convert.ToDecimal(textEdit_Discount.EditValue))) / 100;
+                    textEdit_Afzoodeh.EditValue = Convert.ToDecimal(string.Format("{0:N0}", textEdit_Afzoodeh.EditValue));
+                }
             }
             catch (Exception)
             {
