@@ -123,9 +123,15 @@ namespace Welvevik.WinUI.Forms
                 // the reply is already buffered.
                 Thread.Sleep(300);
                 // ReadExisting returns only what is already buffered, so this loop keeps polling
-                // until the four-digit length prefix has fully arrived.
+                // until the four-digit length prefix has fully arrived, within the port's
+                // ReadTimeout.
+                DateTime readStart = DateTime.Now;
                 while (sp_received_msg.Length < 4)
                 {
+                    if ((DateTime.Now - readStart).TotalMilliseconds > serialPort.ReadTimeout)
+                    {
+                        throw new TimeoutException();
+                    }
                     sp_received_msg += serialPort.ReadExisting();
                 }
                 // The first four characters are read as the reply length. Non-digit characters
@@ -134,6 +140,10 @@ namespace Welvevik.WinUI.Forms
                 // Keeps reading until the whole body announced by the prefix has arrived.
                 while (sp_received_msg.Length < messageLength + 4)
                 {
+                    if ((DateTime.Now - readStart).TotalMilliseconds > serialPort.ReadTimeout)
+                    {
+                        throw new TimeoutException();
+                    }
                     sp_received_msg += serialPort.ReadExisting();
                 }
                 // Removes the prefix and any extra characters past the announced length, e.g.
@@ -252,10 +262,12 @@ namespace Welvevik.WinUI.Forms
             // failure branch.
             if (posResult.ResponseCode == "00")
             {
-                XtraMessageBox.Show(this, "تراکنش با موفقیت انجام شد", "تراکنش موفق");
+                Invoke(new MethodInvoker(delegate
+                {
+                    XtraMessageBox.Show(this, "تراکنش با موفقیت انجام شد", "تراکنش موفق");
+                }));
 
-                // The message box is shown from the calling thread, but the save and the alert
-                // always run on the UI thread.
+                // The message box, the save and the alert always run on the UI thread.
                 if (InvokeRequired)
                 {
                     Invoke(new MethodInvoker(delegate
@@ -280,7 +292,10 @@ namespace Welvevik.WinUI.Forms
             }
             else
             {
-                XtraMessageBox.Show(this, posResult.ResponseDescription, "تراکنش ناموفق");
+                Invoke(new MethodInvoker(delegate
+                {
+                    XtraMessageBox.Show(this, posResult.ResponseDescription, "تراکنش ناموفق");
+                }));
 
                 if (InvokeRequired)
                 {
