@@ -81,7 +81,7 @@ namespace Welvevik.WinUI.Forms
             // ForiDefaultAnbarId. The product record is then reloaded for that warehouse.
             if (HomePageForm.CurrentUser_Data.ForiDefaultAnbarId > 0)
             {
-                AnbarDATA theAnbarData = m_AnbarDA.GetByIdByDapper(thisAnbarId);
+                AnbarDATA theAnbarData = m_AnbarDA.GetByIdByDapper(HomePageForm.CurrentUser_Data.ForiDefaultAnbarId);
                 if (theAnbarData == null)
                 {
                     XtraMessageBox.Show(this, "نام انباری که در تعریف کاربر قسمت گزینه های بیشتر بخش متفرقه 2 ، مشخص نموده اید ، در سیستم وجود ندارد");
