@@ -345,6 +345,10 @@ namespace Welvevik.WinUI.Forms {
                 // this call.
                 this._ActiveCallerIdLodId = this.Line1CallerIdLodId;
                 this.TelCustomer = this.m_CustomerDA.GetByIdByDapper(this.Line1CustomerId);
+                if (this.TelCustomer == null) {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
                 // The caller box lists name, address and customer code on separate lines. The
                 // lookup is left unchanged, so the customer still has to be picked.
                 this.textEdit_CustomerCallerId.EditValue = ("تماس تلفنی : >>  "
@@ -360,6 +364,10 @@ namespace Welvevik.WinUI.Forms {
                         && (this.Line2CustomerId > 0)) {
                 this._ActiveCallerIdLodId = this.Line2CallerIdLodId;
                 this.TelCustomer = this.m_CustomerDA.GetByIdByDapper(this.Line2CustomerId);
+                if (this.TelCustomer == null) {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
                 this.textEdit_CustomerCallerId.EditValue = ("تماس تلفنی : >>  "
                             + (this.TelCustomer.FirstName + (" "
                                         + this.TelCustomer.LastName)));
@@ -373,6 +381,10 @@ namespace Welvevik.WinUI.Forms {
                         && (this.Line3CustomerId > 0)) {
                 this._ActiveCallerIdLodId = this.Line3CallerIdLodId;
                 this.TelCustomer = this.m_CustomerDA.GetByIdByDapper(this.Line3CustomerId);
+                if (this.TelCustomer == null) {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
                 this.textEdit_CustomerCallerId.EditValue = ("تماس تلفنی : >>  "
                             + (this.TelCustomer.FirstName + (" "
                                         + this.TelCustomer.LastName)));
@@ -386,6 +398,10 @@ namespace Welvevik.WinUI.Forms {
                         && (this.Line4CustomerId > 0)) {
                 this._ActiveCallerIdLodId = this.Line4CallerIdLodId;
                 this.TelCustomer = this.m_CustomerDA.GetByIdByDapper(this.Line4CustomerId);
+                if (this.TelCustomer == null) {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
                 this.textEdit_CustomerCallerId.EditValue = ("تماس تلفنی : >>  "
                             + (this.TelCustomer.FirstName + (" "
                                         + this.TelCustomer.LastName)));
@@ -399,6 +415,10 @@ namespace Welvevik.WinUI.Forms {
                         && (this.Line5CustomerId > 0)) {
                 this._ActiveCallerIdLodId = this.Line5CallerIdLodId;
                 this.TelCustomer = this.m_CustomerDA.GetByIdByDapper(this.Line5CustomerId);
+                if (this.TelCustomer == null) {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
                 this.textEdit_CustomerCallerId.EditValue = ("تماس تلفنی : >>  "
                             + (this.TelCustomer.FirstName + (" "
                                         + this.TelCustomer.LastName)));
@@ -412,6 +432,10 @@ namespace Welvevik.WinUI.Forms {
                         && (this.Line6CustomerId > 0)) {
                 this._ActiveCallerIdLodId = this.Line6CallerIdLodId;
                 this.TelCustomer = this.m_CustomerDA.GetByIdByDapper(this.Line6CustomerId);
+                if (this.TelCustomer == null) {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
                 this.textEdit_CustomerCallerId.EditValue = ("تماس تلفنی : >>  "
                             + (this.TelCustomer.FirstName + (" "
                                         + this.TelCustomer.LastName)));
@@ -425,6 +449,10 @@ namespace Welvevik.WinUI.Forms {
                         && (this.Line7CustomerId > 0)) {
                 this._ActiveCallerIdLodId = this.Line7CallerIdLodId;
                 this.TelCustomer = this.m_CustomerDA.GetByIdByDapper(this.Line7CustomerId);
+                if (this.TelCustomer == null) {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
                 this.textEdit_CustomerCallerId.EditValue = ("تماس تلفنی : >>  "
                             + (this.TelCustomer.FirstName + (" "
                                         + this.TelCustomer.LastName)));
@@ -438,6 +466,10 @@ namespace Welvevik.WinUI.Forms {
                         && (this.Line8CustomerId > 0)) {
                 this._ActiveCallerIdLodId = this.Line8CallerIdLodId;
                 this.TelCustomer = this.m_CustomerDA.GetByIdByDapper(this.Line8CustomerId);
+                if (this.TelCustomer == null) {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
                 this.textEdit_CustomerCallerId.EditValue = ("تماس تلفنی : >>  "
                             + (this.TelCustomer.FirstName + (" "
                                         + this.TelCustomer.LastName)));
