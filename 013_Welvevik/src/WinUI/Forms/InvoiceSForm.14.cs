@@ -65,7 +65,10 @@ namespace Welvevik.WinUI.Forms
 				{
 					System.IO.MemoryStream ms = new System.IO.MemoryStream(Pic_Bytes);
 
+					System.Drawing.Image oldImage = pictureEdit_ProductPicture.Image;
 					pictureEdit_ProductPicture.Image = System.Drawing.Image.FromStream(ms);
+					if (oldImage != null)
+						oldImage.Dispose();
 					pictureEdit_ProductPicture.Properties.Caption.Text = "";
 				}
 				else
