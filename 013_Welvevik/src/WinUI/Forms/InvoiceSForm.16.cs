@@ -98,7 +98,7 @@ namespace Welvevik.WinUI.Forms
             else // قبض را حذف خواهیم کرد
             {
                 // When this setting is false, deleting one ghabz row asks for confirmation and
-                // then removes all ghabz rows. When it is true, only the chosen row is removed, as
+                // then removes all rows of that ghabz. When it is true, only the chosen row is removed, as
                 // in the plain-row path.
                 if (m_SoftwareSettingDA.GetBoolByName("AllowDelOneRowInGhabz") == false)
                 {
@@ -118,13 +118,14 @@ namespace Welvevik.WinUI.Forms
                                                                     System.Windows.Forms.MessageBoxIcon.Question,
                                                                     System.Windows.Forms.MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
                     {
-                        // Walks the whole grid list and removes every row whose GhabzId is above
-                        // zero, logging each one first. Removal happens inside the loop, so the
+                        // Walks the whole grid list and removes every row whose GhabzId matches
+                        // the chosen row, logging each one first. Removal happens inside the loop, so the
                         // index is adjusted at the bottom.
+                        long _SelectedGhabzId = MyInvoiceSItemGrid_DapperDATA.GhabzId;
                         for (int i = 0; i < _List.Count; i++)
                         {
                             MyInvoiceSItemGrid_DapperDATA = _List[i];
-                            if (MyInvoiceSItemGrid_DapperDATA.GhabzId > 0)
+                            if (MyInvoiceSItemGrid_DapperDATA.GhabzId == _SelectedGhabzId)
                             {
                                 try
                                 {
