@@ -378,7 +378,7 @@ namespace Welvevik.WinUI.Forms
             // توجه مقدار تعداد میتواند توسط خودکار از فرمهای دیگر باشد
 
             if (m_SoftwareSettingDA.GetBoolByName("MaxFewInvoiceCheck") && Few > m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"))
-                while (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button2) != System.Windows.Forms.DialogResult.Yes) ;
+                if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button2) != System.Windows.Forms.DialogResult.Yes) return;
 
             InvoiceSItemGrid_DapperDATA s = gridView1.GetRow(rowHandle) as InvoiceSItemGrid_DapperDATA;
             if (s == null)
@@ -533,6 +533,10 @@ namespace Welvevik.WinUI.Forms
                 return;
             decimal Few = Convert.ToDecimal(Convert.ToString(t.EditValue));
             CallFewChanged(gridView1.FocusedRowHandle, Few);
+            // A quantity refused at the limit's question is taken back out of the open cell, so the
+            // grid does not post it beside the row's old totals.
+            if (gridView1.GetRow(gridView1.FocusedRowHandle) is InvoiceSItemGrid_DapperDATA _row && _row.Few != Few)
+                t.EditValue = _row.Few;
         }
     }
 }
