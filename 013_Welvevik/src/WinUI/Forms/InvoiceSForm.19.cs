@@ -293,17 +293,43 @@ namespace Welvevik.WinUI.Forms
                 textEdit_Afzoodeh.EditValue = Convert.ToDecimal(textEdit_AfzoodehDarsad.EditValue) * (Convert.ToDecimal(textEdit_TotalPrice.EditValue) - Convert.ToDecimal(textEdit_Discount.EditValue)) / 100;
                 textEdit_Afzoodeh.EditValue = Convert.ToDecimal(string.Format("{0:N0}", textEdit_Afzoodeh.EditValue));
             }
-            else
-                textEdit_GhabelePardakht.EditValue = Convert.ToDecimal(textEdit_TotalPrice.EditValue) + Convert.ToDecimal(textEdit_Service.EditValue) + Convert.ToDecimal(textEdit_Afzoodeh.EditValue) - Convert.ToDecimal(textEdit_Discount.EditValue);
+            textEdit_GhabelePardakht.EditValue = Convert.ToDecimal(textEdit_TotalPrice.EditValue) + Convert.ToDecimal(textEdit_Service.EditValue) + Convert.ToDecimal(textEdit_Afzoodeh.EditValue) - Convert.ToDecimal(textEdit_Discount.EditValue);
         }
 
 
         /// <summary>
-        /// Scales are released before any early return or cancel, so this runs on every closing
-        /// attempt, including one the prompt below later cancels.
+        /// Scales are stopped and released only after the exit prompt, so a closing attempt that
+        /// the prompt cancels keeps them running.
         /// </summary>
         private void InvoiceSForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // A restore click or a forced close from the lock form skips the exit prompt and the
+            // auto-save cleanup.
+            if (!(_RestoreFormClick || myLockForm.forceclose) && NewMode)
+            {
+                if (XtraMessageBox.Show(this, "آیا از بستن این فرم مطمئن هستید ؟", "تائیدیه خروج", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+                {
+                    // A new invoice that still has rows cannot be closed. Only an empty one clears
+                    // its auto-save record and resets InvoiceAutoSaveId to 0.
+                    if (gridView1.DataRowCount > 0)
+                    {
+                        e.Cancel = true;
+                        XtraMessageBox.Show(this, "کاربر گرامی : \n\nچون این فاکتور دارای کالا می باشد لذا نمی توانید فرم را ببندید ");
+                    }
+                    else
+                    {
+                        m_InvoiceAutoSaveDA.Delete(InvoiceAutoSaveId);
+                        my_InvoiceAutoSaveDapperDATA = new InvoiceAutoSaveDapperDATA();
+                        InvoiceAutoSaveId = 0;
+                    }
+                }
+                else
+                    e.Cancel = true;
+            }
+
+            if (e.Cancel)
+                return;
+
             if (SplashForm._Kit.IndexOf("PosScaleDibal") > 0 && UsePosScaleDibal && PosScaleDibalFloatPanel_USControl != null && PosScaleDibalFloatPanel_USControl.timer_GetLiveWeight.Enabled)
                 PosScaleDibalFloatPanel_USControl.timer_GetLiveWeight.Enabled = false;
 
@@ -331,33 +357,6 @@ namespace Welvevik.WinUI.Forms
                     // the form goes away.
                     Thread.Sleep(700);
                 }
-            }
-
-            // A restore click or a forced close from the lock form skips the exit prompt and the
-            // auto-save cleanup.
-            if (_RestoreFormClick || myLockForm.forceclose)
-                return;
-
-            if (NewMode)
-            {
-                if (XtraMessageBox.Show(this, "آیا از بستن این فرم مطمئن هستید ؟", "تائیدیه خروج", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
-                {
-                    // A new invoice that still has rows cannot be closed. Only an empty one clears
-                    // its auto-save record and resets InvoiceAutoSaveId to 0.
-                    if (gridView1.DataRowCount > 0)
-                    {
-                        e.Cancel = true;
-                        XtraMessageBox.Show(this, "کاربر گرامی : \n\nچون این فاکتور دارای کالا می باشد لذا نمی توانید فرم را ببندید ");
-                    }
-                    else
-                    {
-                        m_InvoiceAutoSaveDA.Delete(InvoiceAutoSaveId);
-                        my_InvoiceAutoSaveDapperDATA = new InvoiceAutoSaveDapperDATA();
-                        InvoiceAutoSaveId = 0;
-                    }
-                }
-                else
-                    e.Cancel = true;
             }
         }
 
