@@ -487,11 +487,13 @@ namespace Welvevik.WinUI.Forms
                 {
                     my_SpeedInvoiceDATA.Bon =
                     Convert.ToDecimal(textEdit_Bon.EditValue);
+                    my_SpeedInvoiceDATA.BonBes = 0;
                 }
                 else
                 {
                     my_SpeedInvoiceDATA.BonBes =
                     Convert.ToDecimal(textEdit_Bon.EditValue);
+                    my_SpeedInvoiceDATA.Bon = 0;
                 }
                 // The bon account is looked up only when one of the bon amounts is positive.
                 if (my_SpeedInvoiceDATA.Bon > 0 || my_SpeedInvoiceDATA.BonBes > 0)
