@@ -440,10 +440,17 @@ namespace Welvevik.WinUI.Forms
             if (textB == null) return;
             if (e.KeyCode == Keys.Return)
             {
-                decimal factorTotalPrice;
-                m_SpeedInvoiceDA.LastSpeedInvoiceOfUserIdBySpeedId(HomePageForm.CurrentUser_Data.UserId, 'S', Convert.ToInt32(textB.EditValue), out factorTotalPrice);
+                try
+                {
+                    decimal factorTotalPrice;
+                    m_SpeedInvoiceDA.LastSpeedInvoiceOfUserIdBySpeedId(HomePageForm.CurrentUser_Data.UserId, 'S', Convert.ToInt32(textB.EditValue), out factorTotalPrice);
 
-                barEditItem_LastSpeedInvoiceTotalPrice.EditValue = factorTotalPrice;
+                    barEditItem_LastSpeedInvoiceTotalPrice.EditValue = factorTotalPrice;
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(this, ex.Message);
+                }
                 return;
             }
         }
