@@ -555,9 +555,9 @@ namespace Welvevik.WinUI.Forms
 										}
 										if (base.InvokeRequired)
 										{
-											XtraMessageBox.Show(this, message, "تراکنش ناموفق");
 											base.Invoke(new MethodInvoker(delegate()
 											{
+												XtraMessageBox.Show(this, message, "تراکنش ناموفق");
 												AlertInfo alertInfo = new AlertInfo("تراکنش ناموفق", message);
 												this.alertControl_Message.Show(this, alertInfo);
 											}));
@@ -1161,12 +1161,22 @@ namespace Welvevik.WinUI.Forms
 									AlertInfo info = new AlertInfo("تراکنش موفق", "تراکنش با موفقیت انجام شد");
 									this.alertControl_Message.Show(this, info);
 								}
-								// Unlike the other protocols, the save here runs outside the
-								// Invoke. It starts after the dialog has been queued, not inside
-								// the same delegate.
+								// Unlike the other protocols, the save here runs in its own
+								// Invoke on the form's thread. It starts after the dialog, not
+								// inside the same delegate.
 								if (this.AutoZakhirehAfterCompletedPos)
 								{
-									this.ZakhirehForiClick();
+									if (base.InvokeRequired)
+									{
+										base.Invoke(new MethodInvoker(delegate()
+										{
+											this.ZakhirehForiClick();
+										}));
+									}
+									else
+									{
+										this.ZakhirehForiClick();
+									}
 								}
 							}
 							else
