@@ -37,8 +37,8 @@ namespace Welvevik.WinUI.Forms
     {
         /// <summary>
         /// Builds the dataset for one slip: the invoice header, customer, the single flagged item
-        /// and the adjustments. Each query reports its own errors and the method continues with
-        /// whatever was filled.
+        /// and the adjustments. A failed header query is shown and null is returned; the other
+        /// queries report their own errors and the method continues with whatever was filled.
         /// </summary>
         PrintEachRowOfInvoice_DataSet GetPrintEachRowOfInvoiceGridDtos(int SpeedInvoiceId, int SpeedInvoiceItemId)
         {
@@ -77,6 +77,7 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception ee)
                     {
                         XtraMessageBox.Show(this, ee.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
