@@ -70,8 +70,12 @@ WHERE     (dbo.SpeedInvoice.SpeedInvoiceId = @SpeedInvoiceId) ";
                     }
                 }
             }
-            // Rows[0] requires the invoice query to have returned a row. If loading failed, the
-            // error is only shown in a message box and execution still reaches this line.
+            // Rows[0] requires the invoice query to have returned a row. If loading failed or no
+            // row was found, the data set is returned as it is.
+            if (Ds.Tables["اطلاعات فاکتور"] == null || Ds.Tables["اطلاعات فاکتور"].Rows.Count == 0)
+            {
+                return Ds;
+            }
             DateTime Tdate = Convert.ToDateTime(Ds.Tables["اطلاعات فاکتور"].Rows[0]["StartDate"]);
             string SaatFish = Convert.ToString(Ds.Tables["اطلاعات فاکتور"].Rows[0]["StartTime"]);
 
@@ -544,9 +548,13 @@ Where (dbo.SpeedInvoiceItem.SpeedInvoiceId=@SpeedInvoiceId) AND        ( dbo.Pro
 
                 // Spaces are removed, then the text before the first "\r" is taken and its first
                 // three characters are skipped. The rest is the response code. A reply without
-                // "\r" makes IndexOf return -1, and Substring then throws.
+                // "\r" is taken whole.
                 string rep2 = txt_resp.Text.Replace(" ", "");
                 int jig = rep2.IndexOf("\r");
+                if (jig < 0)
+                {
+                    jig = rep2.Length;
+                }
                 string respCode = rep2.Substring(0, jig).Substring(3);
                 // Only the code "00" counts as success. Every other code shows the failure alert.
                 if (respCode == "00")
