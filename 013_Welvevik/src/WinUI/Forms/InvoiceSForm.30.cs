@@ -25,14 +25,14 @@ namespace Welvevik.WinUI.Forms
   /// </summary>
   private void SendMandehToNesiyeh()
         {
-            // The guard sums cash, card and voucher even when vouchers are not used, so a leftover
-            // voucher value can block the update while unchecked.
+            // The guard counts the voucher only when vouchers are used, so a leftover voucher
+            // value does not block the update while unchecked.
             decimal TotalTasvieh = Convert.ToDecimal(textEdit_Naghd.EditValue) + Convert.ToDecimal(textEdit_Pos.EditValue)
                + Convert.ToDecimal(textEdit_Bon.EditValue);
                     decimal TotalNaghdPos = Convert.ToDecimal(textEdit_Naghd.EditValue) + Convert.ToDecimal(textEdit_Pos.EditValue);
                     // Nothing is written when the other payments already exceed the payable
                     // amount, so credit never goes negative here; the box keeps its old value.
-                    if (TotalTasvieh <= Convert.ToDecimal(textEdit_GhabelePardakht.EditValue))
+                    if ((checkEdit_UseBon.Checked ? TotalTasvieh : TotalNaghdPos) <= Convert.ToDecimal(textEdit_GhabelePardakht.EditValue))
                     {
                         // The voucher amount counts toward the settled total only when the voucher
                         // check box is on. For example, with payable 1000, cash 300, card 200 and
@@ -69,7 +69,7 @@ namespace Welvevik.WinUI.Forms
             decimal TotalNaghdNesieh = Convert.ToDecimal(textEdit_Naghd.EditValue) + Convert.ToDecimal(textEdit_Nesiyeh.EditValue);
             // As with credit, the card box is only set when the other payments do not exceed the
             // payable amount, which keeps the result zero or more.
-            if (TotalTasvieh <= Convert.ToDecimal(textEdit_GhabelePardakht.EditValue))
+            if ((checkEdit_UseBon.Checked ? TotalTasvieh : TotalNaghdNesieh) <= Convert.ToDecimal(textEdit_GhabelePardakht.EditValue))
             {
                 if (checkEdit_UseBon.Checked)
                     textEdit_Pos.EditValue = Convert.ToDecimal(textEdit_GhabelePardakht.EditValue) - TotalTasvieh;
