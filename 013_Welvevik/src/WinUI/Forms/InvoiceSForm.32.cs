@@ -282,6 +282,7 @@ namespace Welvevik.WinUI.Forms
                                                                                     }
                                                                                 }
                                                                             }
+                                                                            f.Dispose();
                                                                         }
                                                                         // Execution returns here whether or not a product
                                                                         // was defined. A newly defined product is only
@@ -295,6 +296,8 @@ namespace Welvevik.WinUI.Forms
                                                                 XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                                                 return;
                                                             }
+                                                            XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                                            return;
                                                         }
                                                         else
                                                         {
@@ -361,11 +364,16 @@ namespace Welvevik.WinUI.Forms
                                                         if (configTotInvoice != null)
                                                         {
                                                             // A found total with no detail rows inserts nothing
-                                                            // and shows no message.
+                                                            // and is reported as empty.
                                                             if (configTotInvoice.TheMizanNetDetail.Count > 0)
                                                             {
                                                                 InsertProductsInGridXFromDIGIMizanNetRecieption(gridView1.FocusedRowHandle, configTotInvoice);
                                                                 _HasTajmiDIGI_MizanNet = true;
+                                                            }
+                                                            else
+                                                            {
+                                                                XtraMessageBox.Show(this, "کاربر گرامی : " + "\n\n" + "اقلام فاکتور خالی است .", " ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                                                                return;
                                                             }
                                                         }
                                                         else
@@ -427,6 +435,7 @@ namespace Welvevik.WinUI.Forms
                                                                                         }
                                                                                     }
                                                                                 }
+                                                                                f.Dispose();
                                                                             }
                                                                             return;
                                                                         }
@@ -434,6 +443,8 @@ namespace Welvevik.WinUI.Forms
                                                                     XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                                                     return;
                                                                 }
+                                                                XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                                                return;
                                                             }
                                                             else
                                                             {
@@ -609,6 +620,11 @@ namespace Welvevik.WinUI.Forms
                                                                 InsertProductsInGridXFromRadinMKIIRecieption(gridView1.FocusedRowHandle, data);
                                                                 _HasTajmiRadin = true;
                                                             }
+                                                            else
+                                                            {
+                                                                XtraMessageBox.Show(this, "کاربر گرامی : " + "\n\n" + "اقلام فاکتور خالی است .", " ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                                                                return;
+                                                            }
                                                         }
                                                         else
                                                         {
@@ -672,6 +688,7 @@ namespace Welvevik.WinUI.Forms
                                                                                         }
                                                                                     }
                                                                                 }
+                                                                                f.Dispose();
                                                                             }
                                                                             return;
                                                                         }
@@ -679,6 +696,8 @@ namespace Welvevik.WinUI.Forms
                                                                     XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                                                     return;
                                                                 }
+                                                                XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                                                return;
                                                             }
                                                             else
                                                             {
@@ -898,6 +917,7 @@ namespace Welvevik.WinUI.Forms
                                                                                     }
                                                                                 }
                                                                             }
+                                                                            f.Dispose();
                                                                         }
                                                                         return;
                                                                     }
@@ -905,6 +925,8 @@ namespace Welvevik.WinUI.Forms
                                                                 XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                                                 return;
                                                             }
+                                                            XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                                            return;
                                                         }
                                                         else
                                                         {
@@ -970,6 +992,7 @@ namespace Welvevik.WinUI.Forms
                                                                                 }
                                                                             }
                                                                         }
+                                                                        f.Dispose();
                                                                     }
                                                                     return;
                                                                 }
@@ -977,6 +1000,8 @@ namespace Welvevik.WinUI.Forms
                                                             XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                                             return;
                                                         }
+                                                        XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                                        return;
                                                     }
                                                     else
                                                     {
@@ -1042,6 +1067,7 @@ namespace Welvevik.WinUI.Forms
                                                                             }
                                                                         }
                                                                     }
+                                                                    f.Dispose();
                                                                 }
                                                                 return;
                                                             }
@@ -1049,6 +1075,8 @@ namespace Welvevik.WinUI.Forms
                                                         XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                                         return;
                                                     }
+                                                    XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                                    return;
                                                 }
                                                 else
                                                 {
@@ -1114,6 +1142,7 @@ namespace Welvevik.WinUI.Forms
                                                                         }
                                                                     }
                                                                 }
+                                                                f.Dispose();
                                                             }
                                                             return;
                                                         }
@@ -1199,6 +1228,7 @@ namespace Welvevik.WinUI.Forms
                                                                     }
                                                                 }
                                                             }
+                                                            f.Dispose();
                                                         }
                                                         return;
                                                     }
@@ -1206,6 +1236,8 @@ namespace Welvevik.WinUI.Forms
                                                 XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                                 return;
                                             }
+                                            XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                            return;
                                         }
                                         else
                                         {
