@@ -388,10 +388,11 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void InvoiceSForm_Load(object sender, EventArgs e)
         {
-            // Close() here does not return, so the rest of the load still runs.
+            // Close() here does not leave this method, so it returns right after.
             if (_ForceClose)
             {
                 Close();
+                return;
             }
             _PcPosFactory = new SSP1126.PcPos.BaseClasses.PcPosFactory();
             _PcPosFactory.PosResultReceived += this
