@@ -16,9 +16,9 @@ namespace Welvevik.WinUI.Forms
     {
         /// <summary>
         /// Fills one typed dataset with four tables for the invoice report: invoice header,
-        /// customer, line items and a single adjustments row. A failed query shows a message and
-        /// carries on, so the later Rows[0] reads throw if the header or customer table came back
-        /// empty.
+        /// customer, line items and a single adjustments row. A failed header query shows a message
+        /// and returns the dataset as it is. A later failed query shows a message and carries on,
+        /// so the later Rows[0] reads throw if the header or customer table came back empty.
         /// </summary>
         private SpeedInvoiceS_DataSet GetInvoiceSGridDtos(int SpeedInvoiceId)
         {
@@ -54,12 +54,13 @@ WHERE dbo.SpeedInvoice.SpeedInvoiceId = @SpeedInvoiceId
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        return Dt;
                     }
                     finally { }
                 }
             }
 
-            // The header row must exist here. If the first query failed or the id matched nothing,
+            // The header row must exist here. If the id matched nothing,
             // Rows[0] throws instead of printing an empty invoice.
             DateTime MyDate = Convert.ToDateTime(Dt.Tables["اطلاعات فاکتور"].Rows[0]["StartDate"]);
             string MyTime = Convert.ToString(Dt.Tables["اطلاعات فاکتور"].Rows[0]["StartTime"]);
@@ -288,6 +289,12 @@ Where (dbo.SpeedInvoiceItem.SpeedInvoiceId=@SpeedInvoiceId)
             for (int j = 0; j < SpeedInvoiceItemIdList.Count; j++)
             {
                 PrintEachRowOfInvoice_DataSet DT2 = GetPrintEachRowOfInvoiceGridDtos(SpeedInvoiceId, SpeedInvoiceItemIdList[j]);
+                // A failed header query was shown and gave null: no slip is printed.
+                if (DT2 == null)
+                {
+                    this.Enabled = true;
+                    return;
+                }
 
                 // The columns are removed before RegData so that a report design without these
                 // fields still binds to the data.
@@ -378,6 +385,7 @@ Where (dbo.SpeedInvoiceItem.SpeedInvoiceId=@SpeedInvoiceId)
                             // and closes the form.
                             XtraMessageBox.Show(ex.Message);
                             this.Close();
+                            return;
                         }
                     }
                 }
