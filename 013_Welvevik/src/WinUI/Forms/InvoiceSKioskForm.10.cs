@@ -52,11 +52,11 @@ WHERE        (dbo.SpeedInvoice.SpeedInvoiceId = @SpeedInvoiceId) ";
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
-            // Row 0 is read without a check. If the header query failed, or no invoice has this
-            // id, the error box has already been shown and this line then throws.
+            // Row 0 is read without a check. If no invoice has this id, this line throws.
             var TarihCast = Convert.ToDateTime(m_Report_DataSet.Tables["اطلاعات فاکتور"].Rows[0]["StartDate"]);
             var StartTime = Convert.ToString(m_Report_DataSet.Tables["اطلاعات فاکتور"].Rows[0]["StartTime"]);
             var Tarih = m_CommonDA.MiladiToShamsi(TarihCast);
@@ -161,6 +161,7 @@ Where (dbo.SpeedInvoiceItem.SpeedInvoiceId=@SpeedInvoiceId) AND  ";
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
