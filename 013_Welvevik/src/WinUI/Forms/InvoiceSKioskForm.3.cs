@@ -34,18 +34,21 @@ namespace Welvevik.WinUI.Forms
                     XtraMessageBox.Show(this, "کاربر گرامی : \nدر قسمت تنظیمات نرم افزار - قسمت کیوسک هیچ حساب بانکی متصل به کارت خوان و آنلاین مشخص نشده است");
                     _RestoreFormClick=true;
                     Close();
+                    return;
                 }
                 else if (MyAccount.IsActive == false)
                 {
                     XtraMessageBox.Show(this, "کاربر گرامی : \nحساب بانکی متصل به کیوسک ، غیر فعال است");
                     _RestoreFormClick=true;
                     Close();
+                    return;
                 }
                 else if (MyAccount.TheBankAccount_Pos.IsOnline == false)
                 {
                     XtraMessageBox.Show(this, "کاربر گرامی : \nدر مشخصات حساب بانکی متصل به کیوسک ، گزینه آنلاین علامت نخورده است \nلطفا تنظیمات PCPOS را به درستی انجام دهید.");
                     _RestoreFormClick=true;
                     Close();
+                    return;
                 }
             }
             else
@@ -53,6 +56,7 @@ namespace Welvevik.WinUI.Forms
                 XtraMessageBox.Show(this, "کاربر گرامی : \nدر قسمت تنظیمات نرم افزار - قسمت کیوسک هیچ حساب بانکی متصل به کارت خوان و آنلاین مشخص نشده است");
                 _RestoreFormClick=true;
                 Close();
+                return;
             }
             // Only active menu categories linked to this computer's host name are loaded, in their
             // CategoryOrder sequence. The host name is trimmed and lower-cased here, and so are
@@ -222,6 +226,8 @@ namespace Welvevik.WinUI.Forms
                 myKioskSarbargButtonFontStyle = "Bold";
                 myKioskSarbargButtonFontSize = 12;
             }
+            if (myKioskSarbargButtonFontSize <= 0)
+                myKioskSarbargButtonFontSize = 12;
             FontStyle mysMyKioskSarbargButtonFontStyle = FontStyle.Regular;
             if (myKioskSarbargButtonFontStyle.ToLower().IndexOf("bold") >= 0)
             {
@@ -274,6 +280,12 @@ namespace Welvevik.WinUI.Forms
             int myKioskSarbargY = 5;
             // The old menu buttons are removed first. Otherwise buttons from the previously chosen
             // category would stay underneath the new ones.
+            for (int i = xtraTabPage_Sarbarg.Controls.Count - 1; i >= 0; i--)
+            {
+                Control myOldBtn = xtraTabPage_Sarbarg.Controls[i];
+                myOldBtn.Font.Dispose();
+                myOldBtn.Dispose();
+            }
             xtraTabPage_Sarbarg.Controls.Clear();
             for (int mycount = 0; mycount < myList.Count; mycount++)
             {
@@ -297,9 +309,9 @@ namespace Welvevik.WinUI.Forms
 
                 xNewBtn.Size = new System.Drawing.Size(myKioskSarbargButtonWitdh, myKioskSarbargButtonHeight);
                 xNewBtn.Location = new System.Drawing.Point(myKioskSarbargX, myKioskSarbargY);
-                // Each button gets its own font object built from the resolved name, size and
-                // style.
-                xNewBtn.Font = new Font(myKioskSarbargButtonFontName, myKioskSarbargButtonFontSize, mysMyKioskSarbargButtonFontStyle);
+                // Every button uses the font built and checked above from the resolved name, size
+                // and style.
+                xNewBtn.Font = xFontKioskCategory;
 
                 xNewBtn.Text = myList[mycount].TabName;
 
@@ -363,6 +375,8 @@ namespace Welvevik.WinUI.Forms
                 myProductNameAndSalePriceFontSize = 12;
 
             }
+            if (myProductNameAndSalePriceFontSize <= 0)
+                myProductNameAndSalePriceFontSize = 12;
             FontStyle mysMyProductNameAndSalePriceFontStyle = FontStyle.Regular;
             if (myProductNameAndSalePriceFontStyle.ToLower().IndexOf("bold") >= 0)
             {
@@ -399,6 +413,8 @@ namespace Welvevik.WinUI.Forms
                 myProductDescriptionFontSize = 12;
 
             }
+            if (myProductDescriptionFontSize <= 0)
+                myProductDescriptionFontSize = 12;
             FontStyle mysMyProductDescriptionFontStyle = FontStyle.Regular;
             if (myProductDescriptionFontStyle.ToLower().IndexOf("bold") >= 0)
             {
@@ -464,6 +480,22 @@ namespace Welvevik.WinUI.Forms
             // defaults to 500.
             panelControl_Bottom.Height = myKioskInvoiceHeight;
             //************************ پر کردن کنترل های سمت راست فرم 
+            for (int i = xtraTabPage_ProductItem.Controls.Count - 1; i >= 0; i--)
+            {
+                KioskForoshItem1_UserControl myOldItem = xtraTabPage_ProductItem.Controls[i] as KioskForoshItem1_UserControl;
+                if (myOldItem != null)
+                {
+                    Image myOldImage = myOldItem.pictureEdit_ProductImage.Image;
+                    myOldItem.pictureEdit_ProductImage.Image = null;
+                    if (myOldImage != null)
+                    {
+                        myOldImage.Dispose();
+                    }
+                    myOldItem.labelControl_ProductNameAndSalePrice.Font.Dispose();
+                    myOldItem.labelControl_ProductDescription.Font.Dispose();
+                }
+                xtraTabPage_ProductItem.Controls[i].Dispose();
+            }
             xtraTabPage_ProductItem.Controls.Clear();
             xtraTabPage_ProductItem.Select();
             List<ProductInKioskItemDTO> myListProductDTO = m_Product_AnbarDA.GetProductsInKioskItemList(MyRest_ProductMenuId);
@@ -511,7 +543,10 @@ namespace Welvevik.WinUI.Forms
                 {
                     x.labelControl_ProductDescription.Visible = false;
                 }
-                x.labelControl_ProductDescription.Visible = false;
+                else
+                {
+                    x.labelControl_ProductDescription.Visible = true;
+                }
 
 
 
