@@ -52,9 +52,12 @@ namespace Welvevik.WinUI.Forms
                 // Available stock is Exist minus pending quick sales plus pending returns, and the
                 // scan is refused when that is zero or less. Example: Exist 5, pending sales 4,
                 // returns 0 gives 1, so the scan is allowed. With pending sales 5 it gives 0, so
-                // it is refused. Only this one unit is checked, including when an existing row is
-                // incremented.
-                if (productAnbarData.Exist - SumInFori_SaleInDay + SumInFori_Bargasht <= 0)
+                // it is refused. Units already on this invoice for the same warehouse and product
+                // are also subtracted.
+                decimal SumInThisInvoice = my_SpeedInvoiceDATA.TheInvoiceSKioskItemGridByDapper
+                    .Where(x => x.AnbarId == productAnbarData.AnbarId && x.ProductId == productAnbarData.ProductId)
+                    .Sum(x => (decimal)x.Few * x.FewInUOM);
+                if (productAnbarData.Exist - SumInFori_SaleInDay + SumInFori_Bargasht - SumInThisInvoice <= 0)
                 {
                     XtraMessageBox.Show(this, "مقدار کالا در انبار با احتساب فروش فوری منفی می باشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     return;
@@ -96,7 +99,7 @@ namespace Welvevik.WinUI.Forms
                     // base unit. Otherwise the percentage of SubTotalPrice is always used.
                     if (invoiceItemsGridDATA.FewInUOM == 1)
                     {
-                        if (productAnbarData.TheProduct.ForceDiscountByValue)
+                        if (productAnbarData.TheProduct.ForceDiscountByValue && invoiceItemsGridDATA.DiscountPercent > 0)
                             invoiceItemsGridDATA.DiscountValue = invoiceItemsGridDATA.Few * productAnbarData.TheProduct.DiscountValue;
                         else
                             invoiceItemsGridDATA.DiscountValue = (invoiceItemsGridDATA.SubTotalPrice * invoiceItemsGridDATA.DiscountPercent) / 100;
@@ -144,17 +147,18 @@ namespace Welvevik.WinUI.Forms
 
                     AddedNewRow = false;
 
-                    // The row handle is used as the list index. This relies on the list order
-                    // matching the grid row order once the filter is cleared.
-                    my_SpeedInvoiceDATA.TheInvoiceSKioskItemGridByDapper[myRowHandle] = invoiceItemsGridDATA;
+                    // The list index is looked up from the row object, since the grid row order
+                    // may differ from the list order.
+                    int myListIndex = my_SpeedInvoiceDATA.TheInvoiceSKioskItemGridByDapper.IndexOf(invoiceItemsGridDATA);
+                    my_SpeedInvoiceDATA.TheInvoiceSKioskItemGridByDapper[myListIndex] = invoiceItemsGridDATA;
 
                     // When enabled, the updated row is appended at the end and the old position is
                     // removed, so the row just scanned shows last. Appending first keeps
-                    // myRowHandle valid for RemoveAt.
+                    // myListIndex valid for RemoveAt.
                     if (GotoLastRowInSpeedInvoice)
                     {
                         my_SpeedInvoiceDATA.TheInvoiceSKioskItemGridByDapper.Insert(my_SpeedInvoiceDATA.TheInvoiceSKioskItemGridByDapper.Count, invoiceItemsGridDATA);
-                        my_SpeedInvoiceDATA.TheInvoiceSKioskItemGridByDapper.RemoveAt(myRowHandle);
+                        my_SpeedInvoiceDATA.TheInvoiceSKioskItemGridByDapper.RemoveAt(myListIndex);
                     }
 
                     // A new array is bound so the grid picks up both the changed values and the
@@ -535,6 +539,14 @@ namespace Welvevik.WinUI.Forms
                 // The layout is saved before the terminals are closed, so a terminal error cannot
                 // lose it. Any failure is only shown to the user.
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+
+            try
+            {
                 if (PasargadPos != null)
                 {
                     // A pending Pasargad transaction is cancelled before its connection is closed.
@@ -565,7 +577,7 @@ namespace Welvevik.WinUI.Forms
 
         private void splitContainerControl_InvoiceSKioskUnderSarbarg_SplitterPositionChanged(object sender, EventArgs e)
         {
-            m_MyPcDefaultDA.UpdateId(Dns.GetHostName().Trim().ToLower(), "InvoiceSKioskUnderSarbarg_productMenu_SplitterPosition", splitContainerControl_ProductMenu.SplitterPosition);
+            m_MyPcDefaultDA.UpdateId(Dns.GetHostName().Trim().ToLower(), "InvoiceSKioskUnderSarbarg_productMenu_SplitterPosition", splitContainerControl_InvoiceSKioskUnderSarbarg.SplitterPosition);
         }
 
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
