@@ -1374,7 +1374,7 @@ namespace Welvevik.WinUI.Forms
                             break;
 
                         case 11: // CommConnection                        
-                            message_mabnacartaria = "خطای Time Out";
+                            message_mabnacartaria = "خطا در ارتباط";
                             break;
 
                         case 51: // Err_POS_NOT_Ready                        
