@@ -21,9 +21,10 @@ namespace Welvevik.WinUI.Forms
         /// Builds the print data for a single invoice line. It fills four tables of the typed
         /// dataset: invoice header, customer, the one item, and adjustments. The table names passed
         /// to Fill must match the typed dataset's table names exactly, or Fill adds new tables and
-        /// the later lookups read the wrong one. A query error is only shown in a message box. The
-        /// method then carries on, so the Rows[0] reads below throw if the header or customer query
-        /// returned nothing.
+        /// the later lookups read the wrong one. If the header query fails, the error is shown and
+        /// null is returned, so the caller stops. Any other query error is only shown in a message box.
+        /// The method then carries on, so the Rows[0] reads below throw if the header or customer
+        /// query returned nothing.
         /// </summary>
         private PrintEachRowOfInvoice_DataSet GetPrintEachRowOfInvoiceGridDtos(int SpeedInvoiceId, int SpeedInvoiceItemId)
         {
@@ -61,6 +62,7 @@ FROM dbo.SpeedInvoice INNER JOIN
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
