@@ -104,8 +104,8 @@ namespace Welvevik.WinUI.Forms
                 {
                     // The buffet rows are the leading PlaceId 1 block. The loop stops at the first
                     // other row and leaves i there, and the kitchen loop starts from i. When
-                    // FewPrintBoofeh is 0, i stays 0 and the kitchen loop only works if there are
-                    // no PlaceId 1 rows, because it breaks at once on a PlaceId 1 row.
+                    // FewPrintBoofeh is 0, i stays 0 and the kitchen loop steps past the PlaceId 1
+                    // rows itself.
                     if (dsKitchen.Tables["اطلاعات فاکتور"].Rows[i]["PlaceId"].ToString() != "1")
                         break;
 
@@ -148,6 +148,8 @@ namespace Welvevik.WinUI.Forms
             IList<PublicRestPrinterItemKitchenDATA> lstPublicRestPrinterKitchenDTO = new List<PublicRestPrinterItemKitchenDATA>();
             int j = 0;
             j = i;
+            while (j < dsKitchen.Tables["اطلاعات فاکتور"].Rows.Count && dsKitchen.Tables["اطلاعات فاکتور"].Rows[j]["PlaceId"].ToString() == "1")
+                j++;
             for (; j < dsKitchen.Tables["اطلاعات فاکتور"].Rows.Count; j++)
             {
                 if (dsKitchen.Tables["اطلاعات فاکتور"].Rows[j]["PlaceId"].ToString() != "2")
@@ -403,12 +405,11 @@ namespace Welvevik.WinUI.Forms
                 for (int i2 = 0; i2 < lstReprintInKitchenId.Count; ++i2)
                 {
                     bool is_ok = false;
-                    // The first row with this ProductId is the one copied, so a product ordered on
-                    // two rows is repeated with the first row's quantity and description, once for
-                    // each of its own rows.
+                    // Only row t itself is copied, so a product ordered on two rows is repeated
+                    // with each row's own quantity and description.
                     for (int j2 = 0; j2 < dsKitchen.Tables["اطلاعات فاکتور"].Rows.Count; ++j2)
                     {
-                        if (Convert.ToInt32(dsKitchen.Tables["اطلاعات فاکتور"].Rows[j2]["ProductId"]) == productId)
+                        if (j2 == t)
                         {
                             bool ok = true;
                             if (ReprintInKitchenIfOtherExist)
@@ -585,7 +586,7 @@ namespace Welvevik.WinUI.Forms
             try
             {
                 timer_PlayMedia.Enabled = false;
-                new KioskMediaPlayerForm().ShowDialog();
+                using (var mediaForm = new KioskMediaPlayerForm()) mediaForm.ShowDialog();
                 timer_PlayMedia.Enabled = true;
             }
             catch (Exception ex)
