@@ -322,7 +322,6 @@ namespace Welvevik.WinUI.Forms
             if (myFew > 0)
             {
                 myFew = myFew + 1;
-                gridView1.SetRowCellValue(focusedRowHandle, "Few", myFew);
                 CallFewChanged(focusedRowHandle, myFew);
                 gridView1.UpdateCurrentRow();
                 CalcTotalPrice();
@@ -342,7 +341,6 @@ namespace Welvevik.WinUI.Forms
             if (myFew > 1)
             {
                 myFew = myFew - 1;
-                gridView1.SetRowCellValue(focusedRowHandle, "Few", myFew);
                 CallFewChanged(focusedRowHandle, myFew);
                 gridView1.UpdateCurrentRow();
                 CalcTotalPrice();
@@ -355,11 +353,11 @@ namespace Welvevik.WinUI.Forms
             {
                 if (Few > m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"))
                 {
-                    // The loop body is empty, so the only way out is answering Yes; answering No
-                    // shows the same warning again and never cancels the quantity change.
-                    do
+                    // Answering No refuses the quantity and leaves the row as it was.
+                    if (XtraMessageBox.Show(this, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
                     {
-                    } while (XtraMessageBox.Show(this, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes);
+                        return;
+                    }
                 }
             }
             var CurrentRow = gridView1.GetRow(rowHandle) as InvoiceSKioskItemGrid_DapperDATA;
