@@ -31,6 +31,8 @@ namespace Welvevik.WinUI.Forms
 
         string _WhereInvoiceType;
         int NumberOfDays;
+        DateTime _StartDate;
+        bool _DontShowZeroRow;
 
         stiDataSet.InvoiceTajmiee_DataSet dataList;
 
@@ -90,6 +92,8 @@ namespace Welvevik.WinUI.Forms
             // displayed Shamsi text, not on EditValue.
             var dat1 = m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text);
             var dat2 = m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text);
+            _StartDate = dat1;
+            _DontShowZeroRow = checkEdit_DontshowZeroRow.Checked;
             // Both ends are inclusive, so one more than the difference is added: the same day in
             // both pickers gives 1 day, the 1st to the 10th gives 10. If the end date is before
             // the start, the count is zero or negative and the day loop adds no rows.
@@ -102,11 +106,22 @@ namespace Welvevik.WinUI.Forms
         {
             gridView1.ShowLoadingPanel();
             // The day loop runs off the UI thread so the loading panel can draw while it works.
-            // GetData still reads the pickers and the checkbox from that worker thread. It also
-            // replaces the dataList field, which PrintResid reads later.
+            // GetData uses values read from the pickers and the checkbox on the UI thread. The
+            // dataList field, which PrintResid reads later, is replaced here on the UI thread.
             var task1 = System.Threading.Tasks.Task.Run(() => GetData());
-            var isGetData = await task1;
+            stiDataSet.InvoiceTajmiee_DataSet isGetData;
+            try
+            {
+                isGetData = await task1;
+            }
+            catch (Exception)
+            {
+                // The data layer has already shown the error before passing it on.
+                gridView1.HideLoadingPanel();
+                return;
+            }
             gridView1.HideLoadingPanel();
+            dataList = isGetData;
             // Tables[0] only exists because GetData always returns a typed dataset, even when no
             // day produced a row.
             gridControl1.DataSource = isGetData.Tables[0];
@@ -157,23 +172,23 @@ namespace Welvevik.WinUI.Forms
 
         stiDataSet.InvoiceTajmiee_DataSet GetData()
         {
-            dataList = new stiDataSet.InvoiceTajmiee_DataSet();
+            var newList = new stiDataSet.InvoiceTajmiee_DataSet();
 
-            var dat1 = m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text);
+            var dat1 = _StartDate;
             // Makes one lookup per calendar day, starting at the start date. A range of N days
             // makes N calls to the data layer, which grows with the range. The rows come out in
             // date order because they are added in loop order.
             for (int i = 0; i < NumberOfDays; i++)
             {
                 var dat_ = dat1.AddDays(i);
-                var dayTotals = m_InvoiceDA.FindAllInvoiceTajmiee(_WhereInvoiceType, dat_, checkEdit_DontshowZeroRow.Checked);
+                var dayTotals = m_InvoiceDA.FindAllInvoiceTajmiee(_WhereInvoiceType, dat_, _DontShowZeroRow);
 
                 // A null result means no row for that day. The grid and the report then have gaps
                 // instead of zero rows. The zero-row checkbox is passed down so the data layer can
                 // decide when to return null.
                 if (dayTotals != null)
                 {
-                    DataRow myNewRow = dataList.Tables[0].NewRow();
+                    DataRow myNewRow = newList.Tables[0].NewRow();
                     myNewRow["InvoiceDate"] = dayTotals.InvoiceDate;
                     myNewRow["SumFNaghd"] = dayTotals.SumFNaghd;
                     myNewRow["SumFcart"] = dayTotals.SumFcart;
@@ -188,11 +203,11 @@ namespace Welvevik.WinUI.Forms
                     myNewRow["SumMaliat"] = dayTotals.SumMaliat;
                     myNewRow["SumAvarez"] = dayTotals.SumAvarez;
 
-                    dataList.Tables[0].Rows.Add(myNewRow);
+                    newList.Tables[0].Rows.Add(myNewRow);
                 }
             }
 
-            return dataList;
+            return newList;
         }
 
         private void InvoiceTajmieeForm_Load(object sender, EventArgs e)
