@@ -313,15 +313,14 @@ namespace Welvevik.WinUI.Forms
                 // again, and that nested run recalculates the rows with the value 1.
                 textEdit_TedadTolidi.EditValue = 1;
             }
-            if (Convert.ToDecimal(textEdit_TedadTolidi.EditValue.ToString().Replace('/', '.')) == 0)
-            {
-                textEdit_TedadTolidi.EditValue = 1;
-            }
-
             // A non-numeric value in the quantity box is shown as a message instead of ending the
             // handler. Rows processed before the failure keep their new values.
             try
             {
+                if (Convert.ToDecimal(textEdit_TedadTolidi.EditValue.ToString().Replace('/', '.')) == 0)
+                {
+                    textEdit_TedadTolidi.EditValue = 1;
+                }
                 #region Line
 
                 // Filters are cleared here so every component row, not just the visible ones, is
