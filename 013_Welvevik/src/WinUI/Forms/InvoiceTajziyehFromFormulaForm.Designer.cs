@@ -370,6 +370,7 @@ WHERE     (dbo.Invoice_Tolid.Invoice_TolidId = @Invoice_TolidId) ";
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK,
                             MessageBoxIcon.Error);
+                        return null;
 
                     }
                 }
@@ -423,7 +424,11 @@ WHERE (dbo.Invoice_TolidItem.Invoice_TolidId = @Invoice_TolidId)";
                 }
             }
 
-            tolidFormulaId = Convert.ToInt32(myDS.Tables["اطلاعات فاکتور"].Rows[0]["TolidFormulaId"]);
+            DataTable headerTable = myDS.Tables["اطلاعات فاکتور"];
+            if (headerTable == null || headerTable.Rows.Count == 0 ||
+                headerTable.Rows[0]["TolidFormulaId"] == DBNull.Value)
+                return null;
+            tolidFormulaId = Convert.ToInt32(headerTable.Rows[0]["TolidFormulaId"]);
 
             using (SqlConnection conn = new SqlConnection(SplashForm.ConStr))
             {
