@@ -278,6 +278,7 @@ namespace Welvevik.WinUI.Forms
                 {
                     lookUpEdit_Product.EditValue = null;
                 }
+                lookUpEdit_Product_EditValueChanged(lookUpEdit_Product, EventArgs.Empty);
                 // The product list is rebuilt from both the warehouse and the subgroup, so a
                 // change to either one reloads it. The first product is picked by default, and an
                 // empty result clears the product and with it the unit, stock and price fields.
@@ -436,6 +437,7 @@ namespace Welvevik.WinUI.Forms
                 }
                 ds_Anbar2 = null;
             }
+            CustomerLoad.Dispose();
         }
         private void lookUpEdit_MainGroup_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -502,6 +504,7 @@ namespace Welvevik.WinUI.Forms
                 }
                 ds_group = null;
             }
+            MainGroupLoad.Dispose();
         }
         private void lookUpEdit_SubGroup_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -567,6 +570,7 @@ namespace Welvevik.WinUI.Forms
                         lookUpEdit_SubGroup.EditValue = null;
                     }
                 }
+                SubGroupLoad.Dispose();
             }
         }
         private void lookUpEdit_Product_KeyPress(object sender, KeyPressEventArgs e)
