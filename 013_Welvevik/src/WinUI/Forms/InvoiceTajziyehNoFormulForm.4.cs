@@ -32,7 +32,7 @@ namespace Welvevik.WinUI.Forms
         {
             if (lookUpEdit_Anbar.EditValue != null && lookUpEdit_SubGroup.EditValue != null)
             {
-                ProductsList frm = new ProductsList(true, 'K', "ProductName", "");
+                using (ProductsList frm = new ProductsList(true, 'K', "ProductName", ""))
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     DataSet ds = new DataSet();
@@ -113,7 +113,8 @@ namespace Welvevik.WinUI.Forms
             }
             // A comma-free decimal may be typed with '/' as the separator, so it is turned into
             // '.' before parsing; zero is replaced by 1 so the produced quantity is never zero.
-            if (Convert.ToDecimal(textEdit_TedadTolidi.EditValue.ToString().Replace('/', '.')) == decimal.Zero)
+            decimal tedad;
+            if (decimal.TryParse(textEdit_TedadTolidi.EditValue.ToString().Replace('/', '.'), out tedad) && tedad == decimal.Zero)
             {
                 textEdit_TedadTolidi.EditValue = 1;
             }
