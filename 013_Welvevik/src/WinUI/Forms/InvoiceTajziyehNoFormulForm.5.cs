@@ -166,8 +166,7 @@ namespace Welvevik.WinUI.Forms
 
                                                     // The define-on-the-spot prompt is reachable only
                                                     // inside this kit check. When the check fails,
-                                                    // execution falls past it and the method ends
-                                                    // without a message.
+                                                    // the code is reported as not found.
                                                     if (SplashForm._Kit.IndexOf("SubServer") <= 0)
                                                     {
                                                         // Only users with NewProduct1 or SuperVisor rights
@@ -217,6 +216,8 @@ namespace Welvevik.WinUI.Forms
                                                         DevExpress.XtraEditors.XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                                         return;
                                                     }
+                                                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                                    return;
 
                                                 }
                                                 else
@@ -317,6 +318,8 @@ namespace Welvevik.WinUI.Forms
                                                     DevExpress.XtraEditors.XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                                     return;
                                                 }
+                                                DevExpress.XtraEditors.XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                                return;
 
                                             }
                                             else
@@ -398,6 +401,8 @@ namespace Welvevik.WinUI.Forms
                                                 DevExpress.XtraEditors.XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                                 return;
                                             }
+                                            DevExpress.XtraEditors.XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                            return;
 
                                         }
                                         else
@@ -569,6 +574,8 @@ namespace Welvevik.WinUI.Forms
                                         DevExpress.XtraEditors.XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                         return;
                                     }
+                                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                    return;
 
                                 }
                                 else
@@ -713,9 +720,12 @@ namespace Welvevik.WinUI.Forms
             {
                 return;
             }
-            // Convert.ToDecimal uses the current culture, so the decimal separator must match it.
-            // Several dots in a row would throw here.
-            decimal NewPriceValue = Convert.ToDecimal(SenderEdit.EditValue);
+            // decimal.TryParse uses the current culture, so the decimal separator must match it.
+            // A value that does not parse, such as one with several dots, is not pushed.
+            if (!decimal.TryParse(Convert.ToString(SenderEdit.EditValue), out decimal NewPriceValue))
+            {
+                return;
+            }
             CallPriceChanged(gridView1.FocusedRowHandle, NewPriceValue);
         }
 
