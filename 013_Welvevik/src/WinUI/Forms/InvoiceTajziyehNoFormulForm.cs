@@ -321,6 +321,7 @@ namespace Welvevik.WinUI.Forms
         {
             return m_ProductDA.FindProductSearchByProductFanniCodeInInvoiceFDTOByDapper(myProductCode);
         }
+        private int refreshpopupGridByProductCodeVersion;
         /// <summary>
         /// Because this is async void, the caller cannot await it or catch its exceptions. The grid
         /// is filled later, when the background query ends.
@@ -330,6 +331,7 @@ namespace Welvevik.WinUI.Forms
             // Shown before the background query starts. It is hidden only after the new data
             // source is bound.
             gridView_PopupContainerEdit_ProductCode.ShowLoadingPanel();
+            int version = ++refreshpopupGridByProductCodeVersion;
             List<ProductSearchInInvoiceFPopupContainerDapperDTO> m = new List<ProductSearchInInvoiceFPopupContainerDapperDTO>();
             // The search follows the column that opened the popup, as recorded in the Popup
             // handler. Any other column leaves the list empty, so the popup shows no rows.
@@ -344,6 +346,10 @@ namespace Welvevik.WinUI.Forms
                     break;
             }
 
+            if (version != refreshpopupGridByProductCodeVersion)
+            {
+                return;
+            }
             // After the await the code resumes on the UI thread through the Windows Forms
             // synchronization context, which the grid control needs when its data source is set.
             gridControl_PopupContainerEdit_ProductCode.DataSource = m;
