@@ -105,11 +105,10 @@ namespace Welvevik.WinUI.Forms
                 }
 
                 my_Invoice_TolidItemDATA.AnbarId = my_TolidFormulaItemFromGrid_DapperData.AnbarId;
-                // Store and product objects come from ProAnbarData_Current, not from the row, so
-                // every item gets the same referenced objects whatever its own ids are.
-                my_Invoice_TolidItemDATA.TheAnbar = ProAnbarData_Current.TheAnbar;
+                // Store and product objects are loaded from the row's own store and product ids.
+                my_Invoice_TolidItemDATA.TheAnbar = m_AnbarDA.GetByIdByDapper(my_TolidFormulaItemFromGrid_DapperData.AnbarId);
                 my_Invoice_TolidItemDATA.ProductId = my_TolidFormulaItemFromGrid_DapperData.ProductId;
-                my_Invoice_TolidItemDATA.TheProduct = ProAnbarData_Current.TheProduct;
+                my_Invoice_TolidItemDATA.TheProduct = m_ProductDA.GetByIdByDapper(my_TolidFormulaItemFromGrid_DapperData.ProductId);
                 my_Invoice_TolidItemDATA.ProductCode = my_TolidFormulaItemFromGrid_DapperData.ProductCode;
                 my_Invoice_TolidItemDATA.BaseUOMId = my_TolidFormulaItemFromGrid_DapperData.BaseUOMId;
                 my_Invoice_TolidItemDATA.UOMId = my_TolidFormulaItemFromGrid_DapperData.UOMId;
