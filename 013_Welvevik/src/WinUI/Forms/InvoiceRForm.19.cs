@@ -263,6 +263,10 @@ namespace Welvevik.WinUI.Forms
 															InsertProductsInGridXFromDIGIMizanNetRecieption(gridView1.FocusedRowHandle, vTempMizanNetTotalDATA);
 															_HasTajmiDIGI_MizanNet = true;
 														}
+														else
+														{
+															return;
+														}
 													}
 													else
 													{
@@ -400,6 +404,10 @@ namespace Welvevik.WinUI.Forms
 														{
 															InsertProductsInGridXFromRadinRecieption(gridView1.FocusedRowHandle, vReceiptHeaderDATA);
 															_HasTajmiRadin = true;
+														}
+														else
+														{
+															return;
 														}
 													}
 													else
@@ -999,8 +1007,7 @@ namespace Welvevik.WinUI.Forms
 
 					// Single-product insert. It runs only when no combined receipt was loaded into
 					// the grid on this key press. A receipt that was found but has no detail lines
-					// leaves every flag false. In that case NewAnbarProduct here is still the
-					// object created at the start of the scan.
+					// returns before this point.
 					if (!_HasTajmiDIGI && !_HasTajmiDIBAL && !_HasTajmiLSG && !_HasTajmiRadin && !_HasTajmiDIGI_MizanNet && !_HazGhabzJamFlagCode)
 					{
 						// The product's own unit and a factor of 1 are the defaults.
