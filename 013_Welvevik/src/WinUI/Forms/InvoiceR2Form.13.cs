@@ -371,7 +371,7 @@ namespace Welvevik.WinUI.Forms
                     { _ConvertionFactorf = 1; }
                     else
                     { _ConvertionFactorf = MyPro_UOM.ConvertionFactor; }
-                    _Pricef = Convert.ToDecimal(myds.Tables["Invoice"].Rows[i]["Few"]) * (Convert.ToDecimal(myds.Tables["Invoice"].Rows[i]["price"]) - Convert.ToDecimal(myds.Tables["Invoice"].Rows[i]["DiscountValue"]) / Convert.ToDecimal(myds.Tables["Invoice"].Rows[i]["Few"])) / _ConvertionFactorf;
+                    _Pricef = Convert.ToDecimal(myds.Tables["Invoice"].Rows[i]["Few"]) == 0 ? 0 : Convert.ToDecimal(myds.Tables["Invoice"].Rows[i]["Few"]) * (Convert.ToDecimal(myds.Tables["Invoice"].Rows[i]["price"]) - Convert.ToDecimal(myds.Tables["Invoice"].Rows[i]["DiscountValue"]) / Convert.ToDecimal(myds.Tables["Invoice"].Rows[i]["Few"])) / _ConvertionFactorf;
                     _Fewf = Convert.ToDecimal(myds.Tables["Invoice"].Rows[i]["Few"]);
                     if (myds.Tables["Invoice"].Rows[i]["InvoiceType"].ToString() == "K")
                     {
