@@ -287,12 +287,15 @@ namespace Welvevik.WinUI.Forms
                                                     if (mizanNetHeader != null)
                                                     {
                                                         // A found header with no detail lines adds nothing
-                                                        // and sets no flag. The single-item insert then runs
-                                                        // with whatever product data is still empty.
+                                                        // and ends the scan.
                                                         if (mizanNetHeader.TheMizanNetDetail.Count > 0)
                                                         {
                                                             InsertProductsInGridXFromDIGIMizanNetRecieption(gridView1.FocusedRowHandle, mizanNetHeader);
                                                             _HasTajmiDIGI_MizanNet = true;
+                                                        }
+                                                        else
+                                                        {
+                                                            return;
                                                         }
                                                     }
                                                     else
@@ -554,6 +557,10 @@ namespace Welvevik.WinUI.Forms
                                                             {
                                                                 InsertProductsInGridXFromRadinMKIIRecieption(gridView1.FocusedRowHandle, mkiiReceiptHeader);
                                                                 _HasTajmiRadin = true;
+                                                            }
+                                                            else
+                                                            {
+                                                                return;
                                                             }
                                                         }
                                                         else
