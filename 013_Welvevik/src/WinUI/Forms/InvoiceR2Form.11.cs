@@ -594,6 +594,11 @@ namespace Welvevik.WinUI.Forms
                 // line's call.
                 _ActiveCallerIdLodId = Line1CallerIdLodId;
                 TelCustomer= m_CustomerDA.GetByIdByDapper(Line1CustomerId);
+                if (TelCustomer == null)
+                {
+                    XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
                 // The caller text is built in three steps: name, then address, then customer code,
                 // each on a new line.
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
@@ -608,6 +613,11 @@ namespace Welvevik.WinUI.Forms
             {
                 _ActiveCallerIdLodId = Line2CallerIdLodId;
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line2CustomerId);
+                if (TelCustomer == null)
+                {
+                    XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
                 textEdit_CustomerCallerId.EditValue = textEdit_CustomerCallerId.EditValue + "\nآدرس : " + TelCustomer.Address;
                 textEdit_CustomerCallerId.EditValue = textEdit_CustomerCallerId.EditValue + "\nکد اشتراک : " + TelCustomer.CustomerCode;
@@ -620,6 +630,11 @@ namespace Welvevik.WinUI.Forms
             {
                 _ActiveCallerIdLodId = Line3CallerIdLodId;
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line3CustomerId);
+                if (TelCustomer == null)
+                {
+                    XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
                 textEdit_CustomerCallerId.EditValue = textEdit_CustomerCallerId.EditValue + "\nآدرس : " + TelCustomer.Address;
                 textEdit_CustomerCallerId.EditValue = textEdit_CustomerCallerId.EditValue + "\nکد اشتراک : " + TelCustomer.CustomerCode;
@@ -632,6 +647,11 @@ namespace Welvevik.WinUI.Forms
             {
                 _ActiveCallerIdLodId = Line4CallerIdLodId;
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line4CustomerId);
+                if (TelCustomer == null)
+                {
+                    XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
                 textEdit_CustomerCallerId.EditValue = textEdit_CustomerCallerId.EditValue + "\nآدرس : " + TelCustomer.Address;
                 textEdit_CustomerCallerId.EditValue = textEdit_CustomerCallerId.EditValue + "\nکد اشتراک : " + TelCustomer.CustomerCode;
