@@ -23,6 +23,11 @@ namespace Welvevik.WinUI.Forms
                 // TelCustomer is the customer Accept will put on the invoice. Picking another line
                 // replaces it without clearing the first line.
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line5CustomerId);
+                if (TelCustomer == null)
+                {
+                    XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
                 // The panel text is rebuilt from scratch by assigning here. The next two lines
                 // append the address and customer code on new lines.
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
@@ -38,6 +43,11 @@ namespace Welvevik.WinUI.Forms
                 // Same rule as line 5: this call becomes the one Accept or Cancel acts on.
                 _ActiveCallerIdLodId = Line6CallerIdLodId;
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line6CustomerId);
+                if (TelCustomer == null)
+                {
+                    XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
                 textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
                 textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
@@ -51,6 +61,11 @@ namespace Welvevik.WinUI.Forms
                 // Same rule as line 5: this call becomes the one Accept or Cancel acts on.
                 _ActiveCallerIdLodId = Line7CallerIdLodId;
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line7CustomerId);
+                if (TelCustomer == null)
+                {
+                    XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
                 textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
                 textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
@@ -64,6 +79,11 @@ namespace Welvevik.WinUI.Forms
                 // Same rule as line 5: this call becomes the one Accept or Cancel acts on.
                 _ActiveCallerIdLodId = Line8CallerIdLodId;
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line8CustomerId);
+                if (TelCustomer == null)
+                {
+                    XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
                 textEdit_CustomerCallerId.EditValue += "\nآدرس : " + TelCustomer.Address;
                 textEdit_CustomerCallerId.EditValue += "\nکد اشتراک : " + TelCustomer.CustomerCode;
