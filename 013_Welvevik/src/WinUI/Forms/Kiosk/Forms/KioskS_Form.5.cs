@@ -87,7 +87,7 @@ namespace Welvevik.WinUI.Forms.Kiosk.Forms
             #region print boofeh order , if print takes more time for rainbow 
             stiDataSet.Kitchen_DataSet stiDataSet_Ashpazkhane = new stiDataSet.Kitchen_DataSet();
             // Declared outside the loop because its final value is where the kitchen pass starts.
-            // It ends on the first row whose PlaceId is not 1, or stays 0 when the buffet pass is
+            // It ends on the first row whose PlaceId is not 1, also when the buffet pass is
             // skipped.
             int i = 0;
             if (Gint_BooofPrint > 0)
@@ -126,6 +126,11 @@ namespace Welvevik.WinUI.Forms.Kiosk.Forms
                 }
                 if (stiDataSet_Ashpazkhane.Tables["اطلاعات فاکتور"].Rows.Count > 0)
                     SetPrint(stiDataSet_Ashpazkhane, " بوفه", Gint_BooofPrint, Gstr_PrinterNameBoof);//set print for boofeh printer
+            }
+            else
+            {
+                while (i < stiDataSet_Billing.Tables["اطلاعات فاکتور"].Rows.Count && stiDataSet_Billing.Tables["اطلاعات فاکتور"].Rows[i]["PlaceId"].ToString() == "1")
+                    i++;
             }
 
             // Uses the buffet rows just collected. When buffet copies are 0, this dataset is empty
