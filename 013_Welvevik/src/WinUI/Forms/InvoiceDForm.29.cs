@@ -298,15 +298,17 @@ namespace Welvevik.WinUI.Forms
 										{
 											MizanNetTotalDATA _DaTa = m_MizanNetTotalDA.GetByScaleID_RecieptNo(_ScaleNO_MizanNet, _RecieptNO_MizanNet);
 											// A receipt that is found but has no detail lines
-											// inserts nothing and shows no message. Because the
-											// flag stays false, the final insert block still runs
-											// with an empty product.
+											// inserts nothing, shows no message and ends the scan.
 											if (_DaTa != null)
 											{
 												if (_DaTa.TheMizanNetDetail.Count > 0)
 												{
 													InsertProductsInGridXFromDIGIMizanNetRecieption(gridView1.FocusedRowHandle, _DaTa);
 													_HasTajmiDIGI_MizanNet = true;
+												}
+												else
+												{
+													return;
 												}
 											}
 											else
@@ -545,6 +547,10 @@ namespace Welvevik.WinUI.Forms
 												{
 													InsertProductsInGridXFromRadinMKIIRecieption(gridView1.FocusedRowHandle, _DaTa);
 													_HasTajmiRadin = true;
+												}
+												else
+												{
+													return;
 												}
 											}
 											else
