@@ -432,8 +432,8 @@ namespace Welvevik.WinUI.Forms
 
                 // Each row's net price is its price minus the per-unit share of its discount,
                 // times Few, divided by the unit factor. Example: Few 4, price 10,000, discount
-                // 4,000 and factor 2 give 4 * 9,000 / 2 = 18,000.
-                CurTotalPrice2 = ((Convert.ToDecimal(dsInvoice.Tables["Invoice"].Rows[i]["Few"])) * (Convert.ToDecimal(dsInvoice.Tables["Invoice"].Rows[i]["price"]) -
+                // 4,000 and factor 2 give 4 * 9,000 / 2 = 18,000. A row with Few 0 adds no value.
+                CurTotalPrice2 = Convert.ToDecimal(dsInvoice.Tables["Invoice"].Rows[i]["Few"]) == 0 ? 0 : ((Convert.ToDecimal(dsInvoice.Tables["Invoice"].Rows[i]["Few"])) * (Convert.ToDecimal(dsInvoice.Tables["Invoice"].Rows[i]["price"]) -
                      (Convert.ToDecimal(dsInvoice.Tables["Invoice"].Rows[i]["DiscountValue"]) / (Convert.ToDecimal(dsInvoice.Tables["Invoice"].Rows[i]["Few"]))))) / Convertionfactor;
                 CurFew2 = Convert.ToDecimal(dsInvoice.Tables["Invoice"].Rows[i]["Few"]);
 
