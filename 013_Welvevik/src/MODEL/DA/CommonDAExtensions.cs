@@ -174,7 +174,7 @@ namespace Welvevik.MODEL.DA
                     var my_Pro_UOM = m_Pro_UOMDA.GetByProductId_UOMId(Convert.ToInt32(row["ProductId"]), Convert.ToInt32(row["UOMId"]));
                     decimal convertionFactor = my_Pro_UOM.Pro_UOMId == 0 ? 1 : my_Pro_UOM.ConvertionFactor;
                     decimal few = Convert.ToDecimal(row["Few"]);
-                    decimal sharsatt = few * (Convert.ToDecimal(row["price"]) - Convert.ToDecimal(row["DiscountValue"]) / few) / convertionFactor;
+                    decimal sharsatt = few == 0 ? 0 : few * (Convert.ToDecimal(row["price"]) - Convert.ToDecimal(row["DiscountValue"]) / few) / convertionFactor;
                     if (row["InvoiceType"].ToString() == "K")
                     {
                         firstAmount += sharsatt;
