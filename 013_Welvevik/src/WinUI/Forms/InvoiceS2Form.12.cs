@@ -124,14 +124,14 @@ namespace Welvevik.WinUI.Forms
             else
             {
                 // When single-row deletion inside a ghabz is not allowed, the user is asked to
-                // confirm. On Yes, every row that belongs to any ghabz is removed, not only the
-                // rows of the confirmed number, because the loop checks GhabzId > 0 and not
-                // equality with the chosen row's id.
+                // confirm. On Yes, every row that belongs to the confirmed ghabz number is
+                // removed, because the loop checks equality with the chosen row's id.
                 if (!m_SoftwareSettingDA.GetBoolByName("AllowDelOneRowInGhabz"))
                 {
                     GhabzDATA ghabzData = m_GhabzDA.GetGhabzSimpleById(MyDataRow.GhabzId);
                     if (XtraMessageBox.Show(this, "کاربر گرامی : " + "\n\n" + "سطری که می خواهید حذف نمایید ، مربوط به قبض شماره  " + ghabzData.GhabzNumber.ToString() + " می باشد ." + "\n\n" + "لذا با حذف این سطر ، تمام سطرهای مربوط به این شماره قبض ، حذف خواهد شد . " + "\n\n " + " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     {
+                        long _SelectedGhabzId = MyDataRow.GhabzId;
                         // _list.Count is read again on every pass, so the bound shrinks as rows
                         // are removed.
                         for (int i = 0; i < _list.Count; i++)
@@ -140,7 +140,7 @@ namespace Welvevik.WinUI.Forms
                             // points at the row the user picked.
                             MyDataRow = (InvoiceSItemGrid_DapperDATA)_list[i];
 
-                            if (MyDataRow.GhabzId > 0)
+                            if (MyDataRow.GhabzId == _SelectedGhabzId)
                             {
                                 try
                                 {
@@ -643,6 +643,7 @@ namespace Welvevik.WinUI.Forms
 
                                 insertProductIntoGridview(pad, pad.TheProduct.UOMId, 1, pad.TheProduct.ProductCode, true, true, _Few);
                             }
+                            frm.Dispose();
                         }
                     }
                 }
