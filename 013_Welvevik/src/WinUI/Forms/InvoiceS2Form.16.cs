@@ -64,6 +64,8 @@ namespace Welvevik.WinUI.Forms
             // Data is gathered before the kit checks because the columns removed below must exist
             // in the dataset first; Columns.Remove throws if a name is absent.
             SpeedInvoiceS_DataSet ds1 = GetInvoiceSGridDtos(SpeedInvoiceId);
+            if (ds1 == null)
+                return;
             // Columns tied to kit features the shop lacks are removed so the template cannot bind
             // to them.
             if (SplashForm._Kit.IndexOf("ProductFanniCode") < 0)
@@ -161,8 +163,8 @@ namespace Welvevik.WinUI.Forms
 
         /// <summary>
         /// Builds the four tables the invoice template reads: invoice header, customer, line items
-        /// and adjustments. Each SQL failure is shown in a message box and the method carries on
-        /// with whatever was filled.
+        /// and adjustments. Each SQL failure is shown in a message box; a failed header query
+        /// returns null, other failures carry on with whatever was filled.
         /// </summary>
         private SpeedInvoiceS_DataSet GetInvoiceSGridDtos(int SpeedInvoiceId)
         {
@@ -199,13 +201,13 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception er)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, er.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
 
             // Only the first invoice row is read, so the query must return exactly one row; if the
-            // fill failed or the id matched nothing, Rows[0] throws here after the error message
-            // was already shown.
+            // id matched nothing, Rows[0] throws here.
             DateTime mydate = Convert.ToDateTime(DS.Tables["اطلاعات فاکتور"].Rows[0]["StartDate"]);
             string mytime = Convert.ToString(DS.Tables["اطلاعات فاکتور"].Rows[0]["StartTime"]);
             string mydateStr = m_CommonDA.MiladiToShamsi(mydate);
@@ -264,7 +266,10 @@ namespace Welvevik.WinUI.Forms
             // Mandeh comes back from SQL as a 0.0 placeholder and is filled with the account
             // balance here, so the template only sees the real value after this assignment.
             decimal mandehHesab = m_CustomerDA.RetMandehHesab(customerId);
-            DS.Tables["اطلاعات طرف حساب"].Rows[0]["Mandeh"] = mandehHesab;
+            if (DS.Tables["اطلاعات طرف حساب"].Rows.Count > 0)
+            {
+                DS.Tables["اطلاعات طرف حساب"].Rows[0]["Mandeh"] = mandehHesab;
+            }
             // 3 اطلاعات اقلام 
             using (SqlConnection con = new SqlConnection(SplashForm.ConStr))
             {
@@ -409,6 +414,8 @@ namespace Welvevik.WinUI.Forms
             for (int j = 0; j < mylist.Count; j++)
             {
                 PrintEachRowOfInvoice_DataSet ds1 = GetPrintEachRowOfInvoiceGridDtos(SpeedInvoiceId, mylist[j]);
+                if (ds1 == null)
+                    return;
                 if (SplashForm._Kit.IndexOf("ProductFanniCode") < 0)
                 {
                     ds1.Tables["اطلاعات اقلام فاکتور"].Columns.Remove("ProductFanniCode");
@@ -442,10 +449,10 @@ namespace Welvevik.WinUI.Forms
                         }
                       
                         StiReport mydo = new StiReport();
-                        // Here ReportName is set before Load, unlike the invoice path, so the
-                        // loaded template may replace it.
-                        mydo.ReportName = this.Text;
+                        // The template is loaded before ReportName is set, as in the invoice path,
+                        // so the loaded file does not overwrite the name.
                         mydo.Load(myData.StiReportFileStream);
+                        mydo.ReportName = this.Text;
                         if (directPrint)
                         {
                             mydo.PrinterSettings.PrinterName = myPrinterName;
@@ -491,9 +498,9 @@ namespace Welvevik.WinUI.Forms
                         catch (Exception ex)
                         {
                             XtraMessageBox.Show(ex.Message);
-                            // An error on any slip closes the form, while the loops still run on
-                            // for the remaining slips.
+                            // An error on any slip closes the form and stops the remaining slips.
                             Close();
+                            return;
                         }
                     }
                 }
