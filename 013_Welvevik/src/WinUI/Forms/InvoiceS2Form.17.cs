@@ -62,6 +62,7 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception excep)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, excep.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                     finally
                     {
@@ -136,6 +137,7 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception excep)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, excep.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                     finally
                     {
