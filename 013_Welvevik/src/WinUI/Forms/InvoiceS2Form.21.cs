@@ -127,6 +127,8 @@ namespace Welvevik.WinUI.Forms
                 InvoicePrinterName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "DefaultPrinterName");
             }
             Ghabz_DataSet ds = GetGhabzGridDtos(GhabzId);
+            if (ds == null)
+                return;
             if(SplashForm._Kit.IndexOf("ProductFanniCode") < 0)
             {
                 // Without "ProductFanniCode" in the kit string, the column is dropped from the
@@ -222,6 +224,7 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception Exception)
                     {
                         XtraMessageBox.Show(this, Exception.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -234,8 +237,8 @@ namespace Welvevik.WinUI.Forms
             if (GhabzId.ToString().Length % 2 != 0)
                 TotalBarcode = GhabzJamFlagCode + "0" + GhabzId.ToString();
 
-            // Assumes the header query returned a row. If the fill above failed, or no Ghabz
-            // matches the id, Rows[0] throws here.
+            // Assumes the header query returned a row. If no Ghabz matches the id, Rows[0]
+            // throws here.
             ds.Tables["اطلاعات قبض"].Rows[0]["TotalBarcode"] = TotalBarcode;
 
             using (System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection(SplashForm.ConStr))
@@ -261,6 +264,7 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception Exception)
                     {
                         XtraMessageBox.Show(this, Exception.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
