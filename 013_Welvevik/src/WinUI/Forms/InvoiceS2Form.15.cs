@@ -49,6 +49,8 @@ namespace Welvevik.WinUI.Forms
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             SpeedInvoiceS_DataSet ds;
             ds = GetInvoiceSGridDtos(SpeedInvoiceId);
+            if (ds == null)
+                return PrintReportImageBytes;
             // Columns for features absent from the licensed kit string are removed before the data
             // is registered, so report designs see only the columns that kit allows.
             if (SplashForm._Kit.IndexOf("ProductFanniCode") < 0)
