@@ -114,6 +114,7 @@ namespace Welvevik.WinUI.Forms
                     superToolTipSetupArgs71.Footer.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     superToolTip71.Setup(superToolTipSetupArgs71);
                     superToolTip71.AllowHtmlText = DevExpress.Utils.DefaultBoolean.True;
+                    defaultTooltipController.HyperlinkClick -= new DevExpress.Utils.HyperlinkClickEventHandler(defaultTooltipController_HyperlinkClick);
                     defaultTooltipController.HyperlinkClick += new DevExpress.Utils.HyperlinkClickEventHandler(defaultTooltipController_HyperlinkClick);
                     MyItem.SuperTip = superToolTip71;
 
@@ -127,6 +128,7 @@ namespace Welvevik.WinUI.Forms
                 {
                     barManager1.EndUpdate();
                     RefreshPanelMovaghat();
+                    return;
 
                 }
             }
