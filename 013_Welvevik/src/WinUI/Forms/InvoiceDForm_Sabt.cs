@@ -892,6 +892,7 @@ namespace Welvevik.WinUI.Forms
                     SpeedInvoiceNumberForm mFrm = new SpeedInvoiceNumberForm(SpeedInvoiceId);
 
                     mFrm.ShowDialog();
+                    mFrm.Dispose();
                 }
             }
             else
