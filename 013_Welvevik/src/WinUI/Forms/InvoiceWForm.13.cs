@@ -495,6 +495,7 @@ namespace Welvevik.WinUI.Forms
                 {
                     SpeedInvoiceNumberForm mform = new SpeedInvoiceNumberForm(id);
                     mform.ShowDialog();
+                    mform.Dispose();
                 }
             }
             else
@@ -503,6 +504,7 @@ namespace Welvevik.WinUI.Forms
                 {
                     SpeedInvoiceNumberForm mform = new SpeedInvoiceNumberForm(id);
                     mform.ShowDialog();
+                    mform.Dispose();
                 }
             }
             // The form is reset after every completed save, so the next invoice starts from new
