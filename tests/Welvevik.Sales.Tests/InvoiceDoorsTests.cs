@@ -477,6 +477,28 @@ namespace Welvevik.Sales.Tests
             finally { db.Answer = DialogResult.OK; }
         }
 
+        /// <summary> issue 91: the same in the second quick-sale form (InvoiceS2Form): a receipt's row deleted takes that receipt's rows only </summary>
+        [Fact]
+        public void SecondQuickSaleRowOfAReceiptDeletesThatReceiptOnly()
+        {
+            Party();
+            int anbar = db.Number("select AnbarId from Product where ProductCode = 'DR-1'"), uom = db.Number("select UOMId from Product where ProductCode = 'DR-1'");
+            var rows = new[] { 1, 2 }.Select(n => new InvoiceSItemGrid_DapperDATA { AnbarId = anbar, UOMId = uom, BaseUOMId = uom, ProductCode = "DR-" + n, Few = 1, Price = 1000, TotalPrice = 1000,
+                GhabzId = Id("insert into Ghabz (UserId, GhabzNumber, GhabzDate, GhabzTime) values (1, " + n + ", getdate(), '10:00:00')") }).ToList();
+            db.Answer = DialogResult.Yes;
+            try
+            {
+                using (var f = new InvoiceS2Form())
+                {
+                    f.Show();
+                    Get<DevExpress.XtraGrid.GridControl>(f, "gridControl1").DataSource = rows;
+                    f.GetType().GetMethod("ArshiveAndDeleteRow", Hidden).Invoke(f, new object[] { 0 });
+                    Assert.Equal(new[] { "DR-2" }, f.my_SpeedInvoiceDATA.TheInvoiceSItemGridByDapper.Select(r => r.ProductCode));
+                }
+            }
+            finally { db.Answer = DialogResult.OK; }
+        }
+
         /// <summary> the controls the quick sale's and the sale invoice's code reads (the product picture, the description, the
         /// scale's gauge) sit in their forms, where their first-commit kin puts them </summary>
         [Fact]
