@@ -497,6 +497,7 @@ namespace Welvevik.WinUI.Forms
                     {
                         XtraMessageBox.Show(this, "Failed to load POS_CIDR.DLL!");
                         this.Close();
+                        return;
                     }
 
                     callback_pin = new CIDR.Callback(CIDR_Event);
