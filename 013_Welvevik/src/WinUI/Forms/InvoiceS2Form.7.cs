@@ -358,7 +358,18 @@ namespace Welvevik.WinUI.Forms
                     imageList_Menu.Images.Add(l_Rest_ProductMenuDTOList[t].Rest_ProductMenuId.ToString(), System.Drawing.Image.FromStream(ms));
                 }
             }
+            List<XtraTabPage> l_OldSarbargPages = xtraTabControl_Sarbarg.TabPages.Cast<XtraTabPage>().ToList();
             xtraTabControl_Sarbarg.TabPages.Clear();
+            foreach (XtraTabPage l_OldPage in l_OldSarbargPages)
+            {
+                foreach (SimpleButton l_OldButton in l_OldPage.Controls.OfType<SimpleButton>().ToList())
+                {
+                    Font l_OldFont = l_OldButton.Font;
+                    l_OldButton.Dispose();
+                    l_OldFont.Dispose();
+                }
+                l_OldPage.Dispose();
+            }
             bool SarbargWithoutCaption = m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "SarbargWithoutCaption");
             for (int r = 0; r < l_Rest_ProductMenuDTOList.Count; r++)
             {
@@ -439,7 +450,7 @@ namespace Welvevik.WinUI.Forms
                     XLocation = XLocation + b.Size.Width + 3;
                     // FewCol is the number of buttons per row; 0 (unset) means no line breaks.
                     // With a width of 100 and FewCol 4, x runs 0, 103, 206, 309. After the
-                    // fourth button x returns to the page's Left and y grows by the height plus 3.
+                    // fourth button x returns to 0 and y grows by the height plus 3.
                     int remain = -1;
                     if (FewCol > 0)
                         Math.DivRem(j + 1, FewCol, out remain);
