@@ -63,7 +63,9 @@ namespace Welvevik.WinUI.Forms
                     if (myProductPicture != null)
                     {
                         MemoryStream ms = new MemoryStream(myProductPicture);
+                        var oldImage = pictureEdit_ProductPicture.Image;
                         pictureEdit_ProductPicture.Image = Image.FromStream(ms);
+                        oldImage?.Dispose();
                         pictureEdit_ProductPicture.Properties.Caption.Text = "";
                     }
                     else
@@ -370,8 +372,8 @@ namespace Welvevik.WinUI.Forms
             if (myform.ShowDialog() == DialogResult.OK)
             {
 
-                // The value is cast to int, which truncates it, so 2.7 means row 2. 0 or a value
-                // above the row count is ignored.
+                // The value is cast to int, which truncates it, so 2.7 means row 2. 0 or less, or a
+                // value above the row count, is ignored.
                 if ((int)myform.myValue <= 0) return;
                 if ((int)myform.myValue > view.DataRowCount) return;
 
