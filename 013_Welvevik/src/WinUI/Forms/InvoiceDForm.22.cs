@@ -281,9 +281,11 @@ namespace Welvevik.WinUI.Forms
                 // The pause lets more of the reply arrive before reading. The loops below then
                 // wait for the four-digit prefix, and after that for the whole body.
                 Thread.Sleep(300);
+                DateTime deadline = DateTime.Now.AddMilliseconds(serialPort.ReadTimeout);
 
                 while (myCompleteMessage.Length < 4)
                 {
+                    if (DateTime.Now > deadline) throw new TimeoutException();
                     myCompleteMessage += serialPort.ReadExisting();
                 }
 
@@ -293,6 +295,7 @@ namespace Welvevik.WinUI.Forms
 
                 while (myCompleteMessage.Length < expectedLength + 4)
                 {
+                    if (DateTime.Now > deadline) throw new TimeoutException();
                     myCompleteMessage += serialPort.ReadExisting();
                 }
 
