@@ -284,14 +284,18 @@ namespace Welvevik.WinUI.Forms
                 System.Threading.Thread.Sleep(300);
                 string outStr = "";
                 int dataLen = 0;
-                // These loops read without a delay until enough characters are present.
+                // These loops read without a delay until enough characters are present, within
+                // the port's ReadTimeout.
+                System.DateTime deadline = System.DateTime.Now.AddMilliseconds(this.serialPort.ReadTimeout);
                 while (outStr.Length < 4)
                 {
+                    if (System.DateTime.Now > deadline) throw new System.TimeoutException();
                     outStr += this.serialPort.ReadExisting();
                 }
                 dataLen = int.Parse(outStr.Substring(0, 4));
                 while (outStr.Length < dataLen + 4)
                 {
+                    if (System.DateTime.Now > deadline) throw new System.TimeoutException();
                     outStr += this.serialPort.ReadExisting();
                 }
                 // Only dataLen characters after the prefix are kept, so any trailing bytes are
