@@ -311,9 +311,8 @@ namespace Welvevik.WinUI.Forms
                                                         if (tmpMzNetDATA != null)
                                                         {
                                                             // A receipt with no detail lines is skipped
-                                                            // silently. No rows are added and the combine flag
-                                                            // stays false, so the final step tries a single-item
-                                                            // insert from an empty stock object.
+                                                            // silently: no rows are added and the keypress
+                                                            // ends, with no single-item insert.
                                                             if (tmpMzNetDATA.TheMizanNetDetail.Count > 0)
                                                             {
                                                                 InsertProductsInGridXFromDIGIMizanNetRecieption(gridView1.FocusedRowHandle, tmpMzNetDATA);
@@ -321,6 +320,10 @@ namespace Welvevik.WinUI.Forms
                                                                 // because the receipt's lines are already in the
                                                                 // grid.
                                                                 _HasTajmiDIGI_MizanNet = true;
+                                                            }
+                                                            else
+                                                            {
+                                                                return;
                                                             }
                                                         }
                                                         else
