@@ -357,11 +357,15 @@ namespace Welvevik.WinUI.Forms
                                                     if (myMizanNetTotalDATA != null)
                                                     {
                                                         // A receipt found with no detail lines adds nothing
-                                                        // and leaves _HasTajmiDIGI_MizanNet false.
+                                                        // and ends the keypress, with no single-item insert.
                                                         if (myMizanNetTotalDATA.TheMizanNetDetail.Count > 0)
                                                         {
                                                             InsertProductsInGridXFromDIGIMizanNetRecieption(gridView1.FocusedRowHandle, myMizanNetTotalDATA);
                                                             _HasTajmiDIGI_MizanNet = true;
+                                                        }
+                                                        else
+                                                        {
+                                                            return;
                                                         }
 
                                                     }
