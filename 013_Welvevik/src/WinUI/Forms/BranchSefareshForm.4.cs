@@ -329,8 +329,8 @@ namespace Welvevik.WinUI.Forms
                                                         m_MizanNetTotalDA.GetByScaleID_RecieptNo(_ScaleNO_MizanNet,
                                                             _RecieptNO_MizanNet);
 
-                                                    // A receipt with no detail lines adds nothing and
-                                                    // shows no message, and since its flag is set, the
+                                                    // A receipt with no detail lines adds nothing,
+                                                    // shows no message and ends the keypress, so the
                                                     // single-item insert is skipped as well.
                                                     if (aMizanNetTotalDATA != null)
                                                     {
@@ -345,6 +345,10 @@ namespace Welvevik.WinUI.Forms
                                                             // Setting this flag keeps the code below from also
                                                             // inserting the scanned barcode as a single product.
                                                             _HasTajmiDIGI_MizanNet = true;
+                                                        }
+                                                        else
+                                                        {
+                                                            return;
                                                         }
                                                     }
                                                     else
