@@ -583,6 +583,7 @@ namespace Welvevik.WinUI.Forms
             {
                 _ActiveCallerIdLodId = Line1CallerIdLodId;
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line1CustomerId);
+                if (TelCustomer == null) { DevExpress.XtraEditors.XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه "); return; }
                 // The text is built in three steps: name, then address, then customer code, each
                 // on a new line.
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
@@ -597,6 +598,7 @@ namespace Welvevik.WinUI.Forms
             {
                 _ActiveCallerIdLodId = Line2CallerIdLodId;
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line2CustomerId);
+                if (TelCustomer == null) { DevExpress.XtraEditors.XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه "); return; }
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
                 textEdit_CustomerCallerId.EditValue = textEdit_CustomerCallerId.EditValue + "\nآدرس : " + TelCustomer.Address;
                 textEdit_CustomerCallerId.EditValue = textEdit_CustomerCallerId.EditValue + "\nکد اشتراک : " + TelCustomer.CustomerCode;
@@ -611,6 +613,7 @@ namespace Welvevik.WinUI.Forms
             {
                 _ActiveCallerIdLodId = Line3CallerIdLodId;
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line3CustomerId);
+                if (TelCustomer == null) { DevExpress.XtraEditors.XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه "); return; }
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
                 textEdit_CustomerCallerId.EditValue = textEdit_CustomerCallerId.EditValue + "\nآدرس : " + TelCustomer.Address;
                 textEdit_CustomerCallerId.EditValue = textEdit_CustomerCallerId.EditValue + "\nکد اشتراک : " + TelCustomer.CustomerCode;
@@ -623,6 +626,7 @@ namespace Welvevik.WinUI.Forms
             {
                 _ActiveCallerIdLodId = Line4CallerIdLodId;
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line4CustomerId);
+                if (TelCustomer == null) { DevExpress.XtraEditors.XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه "); return; }
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
                 textEdit_CustomerCallerId.EditValue = textEdit_CustomerCallerId.EditValue + "\nآدرس : " + TelCustomer.Address;
                 textEdit_CustomerCallerId.EditValue = textEdit_CustomerCallerId.EditValue + "\nکد اشتراک : " + TelCustomer.CustomerCode;
@@ -636,6 +640,7 @@ namespace Welvevik.WinUI.Forms
             {
                 _ActiveCallerIdLodId = Line5CallerIdLodId;
                 TelCustomer = m_CustomerDA.GetByIdByDapper(Line5CustomerId);
+                if (TelCustomer == null) { DevExpress.XtraEditors.XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه "); return; }
                 textEdit_CustomerCallerId.EditValue = "تماس تلفنی : >>  " + TelCustomer.FirstName + " " + TelCustomer.LastName;
                 textEdit_CustomerCallerId.EditValue = textEdit_CustomerCallerId.EditValue + "\nآدرس : " + TelCustomer.Address;
                 textEdit_CustomerCallerId.EditValue = textEdit_CustomerCallerId.EditValue + "\nکد اشتراک : " + TelCustomer.CustomerCode;
