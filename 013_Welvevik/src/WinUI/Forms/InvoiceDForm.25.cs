@@ -57,13 +57,15 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception ex)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        // The still empty dataset goes back: with no item rows the caller prints
+                        // nothing.
+                        return GridDataSetdt;
                     }
                 }
             }
 
 
-            // Row 0 must exist. If the invoice is missing or the query failed, the error above has
-            // already been shown, and indexing here throws.
+            // Row 0 must exist. If the invoice is missing, indexing here throws.
             DateTime LocalStartDate = Convert.ToDateTime(GridDataSetdt.Tables["اطلاعات فاکتور"].Rows[0]["StartDate"]);
             
             string LocalStartTime = Convert.ToString(GridDataSetdt.Tables["اطلاعات فاکتور"].Rows[0]["StartTime"]);
@@ -125,10 +127,11 @@ namespace Welvevik.WinUI.Forms
             }
 
             decimal LocalMandeh = m_CustomerDA.RetMandehHesab(LocalCustomerId);
-            // This takes the customer row from the second query, and a customer with no row makes
-            // it throw. The balance is filled in here because the query only returns the 0.0
+            // This takes the customer row from the second query; a customer with no row gets no
+            // balance. The balance is filled in here because the query only returns the 0.0
             // placeholder.
-            GridDataSetdt.Tables["اطلاعات طرف حساب"].Rows[0]["Mandeh"] = LocalMandeh;
+            if (GridDataSetdt.Tables["اطلاعات طرف حساب"].Rows.Count > 0)
+                GridDataSetdt.Tables["اطلاعات طرف حساب"].Rows[0]["Mandeh"] = LocalMandeh;
 
             using (System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(SplashForm.ConStr))
             {
