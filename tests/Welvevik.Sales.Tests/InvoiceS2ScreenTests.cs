@@ -72,6 +72,32 @@ namespace Welvevik.Sales.Tests
             }
         }
 
+        /// <summary> issue 91: with the SubServer kit a code that matches no product, product code or unit barcode says «کد یافت نشد»
+        /// and adds no line (it went on to the insert with an empty product) </summary>
+        [Fact]
+        public void SubServerUnknownCodeAddsNoLine()
+        {
+            db.Sql("if not exists (select * from MyPcDefault where Name = N'DontShowSearchProduct') insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + Dns.GetHostName().Trim().ToLower() + "', N'DontShowSearchProduct', 1)");
+            db.Messages.Clear();
+            int rows = -1;
+            SplashForm._Kit = " SubServer";
+            try
+            {
+                Dialog<InvoiceS2Form>(() => new InvoiceS2Form().ShowDialog(), form =>
+                {
+                    var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1");
+                    view.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+                    form.GetType().GetMethod("repositoryItemTextEdit_ProductCode_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(form, new object[] { new TextEdit { EditValue = "S2-NONE" }, new KeyEventArgs(Keys.Return) });
+                    rows = view.DataRowCount;
+                    form.Close();
+                });
+            }
+            finally { SplashForm._Kit = ""; }
+            Assert.Contains("کد یافت نشد", db.Messages);
+            Assert.Equal(0, rows);
+        }
+
         /// <summary> job: with the Tozin Sadr scale (its kit and this machine's switch) the form keeps the scale's panel, whose label
         /// for a weight below zero (the gauge shows only its size) holds its caption </summary>
         [Fact]
