@@ -285,7 +285,10 @@ namespace Welvevik.WinUI.Forms
                 messageLength = Int32.Parse(MessageReceived.Substring(0, 4));
                 while (MessageReceived.Length < messageLength + 4)
                 {
-                    MessageReceived += serialPort.ReadExisting();
+                    // Read blocks until data arrives and throws TimeoutException after ReadTimeout.
+                    char[] chunk = new char[messageLength + 4 - MessageReceived.Length];
+                    int count = serialPort.Read(chunk, 0, chunk.Length);
+                    MessageReceived += new string(chunk, 0, count);
                 }
                 //Removes The length Of Message From The Beginning
                 MessageReceived = MessageReceived.Substring(4, messageLength);
@@ -555,6 +558,8 @@ namespace Welvevik.WinUI.Forms
             for (int i = 0; i < listItemReferances.Count; i++)
             {
                 PrintEachRowOfInvoice_DataSet printeachrowofinvoice = GetPrintEachRowOfInvoiceGridDtos(SpeedInvoiceId, listItemReferances[i]);
+                if (printeachrowofinvoice == null)
+                    return;
 
                 // Columns for features absent from the licensed kit are removed from the data set
                 // before it is registered with the report.
