@@ -197,6 +197,8 @@ namespace Welvevik.WinUI.Forms
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string defaultRestCustPrinterName = this.m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "DefaultRestCustPrinterName");
             stiDataSet.SpeedInvoiceS_DataSet speedInvoiceS_DataSet = this.GetInvoiceSGridDtos(SpeedInvoiceId);
+            if (speedInvoiceS_DataSet == null)
+                return;
             // Columns for features not in the kit are dropped before RegData, so the report's
             // dictionary only sees the data the installation uses. This must run after
             // GetInvoiceSGridDtos, because that method fills these columns.
@@ -368,6 +370,7 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -401,6 +404,7 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -493,6 +497,8 @@ namespace Welvevik.WinUI.Forms
             if (defaultPrintName == "")
                 defaultPrintName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "DefaultPrinterName");
             stiDataSet.ForFishPrinting_DataSet forFishPrintingDataSet = this.GetForFishPrintingGridDtos(SpeedInvoiceId);
+            if (forFishPrintingDataSet == null)
+                return;
             if (SplashForm._Kit.IndexOf("ProductFanniCode") < 0)
                 forFishPrintingDataSet.Tables["اطلاعات اقلام فاکتور"].Columns.Remove("ProductFanniCode");
             if (SplashForm._Kit.IndexOf("ShahreBazi") < 0)
