@@ -224,5 +224,43 @@ insert into Setup1 (Name, BooleanValue, IntegerValue) values ('IsDefaultCustIdFo
                 Clean();
             }
         }
+
+        /// <summary>
+        /// issue 91: a kiosk tile tapped twice counts what the basket already holds, so a tea with one left in stock is sold
+        /// once (the second tap refused), and a coffee with a fixed discount but no discount percent gets no discount on its
+        /// second tap either, as on its first
+        /// </summary>
+        [Fact]
+        public void AKioskTileTappedTwiceKeepsItsStockAndDiscount()
+        {
+            Kiosk(1);
+            db.Sql("update Product_Anbar set Exist = 1 where ProductId = (select ProductId from Product where ProductCode = 'K-1')\n" +
+                "update Product set ForceDiscountByValue = 1, DiscountValue = 1000, PercentDiscount = 0 where ProductCode = 'K-2'");
+            var kiosk = new InvoiceSKioskForm();
+            try
+            {
+                kiosk.Show();
+                Application.DoEvents();
+                db.Messages.Clear();
+                var tiles = Get<Control>(kiosk, "xtraTabPage_ProductItem").Controls.Cast<Control>().Select(tile => Get<LabelControl>(tile, "labelControl_ProductNameAndSalePrice")).ToList();
+                var tap = typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
+                foreach (int i in new[] { 0, 0, 1, 1 }) tap.Invoke(tiles[i], new object[] { EventArgs.Empty });
+                var rows = ((System.Collections.Generic.IEnumerable<Welvevik.MODEL.DapperDATA.InvoiceSKioskItemGrid_DapperDATA>)Get<DevExpress.XtraGrid.GridControl>(kiosk, "gridControl1").DataSource).ToList();
+                Assert.Equal(1m, rows.Single(r => r.ProductCode == "K-1").Few);
+                Assert.Contains(db.Messages, m => m.Contains("مقدار کالا در انبار با احتساب فروش فوری منفی می باشد"));
+                var coffee = rows.Single(r => r.ProductCode == "K-2");
+                Assert.Equal(2m, coffee.Few);
+                Assert.Equal(0m, coffee.DiscountValue);
+            }
+            finally
+            {
+                db.Sql("update Product_Anbar set Exist = 10 where ProductId in (select ProductId from Product where ProductCode in ('K-1', 'K-2'))\n" +
+                    "update Product set ForceDiscountByValue = 0, DiscountValue = 0, PercentDiscount = 0 where ProductCode = 'K-2'");
+                db.Answer = DialogResult.Yes;
+                kiosk.Close();
+                db.Answer = DialogResult.OK;
+                Clean();
+            }
+        }
     }
 }
