@@ -375,12 +375,12 @@ namespace Welvevik.WinUI.Forms
                     {
                         bool IfTheProductIdExist = false;
                         #region لوپ چک  آشپزخانه های دیگر
-                        // Only the first row with the same ProductId is copied, and the break
-                        // after it stops the search.
+                        // Only the item's own row is copied, so a product ordered on two rows is
+                        // repeated with each row's own quantity and description.
                         for (int indexProduct = 0; indexProduct < ds.Tables["اطلاعات فاکتور"].Rows.Count; indexProduct++)
                         {
                             int tmpKitchenId = Convert.ToInt32(ds.Tables["اطلاعات فاکتور"].Rows[indexProduct]["KitchenId"]);
-                            if (Convert.ToInt32(ds.Tables["اطلاعات فاکتور"].Rows[indexProduct]["ProductId"]) == ProductId)
+                            if (indexProduct == indexInvoice)
                             {
                                 bool isOK = true;
                                 if (ReprintInKitchenIfOtherExist)
