@@ -346,7 +346,7 @@ namespace Welvevik.WinUI.Forms
                         // is 1; any other unit size uses the line's percentage.
                         if (SItemGridDapperdata.FewInUOM == 1)
                         {
-                            if (productAnbarData.TheProduct.ForceDiscountByValue)
+                            if (productAnbarData.TheProduct.ForceDiscountByValue && SItemGridDapperdata.DiscountPercent > 0)
                             {
                                 // A fixed discount is per unit; 3 units with a DiscountValue of
                                 // 500 give 1500.
