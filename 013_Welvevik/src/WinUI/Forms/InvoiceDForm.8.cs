@@ -283,7 +283,7 @@ namespace Welvevik.WinUI.Forms
                         // subtracted below.
                         if (x1.FewInUOM == 1)
                         {
-                            if (productAnbarData.TheProduct.ForceDiscountByValue == true)
+                            if (productAnbarData.TheProduct.ForceDiscountByValue == true && x1.DiscountPercent > 0)
                             {
                                 // A value discount is per unit: Few 3 times DiscountValue 500
                                 // gives 1500, whatever the price.
