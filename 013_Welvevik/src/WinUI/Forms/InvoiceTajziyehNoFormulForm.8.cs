@@ -188,6 +188,7 @@ namespace Welvevik.WinUI.Forms
                 {
                     stiReport_My.Show(true);
                 }
+                stiReport_My.Dispose();
             }
             else
             {
@@ -402,7 +403,12 @@ WHERE     (dbo.Invoice_TolidItem.Invoice_TolidId = @Invoice_TolidId)";
                 return;
             }
 
-            decimal myFew = Convert.ToDecimal(Convert.ToString(myTextEdit.EditValue));
+            // Text that is not a number, such as one with two dots, is skipped like a partial entry.
+            decimal myFew;
+            if (!decimal.TryParse(Convert.ToString(myTextEdit.EditValue), out myFew))
+            {
+                return;
+            }
             CallFewChanged(gridView1.FocusedRowHandle, myFew);
             // A quantity refused at the limit's question is taken back out of the open cell, so the
             // grid does not post it beside the row's old totals.
