@@ -134,8 +134,7 @@ namespace Welvevik.WinUI.Forms
                                                     // IndexOf returns -1 when "SubServer" is absent and
                                                     // 0 when it is at the start. Both count as "not a
                                                     // sub-server" here, so the prompts appear. On a
-                                                    // sub-server kit the method returns silently with no
-                                                    // message.
+                                                    // sub-server kit the code is reported as not found.
                                                     if (SplashForm._Kit.IndexOf("SubServer") <= 0)
                                                     {
 
@@ -187,6 +186,8 @@ namespace Welvevik.WinUI.Forms
                                                                 Button1);
                                                         return;
                                                     }
+                                                    XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                                    return;
 
 
                                                 }
@@ -295,6 +296,8 @@ namespace Welvevik.WinUI.Forms
 
                                                     return;
                                                 }
+                                                XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                                return;
 
 
                                             }
@@ -388,6 +391,8 @@ namespace Welvevik.WinUI.Forms
 
                                                 return;
                                             }
+                                            XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                            return;
 
 
                                         }
@@ -577,6 +582,8 @@ namespace Welvevik.WinUI.Forms
 
                                         return;
                                     }
+                                    XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                    return;
 
 
                                 }
