@@ -62,6 +62,7 @@ namespace Welvevik.WinUI.Forms
 				}
 				DS = null;
 			}
+			frm.Dispose();
 		}
 
 		private void lookUpEdit_SubGroup_KeyPress(object sender, KeyPressEventArgs e)
@@ -122,6 +123,7 @@ namespace Welvevik.WinUI.Forms
 						lookUpEdit_SubGroup.EditValue = null;
 					}
 				}
+				frm.Dispose();
 			}
 		}
 
@@ -144,7 +146,7 @@ namespace Welvevik.WinUI.Forms
 			// both of them.
 			if (lookUpEdit_Anbar.EditValue != null && lookUpEdit_SubGroup.EditValue != null)
 			{
-				ProductsList frm = new ProductsList(true, 'K', "ProductName", "");
+				using ProductsList frm = new ProductsList(true, 'K', "ProductName", "");
 				DataSet DS;
 				Product_AnbarDATA TPa;
 
@@ -214,9 +216,14 @@ namespace Welvevik.WinUI.Forms
 			{
 				textEdit_TedadTolidi.EditValue = 1;
 			}
-			// A '/' in the text is read as the decimal separator. Any text that cannot be parsed
-			// as a number throws an exception here, because this handler has no try block.
-			if (Convert.ToDecimal(textEdit_TedadTolidi.EditValue.ToString().Replace('/', '.')) == 0)
+			// A '/' in the text is read as the decimal separator. Text that cannot be parsed as a
+			// number is left for Validating, with no price calculation.
+			decimal tedad;
+			if (!decimal.TryParse(textEdit_TedadTolidi.EditValue.ToString().Replace('/', '.'), out tedad))
+			{
+				return;
+			}
+			if (tedad == 0)
 			{
 				textEdit_TedadTolidi.EditValue = 1;
 			}
