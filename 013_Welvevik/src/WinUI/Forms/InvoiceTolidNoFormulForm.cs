@@ -220,19 +220,28 @@ namespace Welvevik.WinUI.Forms
             view.SaveLayoutToXml(SavedGridLookUpEdit_ProductCodeInPopupGridViewLayoutFileName);
         }
 
+        // Counts the popup searches, so a search that ends after a newer one does not show its list.
+        private int refreshpopupGridVersion;
+
         /// <summary>Lists the products whose code (or technical code, in that column) contains the text.</summary>
         private async void RefreshpopupGridByProductCode(string myProductCode)
         {
+            int version = ++refreshpopupGridVersion;
             bool fanni = gridView1.FocusedColumn?.FieldName == "ProductFanniCode";
-            ShowPopupProducts(await System.Threading.Tasks.Task.Run(() => fanni
+            var products = await System.Threading.Tasks.Task.Run(() => fanni
                 ? m_ProductDA.FindProductSearchByProductFanniCodeInInvoiceFDTOByDapper(myProductCode)
-                : m_ProductDA.FindProductSearchByProductCodeInInvoiceFDTOByDapper(myProductCode)));
+                : m_ProductDA.FindProductSearchByProductCodeInInvoiceFDTOByDapper(myProductCode));
+            if (version == refreshpopupGridVersion)
+                ShowPopupProducts(products);
         }
 
         /// <summary>Lists the products whose name holds every word of the text.</summary>
         private async void RefreshpopupGridByPartialProductName(string myPartialProductName)
         {
-            ShowPopupProducts(await System.Threading.Tasks.Task.Run(() => m_ProductDA.FindProductSearchByPartialProductNameInInvoiceFDTOByDapper(myPartialProductName, true)));
+            int version = ++refreshpopupGridVersion;
+            var products = await System.Threading.Tasks.Task.Run(() => m_ProductDA.FindProductSearchByPartialProductNameInInvoiceFDTOByDapper(myPartialProductName, true));
+            if (version == refreshpopupGridVersion)
+                ShowPopupProducts(products);
         }
 
         /// <summary>
@@ -809,6 +818,8 @@ namespace Welvevik.WinUI.Forms
                     lookUpEdit_Product.EditValue = ds.Tables["Product_Anbar"].Rows[0]["ProductId"];
                 else
                     lookUpEdit_Product.EditValue = null;
+                // The same product in the new warehouse fires no change, so its stock is read here.
+                lookUpEdit_Product_EditValueChanged(lookUpEdit_Product, EventArgs.Empty);
                 ds = null;
             }
             else
@@ -962,6 +973,7 @@ namespace Welvevik.WinUI.Forms
                     lookUpEdit_Anbar.EditValue = null;
                 ds = null;
             }
+            AnbarList.Dispose();
         }
 
         #endregion
