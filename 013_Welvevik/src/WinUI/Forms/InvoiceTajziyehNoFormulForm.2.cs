@@ -32,11 +32,17 @@ namespace Welvevik.WinUI.Forms
             // This method is async void, so exceptions after the await are not seen by the caller.
             // The loading panel stays on until the data comes back and the columns are rebuilt.
             gridView_PopupContainerEdit_ProductCode.ShowLoadingPanel();
+            int version = ++refreshpopupGridByProductCodeVersion;
             List<ProductSearchInInvoiceFPopupContainerDapperDTO> repositoryDataDT = new List<ProductSearchInInvoiceFPopupContainerDapperDTO>();
 
             // The search runs on a worker thread. Execution resumes on the UI thread, so the grid
             // can be touched safely after this line.
             repositoryDataDT = await Task.Run(() => GetproductByPartialProductName(myPartialProductName));
+            // A newer code or name search fills the same popup, so this older one stops here.
+            if (version != refreshpopupGridByProductCodeVersion)
+            {
+                return;
+            }
 
             gridControl_PopupContainerEdit_ProductCode.DataSource = repositoryDataDT;
             gridControl_PopupContainerEdit_ProductCode.ForceInitialize();
