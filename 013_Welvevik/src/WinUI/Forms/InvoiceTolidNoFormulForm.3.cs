@@ -722,8 +722,9 @@ namespace Welvevik.WinUI.Forms
 
 
             // Converts with the current culture and recalculates the focused row on each keystroke
-            // once the text forms a number.
-            var price = Convert.ToDecimal(txtbox.EditValue);
+            // once the text forms a number; text with several points is skipped.
+            if (!decimal.TryParse(Convert.ToString(txtbox.EditValue), out decimal price))
+                return;
             CallPriceChanged(gridView1.FocusedRowHandle, price);
 
         }
