@@ -365,9 +365,9 @@ namespace Welvevik.WinUI.Forms
             if (txtedit == null) return;
             if (Convert.ToString(txtedit.EditValue) == "") return;
             // A value ending in a decimal point, such as "2.", is still being typed and is skipped
-            // so Convert.ToDecimal only sees complete numbers.
+            // so only complete numbers are read; text with several points is skipped too.
             if (Convert.ToString(txtedit.EditValue).EndsWith(".")) return;
-            decimal myFewNewValue = Convert.ToDecimal(Convert.ToString(txtedit.EditValue));
+            if (!decimal.TryParse(Convert.ToString(txtedit.EditValue), out decimal myFewNewValue)) return;
             CallFewChanged(gridView1.FocusedRowHandle, myFewNewValue);
             // A quantity refused at the limit's question is taken back out of the open cell, so the
             // grid does not post it beside the row's old totals.
