@@ -109,5 +109,32 @@ namespace Welvevik.Production.Tests
             Assert.Equal(new[] { 1m, 2.5m }, Enumerable.Range(0, view.DataRowCount).Select(i => Convert.ToDecimal(view.GetRowCellValue(i, "Mandeh"))).OrderBy(m => m));
             atDate.Close();
         }
+
+        [Fact]
+        public void BreakDownWithoutFormulaUnderTheSubServerKitSaysAnUnknownCodeIsNotFound()
+        {
+            // a code typed on a branch (SubServer kit) that matches nothing: said so, no row added (issue 91)
+            string pc = Dns.GetHostName().Trim().ToLower();
+            new Welvevik.MODEL.DA.MyPcDefaultDA().UpdateBool(pc, "DontShowSearchProduct", true);
+            new Welvevik.MODEL.DA.MyPcDefaultDA().UpdateBool(pc, "UseBarcodeReader", false);
+            string kit = SplashForm._Kit;
+            SplashForm._Kit = " SubServer";
+            var form = new InvoiceTajziyehNoFormulForm();
+            try
+            {
+                form.Show();
+                db.Messages.Clear();
+                TypeCode(form, "NO-SUCH-91");
+                Assert.Contains("کد یافت نشد", db.Messages);
+                Assert.Equal(0, Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1").DataRowCount);
+            }
+            finally
+            {
+                SplashForm._Kit = kit;
+                db.Answer = DialogResult.Yes;
+                form.Close();
+                db.Answer = DialogResult.OK;
+            }
+        }
     }
 }
