@@ -593,10 +593,11 @@ public partial class TajziyehFormulaForm : MySimpleBasedSizableForm
         {
             return m_ProductDA.FindProductSearchByProductFanniCodeInInvoiceFDTOByDapper(myProductCode);
         }
+        private int refreshpopupGridVersion;
         /// <summary>
         /// This is async void, so callers cannot await it and any exception after the await goes to
-        /// the UI thread's handler. If two searches overlap, the one that finishes last decides
-        /// what the grid shows.
+        /// the UI thread's handler. If two searches overlap, only the one started last fills the
+        /// grid.
         /// </summary>
         async void RefreshpopupGridByProductCode(string myProductCode)
         {
@@ -604,6 +605,7 @@ public partial class TajziyehFormulaForm : MySimpleBasedSizableForm
             // The loading panel stays up until data binding is done. If the query throws,
             // HideLoadingPanel is never reached.
             gridView_PopupContainerEdit_ProductCode.ShowLoadingPanel();          
+            int version = ++refreshpopupGridVersion;
 
             #region BackGroundWork
             List<ProductSearchInInvoiceFPopupContainerDapperDTO> default_ProductCode_DTO = new List<ProductSearchInInvoiceFPopupContainerDapperDTO>();    
@@ -625,6 +627,10 @@ public partial class TajziyehFormulaForm : MySimpleBasedSizableForm
                     break;
             }
             #endregion
+            if (version != refreshpopupGridVersion)
+            {
+                return;
+            }
 
             gridControl_PopupContainerEdit_ProductCode.DataSource = default_ProductCode_DTO;
             gridControl_PopupContainerEdit_ProductCode.ForceInitialize();
@@ -708,12 +714,17 @@ public partial class TajziyehFormulaForm : MySimpleBasedSizableForm
         {
 
             gridView_PopupContainerEdit_ProductCode.ShowLoadingPanel();
+            int version = ++refreshpopupGridVersion;
             #region BackGroundWork
             List<ProductSearchInInvoiceFPopupContainerDapperDTO> default_ProductCode_DTO = new List<ProductSearchInInvoiceFPopupContainerDapperDTO>();
 
             default_ProductCode_DTO = await Task.Run(()=> GetproductByPartialProductName(myPartialProductName));
 
             #endregion
+            if (version != refreshpopupGridVersion)
+            {
+                return;
+            }
 
             gridControl_PopupContainerEdit_ProductCode.DataSource = default_ProductCode_DTO;
             gridControl_PopupContainerEdit_ProductCode.ForceInitialize();
