@@ -239,6 +239,7 @@ namespace Welvevik.WinUI.Forms
             return m_ProductDA.FindProductSearchByProductFanniCodeInInvoiceFDTOByDapper(myProductCode);
         }
 
+        private int refreshpopupGridVersion;
         /// <summary>
         /// This is async void, so the caller cannot await it or catch its exceptions. The query
         /// runs on the thread pool, and the code after each await resumes on the UI thread, where
@@ -248,6 +249,7 @@ namespace Welvevik.WinUI.Forms
         private async void RefreshpopupGridByProductCode(string myProductCode)
         {
             gridView_PopupContainerEdit_ProductCode.ShowLoadingPanel();
+            int version = ++refreshpopupGridVersion;
             List<ProductSearchInInvoiceFPopupContainerDapperDTO> Datasource = new List<ProductSearchInInvoiceFPopupContainerDapperDTO>();
             // The query is chosen by the column stored in the Popup handler. It is read when this
             // method runs, so it follows whichever column opened the popup last.
@@ -275,6 +277,10 @@ namespace Welvevik.WinUI.Forms
                     }
             }
 
+            if (version != refreshpopupGridVersion)
+            {
+                return;
+            }
 
             gridControl_PopupContainerEdit_ProductCode.DataSource = Datasource;
             gridControl_PopupContainerEdit_ProductCode.ForceInitialize();
@@ -343,6 +349,7 @@ namespace Welvevik.WinUI.Forms
         private async void RefreshpopupGridByPartialProductName(string myPartialProductName)
         {
             gridView_PopupContainerEdit_ProductCode.ShowLoadingPanel();
+            int version = ++refreshpopupGridVersion;
 
             List<ProductSearchInInvoiceFPopupContainerDapperDTO> Datasource = new List<ProductSearchInInvoiceFPopupContainerDapperDTO>();
 
@@ -351,6 +358,10 @@ namespace Welvevik.WinUI.Forms
                 return GetproductByPartialProductName(myPartialProductName);
             });
 
+            if (version != refreshpopupGridVersion)
+            {
+                return;
+            }
 
             gridControl_PopupContainerEdit_ProductCode.DataSource = Datasource;
             gridControl_PopupContainerEdit_ProductCode.ForceInitialize();
