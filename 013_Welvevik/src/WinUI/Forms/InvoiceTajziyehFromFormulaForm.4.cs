@@ -569,6 +569,8 @@ namespace Welvevik.WinUI.Forms
 
 
             InvoiceTolid_J_FromFormul_DataSet _InvoiceTolidDS = GetInvoiceTolid_J_FromFormulGridDtos(Invoice_TolidId);
+            if (_InvoiceTolidDS == null)
+                return;
 
             // Without "ProductFanniCode" in the kit, that column is taken out of every table so
             // the report never sees it.
