@@ -108,11 +108,10 @@ namespace Welvevik.WinUI.Forms
                 #endregion complete of fields
 
                 newItem.AnbarId = item.AnbarId;
-                // The warehouse and product objects are taken from the form's current stock
-                // record, not from the grid row.
-                newItem.TheAnbar = ProAnbarData_Current.TheAnbar;
+                // The warehouse and product objects are loaded from the row's own ids.
+                newItem.TheAnbar = m_AnbarDA.GetByIdByDapper(item.AnbarId);
                 newItem.ProductId = item.ProductId;
-                newItem.TheProduct = ProAnbarData_Current.TheProduct;
+                newItem.TheProduct = m_ProductDA.GetByIdByDapper(item.ProductId);
                 newItem.ProductCode = item.ProductCode;
                 newItem.BaseUOMId = item.BaseUOMId;
                 newItem.UOMId = item.UOMId;
