@@ -270,9 +270,9 @@ namespace Welvevik.WinUI.Forms
                 }
 
                 my_Invoice_TolidItem.AnbarId = myTemp.AnbarId;
-                my_Invoice_TolidItem.TheAnbar = ProAnbarData_Current.TheAnbar;
+                my_Invoice_TolidItem.TheAnbar = m_AnbarDA.GetByIdByDapper(myTemp.AnbarId);
                 my_Invoice_TolidItem.ProductId = myTemp.ProductId;
-                my_Invoice_TolidItem.TheProduct = ProAnbarData_Current.TheProduct;
+                my_Invoice_TolidItem.TheProduct = m_ProductDA.GetByIdByDapper(myTemp.ProductId);
                 my_Invoice_TolidItem.ProductCode = myTemp.ProductCode;
                 my_Invoice_TolidItem.BaseUOMId = myTemp.BaseUOMId;
                 my_Invoice_TolidItem.UOMId = myTemp.UOMId;
