@@ -115,6 +115,8 @@ namespace Welvevik.WinUI.Forms
             }
 
             stiDataSet.InvoiceTolid_T_FromFormul_DataSet myDataSet = GetInvoiceTolid_T_FromFormulGridDtos(Invoice_TolidId);
+            if (myDataSet == null)
+                return;
 
             // When the kit string has no ProductFanniCode entry, that column is removed from all
             // four tables that select it, so the report never receives the technical code; the two
@@ -197,7 +199,7 @@ namespace Welvevik.WinUI.Forms
         /// Fills six tables of one typed data set for the report: invoice header, invoice items,
         /// invoice production costs, formula header, formula items and formula costs. Each query
         /// uses its own connection, and a failing query only shows its message, leaving that table
-        /// empty.
+        /// empty; an empty invoice header (failed query or no such invoice) gives null.
         /// </summary>
         private stiDataSet.InvoiceTolid_T_FromFormul_DataSet GetInvoiceTolid_T_FromFormulGridDtos(int invoice_TolidId)
         {
@@ -249,6 +251,9 @@ namespace Welvevik.WinUI.Forms
                              MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 }
             }
+
+            if (myDataSet.Tables["اطلاعات فاکتور"].Rows.Count == 0)
+                return null;
 
             decimal sumHazinehValue = m_Invoice_TolidHazinehSarfaslDA.GetSumHazinehValue(invoice_TolidId);
             // Overwrites the placeholder 0 AS SumHazinehValue from the header query with the
@@ -333,7 +338,7 @@ namespace Welvevik.WinUI.Forms
 
 
             // The formula queries below depend on this id, so the invoice header must be filled
-            // before them; Rows[0] assumes the header query returned at least one row.
+            // before them; Rows[0] exists, an empty header returned null above.
             int tolidFormulaId = Convert.ToInt32(myDataSet.Tables["اطلاعات فاکتور"].Rows[0]["TolidFormulaId"]);
 
             using (SqlConnection MyConnection = new SqlConnection(SplashForm.ConStr))
