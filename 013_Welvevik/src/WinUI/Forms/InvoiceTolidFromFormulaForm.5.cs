@@ -119,11 +119,11 @@ namespace Welvevik.WinUI.Forms
             if (ProductView.GroupedColumns.Count > 0)
                 return;
             DeltaRow = ProductView.GetDataSourceRowIndex(ProductView.FocusedRowHandle);
+            List<TolidFormulaItemFromFormulaGrid_DapperDATA> List1 = (ProductView.GridControl.DataSource as IEnumerable<TolidFormulaItemFromFormulaGrid_DapperDATA>).ToList();
             // The last row cannot move down, and a negative index means no data row is focused.
-            if (DeltaRow < 0 || DeltaRow + 1 >= ProductView.DataRowCount)
+            if (DeltaRow < 0 || DeltaRow + 1 >= List1.Count)
                 return;
 
-            List<TolidFormulaItemFromFormulaGrid_DapperDATA> List1 = (ProductView.GridControl.DataSource as IEnumerable<TolidFormulaItemFromFormulaGrid_DapperDATA>).ToList();
             TolidFormulaItemFromFormulaGrid_DapperDATA pro = ProductView.GetRow(ProductView.FocusedRowHandle) as TolidFormulaItemFromFormulaGrid_DapperDATA;
 
             // The copy is inserted two slots ahead, past the following row, and the original,
@@ -339,7 +339,10 @@ namespace Welvevik.WinUI.Forms
         {
 
             decimal ExistNow;
-            ExistNow = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(_Mypro.AnbarId, _Mypro.ProductId).FirstExist;
+            Product_AnbarDATA _Pro_Anbar = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(_Mypro.AnbarId, _Mypro.ProductId);
+            if (_Pro_Anbar == null)
+                return;
+            ExistNow = _Pro_Anbar.FirstExist;
             // The running value starts from the opening stock priced at the first purchase price.
             // With FirstExist 10 and FirstPurchasePrice 5, the start value is 50.
             decimal Black_Invoice_SumPrice = _Mypro.FirstPurchasePrice * ExistNow;
