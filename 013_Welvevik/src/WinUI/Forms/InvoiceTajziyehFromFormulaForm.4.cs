@@ -277,7 +277,10 @@ namespace Welvevik.WinUI.Forms
         {
             // The opening quantity and the first purchase price together form the starting value,
             // so a product with no opening stock starts at a value of zero.
-            decimal first = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(_Mypro.AnbarId, _Mypro.ProductId).FirstExist;
+            Product_AnbarDATA _Pro_Anbar = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(_Mypro.AnbarId, _Mypro.ProductId);
+            if (_Pro_Anbar == null)
+                return;
+            decimal first = _Pro_Anbar.FirstExist;
             decimal Sumprice = _Mypro.FirstPurchasePrice * first;
             DataSet ds = m_InvoiceDA.TotalInvoiceKX_UnlimitDateTime(_Mypro.AnbarId, _Mypro.ProductId);
             // With no invoice rows, the average is written only when the production queries also
