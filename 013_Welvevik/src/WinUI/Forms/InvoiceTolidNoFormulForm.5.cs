@@ -403,7 +403,10 @@ namespace Welvevik.WinUI.Forms
 			// The starting stock (FirstExist) valued at the first purchase price is the base the
 			// invoice rows add to or subtract from. Example: FirstExist 5 at FirstPurchasePrice
 			// 100 starts at TotalPrice 500 and TotalFew 5.
-			decimal TotalFew = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(_Mypro.AnbarId, _Mypro.ProductId).FirstExist;
+			Welvevik.MODEL.DATA.Product_AnbarDATA _Pro_Anbar = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(_Mypro.AnbarId, _Mypro.ProductId);
+			if (_Pro_Anbar == null)
+				return;
+			decimal TotalFew = _Pro_Anbar.FirstExist;
 			decimal TotalPrice = _Mypro.FirstPurchasePrice * TotalFew;
 			DataSet InvoiceSet = m_InvoiceDA.TotalInvoiceKX_UnlimitDateTime(_Mypro.AnbarId, _Mypro.ProductId);
 			// With no invoice rows the average is the first purchase price. It is written only
