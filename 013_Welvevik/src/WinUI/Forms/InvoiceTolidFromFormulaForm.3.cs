@@ -116,13 +116,13 @@ namespace Welvevik.WinUI.Forms
             // would throw.
             if (Convert.ToString(textEdit_TedadTolidi.EditValue) == "")
                 textEdit_TedadTolidi.EditValue = 1;
-            // A zero quantity is reset to 1 so that the per-unit division in
-            // MohasebehPriceTamamShodeh never divides by zero.
-            if (Convert.ToDecimal(textEdit_TedadTolidi.EditValue.ToString().Replace('/', '.')) == 0)
-                textEdit_TedadTolidi.EditValue = 1;
 
             try
             {
+                // A zero quantity is reset to 1 so that the per-unit division in
+                // MohasebehPriceTamamShodeh never divides by zero.
+                if (Convert.ToDecimal(textEdit_TedadTolidi.EditValue.ToString().Replace('/', '.')) == 0)
+                    textEdit_TedadTolidi.EditValue = 1;
                 gridView1.ClearColumnsFilter();
                 for (int i = 0; i < gridView1.DataRowCount; i++)
                 {
