@@ -194,5 +194,51 @@ namespace Welvevik.Production.Tests
             form.Close();
             db.Answer = DialogResult.OK;
         }
+
+        /// <summary> a service (Model #*Not_Article*#) among a formula's materials keeps its stock when an invoice produces from the
+        /// formula: each item is saved with its own product, not the produced one (issue 91) </summary>
+        [Fact]
+        public void ProductionFromFormulaMovesNoStockOfAServiceMaterial()
+        {
+            int anbar = Id("insert into Anbar (AnbarName) values (N'انبار خدمت')");
+            int main = Id("insert into ProductMainGroup (ProductMainGroupName) values (N'گروه خدمت')");
+            int sub = Id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'زیرگروه خدمت', " + main + ")");
+            int uom = Id("insert into UOM (UOMName) values (N'عدد')");
+            int bread = Product(anbar, sub, uom, "SV-1", "نان خدمت", 0, 0), flour = Product(anbar, sub, uom, "SV-2", "آرد خدمت", 10, 500), baking = Product(anbar, sub, uom, "SV-3", "پخت خدمت", 0, 100);
+            db.Sql("update Product set Model = N'#*Not_Article*#' where ProductId = " + baking);
+            db.Sql("if not exists (select * from Sanad where End_Save = 1) insert into Sanad (SanadDate, End_Save, Comment) values ('2000-01-01', 1, N'افتتاحیه')");
+            int formula = Id("insert into TolidFormula (TypeLine, AnbarId, ProductId, ProductCode, UOMId, Comment, UserId, Few) values ('T', " + anbar + ", " + bread + ", 'SV-1', " + uom + ", N'', 1, 1)");
+            foreach (var (product, code) in new[] { (flour, "SV-2"), (baking, "SV-3") })
+                db.Sql("insert into TolidFormulaItem (TolidFormulaId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, Few, FewInUOM, Description) values (" + formula + ", " + anbar + ", " + product + ", '" + code + "', " + uom + ", " + uom + ", 2, 2, N'')");
+            var invoices = Open(new Invoice_TolidList(false));
+            db.Answer = DialogResult.Yes;
+            Press<InvoiceTolidFromFormulaForm>(invoices, "barButtonItem_New", form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_Product").EditValue = bread;
+                Get<CheckEdit>(form, "checkEdit_PrintInvoice").Checked = false;
+                Dialog<InvoiceTolidAcceptForm>(() => Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick(),
+                    accept => Get<SimpleButton>(accept, "simpleButton_Taeed").PerformClick());
+            });
+            db.Answer = DialogResult.OK;
+            invoices.Close();
+            Assert.Equal(8m, Exist(anbar, flour));
+            Assert.Equal(0m, Exist(anbar, baking));
+            Assert.Equal(1m, Exist(anbar, bread));
+        }
+
+        /// <summary> a lone "." typed as the break-down quantity (the key filter lets it through) is shown as a message instead of
+        /// being thrown out of the box's change handler (issue 91) </summary>
+        [Fact]
+        public void BreakDownQuantityThatIsNoNumberIsShownNotThrown()
+        {
+            var form = new InvoiceTajziyehFromFormulaForm();
+            form.Show();
+            db.Messages.Clear();
+            Get<TextEdit>(form, "textEdit_TedadTolidi").EditValue = ".";
+            Assert.NotEmpty(db.Messages);
+            db.Answer = DialogResult.Yes;
+            form.Close();
+            db.Answer = DialogResult.OK;
+        }
     }
 }
