@@ -329,8 +329,8 @@ namespace Welvevik.WinUI.Forms
 
             string mobile = theCustomer.OfficeMobile;
 
-            // The prompt appears only for an empty string. A null mobile number skips it.
-            if (mobile == "" && m_SoftwareSettingDA.GetBoolByName("RequestMobile"))
+            // The prompt appears for an empty or null mobile number.
+            if (string.IsNullOrEmpty(mobile) && m_SoftwareSettingDA.GetBoolByName("RequestMobile"))
             {
                 RequestMobileForm frm = new RequestMobileForm();
                 if (frm.ShowDialog() == DialogResult.OK)
