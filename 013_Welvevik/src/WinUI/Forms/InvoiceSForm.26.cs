@@ -51,6 +51,7 @@ namespace Welvevik.WinUI.Forms
                 {
                     tReader.Abort();
                 }
+                tReader = null;
 
                 errMsg = "Closing Client Error";
                 if (client != null)
@@ -82,7 +83,7 @@ namespace Welvevik.WinUI.Forms
                 errMsg = "Creating ReadLANResponse Error";
                 // The response is read on a background thread so the UI is not blocked for up to
                 // the 60-second read timeout. The stream is captured by the lambda, and the reader
-                // closes the shared client when it finishes.
+                // closes the shared client when it finishes, if it is still the current reader.
                 tReader = new Thread(() => ReadLANResponse_Parsian(nwStream));
                 tReader.IsBackground = true;
                 tReader.Start();
@@ -124,7 +125,7 @@ namespace Welvevik.WinUI.Forms
                     }
 
                     errMsg = "Closing Client Error in ReadLANResponse";
-                    if (client != null)
+                    if (client != null && tReader == Thread.CurrentThread)
                     {
                         client.Close();
                     }
@@ -142,7 +143,7 @@ namespace Welvevik.WinUI.Forms
             }
             catch (Exception ex)
             {
-                if (client != null)
+                if (client != null && tReader == Thread.CurrentThread)
                 {
                     client.Close();
                 }
@@ -323,10 +324,9 @@ namespace Welvevik.WinUI.Forms
             // ResponseDescription.
             if (posResult.ResponseCode == "00")
             {
-                // This message box is shown from the calling thread before the switch to the UI
-                // thread. The alert and the auto-save run on the UI thread only after it is
-                // dismissed.
-                XtraMessageBox.Show(this,"تراکنش با موفقیت انجام شد", "تراکنش موفق");
+                // This message box is shown on the UI thread first. The alert and the auto-save
+                // run on the UI thread only after it is dismissed.
+                this.Invoke(new MethodInvoker(() => XtraMessageBox.Show(this,"تراکنش با موفقیت انجام شد", "تراکنش موفق")));
 
                 if (this.InvokeRequired)
                 {
@@ -352,7 +352,7 @@ namespace Welvevik.WinUI.Forms
             }
             else
             {
-                XtraMessageBox.Show(this,posResult.ResponseDescription, "تراکنش ناموفق");
+                this.Invoke(new MethodInvoker(() => XtraMessageBox.Show(this,posResult.ResponseDescription, "تراکنش ناموفق")));
 
                 if (this.InvokeRequired)
                 {
@@ -495,8 +495,9 @@ namespace Welvevik.WinUI.Forms
 
                     toolTip.Setup(args);
                     toolTip.AllowHtmlText = DevExpress.Utils.DefaultBoolean.False;
-                    // This subscribes the shared default tooltip controller once per invoice on
-                    // every refresh, so the handler count grows with each rebuild.
+                    // The handler is removed before being added, so the shared default tooltip
+                    // controller holds it only once.
+                    defaultTooltipController.HyperlinkClick -= new DevExpress.Utils.HyperlinkClickEventHandler(this.defaultTooltipController_HyperlinkClick);
                     defaultTooltipController.HyperlinkClick += new DevExpress.Utils.HyperlinkClickEventHandler(this.defaultTooltipController_HyperlinkClick);
 
                     barEditItem1.SuperTip = toolTip;
@@ -508,6 +509,7 @@ namespace Welvevik.WinUI.Forms
                 {
                     this.barManager1.EndUpdate();
                     RefreshPanelMovaghat();
+                    return;
                 }
             }
 
