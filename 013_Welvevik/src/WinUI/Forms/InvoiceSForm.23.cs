@@ -168,6 +168,11 @@ namespace Welvevik.WinUI.Forms
             }
 
             stiDataSet.Ghabz_DataSet ds = GetGhabzGridDtos(GhabzId);
+            if (ds == null)
+            {
+                Enabled = true;
+                return;
+            }
 
 
 
@@ -294,9 +299,9 @@ namespace Welvevik.WinUI.Forms
                     }
                     catch (Exception ex)
                     {
-                        // A failed query is only shown, and building the data set goes on with
-                        // whatever was filled.
+                        // A failed query is shown, and no data set is returned.
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                     finally
                     {
@@ -314,8 +319,7 @@ namespace Welvevik.WinUI.Forms
                 theGhabzJamFlagCode = jamFlagCode + "0" + GhabzId.ToString();
 
             // This needs the header query above to have returned at least one row. If it returned
-            // none, Rows[0] throws, and it also throws when that query failed and its error was
-            // only shown.
+            // none, Rows[0] throws.
             ds.Tables["اطلاعات قبض"].Rows[0]["TotalBarcode"] = theGhabzJamFlagCode;
 
 
@@ -356,6 +360,7 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                     finally
                     {
