@@ -93,5 +93,34 @@ namespace Welvevik.Sales.Tests
             Assert.Equal(few, Convert.ToDecimal(Scalar("select i.Few from SpeedInvoiceDeletedItem i join SpeedInvoiceDeleted d on d.SpeedInvoiceDeletedId = i.SpeedInvoiceDeletedId where d.SpeedInvoiceId = " + id)));
             list.Close();
         }
+
+        /// <summary>
+        /// issue 91: on a SubServer kit, where no quick product definition is offered, a code that matches nothing
+        /// is reported as not found instead of reaching the insert with an empty product (a null dereference)
+        /// </summary>
+        [Fact]
+        public void UnknownCodeOnSubServerKitIsReportedNotFound()
+        {
+            int customer = db.Customer("C-S2");
+            db.Sql("if not exists (select * from MyPcDefault where Name = N'DontShowSearchProduct') insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + Dns.GetHostName().Trim().ToLower() + "', N'DontShowSearchProduct', 1)");
+            var list = Open(new SpeedInvoiceSList(false));
+            string notFound = null;
+            SplashForm._Kit = " SubServer";
+            try
+            {
+                Press<InvoiceSForm>(list, "barButtonItem_New", form =>
+                {
+                    Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                    db.Messages.Clear();
+                    TypeCode(form, "NO-SUCH-CODE");
+                    notFound = string.Join("|", db.Messages);
+                    db.Answer = DialogResult.Yes;
+                    form.Close();
+                    db.Answer = DialogResult.OK;
+                });
+            }
+            finally { SplashForm._Kit = ""; list.Close(); }
+            Assert.Contains("کد یافت نشد", notFound);
+        }
     }
 }
