@@ -63,10 +63,9 @@ namespace Welvevik.WinUI.Forms
             }
 
             string OfficeMobile = theCustomer.OfficeMobile;
-            // The prompt opens only when OfficeMobile equals the empty string; a null number skips
-            // it. Cancelling the dialog leaves the number empty, so the later messages that need a
-            // mobile are skipped.
-            if (OfficeMobile == "" && m_SoftwareSettingDA.GetBoolByName("RequestMobile"))
+            // The prompt opens when OfficeMobile is empty or null. Cancelling the dialog leaves the
+            // number empty, so the later messages that need a mobile are skipped.
+            if (string.IsNullOrEmpty(OfficeMobile) && m_SoftwareSettingDA.GetBoolByName("RequestMobile"))
             {
 
                 RequestMobileForm frm_RequestMobileForm = new RequestMobileForm();
