@@ -86,10 +86,8 @@ namespace Welvevik.WinUI.Forms
                 return;
             }
             string OfficeMobile = myCustomerData.OfficeMobile;
-            // The mobile is asked for only when the customer record has exactly an empty string. A
-            // null mobile skips the dialog, and the IsNullOrEmpty checks below then skip both
-            // messages.
-            if (OfficeMobile == "" && m_SoftwareSettingDA.GetBoolByName("RequestMobile"))
+            // The mobile is asked for when the customer record has an empty or null mobile.
+            if (string.IsNullOrEmpty(OfficeMobile) && m_SoftwareSettingDA.GetBoolByName("RequestMobile"))
             {
                 RequestMobileForm requestMobileForm = new RequestMobileForm();
                 if (requestMobileForm.ShowDialog() == DialogResult.OK)
