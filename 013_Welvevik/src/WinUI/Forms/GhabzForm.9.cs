@@ -25,8 +25,8 @@ namespace Welvevik.WinUI.Forms
     {
         /// <summary>
         /// Builds the print dataset for one receipt: header row into "اطلاعات قبض", item rows into
-        /// "اطلاعات اقلام قبض". A failed query only shows a message, so the caller can get a
-        /// dataset with an empty table.
+        /// "اطلاعات اقلام قبض". A failed query shows a message and null is returned, so the
+        /// caller stops.
         /// </summary>
         private stiDataSet.Ghabz_DataSet GetGhabzGridDtos(long GhabzId)
         {
@@ -63,6 +63,7 @@ namespace Welvevik.WinUI.Forms
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
                                 MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -79,8 +80,8 @@ namespace Welvevik.WinUI.Forms
                 TotalBarcode = GhabzJamFlagCode + "0" + GhabzId.ToString() ;
             }
 
-            // Assumes the header query returned a row. If the receipt id is missing or the first
-            // query failed, Rows[0] throws here, outside any try block.
+            // Assumes the header query returned a row. If the receipt id is missing, Rows[0] throws
+            // here, outside any try block; a failed query has already returned null above.
             stiDataSet.Tables["اطلاعات قبض"].Rows[0]["TotalBarcode"] = TotalBarcode;
             #endregion BarCode
 
@@ -118,6 +119,7 @@ namespace Welvevik.WinUI.Forms
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
                                MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
