@@ -545,6 +545,11 @@ namespace Welvevik.WinUI.Forms
                 PrinterName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "DefaultPrinterName");
             }
             stiDataSet.Ghabz_DataSet ghabzTableData = GetGhabzGridDtos(GhabzId);
+            if (ghabzTableData == null)
+            {
+                this.Enabled = true;
+                return;
+            }
 
             // The ProductFanniCode column is removed from the data before registration when the
             // kit string lacks "ProductFanniCode", so reports cannot bind to it.
