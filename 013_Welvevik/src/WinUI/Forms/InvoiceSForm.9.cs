@@ -183,9 +183,9 @@ namespace Welvevik.WinUI.Forms
 					#region  استفاده از دی ال ال پوزخان ایران
 					string ComPort;
 					int BaudRate;
-					// When the DLL's info call fails the form is closed, but the event
-					// registration below still runs in this call.
-					if (CIDR.CIDR_GetInfo(out ComPort, out BaudRate) == false) { XtraMessageBox.Show(this, "Failed to load POS_CIDR.DLL!"); Close(); }
+					// When the DLL's info call fails the form is closed and the event
+					// registration below is skipped.
+					if (CIDR.CIDR_GetInfo(out ComPort, out BaudRate) == false) { XtraMessageBox.Show(this, "Failed to load POS_CIDR.DLL!"); Close(); return; }
 					callback_pin = new CIDR.Callback(CIDR_Event);
 					// The delegate is held in a field so the garbage collector keeps it alive
 					// while native code may still call it; the KeepAlive call on its own only
