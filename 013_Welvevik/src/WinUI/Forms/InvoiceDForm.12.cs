@@ -404,11 +404,10 @@ namespace Welvevik.WinUI.Forms
         	
         	if(m_SoftwareSettingDA.GetBoolByName("MaxFewInvoiceCheck") && myNewValue>m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"))
 			{
-				// The loop only exits on Yes; choosing No shows the prompt again, so the value is
-				// never rejected here, only confirmed.
-				while(XtraMessageBox.Show(this, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
-				{
-				}
+				// The question is asked once. Answering No refuses the quantity and leaves the row
+				// as it was.
+				if(XtraMessageBox.Show(this, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+					return;
 			} 
             InvoiceDItemGrid_DapperDATA theData = this.gridView1.GetRow(rowHandle) as InvoiceDItemGrid_DapperDATA;
             if (theData == null) return;
@@ -553,6 +552,10 @@ namespace Welvevik.WinUI.Forms
             // The value is parsed with the current culture. Text that is not a number throws here.
             decimal myvalue = Convert.ToDecimal(Convert.ToString(myEditor.EditValue));
             CallFewChanged(gridView1.FocusedRowHandle, myvalue);
+            // A quantity refused at the limit's question is taken back out of the open cell, so the
+            // grid does not post it beside the row's old totals.
+            if (gridView1.GetRow(gridView1.FocusedRowHandle) is InvoiceDItemGrid_DapperDATA _row && _row.Few != myvalue)
+                myEditor.EditValue = _row.Few;
         }
         void CallDiscountPercentChanged(int rowHandle, decimal myvalue)
         {
