@@ -373,19 +373,16 @@ namespace Welvevik.WinUI.Forms
             if (AfzoodehIsPercent)
             {
                 // Value added is taken on the total after discount. Example: (100,000 − 5,000) × 9
-                // / 100 = 8,550. In this branch the payable amount is not recomputed here.
+                // / 100 = 8,550.
                 textEdit_Afzoodeh.EditValue = Convert.ToDecimal(textEdit_AfzoodehDarsad.EditValue) * (Convert.ToDecimal(textEdit_TotalPrice.EditValue) -
                     Convert.ToDecimal(textEdit_Discount.EditValue)) / 100;
             }
-            else
-            {
-                // Payable = total + service + value added − discount. It is only recomputed here
-                // when value added is a fixed amount.
-                textEdit_GhabelePardakht.EditValue = Convert.ToDecimal(textEdit_TotalPrice.EditValue) +
-                                                     Convert.ToDecimal(textEdit_Service.EditValue) +
-                                                     Convert.ToDecimal(textEdit_Afzoodeh.EditValue) -
-                                                     Convert.ToDecimal(textEdit_Discount.EditValue);
-            }
+            // Payable = total + service + value added − discount, recomputed for either kind of
+            // value added.
+            textEdit_GhabelePardakht.EditValue = Convert.ToDecimal(textEdit_TotalPrice.EditValue) +
+                                                 Convert.ToDecimal(textEdit_Service.EditValue) +
+                                                 Convert.ToDecimal(textEdit_Afzoodeh.EditValue) -
+                                                 Convert.ToDecimal(textEdit_Discount.EditValue);
 
         }
 
