@@ -122,5 +122,48 @@ namespace Welvevik.Sales.Tests
             finally { SplashForm._Kit = ""; list.Close(); }
             Assert.Contains("کد یافت نشد", notFound);
         }
+
+        /// <summary>
+        /// issue 91: a quantity over the invoices' limit typed into a quick sale's line and refused by No at the
+        /// limit's question (asked once) leaves the line's quantity as it was and sets the open cell back to it
+        /// </summary>
+        [Fact]
+        public void QuickSaleLineRefusesAQuantityOverTheLimitAtNo()
+        {
+            int customer = db.Customer("C-S91");
+            db.Sql("update Customer set SellTypeId = 1 where CustomerId = " + customer);
+            int anbar = Id("insert into Anbar (AnbarName) values (N'فروشگاه 91')");
+            int uom = Id("insert into UOM (UOMName) values (N'عدد')");
+            int product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive) values (N'قند', 'S-91', " + uom + ", " + anbar + ", 1000, 1)");
+            db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 10)\n" +
+                "if not exists (select * from MyPcDefault where Name = N'DontShowSearchProduct') insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + Dns.GetHostName().Trim().ToLower() + "', N'DontShowSearchProduct', 1)\n" +
+                "delete from Setup1 where Name in ('MaxFewInvoiceCheck', 'MaxFewInvoice')\ninsert into Setup1 (Name, BooleanValue) values ('MaxFewInvoiceCheck', 1)\ninsert into Setup1 (Name, DecimalValue) values ('MaxFewInvoice', 5)");
+            var answer = XtraMessageBox.Answer;
+            int asked = 0;
+            var sale = new InvoiceSForm();
+            try
+            {
+                sale.Show();
+                Get<LookUpEdit>(sale, "lookUpEdit_Customer").EditValue = customer;
+                TypeCode(sale, "S-91");
+                var view = Get<GridView>(sale, "gridView1");
+                view.FocusedRowHandle = 0;
+                decimal before = Convert.ToDecimal(view.GetRowCellValue(0, "Few"));
+                // No at the limit's question, Yes at any question after it
+                XtraMessageBox.Answer = (text, caption, buttons) => text.Contains("حد مجاز") && asked++ == 0 ? DialogResult.No : DialogResult.Yes;
+                var editor = new TextEdit { EditValue = "10" };
+                sale.GetType().GetMethod("repositoryItemTextEdit_Few_EditValueChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(sale, new object[] { editor, EventArgs.Empty });
+                XtraMessageBox.Answer = answer;
+                Assert.Equal(1, asked);
+                Assert.Equal(before, Convert.ToDecimal(view.GetRowCellValue(0, "Few")));
+                Assert.Equal(before, Convert.ToDecimal(editor.EditValue));
+            }
+            finally
+            {
+                XtraMessageBox.Answer = answer;
+                sale.Dispose();
+                db.Sql("delete from Setup1 where Name in ('MaxFewInvoiceCheck', 'MaxFewInvoice')\ndelete from InvoiceItemAutoSave\ndelete from InvoiceAutoSave");
+            }
+        }
     }
 }
