@@ -325,7 +325,7 @@ namespace Welvevik.WinUI.Forms
                         // is 1. New rows test UOMId against BaseUOMId instead.
                         if (row.FewInUOM == 1)
                         {
-                            if (productAnbarData.TheProduct.ForceDiscountByValue)
+                            if (productAnbarData.TheProduct.ForceDiscountByValue && row.DiscountPercent > 0)
                             {
                                 row.DiscountValue = row.Few * (productAnbarData.TheProduct.DiscountValue);
                             }
