@@ -497,11 +497,9 @@ namespace Welvevik.WinUI.Forms
 
 
                 tmpItemTolidData.AnbarId = r.AnbarId;
-                // The anbar and product objects come from ProAnbarData_Current, not from the row.
-                // Only the ids and code are taken per row.
-                tmpItemTolidData.TheAnbar = ProAnbarData_Current.TheAnbar;
+                tmpItemTolidData.TheAnbar = m_AnbarDA.GetByIdByDapper(r.AnbarId);
                 tmpItemTolidData.ProductId = r.ProductId;
-                tmpItemTolidData.TheProduct = ProAnbarData_Current.TheProduct;
+                tmpItemTolidData.TheProduct = m_ProductDA.GetByIdByDapper(r.ProductId);
                 tmpItemTolidData.ProductCode = r.ProductCode;
                 tmpItemTolidData.BaseUOMId = r.BaseUOMId;
                 tmpItemTolidData.UOMId = r.UOMId;
