@@ -78,13 +78,15 @@ namespace DevExpress.XtraEditors
             get => editValue;
             set
             {
+                // only the value taken from the inner control stays as typed; one the handlers set meanwhile is shown
+                bool typed = fromInner; fromInner = false;
                 if (Equals(editValue, value)) return;
                 var e = new ChangingEventArgs(editValue, value);
                 OnEditValueChanging(e);
                 if (e.Cancel) { ShowValue(); return; }
                 OldEditValue = editValue;
                 editValue = e.NewValue;
-                if (!fromInner || !Equals(e.NewValue, value)) ShowValue();
+                if (!typed || !Equals(e.NewValue, value)) ShowValue();
                 IsModified = true;
                 OnEditValueChanged();
             }

@@ -366,6 +366,8 @@ namespace DevExpress.XtraGrid.Views.Base
             g.CellEndEdit += (s, e) => { ActiveEditor = null; HiddenEditor?.Invoke(this, EventArgs.Empty); };
             g.EditingControlShowing += (s, e) =>
             {
+                // a value the code gives the open editor is what the cell shows and posts
+                if (e.Control is TextBox shown && ActiveEditor is BaseEdit ed) ed.EditValueChanged += (s2, k) => { if (ActiveEditor == ed && shown.Text != ed.Text) shown.Text = ed.Text; };
                 if (!(e.Control is TextBox box) || box.Tag == this) return;
                 box.Tag = this;
                 Func<RepositoryItem> item = () => ActiveEditor == null || g.CurrentCell == null || !box.Focused ? null : ColumnOf(g.CurrentCell.ColumnIndex)?.ColumnEdit;
