@@ -63,6 +63,7 @@ namespace Welvevik.WinUI.Forms
                 // 18000.
                 this.textEdit_Afzoodeh.EditValue = Convert.ToDecimal(this.textEdit_AfzoodehDarsad.EditValue) * (Convert.ToDecimal(this.textEdit_TotalPrice.EditValue) - Convert.ToDecimal(this.textEdit_Discount.EditValue)) / 100;
                 this.textEdit_Afzoodeh.EditValue = Convert.ToDecimal(string.Format("{0:N0}", this.textEdit_Afzoodeh.EditValue));
+                this.textEdit_GhabelePardakht.EditValue = Convert.ToDecimal(this.textEdit_TotalPrice.EditValue) + Convert.ToDecimal(this.textEdit_Service.EditValue) + Convert.ToDecimal(this.textEdit_Afzoodeh.EditValue) - Convert.ToDecimal(this.textEdit_Discount.EditValue);
             }
             else
             {
