@@ -101,10 +101,14 @@ namespace Welvevik.WinUI.Forms
                     if (DiscountIsByPercent)
                     {
                         // A customer's own discount percent, when above zero, takes priority over
-                        // the default. This customer still belongs to the invoice just saved,
-                        // because the new customer is loaded further down.
-                        if (my_SpeedInvoiceDATA.theCustomer.TakhfifPersent > 0)
-                            this.textEdit_DiscountDarsad.EditValue = m_CommonDA.FixedMyNumber_Dot(Convert.ToString(my_SpeedInvoiceDATA.theCustomer.TakhfifPersent));
+                        // the default. The customer is the one the next invoice starts with,
+                        // chosen the same way as further down.
+                        var nextCustomerId = Convert.ToInt32(this.lookUpEdit_Customer.EditValue);
+                        if (m_SoftwareSettingDA.GetBoolByName("IsDefaultCustIdForFac"))
+                            nextCustomerId = m_SoftwareSettingDA.GetIdByName("DefaultCustIdForFac");
+                        var nextCustomer = m_CustomerDA.GetByIdByDapper(nextCustomerId);
+                        if (nextCustomer != null && nextCustomer.TakhfifPersent > 0)
+                            this.textEdit_DiscountDarsad.EditValue = m_CommonDA.FixedMyNumber_Dot(Convert.ToString(nextCustomer.TakhfifPersent));
                         else
                             this.textEdit_DiscountDarsad.EditValue = m_CommonDA.FixedMyNumber_Dot(Convert.ToString(myAdjustmentDATA.BaseValue * 100));
                     }
@@ -436,18 +440,21 @@ namespace Welvevik.WinUI.Forms
                     // having been changed elsewhere, and checks -1 separately as the invoice
                     // having been deleted.
                     m_SpeedInvoiceDA.Update(my_SpeedInvoiceDATA, out row);
-                    _FaktorSabtShod = true;
-                    RefreshEditModeProductListInRepositoryProductId(my_SpeedInvoiceDATA.SpeedInvoiceId);
-                    m_InvoiceAutoSaveDA.Delete(InvoiceAutoSaveId);
-                    my_InvoiceAutoSaveDapperDATA = new InvoiceAutoSaveDapperDATA();
-                    InvoiceAutoSaveId = 0;
-                    if (myRadinMKiiRFIDListUSED != null)
+                    if (row == 0)
                     {
-                        for (int i = 0; i < myRadinMKiiRFIDListUSED.Count; i++)
+                        _FaktorSabtShod = true;
+                        RefreshEditModeProductListInRepositoryProductId(my_SpeedInvoiceDATA.SpeedInvoiceId);
+                        m_InvoiceAutoSaveDA.Delete(InvoiceAutoSaveId);
+                        my_InvoiceAutoSaveDapperDATA = new InvoiceAutoSaveDapperDATA();
+                        InvoiceAutoSaveId = 0;
+                        if (myRadinMKiiRFIDListUSED != null)
                         {
-                            m_ReceiptHeaderDA.SetRFIDToUSED(myRadinMKiiRFIDListUSED[i].Id);
+                            for (int i = 0; i < myRadinMKiiRFIDListUSED.Count; i++)
+                            {
+                                m_ReceiptHeaderDA.SetRFIDToUSED(myRadinMKiiRFIDListUSED[i].Id);
+                            }
+                            myRadinMKiiRFIDListUSED = new List<RadinScale_MKIIInvoiceHeaderDATA>();
                         }
-                        myRadinMKiiRFIDListUSED = new List<RadinScale_MKIIInvoiceHeaderDATA>();
                     }
                 }
                 else
@@ -457,14 +464,15 @@ namespace Welvevik.WinUI.Forms
                 }
                 if (row != 0)
                 {
-                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "فاکتور مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح فاکتور ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
-                }
-                else
-                {
                     if (row == -1)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, "فاکتور مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
                     }
+                    else
+                    {
+                        DevExpress.XtraEditors.XtraMessageBox.Show(this, "فاکتور مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح فاکتور ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
+                    }
+                    return;
                 }
             }
             if (type == 1)
