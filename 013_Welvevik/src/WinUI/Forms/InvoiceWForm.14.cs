@@ -268,6 +268,7 @@ namespace Welvevik.WinUI.Forms
             // Payable = total + service + surcharge − discount. The same formula is repeated in
             // every handler that changes one of these parts, so a change to it must be made in all
             // of them.
+            if (Convert.ToString(textEdit_Service.EditValue) == "") { textEdit_Service.EditValue = 0; }
             textEdit_GhabelePardakht.EditValue = Convert.ToDecimal(textEdit_TotalPrice.EditValue) + Convert.ToDecimal(textEdit_Service.EditValue) + Convert.ToDecimal(textEdit_Afzoodeh.EditValue) - Convert.ToDecimal(textEdit_Discount.EditValue);
         }
 
@@ -496,10 +497,12 @@ namespace Welvevik.WinUI.Forms
             try
             {
                 //------------
-                Welvevik.WinUI.List.AdjustmentList _AdjustmentList = new Welvevik.WinUI.List.AdjustmentList(false);
-                // The adjustment list opens modally. Any error it raises is only shown to the
-                // user.
-                _AdjustmentList.ShowDialog();
+                using (Welvevik.WinUI.List.AdjustmentList _AdjustmentList = new Welvevik.WinUI.List.AdjustmentList(false))
+                {
+                    // The adjustment list opens modally. Any error it raises is only shown to the
+                    // user.
+                    _AdjustmentList.ShowDialog();
+                }
             }
             catch (Exception Ex)
             {
