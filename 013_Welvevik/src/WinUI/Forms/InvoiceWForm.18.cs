@@ -200,8 +200,8 @@ namespace Welvevik.WinUI.Forms
             // negative totals skip it.
             if (Convert.ToDecimal(this.textEdit_GhabelePardakht.EditValue) > 0)
             {
-                var dlg = new SpeedInvoice_NahveyeLandevaniForm(_TotalInvoice);
-                dlg.ShowDialog();
+                using (var dlg = new SpeedInvoice_NahveyeLandevaniForm(_TotalInvoice))
+                    dlg.ShowDialog();
             }
         }
 
