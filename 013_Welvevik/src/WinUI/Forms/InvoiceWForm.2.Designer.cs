@@ -276,7 +276,7 @@ namespace Welvevik.WinUI.Forms
                             row.Few = row.Few + thisFew;
                         }
 
-                        row.FewBox = row.FewBox + 1;
+                        row.FewBox = row.FewBox + (usethisFewBox ? thisFewBox : 1);
                         // in kit baraye kasi hast ke zaman e tozine vazn too moshakhasat av ... andaze gozarie be dar avordan e vazn e ham nize mibashad . ba in hesab mojodie too file sanad AVM ham hesab mishe
                         if (SplashForm._Kit.IndexOf("Vazn") > 0)
                         {
@@ -548,7 +548,7 @@ namespace Welvevik.WinUI.Forms
 
                 myRow.Price = thisSalePrice;
 
-                myRow.FewBox = 1;
+                myRow.FewBox = usethisFewBox ? thisFewBox : 1;
                 // in kit baraye kasi hast ke zaman e tozine vazn too moshakhasat av ... andaze gozarie be dar avordan e vazn e ham nize mibashad . ba in hesab mojodie too file sanad AVM ham hesab mishe
                 if (SplashForm._Kit.IndexOf("Vazn") > 0)
                 {
