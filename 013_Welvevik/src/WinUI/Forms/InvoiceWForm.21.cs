@@ -23,11 +23,11 @@ namespace Welvevik.WinUI.Forms {
                 // Shows the charge as a percent of the payable total, rounded to 2 places, e.g. 50
                 // on 400 gives 12.5. A null percent shows 0 even when an amount exists. The tax
                 // and discount lines below follow the same rule.
-                this.sePercent_PishAzSanad.EditValue = (this.invoice.ChargePercent == null) ? 0M : (Math.Round((decimal)((decimal)(this.invoice.ChargeAmount) * 100M / this.invoice.Summ_Payable), 2));
+                this.sePercent_PishAzSanad.EditValue = (this.invoice.ChargePercent == null || this.invoice.Summ_Payable == 0M) ? 0M : (Math.Round((decimal)((decimal)(this.invoice.ChargeAmount) * 100M / this.invoice.Summ_Payable), 2));
                 this.seAmount_PishAzSanad.EditValue = (this.invoice.ChargePercent == null) ? 0M : this.invoice.ChargeAmount;
-                this.sePercent_TakhfifSanad.EditValue = (this.invoice.DiscountPercent == null) ? 0M : Math.Round((decimal)((decimal)(this.invoice.DiscountAmount) * 100M / this.invoice.Summ_Payable), 2);
+                this.sePercent_TakhfifSanad.EditValue = (this.invoice.DiscountPercent == null || this.invoice.Summ_Payable == 0M) ? 0M : Math.Round((decimal)((decimal)(this.invoice.DiscountAmount) * 100M / this.invoice.Summ_Payable), 2);
                 this.seAmount_TakhfifSanad.EditValue = (this.invoice.DiscountPercent == null) ? 0M : this.invoice.DiscountAmount;
-                this.sePercent_MaliyatSanad.EditValue = (this.invoice.TaxPercent == null) ? 0M : Math.Round((decimal)((decimal)(this.invoice.TaxAmount) * 100M / this.invoice.Summ_Payable), 2);
+                this.sePercent_MaliyatSanad.EditValue = (this.invoice.TaxPercent == null || this.invoice.Summ_Payable == 0M) ? 0M : Math.Round((decimal)((decimal)(this.invoice.TaxAmount) * 100M / this.invoice.Summ_Payable), 2);
                 this.seAmount_MaliyatSanad.EditValue = (this.invoice.TaxPercent == null) ? 0M : this.invoice.TaxAmount;
                 this.seAmount_CostAmalyat.EditValue = (this.invoice.CostAmount == null) ? 0M : this.invoice.CostAmount;
                 this.seAmount_CostHamlVNasb.EditValue = (this.invoice.InstallAmount == null) ? 0M : this.invoice.InstallAmount;
