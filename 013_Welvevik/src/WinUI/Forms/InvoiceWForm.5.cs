@@ -372,13 +372,14 @@ namespace Welvevik.WinUI.Forms
 
                 if (mySelectedRow == null) return;
 
-                var frm = new Forms.ChangeRowFewInvoiceForm();
-                if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                using (var frm = new Forms.ChangeRowFewInvoiceForm())
                 {
-                    CallFewChanged(rowHandle, frm.myNewFew);
-                    SelectActiveRowAndColumn();
+                    if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                    {
+                        CallFewChanged(rowHandle, frm.myNewFew);
+                        SelectActiveRowAndColumn();
+                    }
                 }
-                frm.Dispose();
                 return;
             }
         }
