@@ -18,7 +18,10 @@ namespace Welvevik.WinUI.Forms
         private void InvoiceWForm_Load(object sender, EventArgs e)
         {
             if (_ForceClose)
+            {
                 Close();
+                return;
+            }
 
             string enDate = m_CommonDA.MiladiToShamsi(DateTime.Now);
             barStaticItem_Today.Caption = "امروز : " + m_CommonDA.RetDayOfWeak(DateTime.Today) + " " + enDate;
