@@ -425,7 +425,9 @@ namespace Welvevik.WinUI.Forms
                 {
 
                     MemoryStream myStream = new MemoryStream(myProductPicture);
+                    System.Drawing.Image oldImage = pictureEdit_ProductPicture.Image;
                     pictureEdit_ProductPicture.Image = System.Drawing.Image.FromStream(myStream);
+                    if (oldImage != null) oldImage.Dispose();
                     pictureEdit_ProductPicture.Properties.Caption.Text = "";
                 }
                 else
@@ -496,10 +498,10 @@ namespace Welvevik.WinUI.Forms
                         decimal _a = 0;
                         if (SetAvarezMaliatInFori && myProduct.Include_MaliatAvarez)
                         {
-                            // Tax and levy are percentages of the row's TotalBeforMaliatAvarez,
-                            // not of the weighed value, e.g. 9% of 100000 = 9000.
-                            _m = (myProduct.Maliat * myInvoiceWItemGridDapperDATA.TotalBeforMaliatAvarez) / 100;
-                            _a = (myProduct.Avarez * myInvoiceWItemGridDapperDATA.TotalBeforMaliatAvarez) / 100;
+                            // Tax and levy are percentages of the weighed value after discount,
+                            // e.g. 9% of 100000 = 9000.
+                            _m = (myProduct.Maliat * _mk) / 100;
+                            _a = (myProduct.Avarez * _mk) / 100;
                         }
                         _m = Convert.ToDecimal(String.Format("{0:N0}", _m));
                         _a = Convert.ToDecimal(String.Format("{0:N0}", _a));
