@@ -196,9 +196,9 @@ namespace Welvevik.WinUI.Forms
                 DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
             }
 
-            // The row handle is used directly as the list index, so this relies on the grid
-            // showing rows in the same order as the bound list.
-            InvoiceWItemByDapper.RemoveAt(rowHandle);
+            // The row handle is mapped to its index in the bound list, so sorting or filtering
+            // the grid does not change which item is removed.
+            InvoiceWItemByDapper.RemoveAt(gridView1.GetDataSourceRowIndex(rowHandle));
             my_SpeedInvoiceDATA.TheInvoiceWItemGridByDapper = InvoiceWItemByDapper;
             gridControl1.DataSource = InvoiceWItemByDapper;
             gridControl1.ForceInitialize();
@@ -349,9 +349,10 @@ namespace Welvevik.WinUI.Forms
                     if (_AnbarId > 0 && _ProductId > 0)
                     {
                         Product_AnbarDATA _Product_AnbarData = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(_AnbarId, _ProductId);
-                        // A null result from the lookup would throw here, because TheProduct is
-                        // read without a check.
-                        insertProductIntoGridview(_Product_AnbarData, _Product_AnbarData.TheProduct.UOMId, 1, _Product_AnbarData.TheProduct.ProductCode, true, true, _Few, false, 0, false, 0);
+                        // A null result from the lookup means the pair no longer exists, so this
+                        // line is skipped.
+                        if (_Product_AnbarData != null)
+                            insertProductIntoGridview(_Product_AnbarData, _Product_AnbarData.TheProduct.UOMId, 1, _Product_AnbarData.TheProduct.ProductCode, true, true, _Few, false, 0, false, 0);
                     }
                     else
                     {
@@ -613,7 +614,8 @@ namespace Welvevik.WinUI.Forms
                     {
                         Product_AnbarDATA _Product_AnbarData = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(_AnbarId, _ProductId);
                         // The trailing true and Price make the row use the price from the file.
-                        insertProductIntoGridview(_Product_AnbarData, _Product_AnbarData.TheProduct.UOMId, 1, _Product_AnbarData.TheProduct.ProductCode, true, true, _Few, false, 0, true, Price);
+                        if (_Product_AnbarData != null)
+                            insertProductIntoGridview(_Product_AnbarData, _Product_AnbarData.TheProduct.UOMId, 1, _Product_AnbarData.TheProduct.ProductCode, true, true, _Few, false, 0, true, Price);
                     }
                     else
                     {
@@ -665,7 +667,8 @@ namespace Welvevik.WinUI.Forms
                         // The true and _FewBox pair passes the box count from the file along with
                         // quantity and price. The UOM read from the file is not passed; the
                         // product's own UOM is used.
-                        insertProductIntoGridview(_Product_AnbarData, _Product_AnbarData.TheProduct.UOMId, 1, _Product_AnbarData.TheProduct.ProductCode, true, true, _Few, true, _FewBox, true, Price);
+                        if (_Product_AnbarData != null)
+                            insertProductIntoGridview(_Product_AnbarData, _Product_AnbarData.TheProduct.UOMId, 1, _Product_AnbarData.TheProduct.ProductCode, true, true, _Few, true, _FewBox, true, Price);
                     }
                     else
                     {
