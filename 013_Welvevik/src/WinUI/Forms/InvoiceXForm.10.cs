@@ -516,8 +516,8 @@ namespace Welvevik.WinUI.Forms
                             if (NewInvoiceId > 0)
                             {
                                 my_InvoiceDATA.InvoiceId = NewInvoiceId;
-                                InvoiceResultForm g = new InvoiceResultForm(my_InvoiceDATA);
-                                g.ShowDialog();
+                                using (InvoiceResultForm g = new InvoiceResultForm(my_InvoiceDATA))
+                                    g.ShowDialog();
 
                                 try
                                 {
@@ -682,9 +682,10 @@ namespace Welvevik.WinUI.Forms
                             dr = adjustment.ShowDialog();
                             break;
                     }
+                    adjustment.Dispose();
                     if (dr == DialogResult.OK)
                     {
-                        InvoiceMaliForm M_InvoiceMaliForm = new InvoiceMaliForm(my_InvoiceDATA, NewMode, false, false);
+                        using (InvoiceMaliForm M_InvoiceMaliForm = new InvoiceMaliForm(my_InvoiceDATA, NewMode, false, false))
                         if (M_InvoiceMaliForm.ShowDialog() == DialogResult.OK)
                         {
 
@@ -703,8 +704,8 @@ namespace Welvevik.WinUI.Forms
                                 if (NewInvoiceId > 0)
                                 {
                                     my_InvoiceDATA.InvoiceId = NewInvoiceId;
-                                    InvoiceResultForm g = new InvoiceResultForm(my_InvoiceDATA);
-                                    g.ShowDialog();
+                                    using (InvoiceResultForm g = new InvoiceResultForm(my_InvoiceDATA))
+                                        g.ShowDialog();
 
                                     if (M_InvoiceMaliForm.myFormData.PrintInvoice)
                                     {
@@ -849,8 +850,8 @@ namespace Welvevik.WinUI.Forms
                                     return;
                                 }
 
-                                InvoiceResultForm g = new InvoiceResultForm(my_InvoiceDATA);
-                                g.ShowDialog();
+                                using (InvoiceResultForm g = new InvoiceResultForm(my_InvoiceDATA))
+                                    g.ShowDialog();
 
                                 if (M_InvoiceMaliForm.myFormData.PrintInvoice)
                                 {
