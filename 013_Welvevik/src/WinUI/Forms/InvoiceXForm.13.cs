@@ -325,7 +325,8 @@ namespace Welvevik.WinUI.Forms
                     if (anbarId > 0 && productId > 0)
                     {
                         Product_AnbarDATA myProduct_AnbarDATA = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(anbarId, productId);
-                        insertProductIntoGridview(myProduct_AnbarDATA, myProduct_AnbarDATA.TheProduct.UOMId, 1, myProduct_AnbarDATA.TheProduct.ProductCode, true, true, few, false, 0, false, 0, null);
+                        if (myProduct_AnbarDATA != null)
+                            insertProductIntoGridview(myProduct_AnbarDATA, myProduct_AnbarDATA.TheProduct.UOMId, 1, myProduct_AnbarDATA.TheProduct.ProductCode, true, true, few, false, 0, false, 0, null);
                     }
                     else
                     {
