@@ -294,6 +294,9 @@ namespace Welvevik.WinUI.Forms
                                                    // no rights, or the setting off, the user only gets
                                                    // "code not found", and nothing is inserted.
                                                    return;}
+                                                   XtraMessageBox.Show(this, @"کد یافت نشد", @"اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+
+                                                   return;
 
                                                     }
                                                     else //محصولی با این شماره در جدول ارجاعی واحد یافت شد
@@ -965,6 +968,9 @@ namespace Welvevik.WinUI.Forms
                                                XtraMessageBox.Show(this, @"کد یافت نشد", @"اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                                
                                                return;}
+                                               XtraMessageBox.Show(this, @"کد یافت نشد", @"اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+
+                                               return;
                                             }
                                             else
                                             {
@@ -1137,6 +1143,9 @@ namespace Welvevik.WinUI.Forms
                                    XtraMessageBox.Show(this, @"کد یافت نشد", @"اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                    
                                    return;}
+                                   XtraMessageBox.Show(this, @"کد یافت نشد", @"اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+
+                                   return;
                                 }
                                 else
                                 {
