@@ -315,6 +315,8 @@ namespace Welvevik.WinUI.Forms
                     // The PDF is saved under the same name used in the link. Its bytes are sent
                     // Base64-encoded inside the JSON body.
                     var fileBytes = SaveMyInvoiceXReportToPdfFile(InvoiceWithoutDetail, my_FilenameCreated);
+                    if (fileBytes == null)
+                        return;
                     string my_FileContentEncode = Convert.ToBase64String(fileBytes);
 
                     var client = new RestClient($"http://{"smsfiles.example"}" + ":8088" + "/Home/SaveSmsFileLink");

@@ -71,13 +71,14 @@ namespace Welvevik.WinUI.Forms
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK,
                             MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
 
-            // The customer, balance and later blocks all depend on this header row. If the invoice
-            // query returned no row, or its Fill failed and only showed a message, Rows[0] throws
-            // here and no dataset is returned.
+            // The customer, balance and later blocks all depend on this header row. A failed query
+            // returns null above; if the invoice query returned no row, Rows[0] throws here and no
+            // dataset is returned.
             int customerId = Convert.ToInt32(myDs.Tables["اطلاعات فاکتور"].Rows[0]["CustomerId"]);
 
             //---------------------------اطلاعات طرف حساب --------------------------
@@ -115,14 +116,16 @@ namespace Welvevik.WinUI.Forms
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK,
                             MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
 
-            // The balance is computed separately for the customer and written into row 0. This
-            // assumes the customer query returned exactly the one row for this customer.
+            // The balance is computed separately for the customer and written into row 0. It is
+            // written only when the customer query returned a row for this customer.
             decimal mandeh = m_CustomerDA.RetMandehHesab(customerId);
-            myDs.Tables["اطلاعات طرف حساب"].Rows[0]["Mandeh"] = mandeh;
+            if (myDs.Tables["اطلاعات طرف حساب"].Rows.Count > 0)
+                myDs.Tables["اطلاعات طرف حساب"].Rows[0]["Mandeh"] = mandeh;
 
             //--------------------------------FillInvoice Items--------------
             using (SqlConnection conn = new SqlConnection(SplashForm.ConStr))
@@ -169,6 +172,7 @@ namespace Welvevik.WinUI.Forms
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK,
                             MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
 
                 }

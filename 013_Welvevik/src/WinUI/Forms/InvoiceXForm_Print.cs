@@ -202,6 +202,8 @@ namespace Welvevik.WinUI.Forms
                 new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string myStiRepTitle = "فاکتور برگشت از خرید";
             Welvevik.WinUI.Forms.stiDataSet.InvoiceX_DataSet invoiceXData = GetInvoiceXGridDtos(invoiceId);
+            if (invoiceXData == null)
+                return;
             // The driver table is only shown when the kit includes "PakhsheSard". The serial table
             // is only shown when it includes "ProductSerial". These tables are removed before
             // RegData so the report has no data source for them.
@@ -608,7 +610,7 @@ namespace Welvevik.WinUI.Forms
         /// <summary>
         /// Renders the invoice without showing progress, exports it as PDF under the Report folder
         /// beside the executable, reads the bytes and deletes the file. The result is null if the
-        /// saved design is missing or export fails.
+        /// invoice data cannot be read, the saved design is missing or export fails.
         /// </summary>
         private byte[] SaveMyInvoiceXReportToPdfFile(Welvevik.MODEL.DATA.InvoiceData myInvoiceWithoutDetail,string myFileName)
         {
@@ -620,6 +622,8 @@ namespace Welvevik.WinUI.Forms
                new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string myStiRepTitle = "فاکتور برگشت از خرید";
             Welvevik.WinUI.Forms.stiDataSet.InvoiceX_DataSet invoiceXData = GetInvoiceXGridDtos(myInvoiceWithoutDetail.InvoiceId);
+            if (invoiceXData == null)
+                return myPdfFileByte;
             if (SplashForm._Kit.IndexOf("PakhsheSard") < 0)
             {
                 string NameTables = "اطلاعات راننده";
