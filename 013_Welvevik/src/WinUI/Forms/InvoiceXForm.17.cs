@@ -608,6 +608,11 @@ public partial class InvoiceXForm : MySimpleBasedSizableForm
                 {
                     var byAnbarIdProductIdByDapper =
                         m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(num, num2);
+                    if (byAnbarIdProductIdByDapper == null)
+                    {
+                        continue;
+                    }
+
                     insertProductIntoGridview(byAnbarIdProductIdByDapper, byAnbarIdProductIdByDapper.TheProduct.UOMId,
                         1m, byAnbarIdProductIdByDapper.TheProduct.ProductCode, true, true, num3, false, 0, true,
                         num4);
@@ -664,6 +669,11 @@ public partial class InvoiceXForm : MySimpleBasedSizableForm
                 {
                     var byAnbarIdProductIdByDapper =
                         m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(num, num2);
+                    if (byAnbarIdProductIdByDapper == null)
+                    {
+                        continue;
+                    }
+
                     // Unlike the sales file, the barcode import passes the box count with its flag
                     // set to true. The sales import passes false and 0.
                     insertProductIntoGridview(byAnbarIdProductIdByDapper, byAnbarIdProductIdByDapper.TheProduct.UOMId,
