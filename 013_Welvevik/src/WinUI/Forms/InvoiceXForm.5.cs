@@ -419,7 +419,9 @@ namespace Welvevik.WinUI.Forms
                 }
                 // The first tab is selected explicitly so the menu opens on the lowest
                 // CategoryOrder entry rather than whichever page the control last had focused.
-                xtraTabControl_Category.SelectedTabPage = xtraTabControl_Category.TabPages[0];
+                // With no categories there is no page to select.
+                if (xtraTabControl_Category.TabPages.Count > 0)
+                    xtraTabControl_Category.SelectedTabPage = xtraTabControl_Category.TabPages[0];
                 // With a single category the tab strip carries no choice, so the whole tab control
                 // is hidden; with two or more it stays visible.
                 if (xtraTabControl_Category.TabPages.Count == 1)
@@ -430,6 +432,7 @@ namespace Welvevik.WinUI.Forms
             }
             catch (Exception ex)
             {
+                XtraMessageBox.Show(ex.Message);
             }
         }
     }
