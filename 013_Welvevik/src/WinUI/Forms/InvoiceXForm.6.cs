@@ -467,7 +467,7 @@ namespace Welvevik.WinUI.Forms
                     CustomerData theSelectedCustomer = m_CustomerDA.GetByIdByDapper(Convert.ToInt32(lookUpEdit_Customer.EditValue));
                     // The customer's own broker is preselected; without one the first broker in
                     // the list is chosen.
-                    if (theSelectedCustomer.VasetehCode > 0)
+                    if (theSelectedCustomer != null && theSelectedCustomer.VasetehCode > 0)
                     {
                         lookUpEdit_Vaseteh.EditValue = theSelectedCustomer.VasetehCode;
                     }
@@ -498,6 +498,12 @@ namespace Welvevik.WinUI.Forms
             {
                 CustomerData _CustomerData = m_CustomerDA.GetByIdByDapper(Convert.ToInt32(lookUpEdit_Customer.EditValue));
                 CustomerData _Vaseteh = m_CustomerDA.GetByIdByDapper(Convert.ToInt32(lookUpEdit_Vaseteh.EditValue));
+
+                if (_CustomerData == null)
+                {
+                    XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
 
 
 
