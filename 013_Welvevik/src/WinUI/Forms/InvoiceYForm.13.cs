@@ -148,10 +148,12 @@ namespace Welvevik.WinUI.Forms
         {
             gridView_PopupContainerEdit_ProductCode.ShowLoadingPanel();
             List<ProductSearchInInvoiceFPopupContainerDapperDTO> _ProductSearchInInvoiceFPopupContainerDapperDTOList = new List<ProductSearchInInvoiceFPopupContainerDapperDTO>();
-            // Only "ProductCode" and "ProductFanniCode" run a query; any other focused column
+            // Only "ProductCode", "MultiSearchProductName" (searched by code here) and
+            // "ProductFanniCode" run a query; any other focused column
             // leaves the list empty, so the popup shows no rows rather than stale ones.
             switch (focusedColumnInpopupContainerControl)
             {
+                case "MultiSearchProductName":
                 case "ProductCode":
                     _ProductSearchInInvoiceFPopupContainerDapperDTOList = await Task.Run(() => GetproductByCode(myProductCode));
                     break;
