@@ -33,10 +33,10 @@ namespace Welvevik.WinUI.Forms
             t.Properties.PopupView.OptionsBehavior.ParmidaSearchArabicSupport = false;
 
 
-            // FocusedRowHandle equals InvalidRowHandle when no grid row is focused. If an item was
+            // FocusedRowHandle equals NewItemRowHandle when the new-item row is focused. If an item was
             // picked earlier, the editor is preset to that item. SendKeys queues a Backspace to
             // whichever control has focus, and it runs only after this handler returns.
-            if (gridView1.FocusedRowHandle == GridControl.InvalidRowHandle && Last_Product_AnbarId_Selected > 0)
+            if (gridView1.FocusedRowHandle == GridControl.NewItemRowHandle && Last_Product_AnbarId_Selected > 0)
             {
                 t.EditValue = Last_Product_AnbarId_Selected;
                 SendKeys.Send("{BACKSPACE}");
