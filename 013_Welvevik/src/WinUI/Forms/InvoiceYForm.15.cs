@@ -383,8 +383,8 @@ namespace Welvevik.WinUI.Forms
         void CalcPorsantVasetehKolli()
         {
             // Does nothing unless the broker checkbox is ticked and both a broker and a customer
-            // are picked. The customer record is not null-checked the way the broker record is, so
-            // it has to exist for the second branch to work.
+            // are picked. When the customer record is missing, the second branch uses the selected
+            // broker's percent.
             if (checkEdit_Vaseteh.Checked && lookUpEdit_Vaseteh.EditValue != null  && lookUpEdit_Customer.EditValue != null)
             {
                var theCustomerdata = m_CustomerDA.GetByIdByDapper(Convert.ToInt32(lookUpEdit_Customer.EditValue));
@@ -472,7 +472,7 @@ namespace Welvevik.WinUI.Forms
                     // Porsant is used. For example, 3% of 1,000,000 gives 30,000.
                     var totaldarmablag = itemlist.Sum(item => item.TotalPrice);
 
-                    if (theCustomerdata.VasetehCode > 0 && theCustomerdata.VasetehPorsant > 0)
+                    if (theCustomerdata != null && theCustomerdata.VasetehCode > 0 && theCustomerdata.VasetehPorsant > 0)
                     {
                         var porsantinmablag = theCustomerdata.VasetehPorsant * totaldarmablag / 100;
                         textEdit_Porsant.EditValue = porsantinmablag;
