@@ -406,7 +406,7 @@ namespace Welvevik.WinUI.Forms
             {
                 // The last argument marks this form's own kind, so the list can tell which invoice
                 // kind is asking; the first argument opens the list in pick mode.
-                Welvevik.WinUI.List.InvoiceList frm = new Welvevik.WinUI.List.InvoiceList(true, InvoiceType, 'Y');
+                using (Welvevik.WinUI.List.InvoiceList frm = new Welvevik.WinUI.List.InvoiceList(true, InvoiceType, 'Y'))
                 if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     // A null item list after OK means the picked invoice no longer exists, because
