@@ -185,7 +185,7 @@ namespace Welvevik.WinUI.Forms
                     CustomerData theCustomer = m_CustomerDA.GetByIdByDapper(System.Convert.ToInt32(lookUpEdit_Customer.EditValue));
                     // Defaults the broker lookup to the customer's own broker, or else the first
                     // active broker in the list.
-                    if (theCustomer.VasetehCode > 0)
+                    if (theCustomer != null && theCustomer.VasetehCode > 0)
                     {
                         lookUpEdit_Vaseteh.EditValue = theCustomer.VasetehCode;
                     }
