@@ -162,7 +162,7 @@ namespace Welvevik.WinUI.Forms
                     // Rows are merged only when warehouse, product and unit all match and the row
                     // has no description. Free-item rows, which carry _EshantionText, therefore
                     // always stay separate.
-                    if (myAnbarId == R.AnbarId && productAnbarData.ProductId == R.ProductId && thisCorrectUOMId == R.UOMId && R.Description.Trim() == "")
+                    if (myAnbarId == R.AnbarId && productAnbarData.ProductId == R.ProductId && thisCorrectUOMId == R.UOMId && Description.Trim() == "")
                     {
                         if (!usethisFew)
                         {
@@ -260,7 +260,7 @@ namespace Welvevik.WinUI.Forms
                         {
                             R.Description = this._EshantionText;
                         }
-                        else if (R.Description.IndexOf(this._EshantionText) >= 0)
+                        else if (Description.IndexOf(this._EshantionText) >= 0)
                         {
                             R.Description = "";
                         }
