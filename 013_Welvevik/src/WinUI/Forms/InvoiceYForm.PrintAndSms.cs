@@ -34,10 +34,12 @@ namespace Welvevik.WinUI.Forms
             }
         }
 
-        /// <summary>The invoice's report filled and rendered; null when its chosen layout was deleted.</summary>
+        /// <summary>The invoice's report filled and rendered; null when its data could not be read or its chosen layout was deleted.</summary>
         private StiReport RenderInvoiceY(int invoiceId, int invoiceNumber)
         {
             InvoiceY_DataSet data = GetInvoiceYGridDtos(invoiceId);
+            if (data == null)
+                return null;
             if (SplashForm._Kit.IndexOf("ProductSerial") < 0)
                 InvoiceReportPrint.DropTable(data, "اطلاعات سریال کالا");
             StiReport report = InvoiceReportPrint.Choose(this, stiReport_InvoiceY, "InvoiceY");

@@ -15,8 +15,8 @@ namespace Welvevik.WinUI.Forms
         /// <summary>
         /// Builds the report dataset for one invoice by filling several named tables in sequence:
         /// header, customer, items, cheques, agents, additions, deductions and, when enabled,
-        /// serials. Each query uses its own connection, and a failing query only shows a message
-        /// box, so later steps can meet an empty table.
+        /// serials. Each query uses its own connection, and a failing query shows its message and
+        /// the method returns null.
         /// </summary>
         private InvoiceY_DataSet GetInvoiceYGridDtos(int invoiceId)
         {
@@ -61,14 +61,14 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
 
             }
 
-            // Reads Rows[0] without a count check, so if the invoice query failed above (its error
-            // was only shown, not rethrown) or the id matched no invoice, this line throws instead
-            // of returning a partial dataset.
+            // Reads Rows[0] without a count check, so if the id matched no invoice, this line
+            // throws instead of returning a partial dataset.
             int customerId = Convert.ToInt32(_InvoiceGridDataSet.Tables["اطلاعات فاکتور"].Rows[0]["CustomerId"]); ;
             using (SqlConnection _SqlConnection = new SqlConnection(SplashForm.ConStr))
             {
@@ -101,15 +101,17 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
 
             decimal _Mandeh = m_CustomerDA.RetMandehHesab(customerId);
-            // Same assumption as for the invoice: the customer query must have returned a row,
-            // otherwise Rows[0] throws. Mandeh is selected as a 0.0 placeholder in SQL so the
+            // The balance is written only when the customer query returned a row. Mandeh is
+            // selected as a 0.0 placeholder in SQL so the
             // column exists here to receive the balance computed outside the query.
-            _InvoiceGridDataSet.Tables["اطلاعات طرف حساب"].Rows[0]["Mandeh"] = _Mandeh;
+            if (_InvoiceGridDataSet.Tables["اطلاعات طرف حساب"] != null && _InvoiceGridDataSet.Tables["اطلاعات طرف حساب"].Rows.Count > 0)
+                _InvoiceGridDataSet.Tables["اطلاعات طرف حساب"].Rows[0]["Mandeh"] = _Mandeh;
 
 
 
@@ -149,6 +151,7 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
 
@@ -215,6 +218,7 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -247,6 +251,7 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -284,6 +289,7 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
 
@@ -319,6 +325,7 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
 
