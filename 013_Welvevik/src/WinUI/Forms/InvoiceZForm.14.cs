@@ -464,6 +464,8 @@ ISNULL(dbo.InvoiceItem.KhordehForoshiSoodPercent, 0) AS KhordehForoshiSoodPercen
         {
             this.gridView1.ShowLoadingPanel();
             List<InvoiceZItemGrid_DapperDATA> MyInvoiceZItemGridDapper = new List<InvoiceZItemGrid_DapperDATA>();
+            excelSarfaslChecked = checkEdit_SarfaslZayeatMasrafi.Checked;
+            excelSarfaslValue = lookUpEdit_Sarfasl.EditValue;
             MyInvoiceZItemGridDapper = await Task.Run(() => GetDataFromExcellFile(MyProductListWithFewAfterLoadExcellFile));
             my_InvoiceDATA.TheInvoiceZItemGridByDapper = MyInvoiceZItemGridDapper;
             this.gridControl1.DataSource = MyInvoiceZItemGridDapper.ToArray();
@@ -472,9 +474,11 @@ ISNULL(dbo.InvoiceItem.KhordehForoshiSoodPercent, 0) AS KhordehForoshiSoodPercen
             SelectActiveRowAndColumn();
 
         }
+        private bool excelSarfaslChecked;
+        private object excelSarfaslValue;
         /// <summary>
-        /// Runs on a worker thread but still reads checkEdit_SarfaslZayeatMasrafi and
-        /// lookUpEdit_Sarfasl for every item.
+        /// Runs on a worker thread and uses the values of checkEdit_SarfaslZayeatMasrafi and
+        /// lookUpEdit_Sarfasl taken on the UI thread before it started.
         /// </summary>
         private List<InvoiceZItemGrid_DapperDATA> GetDataFromExcellFile(List<ProductListWithFewAfterLoadExcellFileDTO> MyProductListWithFewAfterLoadExcellFile)
         {
@@ -522,7 +526,7 @@ ISNULL(dbo.InvoiceItem.KhordehForoshiSoodPercent, 0) AS KhordehForoshiSoodPercen
                 // account is used, and code "6010006" is the fallback when none is set. When the
                 // box is checked, the account chosen on the form applies to every item, and a null
                 // choice leaves the item's default.
-                if (checkEdit_SarfaslZayeatMasrafi.Checked == false)
+                if (excelSarfaslChecked == false)
                 {
                     if (MyProductData.SarfaslIdForHazinehZayeat == 0)
                     {
@@ -536,9 +540,9 @@ ISNULL(dbo.InvoiceItem.KhordehForoshiSoodPercent, 0) AS KhordehForoshiSoodPercen
                 }
                 else
                 {
-                    if (lookUpEdit_Sarfasl.EditValue != null)
+                    if (excelSarfaslValue != null)
                     {
-                        MyInvoiceZItemGridDATA.SarfaslIdForHazinehZayeat = System.Convert.ToInt32(lookUpEdit_Sarfasl.EditValue);
+                        MyInvoiceZItemGridDATA.SarfaslIdForHazinehZayeat = System.Convert.ToInt32(excelSarfaslValue);
                     }
                 }
                 MyInvoiceZItemGridDATA.PhiTolidKonandeh = MyProductData.PhiTolidKonandeh;
