@@ -472,7 +472,19 @@ namespace Welvevik.WinUI.Forms
 
 
             //bagh kardan menu ha va avaz kardan anha
+            List<DevExpress.XtraTab.XtraTabPage> oldPages = xtraTabControl_Sarbarg.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().ToList();
             xtraTabControl_Sarbarg.TabPages.Clear();
+            foreach (DevExpress.XtraTab.XtraTabPage oldPage in oldPages)
+            {
+                foreach (Control oldControl in oldPage.Controls.Cast<Control>().ToList())
+                {
+                    Font oldFont = oldControl.Font;
+                    oldControl.Dispose();
+                    if (oldControl is DevExpress.XtraEditors.SimpleButton)
+                        oldFont.Dispose();
+                }
+                oldPage.Dispose();
+            }
             bool IsSarbargWithoutCaption = m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "SarbargWithoutCaption");
             for (int i = 0; i < RetEvent.Count; i++)
             {
