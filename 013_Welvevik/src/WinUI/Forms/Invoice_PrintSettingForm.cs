@@ -316,7 +316,7 @@ namespace Welvevik.WinUI.Forms
                         // keep the original encoding. Some images cannot be saved in their raw
                         // format, and those end up in the catch block.
                         pictureEdit_InvoiceArm.Image.Save(WallArmMemoryStream, pictureEdit_InvoiceArm.Image.RawFormat);
-                        m_WallArmData = WallArmMemoryStream.GetBuffer();
+                        m_WallArmData = WallArmMemoryStream.ToArray();
                     }
                     catch (Exception ex)
                     {
