@@ -102,7 +102,7 @@ namespace Welvevik.WinUI.Forms
         {
             _Error = false;
             // A zero amount counts as not entered, so a cost line always has a nonzero value.
-            if (Convert.ToDecimal(textEdit_HazinehValue.EditValue) == 0)
+            if (string.IsNullOrWhiteSpace(Convert.ToString(textEdit_HazinehValue.EditValue)) || Convert.ToDecimal(textEdit_HazinehValue.EditValue) == 0)
             {
                 _Error = true;
                 this.dxErrorProvider1.SetError(this.textEdit_HazinehValue, "لطفا مبلغ هزینه را وارد نمایید");
