@@ -530,7 +530,7 @@ namespace Welvevik.WinUI.Forms
         }
         /// <summary>
         /// Typing a carton number that equals a topic's MozoCode selects that topic and proposes
-        /// the next folder number for it. With no matching code, the topic editor is set to 0.
+        /// the next folder number for it. With no matching code, the topic editor is cleared.
         /// </summary>
         private void textEdit_KartonNumber1_EditValueChanged(object sender, EventArgs e)
         {
@@ -550,7 +550,7 @@ namespace Welvevik.WinUI.Forms
                 }
                 else
                 {
-                    lookUpEdit_Mozo.EditValue = 0;
+                    lookUpEdit_Mozo.EditValue = null;
                 }
             }
             catch (Exception ex)
