@@ -463,6 +463,7 @@ namespace Welvevik.WinUI.Forms.Kiosk.Forms
                     XtraMessageBox.Show(this, "کاربر گرامی : \nدر قسمت تنظیمات نرم افزار - قسمت کیوسک هیچ حساب بانکی متصل به کارت خوان و آنلاین مشخص نشده است");
                     _RestoreFormClick = true;
                     this.Close();
+                    return;
                 }
                 else
                 {
@@ -471,12 +472,14 @@ namespace Welvevik.WinUI.Forms.Kiosk.Forms
                         XtraMessageBox.Show(this, "کاربر گرامی : \nحساب بانکی متصل به کیوسک ، غیر فعال است");
                         _RestoreFormClick = true;
                         this.Close();
+                        return;
                     }
                     else if (MyAccount.TheBankAccount_Pos.IsOnline == false)
                     {
                         XtraMessageBox.Show(this, "کاربر گرامی : \nدر مشخصات حساب بانکی متصل به کیوسک ، گزینه آنلاین علامت نخورده است \nلطفا تنظیمات PCPOS را به درستی انجام دهید.");
                         _RestoreFormClick = true;
                         this.Close();
+                        return;
                     }
                 }
             }
@@ -485,6 +488,7 @@ namespace Welvevik.WinUI.Forms.Kiosk.Forms
                 XtraMessageBox.Show(this, "کاربر گرامی : \nدر قسمت تنظیمات نرم افزار - قسمت کیوسک هیچ حساب بانکی متصل به کارت خوان و آنلاین مشخص نشده است");
                 _RestoreFormClick = true;
                 this.Close();
+                return;
             }
 
             LoadCategoriesFromDB();
