@@ -624,6 +624,7 @@ namespace Welvevik.WinUI.Forms.Kiosk.Forms
         private void ShowBlurOverlay()
         {
             Bitmap screenshot = CaptureForm();
+            screenshot.Dispose();
 
             panelControl_WaitingPayment.Visible = true;
             panelControl_WaitingPayment.BringToFront();
