@@ -67,17 +67,19 @@ namespace Welvevik.WinUI.Forms.Kiosk.Forms
                 {
                     // A fresh report is built from the stored file on each call, leaving the
                     // embedded report untouched.
-                    var newRep = new StiReport();
-                    newRep.Load(usrRep.StiReportFileStream);
-                    newRep.ReportName = Text;
-                    newRep.PrinterSettings.PrinterName = printerName;
-                    newRep.Compile();
-                    newRep["NewPrint"] = true;
-                    newRep["KitchenName"] = kitchenName;
-                    newRep.RegData("جدول اطلاعات آشپزخانه", ds);
-                    newRep.Render(false);
-                    newRep.Dictionary.Synchronize();
-                    newRep.Print(false, (short)fewPrint);
+                    using (var newRep = new StiReport())
+                    {
+                        newRep.Load(usrRep.StiReportFileStream);
+                        newRep.ReportName = Text;
+                        newRep.PrinterSettings.PrinterName = printerName;
+                        newRep.Compile();
+                        newRep["NewPrint"] = true;
+                        newRep["KitchenName"] = kitchenName;
+                        newRep.RegData("جدول اطلاعات آشپزخانه", ds);
+                        newRep.Render(false);
+                        newRep.Dictionary.Synchronize();
+                        newRep.Print(false, (short)fewPrint);
+                    }
                 }
             }
         }
@@ -124,16 +126,18 @@ namespace Welvevik.WinUI.Forms.Kiosk.Forms
                 }
                 else
                 {
-                    var newRep = new StiReport();
-                    newRep.Load(usrRep.StiReportFileStream);
-                    newRep.ReportName = Text;
-                    newRep.PrinterSettings.PrinterName = printerName;
-                    newRep.Compile();
-                    newRep["KitchenName"] = kitchenName;
-                    newRep.RegData("جدول اطلاعات آشپزخانه", ds);
-                    newRep.Render(false);
-                    newRep.Dictionary.Synchronize();
-                    newRep.Print(false);
+                    using (var newRep = new StiReport())
+                    {
+                        newRep.Load(usrRep.StiReportFileStream);
+                        newRep.ReportName = Text;
+                        newRep.PrinterSettings.PrinterName = printerName;
+                        newRep.Compile();
+                        newRep["KitchenName"] = kitchenName;
+                        newRep.RegData("جدول اطلاعات آشپزخانه", ds);
+                        newRep.Render(false);
+                        newRep.Dictionary.Synchronize();
+                        newRep.Print(false);
+                    }
                 }
             }
         }
