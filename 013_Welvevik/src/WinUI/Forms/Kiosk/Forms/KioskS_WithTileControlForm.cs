@@ -768,7 +768,8 @@ namespace Welvevik.WinUI.Forms.Kiosk.Forms
                 _RestoreFormClick = true;
                 Close();
             }
-            LoadCategoriesFromDB();
+            if (!_RestoreFormClick)
+                LoadCategoriesFromDB();
         }
 
         /// <summary>
@@ -808,8 +809,8 @@ namespace Welvevik.WinUI.Forms.Kiosk.Forms
             }
 
 
-            // Loading continues after the failed checks above, because Close() during Load does
-            // not leave the method.
+            // PrepareForm calls this only when its own checks passed, so the checks above show no
+            // second message.
             CategoryList = m_PPC_ProductMenuCategoryDA.FindAllCategory(" Where (IsActive=1) ", " Order By CategoryOrder ");
 
             foreach (var item in CategoryList)
@@ -1692,6 +1693,8 @@ namespace Welvevik.WinUI.Forms.Kiosk.Forms
 
         private void BtnPlus_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
+            if (_isProcessingPayment)
+                return;
             var grid = gridView1;
 
             InvoiceSKioskItems focusedItem = grid.GetFocusedRow() as InvoiceSKioskItems;
@@ -1707,6 +1710,8 @@ namespace Welvevik.WinUI.Forms.Kiosk.Forms
         /// </summary>
         private void BtnMinus_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
+            if (_isProcessingPayment)
+                return;
             var grid = gridView1;
 
             InvoiceSKioskItems focusedItem = grid.GetFocusedRow() as InvoiceSKioskItems;
