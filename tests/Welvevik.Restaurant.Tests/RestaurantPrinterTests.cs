@@ -52,6 +52,28 @@ namespace Welvevik.Screens.Tests
             Assert.Equal(printer.DefaultPageSettings.PaperSize.PaperName, Scalar("select PaperName from RemotePrinter where RemotePrinterName = N'صندوق دوم'"));
         }
 
+        /// <summary> issue 93: a kitchen stepped to with «بعدی» in the form opened on another is the one its confirm saves </summary>
+        [Fact]
+        public void KitchenSteppedToIsTheOneSaved()
+        {
+            db.Sql("delete from Kitchen where KitchenName like N'K93-%'; insert into Kitchen (KitchenName, FewPrint) values (N'K93-1', 1), (N'K93-2', 1)");
+            var kitchens = Open(new KitchenList(false));
+            Focus(kitchens, "KitchenName", "K93-1");
+            string shown = null;
+            Press<KitchenForm>(kitchens, "barButtonItem_Edit", form =>
+            {
+                Get<DevExpress.XtraBars.BarButtonItem>(form, "barButtonItem_Next").PerformClick();
+                shown = Get<TextEdit>(form, "textEdit_KitchenName").Text;
+                Get<TextEdit>(form, "textEdit_KitchenName").EditValue = "K93-9";
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            }, form => form.Close());
+            kitchens.Close();
+            var names = db.Texts("select KitchenName from Kitchen where KitchenName like N'K93-%' order by KitchenName");
+            db.Sql("delete from Kitchen where KitchenName like N'K93-%'");
+            Assert.Equal("K93-2", shown);
+            Assert.Equal(new[] { "K93-1", "K93-9" }, names);
+        }
+
         /// <summary>
         /// menu job 37: two public printers are saved through their list (one without a name refused); Edit gives one
         /// the orders of a kitchen, picked through PublicRestPrinterKitchenForm

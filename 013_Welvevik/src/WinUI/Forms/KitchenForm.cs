@@ -191,7 +191,7 @@ namespace Welvevik.WinUI.Forms
         {
             // Shows the standard printer dialog, including network printers. Printer and paper
             // change only on OK.
-            printDialog1.UseEXDialog = false;
+            printDialog1.UseEXDialog = true;
             printDialog1.ShowNetwork = true;
             if (printDialog1.ShowDialog() == DialogResult.OK)
             {
@@ -468,6 +468,7 @@ namespace Welvevik.WinUI.Forms
 
                         var MyObj = m_KitchenDA.GetByIdByDapper(_id);
 
+                        Kitchen_Data = MyObj;
                         FillForm(MyObj);
                     }
                 }
@@ -489,6 +490,7 @@ namespace Welvevik.WinUI.Forms
 
                         var MyObj = m_KitchenDA.GetByIdByDapper(_id);
 
+                        Kitchen_Data = MyObj;
                         FillForm(MyObj);
                     }
                 }
@@ -510,6 +512,7 @@ namespace Welvevik.WinUI.Forms
 
                         var MyObj = m_KitchenDA.GetByIdByDapper(_id);
 
+                        Kitchen_Data = MyObj;
                         FillForm(MyObj);
                     }
                 }
@@ -531,6 +534,7 @@ namespace Welvevik.WinUI.Forms
 
                         var MyObj = m_KitchenDA.GetByIdByDapper(_id);
 
+                        Kitchen_Data = MyObj;
                         FillForm(MyObj);
                     }
                 }
