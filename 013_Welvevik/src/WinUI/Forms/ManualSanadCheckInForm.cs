@@ -649,10 +649,11 @@ namespace Welvevik.WinUI.Forms
                                 var checkDataList = m_CheckDA.GetByIdByDapper(_myCheckDto.CheckId);
 
                                 // If no record is returned, the cheque was deleted by someone
-                                // else. The form stays as it is and keeps the previous values.
+                                // else. The form closes instead of showing that cheque.
                                 if (checkDataList == null)
                                 {
                                     XtraMessageBox.Show(this, "چک مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                                    this.Close();
                                     return;
                                 }
                                 
@@ -741,6 +742,7 @@ namespace Welvevik.WinUI.Forms
                                 if (checkDataList == null)
                                 {
                                     XtraMessageBox.Show(this, "چک مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                                    this.Close();
                                     return;
                                 }
                                 
@@ -823,6 +825,7 @@ namespace Welvevik.WinUI.Forms
                                 if (checkDataList == null)
                                 {
                                     XtraMessageBox.Show(this, "چک مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                                    this.Close();
                                     return;
                                 }
                                 
@@ -948,6 +951,7 @@ namespace Welvevik.WinUI.Forms
                                 if (checkDataList == null)
                                 {
                                     XtraMessageBox.Show(this, "چک مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                                    this.Close();
                                     return;
                                 }
                                 
