@@ -110,6 +110,44 @@ namespace Welvevik.Accounting.Tests
             Assert.Contains("555003", OurCheques());
         }
 
+        [Fact]
+        public void AChequeOfOursAlreadyAmongTheVouchersChequesIsNotAddedTwice()
+        {
+            int cash = Sarfasl("1010001"), capital = Sarfasl("506");
+            OpeningVouchers();
+            int account = BankAccount("ملت", "5016");
+            db.Sql("insert into CheckNumbers (CheckNumber, Description, AccountId, UserId, SanadId, BargashtSanadId, VosoolSanadId) values ('555011', N'', " + account + ", 1, 0, 0, 0)");
+            var list = Open(new SanadList(false, true));
+            int added = -1;
+            db.Answer = DialogResult.Yes;
+            Press<ManualSanadForm>(list, "barButtonItem_New", form =>
+            {
+                Line(form, cash, "1010001", 700, 0);
+                Line(form, capital, "506", 0, 700);
+                Dialog<ManualSanadFormCheckOutList>(() => Get<SimpleButton>(form, "simpleButton_CheckOut").PerformClick(), cheques =>
+                {
+                    Dialog<ManualSanadCheckOutForm>(() => Get<DevExpress.XtraBars.BarButtonItem>(cheques, "barButtonItem_New").PerformClick(), cheque =>
+                    {
+                        // the same cheque confirmed twice before the voucher is saved
+                        for (int i = 0; i < 2; i++)
+                        {
+                            Get<LookUpEdit>(cheque, "lookUpEdit_AccountNumber").EditValue = account;
+                            Get<TextEdit>(cheque, "textEdit_CheckNumber").EditValue = "555011";
+                            Get<TextEdit>(cheque, "textEdit_Price").EditValue = 700m;
+                            Get<SimpleButton>(cheque, "simpleButton_Taeed").PerformClick();
+                        }
+                        cheque.Close();
+                    });
+                    added = ManualSanadFormCheckOutList.MyManualSanadCheckOutDtos.Count(d => d.CheckNumber == "555011");
+                    cheques.Close();
+                });
+                form.Close();
+            });
+            db.Answer = DialogResult.OK;
+            list.Close();
+            Assert.Equal(1, added);
+        }
+
         /// <summary> a cheque received by a voucher of <paramref name="date"/> (no voucher lines: the list reads the cheque and its voucher's date) </summary>
         int ReceivedCheque(string number, DateTime date, int customer, int bank)
         {

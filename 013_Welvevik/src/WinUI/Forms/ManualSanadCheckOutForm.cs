@@ -415,6 +415,13 @@ namespace Welvevik.WinUI.Forms
                 return;
             }
 
+            if (IsCheckInList())
+            {
+                XtraMessageBox.Show(@" کاربر گرامی : " + "\n\n" + "شماره چک وارد شده قبلا در یک سند استفاده شده است ", @" ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                _Error = true;
+                return;
+            }
+
             // SanadId > 0 means the check number is already tied to a voucher.
             if (_SepordeData.SanadId > 0)
             {
@@ -574,6 +581,13 @@ namespace Welvevik.WinUI.Forms
                 return;
             }
 
+            if (IsCheckInList())
+            {
+                XtraMessageBox.Show(@" کاربر گرامی : " + "\n\n" + "شماره چک وارد شده قبلا در یک سند استفاده شده است ", @" ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                _Error = true;
+                return;
+            }
+
             if (_SepordeData.SanadId > 0)
             {
 
@@ -692,6 +706,17 @@ namespace Welvevik.WinUI.Forms
 
 
         /// <summary>
+        /// True when another row of the shared list already holds this check number on the same
+        /// account. The row being edited is not counted.
+        /// </summary>
+        private bool IsCheckInList()
+        {
+            var accountId = Convert.ToInt32(lookUpEdit_AccountNumber.EditValue);
+            var checkNumber = textEdit_CheckNumber.Text.Trim();
+            return ManualSanadFormCheckOutList.MyManualSanadCheckOutDtos.Any(d => d.AccountId == accountId && (d.CheckNumber ?? "").Trim() == checkNumber && (_NewMode || d.RowId != _myCheckDto.RowId));
+        }
+
+        /// <summary>
         /// Rebinds the list window's grid to an array snapshot of the shared DTO list. The list
         /// itself is not bindable for change notification here, so the grid must be rebound after
         /// each change.
@@ -730,6 +755,8 @@ namespace Welvevik.WinUI.Forms
         {
             if (ManualSanadFormCheckOutList.DvDataGridView.RowCount > 0)
             {
+                var wasNewMode = _NewMode;
+                var previousDto = _myCheckDto;
                 _NewMode = false;
                 ManualSanadFormCheckOutList.DvDataGridView.MoveLast();
                 var selectedRowHandle = ManualSanadFormCheckOutList.DvDataGridView.FocusedRowHandle;
@@ -760,11 +787,13 @@ namespace Welvevik.WinUI.Forms
                     if (_myCheckDto.CheckId > 0)
                     {
                         var check = m_CheckDA.GetByIdByDapper(_myCheckDto.CheckId);
-                        // A stored check that is missing from the database stops navigation, but
-                        // the form stays in edit mode with its previous contents.
+                        // A stored check that is missing from the database stops navigation, and
+                        // the form keeps its previous row, mode and contents.
                         if (check == null)
                         {
                             XtraMessageBox.Show(this, @"چک مورد نظر توسط کاربر دیگری حذف شده است ", @"خطای شبکه ");
+                            _myCheckDto = previousDto;
+                            _NewMode = wasNewMode;
                             return;
                         }
                         // The order of these tests decides which reason is shown when a check has
@@ -818,6 +847,8 @@ namespace Welvevik.WinUI.Forms
         {
             if (ManualSanadFormCheckOutList.DvDataGridView.RowCount > 0)
             {
+                var wasNewMode = _NewMode;
+                var previousDto = _myCheckDto;
                 _NewMode = false;
                 ManualSanadFormCheckOutList.DvDataGridView.MovePrev();
                 var selectedRowHandle = ManualSanadFormCheckOutList.DvDataGridView.FocusedRowHandle;
@@ -846,6 +877,8 @@ namespace Welvevik.WinUI.Forms
                         if (check == null)
                         {
                             XtraMessageBox.Show(this, @"چک مورد نظر توسط کاربر دیگری حذف شده است ", @"خطای شبکه ");
+                            _myCheckDto = previousDto;
+                            _NewMode = wasNewMode;
                             return;
                         }
                         if (check.VosoolSanadId > 0)
@@ -887,6 +920,8 @@ namespace Welvevik.WinUI.Forms
         {
             if (ManualSanadFormCheckOutList.DvDataGridView.RowCount > 0)
             {
+                var wasNewMode = _NewMode;
+                var previousDto = _myCheckDto;
                 _NewMode = false;
                 ManualSanadFormCheckOutList.DvDataGridView.MoveFirst();
                 var selectedRowHandle = ManualSanadFormCheckOutList.DvDataGridView.FocusedRowHandle;
@@ -915,6 +950,8 @@ namespace Welvevik.WinUI.Forms
                         if (check == null)
                         {
                             XtraMessageBox.Show(this, @"چک مورد نظر توسط کاربر دیگری حذف شده است ", @"خطای شبکه ");
+                            _myCheckDto = previousDto;
+                            _NewMode = wasNewMode;
                             return;
                         }
                         if (check.VosoolSanadId > 0)
@@ -978,6 +1015,8 @@ namespace Welvevik.WinUI.Forms
         {
             if (ManualSanadFormCheckOutList.DvDataGridView.RowCount > 0)
             {
+                var wasNewMode = _NewMode;
+                var previousDto = _myCheckDto;
                 _NewMode = false;
                 ManualSanadFormCheckOutList.DvDataGridView.MoveNext();
                 var selectedRowHandle = ManualSanadFormCheckOutList.DvDataGridView.FocusedRowHandle;
@@ -1006,6 +1045,8 @@ namespace Welvevik.WinUI.Forms
                         if (check == null)
                         {
                             XtraMessageBox.Show(this, @"چک مورد نظر توسط کاربر دیگری حذف شده است ", @"خطای شبکه ");
+                            _myCheckDto = previousDto;
+                            _NewMode = wasNewMode;
                             return;
                         }
                         if (check.VosoolSanadId > 0)
