@@ -241,6 +241,7 @@ namespace Welvevik.WinUI.Forms
                     gridView1.SetRowCellValue(gridView1.FocusedRowHandle, "HazinehSarfaslCode", NewSarfaslData.SarfaslCode);
                     gridView1.SetRowCellValue(gridView1.FocusedRowHandle, "HazinehSarfaslName", NewSarfaslData.SarfaslName);
                 }
+                SarfaslList.Dispose();
             }
             else if (myInvoiceData.InvoiceType == 'X' || myInvoiceData.InvoiceType == 'Y')
             {
@@ -252,6 +253,7 @@ namespace Welvevik.WinUI.Forms
                     gridView1.SetRowCellValue(gridView1.FocusedRowHandle, "HazinehSarfaslCode", NewSarfaslData.SarfaslCode);
                     gridView1.SetRowCellValue(gridView1.FocusedRowHandle, "HazinehSarfaslName", NewSarfaslData.SarfaslName);
                 }
+                SarfaslList.Dispose();
             }
         }
         //---------------------------------------------------------------
@@ -274,7 +276,8 @@ namespace Welvevik.WinUI.Forms
             // entered, so the handler waits.
             if (Convert.ToString(TXT.EditValue).EndsWith(".")) return;
             if (Convert.ToString(TXT.EditValue) == "") TXT.EditValue = 0;
-            decimal myvalue = Convert.ToDecimal(TXT.EditValue);
+            // Text with several points (which the key filter lets through) is skipped.
+            if (!decimal.TryParse(Convert.ToString(TXT.EditValue), out decimal myvalue)) return;
             //-------------
             CallSahmVasetehChanged(gridView1.FocusedRowHandle, myvalue);
         }
@@ -313,7 +316,7 @@ namespace Welvevik.WinUI.Forms
                 return;
             if (Convert.ToString(TXT.EditValue) == "") return;
             if (Convert.ToString(TXT.EditValue).EndsWith(".")) return;
-            decimal myvalue = Convert.ToDecimal(TXT.EditValue);
+            if (!decimal.TryParse(Convert.ToString(TXT.EditValue), out decimal myvalue)) return;
             //-------------
             CallPriceChanged(gridView1.FocusedRowHandle, myvalue);
         }
@@ -384,6 +387,7 @@ namespace Welvevik.WinUI.Forms
                     this.gridView1.FocusedColumn.FieldName = "VasetehName";
 
                 }
+                VasetehList.Dispose();
             }
             else if (myInvoiceData.InvoiceType == 'X' || myInvoiceData.InvoiceType == 'Y')
             {
@@ -431,6 +435,7 @@ namespace Welvevik.WinUI.Forms
                     this.gridView1.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
                     this.gridView1.FocusedColumn.FieldName = "VasetehName";
                 }
+                VasetehList.Dispose();
             }
         }
         //--------------------------------------
