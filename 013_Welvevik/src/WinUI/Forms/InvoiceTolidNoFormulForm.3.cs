@@ -70,9 +70,10 @@ namespace Welvevik.WinUI.Forms
 
                     ProductData the_ProductDATA = new ProductData();
                     Pro_UOMDATA the_Pro_UOMDATA = new Pro_UOMDATA();
-                    // This is set only when a scale barcode's five-character code matches a
-                    // product directly. It is passed to insertProductIntoGridview so that call can
-                    // tell that match apart from the other ones.
+                    // This is set only when a scale barcode misses on its five-character code but
+                    // matches a product stored under the whole scanned text. It is passed to
+                    // insertProductIntoGridview as GetCodeNoScale, so such a code is added as a
+                    // plain code and not read as a weight or count.
                     var isOnlyProductCodeSearch = false;
 
                     // Lookup order in every branch: product code, then the ProductCode table, then
@@ -99,8 +100,8 @@ namespace Welvevik.WinUI.Forms
                                     the_ProductDATA = m_ProductDA.GetSimpleByCode(searchtext.Substring(2, 5));
                                     if (the_ProductDATA == null)
                                     {
-                                        // Fallback to the whole scanned text. A hit here leaves
-                                        // isOnlyProductCodeSearch false.
+                                        // Fallback to the whole scanned text. A hit here sets
+                                        // isOnlyProductCodeSearch.
                                         the_ProductDATA = m_ProductDA.GetSimpleByCode(searchtext);
                                         if (the_ProductDATA == null)
                                         {
@@ -210,9 +211,10 @@ namespace Welvevik.WinUI.Forms
                                                 the_Product_AnbarDATA = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(the_ProductCodeDATA.AnbarId,
                                                                                                   the_ProductCodeDATA.
                                                                                                       ProductId);
-                                                // Assumes the Product_Anbar row exists for that
-                                                // warehouse and product. A null result here throws.
-                                                the_Product_AnbarDATA.TheProduct.ProductCode = searchtext.Substring(2, 5);
+                                                // With no Product_Anbar row for that warehouse and
+                                                // product nothing is added below.
+                                                if (the_Product_AnbarDATA != null)
+                                                    the_Product_AnbarDATA.TheProduct.ProductCode = searchtext.Substring(2, 5);
                                             }
 
 
@@ -220,7 +222,7 @@ namespace Welvevik.WinUI.Forms
                                         }
                                         else
                                         {
-                                            // Direct hit on the embedded code.
+                                            // Hit on the whole scanned text.
                                             isOnlyProductCodeSearch = true;
                                             the_Product_AnbarDATA =
                                                 m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(the_ProductDATA.AnbarId,
@@ -316,7 +318,8 @@ namespace Welvevik.WinUI.Forms
                                                                                                   ProductId);
                                             // The code this product was found under is kept on the
                                             // loaded item instead of the product's main code.
-                                            the_Product_AnbarDATA.TheProduct.ProductCode = searchtext;
+                                            if (the_Product_AnbarDATA != null)
+                                                the_Product_AnbarDATA.TheProduct.ProductCode = searchtext;
                                         }
 
 
@@ -409,7 +412,8 @@ namespace Welvevik.WinUI.Forms
                                         the_Product_AnbarDATA = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(the_ProductCodeDATA.AnbarId,
                                                                                           the_ProductCodeDATA.
                                                                                               ProductId);
-                                        the_Product_AnbarDATA.TheProduct.ProductCode = searchtext;
+                                        if (the_Product_AnbarDATA != null)
+                                            the_Product_AnbarDATA.TheProduct.ProductCode = searchtext;
                                     }
 
 
@@ -504,7 +508,8 @@ namespace Welvevik.WinUI.Forms
                                     the_Product_AnbarDATA = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(the_ProductCodeDATA.AnbarId,
                                                                                       the_ProductCodeDATA.
                                                                                           ProductId);
-                                    the_Product_AnbarDATA.TheProduct.ProductCode = searchtext;
+                                    if (the_Product_AnbarDATA != null)
+                                        the_Product_AnbarDATA.TheProduct.ProductCode = searchtext;
                                 }
 
 
@@ -600,7 +605,8 @@ namespace Welvevik.WinUI.Forms
                                 the_Product_AnbarDATA = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(the_ProductCodeDATA.AnbarId,
                                                                                   the_ProductCodeDATA.
                                                                                       ProductId);
-                                the_Product_AnbarDATA.TheProduct.ProductCode = searchtext;
+                                if (the_Product_AnbarDATA != null)
+                                    the_Product_AnbarDATA.TheProduct.ProductCode = searchtext;
                             }
 
 
@@ -616,8 +622,9 @@ namespace Welvevik.WinUI.Forms
 
                     // Every found item is added with quantity 1 in the product's base unit
                     // (TheProduct.UOMId). The typed text is passed along as the search text.
-                    // the_Product_AnbarDATA is not null-checked, so a lookup that returns null
-                    // throws here.
+                    // A lookup that found no stock row for the product's warehouse (or a product
+                    // deleted meanwhile) adds nothing.
+                    if (the_Product_AnbarDATA == null) return;
                     insertProductIntoGridview(the_Product_AnbarDATA, the_Product_AnbarDATA.TheProduct.UOMId,
                                                     1, searchtext, isOnlyProductCodeSearch, false, 0, false, 0, false, 0);
 
