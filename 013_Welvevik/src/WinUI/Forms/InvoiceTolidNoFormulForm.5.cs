@@ -444,8 +444,8 @@ namespace Welvevik.WinUI.Forms
 					// Per row, price minus the per-unit share of the discount, times quantity,
 					// divided by the unit's conversion factor. Example: Few 10, price 50,
 					// DiscountValue 20, Factor 2 gives 10 * (50 - 2) / 2 = 240. A row with Few 0
-					// throws on the division.
-					RowPrice = Convert.ToDecimal(MyRow["Few"]) * (Convert.ToDecimal(MyRow["price"]) - Convert.ToDecimal(MyRow["DiscountValue"]) / Convert.ToDecimal(MyRow["Few"])) / Factor;
+					// counts 0, as in the shared CommonDAExtensions.ChangeAveForOneProduct.
+					RowPrice = Convert.ToDecimal(MyRow["Few"]) == 0 ? 0 : Convert.ToDecimal(MyRow["Few"]) * (Convert.ToDecimal(MyRow["price"]) - Convert.ToDecimal(MyRow["DiscountValue"]) / Convert.ToDecimal(MyRow["Few"])) / Factor;
 					RowFew = Convert.ToDecimal(MyRow["Few"]);
 					// Rows of type "K" add to the running price and quantity; every other type
 					// subtracts from them.
