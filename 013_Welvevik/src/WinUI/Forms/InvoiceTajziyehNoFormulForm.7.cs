@@ -128,9 +128,8 @@ namespace Welvevik.WinUI.Forms
                     else MtxConvertionFactor = mPro_UOM.ConvertionFactor;
                     // Price per unit of base measure after spreading the row discount over its
                     // quantity. For example, Few 4, price 100, DiscountValue 20 and factor 1 give
-                    // 4 × (100 − 20/4) / 1 = 380. Few must not be zero, because it is also a
-                    // divisor here.
-                    PriceForMultply = System.Convert.ToDecimal(Kds.Tables["Invoice"].Rows[i]["Few"]) * (System.Convert.ToDecimal(Kds.Tables["Invoice"].Rows[i]["price"]) - System.Convert.ToDecimal(Kds.Tables["Invoice"].Rows[i]["DiscountValue"]) / System.Convert.ToDecimal(Kds.Tables["Invoice"].Rows[i]["Few"])) / MtxConvertionFactor;
+                    // 4 × (100 − 20/4) / 1 = 380. A row with Few 0 adds no value.
+                    PriceForMultply = System.Convert.ToDecimal(Kds.Tables["Invoice"].Rows[i]["Few"]) == 0 ? 0 : System.Convert.ToDecimal(Kds.Tables["Invoice"].Rows[i]["Few"]) * (System.Convert.ToDecimal(Kds.Tables["Invoice"].Rows[i]["price"]) - System.Convert.ToDecimal(Kds.Tables["Invoice"].Rows[i]["DiscountValue"]) / System.Convert.ToDecimal(Kds.Tables["Invoice"].Rows[i]["Few"])) / MtxConvertionFactor;
                     FewInMyUOM = System.Convert.ToDecimal(Kds.Tables["Invoice"].Rows[i]["Few"]);
                     // "K" rows add to stock value and count. Every other invoice type returned by
                     // the query subtracts.
