@@ -410,8 +410,8 @@ namespace Welvevik.WinUI.Forms
 
                     // The row value is Few × (price − DiscountValue / Few) / factor. For example,
                     // Few 10, price 50, discount 20 and factor 2 give 10 × (50 − 2) / 2 = 240. A
-                    // zero Few throws a DivideByZeroException.
-                    PriceStep = (Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["Few"]) *
+                    // zero Few adds no value.
+                    PriceStep = Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["Few"]) == 0 ? 0 : (Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["Few"]) *
                         (Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["price"]) -
                         Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["DiscountValue"]) /
                         Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["Few"]))) / ConvertionFactor;
