@@ -387,8 +387,9 @@ namespace Welvevik.WinUI.Forms
 
                 // Only the discount is divided by Few before it is subtracted from price. The
                 // result is then scaled by Few and divided by the unit's conversion factor. With
-                // Few 4, price 10, discount 8 and factor 2, this gives 4 * (10 - 8/4) / 2 = 16.
-                _Price = (System.Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["Few"]) *
+                // Few 4, price 10, discount 8 and factor 2, this gives 4 * (10 - 8/4) / 2 = 16. A
+                // row with Few 0 adds no value.
+                _Price = System.Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["Few"]) == 0 ? 0 : (System.Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["Few"]) *
                    (System.Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["price"]) - System.Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["DiscountValue"])
                    / System.Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["Few"]))
                    / Factor);
