@@ -344,8 +344,8 @@ public partial class TolidFormulaForm : MySimpleBasedSizableForm
 
                 // Line value net of discount, converted by the unit's factor: (Few*price -
                 // DiscountValue)/factor. Few 10, price 5, discount 20, factor 1 gives (50-20)/1 =
-                // 30.
-                num = (Convert.ToDecimal(mySet.Tables["Invoice"].Rows[i]["Few"]) *
+                // 30. A row with Few 0 adds no value.
+                num = Convert.ToDecimal(mySet.Tables["Invoice"].Rows[i]["Few"]) == 0 ? 0 : (Convert.ToDecimal(mySet.Tables["Invoice"].Rows[i]["Few"]) *
                        (Convert.ToDecimal(mySet.Tables["Invoice"].Rows[i]["price"]) -
                         Convert.ToDecimal(mySet.Tables["Invoice"].Rows[i]["DiscountValue"]) / Convert
                             .ToDecimal(mySet.Tables["Invoice"].Rows[i]["Few"]))) / num6;
