@@ -431,8 +431,8 @@ namespace Welvevik.WinUI.Forms
                     // Each purchase row adds Few * (price - DiscountValue / Few) /
                     // ConvertionFactor, so the discount is spread per unit before scaling.
                     // Example: Few 10, price 50, DiscountValue 20, factor 1 gives 10 * (50 - 2) =
-                    // 480. A row whose Few is zero throws DivideByZeroException here.
-                    Price = Convert.ToDecimal(dataSet.Tables["Invoice"].Rows[i]["Few"]) * (Convert.ToDecimal(dataSet.Tables["Invoice"].Rows[i]["price"]) - Convert.ToDecimal(dataSet.Tables["Invoice"].Rows[i]["DiscountValue"]) / Convert.ToDecimal(dataSet.Tables["Invoice"].Rows[i]["Few"])) / ConvertionFactor;
+                    // 480. A row whose Few is zero adds no value.
+                    Price = Convert.ToDecimal(dataSet.Tables["Invoice"].Rows[i]["Few"]) == 0 ? 0 : Convert.ToDecimal(dataSet.Tables["Invoice"].Rows[i]["Few"]) * (Convert.ToDecimal(dataSet.Tables["Invoice"].Rows[i]["price"]) - Convert.ToDecimal(dataSet.Tables["Invoice"].Rows[i]["DiscountValue"]) / Convert.ToDecimal(dataSet.Tables["Invoice"].Rows[i]["Few"])) / ConvertionFactor;
                     MFew = Convert.ToDecimal(dataSet.Tables["Invoice"].Rows[i]["Few"]);
                     // Only rows of type "K" add to the running quantity and total. Every other
                     // type in this data set subtracts, so the result is a net balance.
