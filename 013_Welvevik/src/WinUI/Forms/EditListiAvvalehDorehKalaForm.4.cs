@@ -77,9 +77,9 @@ namespace Welvevik.WinUI.Forms
 
                     // Line value = Few × (price − DiscountValue / Few) / factor, which is the same
                     // as (Few × price − DiscountValue) / factor. For example, 10 × (500 − 200 /
-                    // 10) / 1 = 4800. A Few of zero throws DivideByZeroException here. Only the
+                    // 10) / 1 = 4800. A Few of zero adds no value. Only the
                     // value is divided by the factor; the quantity below is not.
-                    ArzeshForfee = (Convert.ToDecimal(ds__Anbar.Tables["Invoice"].Rows[I]["Few"]) * (Convert.ToDecimal(ds__Anbar.Tables["Invoice"].Rows[I]["price"]) - (Convert.ToDecimal(ds__Anbar.Tables["Invoice"].Rows[I]["DiscountValue"]) / Convert.ToDecimal(ds__Anbar.Tables["Invoice"].Rows[I]["Few"])))) / _ConvertionFactor;
+                    ArzeshForfee = Convert.ToDecimal(ds__Anbar.Tables["Invoice"].Rows[I]["Few"]) == 0 ? 0 : (Convert.ToDecimal(ds__Anbar.Tables["Invoice"].Rows[I]["Few"]) * (Convert.ToDecimal(ds__Anbar.Tables["Invoice"].Rows[I]["price"]) - (Convert.ToDecimal(ds__Anbar.Tables["Invoice"].Rows[I]["DiscountValue"]) / Convert.ToDecimal(ds__Anbar.Tables["Invoice"].Rows[I]["Few"])))) / _ConvertionFactor;
 
                     TedadForCount = Convert.ToDecimal(ds__Anbar.Tables["Invoice"].Rows[I]["Few"]);
 
