@@ -428,8 +428,9 @@ namespace Welvevik.WinUI.Forms
 
                     // This equals (Few × price − DiscountValue) / convfctr. For example, Few 10,
                     // price 500, discount 200 and factor 2 give 10 × (500 − 20) / 2 = 2400. The
-                    // quantity added below is Few, not divided by the factor.
-                    mymodyprice = Convert.ToDecimal(ds_invoice.Tables["Invoice"].Rows[i]["Few"]) * (Convert.ToDecimal(ds_invoice.Tables["Invoice"].Rows[i]["price"]) - (Convert.ToDecimal(ds_invoice.Tables["Invoice"].Rows[i]["DiscountValue"]) / Convert.ToDecimal(ds_invoice.Tables["Invoice"].Rows[i]["Few"]))) / convfctr;
+                    // quantity added below is Few, not divided by the factor. A row with Few 0
+                    // adds no value.
+                    mymodyprice = Convert.ToDecimal(ds_invoice.Tables["Invoice"].Rows[i]["Few"]) == 0 ? 0 : Convert.ToDecimal(ds_invoice.Tables["Invoice"].Rows[i]["Few"]) * (Convert.ToDecimal(ds_invoice.Tables["Invoice"].Rows[i]["price"]) - (Convert.ToDecimal(ds_invoice.Tables["Invoice"].Rows[i]["DiscountValue"]) / Convert.ToDecimal(ds_invoice.Tables["Invoice"].Rows[i]["Few"]))) / convfctr;
                     mymodyfew = Convert.ToDecimal(ds_invoice.Tables["Invoice"].Rows[i]["Few"]);
                     // Type K lines add to value and quantity. Every other type subtracts.
                     if (ds_invoice.Tables["Invoice"].Rows[i]["InvoiceType"].ToString() == "K")
