@@ -356,8 +356,8 @@ namespace  Welvevik.WinUI.Forms
 
                     // This works out to (Few x price - DiscountValue) / ConversionFactor. For
                     // example, Few 4, price 100, discount 40 and factor 2 give (400 - 40) / 2 =
-                    // 180. A Few of 0 in a row makes this division fail.
-                    Price = System.Convert.ToDecimal(_DSeDataSet.Tables["Invoice"].Rows[k]["Few"]) * (System.Convert.ToDecimal(_DSeDataSet.Tables["Invoice"].Rows[k]["price"]) - System.Convert.ToDecimal(_DSeDataSet.Tables["Invoice"].Rows[k]["DiscountValue"]) / System.Convert.ToDecimal(_DSeDataSet.Tables["Invoice"].Rows[k]["Few"])) / ConversionFactor;
+                    // 180. A row with Few 0 adds no value.
+                    Price = System.Convert.ToDecimal(_DSeDataSet.Tables["Invoice"].Rows[k]["Few"]) == 0 ? 0 : System.Convert.ToDecimal(_DSeDataSet.Tables["Invoice"].Rows[k]["Few"]) * (System.Convert.ToDecimal(_DSeDataSet.Tables["Invoice"].Rows[k]["price"]) - System.Convert.ToDecimal(_DSeDataSet.Tables["Invoice"].Rows[k]["DiscountValue"]) / System.Convert.ToDecimal(_DSeDataSet.Tables["Invoice"].Rows[k]["Few"])) / ConversionFactor;
                     Few = System.Convert.ToDecimal(_DSeDataSet.Tables["Invoice"].Rows[k]["Few"]);
 
                     if (_DSeDataSet.Tables["Invoice"].Rows[k]["InvoiceType"].ToString() == "K")
