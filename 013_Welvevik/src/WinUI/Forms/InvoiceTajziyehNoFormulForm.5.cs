@@ -232,7 +232,8 @@ namespace Welvevik.WinUI.Forms
                                                 //------------------- if has ProductCode, Get ProductId form Product_Code
                                                 my_Product_AnbarDATA = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(my_Product_CodeDATA.AnbarId, my_Product_CodeDATA.ProductId);
                                                 // Replace MyItem.Invoice_ProductCode
-                                                my_Product_AnbarDATA.TheProduct.ProductCode = SafeFarsiValue.Substring(2, 5);
+                                                if (my_Product_AnbarDATA != null)
+                                                    my_Product_AnbarDATA.TheProduct.ProductCode = SafeFarsiValue.Substring(2, 5);
                                             }
                                         }
                                         else
@@ -332,7 +333,8 @@ namespace Welvevik.WinUI.Forms
                                         {
                                             my_Product_AnbarDATA = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(my_Product_CodeDATA.AnbarId, my_Product_CodeDATA.ProductId);
                                             // Replace Product
-                                            my_Product_AnbarDATA.TheProduct.ProductCode = SafeFarsiValue;
+                                            if (my_Product_AnbarDATA != null)
+                                                my_Product_AnbarDATA.TheProduct.ProductCode = SafeFarsiValue;
                                         }
                                     }
                                     else
@@ -415,7 +417,8 @@ namespace Welvevik.WinUI.Forms
                                     {
                                         my_Product_AnbarDATA = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(my_Product_CodeDATA.AnbarId, my_Product_CodeDATA.ProductId);
                                         // Replace Product
-                                        my_Product_AnbarDATA.TheProduct.ProductCode = SafeFarsiValue;
+                                        if (my_Product_AnbarDATA != null)
+                                            my_Product_AnbarDATA.TheProduct.ProductCode = SafeFarsiValue;
                                     }
                                 }
                                 else
@@ -498,7 +501,8 @@ namespace Welvevik.WinUI.Forms
                                 {
                                     my_Product_AnbarDATA = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(my_Product_CodeDATA.AnbarId, my_Product_CodeDATA.ProductId);
                                     // Replace Product
-                                    my_Product_AnbarDATA.TheProduct.ProductCode = SafeFarsiValue;
+                                    if (my_Product_AnbarDATA != null)
+                                        my_Product_AnbarDATA.TheProduct.ProductCode = SafeFarsiValue;
                                 }
                             }
                             else
@@ -588,7 +592,8 @@ namespace Welvevik.WinUI.Forms
                             {
                                 my_Product_AnbarDATA = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(my_Product_CodeDATA.AnbarId, my_Product_CodeDATA.ProductId);
                                 // Replace Product
-                                my_Product_AnbarDATA.TheProduct.ProductCode = SafeFarsiValue;
+                                if (my_Product_AnbarDATA != null)
+                                    my_Product_AnbarDATA.TheProduct.ProductCode = SafeFarsiValue;
                             }
                         }
                         else
@@ -600,7 +605,9 @@ namespace Welvevik.WinUI.Forms
 
 
                     // Every successful lookup adds one row with quantity 1 in the product's
-                    // default unit. The entered text is kept as the row's code.
+                    // default unit. The entered text is kept as the row's code. A product with no
+                    // stock row in its warehouse (or deleted meanwhile) adds nothing.
+                    if (my_Product_AnbarDATA == null) return;
                     insertProductIntoGridview(my_Product_AnbarDATA, my_Product_AnbarDATA.TheProduct.UOMId, 1, SafeFarsiValue, EstelamPricing, false, 0, false, 0, false, 0);
 
                     // Focus is moved back into the grid so the next code can be scanned or typed
