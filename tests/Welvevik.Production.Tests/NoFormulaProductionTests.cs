@@ -111,6 +111,36 @@ namespace Welvevik.Production.Tests
         }
 
         [Fact]
+        public void ProductionWithoutFormulaAddsNothingForAProductWithNoStockRowInItsWarehouse()
+        {
+            // a product moved to a warehouse that holds no stock row for it yet: its code adds no row
+            // and does not throw (issue 93)
+            int anbar = Id("insert into Anbar (AnbarName) values (N'انبار اول ۹۳')");
+            int other = Id("insert into Anbar (AnbarName) values (N'انبار دوم ۹۳')");
+            int main = Id("insert into ProductMainGroup (ProductMainGroupName) values (N'لبنیات')");
+            int sub = Id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'ماست', " + main + ")");
+            int uom = Id("insert into UOM (UOMName) values (N'سطل')");
+            int yogurt = Product(anbar, sub, uom, "M-93", "ماست سطلی", 4, 100);
+            db.Sql("update Product set AnbarId = " + other + " where ProductId = " + yogurt);
+            string pc = Dns.GetHostName().Trim().ToLower();
+            new Welvevik.MODEL.DA.MyPcDefaultDA().UpdateBool(pc, "DontShowSearchProduct", true);
+            new Welvevik.MODEL.DA.MyPcDefaultDA().UpdateBool(pc, "UseBarcodeReader", false);
+            var form = new InvoiceTolidNoFormulForm();
+            try
+            {
+                form.Show();
+                TypeCode(form, "M-93");
+                Assert.Equal(0, Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1").DataRowCount);
+            }
+            finally
+            {
+                db.Answer = DialogResult.Yes;
+                form.Close();
+                db.Answer = DialogResult.OK;
+            }
+        }
+
+        [Fact]
         public void BreakDownWithoutFormulaUnderTheSubServerKitSaysAnUnknownCodeIsNotFound()
         {
             // a code typed on a branch (SubServer kit) that matches nothing: said so, no row added (issue 91)
