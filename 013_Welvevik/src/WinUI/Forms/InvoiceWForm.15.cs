@@ -50,7 +50,12 @@ namespace Welvevik.WinUI.Forms
 
             // The bar is rebuilt from scratch on each refresh, so a deleted or reopened draft
             // disappears without being removed one at a time.
+            List<BarItem> oldMovaghatItems = new List<BarItem>();
+            foreach (BarItemLink oldLink in bar_MovaghatInvoice.ItemLinks)
+                oldMovaghatItems.Add(oldLink.Item);
             bar_MovaghatInvoice.ItemLinks.Clear();
+            foreach (BarItem oldItem in oldMovaghatItems)
+                oldItem.Dispose();
             bar_MovaghatInvoice.OptionsBar.MultiLine = true;
 
             DevExpress.Utils.ToolTipController defaultTooltipController = DevExpress.Utils.ToolTipController.DefaultController;
@@ -116,6 +121,8 @@ namespace Welvevik.WinUI.Forms
                     superToolTip71.AllowHtmlText = DevExpress.Utils.DefaultBoolean.True;
                     defaultTooltipController.HyperlinkClick -= new DevExpress.Utils.HyperlinkClickEventHandler(defaultTooltipController_HyperlinkClick);
                     defaultTooltipController.HyperlinkClick += new DevExpress.Utils.HyperlinkClickEventHandler(defaultTooltipController_HyperlinkClick);
+                    this.FormClosed -= InvoiceWForm_ReleaseTooltipHandler;
+                    this.FormClosed += InvoiceWForm_ReleaseTooltipHandler;
                     MyItem.SuperTip = superToolTip71;
 
                     // Deletion goes through the editor button, while opening the draft goes
@@ -236,6 +243,10 @@ namespace Welvevik.WinUI.Forms
             catch
             {
             }
+        }
+        private void InvoiceWForm_ReleaseTooltipHandler(object sender, FormClosedEventArgs e)
+        {
+            DevExpress.Utils.ToolTipController.DefaultController.HyperlinkClick -= defaultTooltipController_HyperlinkClick;
         }
         private void MyRefreshMovhaghat_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
@@ -554,9 +565,10 @@ namespace Welvevik.WinUI.Forms
 
 
             decimal myMandeh = m_CustomerDA.RetMandehHesab(CustomerId);
-            // The balance is written to the first customer row, which assumes the customer query
+            // The balance is written to the first customer row when the customer query
             // returned a row.
-            newRowDataSet.Tables["اطلاعات طرف حساب"].Rows[0]["Mandeh"] = myMandeh;
+            if (newRowDataSet.Tables["اطلاعات طرف حساب"].Rows.Count > 0)
+                newRowDataSet.Tables["اطلاعات طرف حساب"].Rows[0]["Mandeh"] = myMandeh;
 
             using (SqlConnection defCon = new SqlConnection(SplashForm.ConStr))
             {
