@@ -387,11 +387,13 @@ namespace Welvevik.WinUI.Forms
 
         private void textEdit_Afzoodeh_EditValueChanged(object sender, EventArgs e)
         {
+            if (Convert.ToString(textEdit_Afzoodeh.EditValue) == "") { textEdit_Afzoodeh.EditValue = 0; }
             textEdit_GhabelePardakht.EditValue = Convert.ToDecimal(textEdit_TotalPrice.EditValue) + Convert.ToDecimal(textEdit_Service.EditValue) + Convert.ToDecimal(textEdit_Afzoodeh.EditValue) - Convert.ToDecimal(textEdit_Discount.EditValue);
         }
 
         private void textEdit_Discount_EditValueChanged(object sender, EventArgs e)
         {
+            if (Convert.ToString(textEdit_Discount.EditValue) == "") { textEdit_Discount.EditValue = 0; }
             Discount_ValueChanged();
         }
 
