@@ -609,8 +609,22 @@ namespace Welvevik.WinUI.Forms
                     {
                         // blockUserId reports a conflict. A value of −1 means another user deleted
                         // the invoice, and any other non-zero value means another user changed it.
-                        // The form is still marked as saved and the flow continues to printing.
+                        // Either way a message is shown and the save stops, leaving the entered
+                        // data on the form.
                         m_SpeedInvoiceDA.Update(my_SpeedInvoiceDATA, out blockUserId);
+                        if (blockUserId == (-1))
+                        {
+                            XtraMessageBox.Show(this,
+                            "فاکتور مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                            return;
+                        }
+                        else if (blockUserId != 0)
+                        {
+                            XtraMessageBox.Show(this,
+                            "فاکتور مورد نظر توسط کاربر دیگری تغییر داده شده است " +
+                            "\nلطفا فرم را بسته و جهت اصلاح فاکتور ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
+                            return;
+                        }
 
                         _FaktorSabtShod = true;
 
@@ -640,18 +654,6 @@ namespace Welvevik.WinUI.Forms
                     {
                         ClearAfter_FaktorSabtShod();
                         return;
-                    }
-
-                    if (blockUserId == (-1))
-                    {
-                        XtraMessageBox.Show(this,
-                        "فاکتور مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
-                    }
-                    else if (blockUserId != 0)
-                    {
-                        XtraMessageBox.Show(this,
-                        "فاکتور مورد نظر توسط کاربر دیگری تغییر داده شده است " +
-                        "\nلطفا فرم را بسته و جهت اصلاح فاکتور ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                     }
                 }
 
