@@ -333,11 +333,22 @@ namespace Welvevik.WinUI.Forms
                 if (!_FaktorSabtShod)
                 {
                     // num4 reports a concurrency outcome. A value of -1 means another user deleted
-                    // the invoice, and any other non-zero value means another user changed it. The
-                    // form is already marked as saved by then, and the messages are shown
-                    // afterward.
+                    // the invoice, and any other non-zero value means another user changed it.
+                    // Either way a message is shown and the save stops, leaving the entered data
+                    // on the form.
                     m_SpeedInvoiceDA.Update(my_SpeedInvoiceDATA, out num4);
-                    _ = num4;
+                    if (num4 == -1)
+                    {
+                        XtraMessageBox.Show(this, "فاکتور مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                        return;
+                    }
+                    else if (num4 != 0)
+                    {
+                        XtraMessageBox.Show(this,
+                            "فاکتور مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح فاکتور ، فرم مربوطه را مجددا باز نمایید",
+                            "خطای شبکه ");
+                        return;
+                    }
                     _FaktorSabtShod = true;
                     RefreshEditModeProductListInRepositoryProductId(my_SpeedInvoiceDATA.SpeedInvoiceId);
                     m_InvoiceAutoSaveDA.Delete(InvoiceAutoSaveId);
@@ -363,16 +374,6 @@ namespace Welvevik.WinUI.Forms
                 {
                     ClearAfter_FaktorSabtShod();
                     return;
-                }
-                if (num4 == -1)
-                {
-                    XtraMessageBox.Show(this, "فاکتور مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
-                }
-                else if (num4 != 0)
-                {
-                    XtraMessageBox.Show(this,
-                        "فاکتور مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح فاکتور ، فرم مربوطه را مجددا باز نمایید",
-                        "خطای شبکه ");
                 }
             }
             if (type == 1)
