@@ -319,10 +319,12 @@ namespace Welvevik.WinUI.Forms
                 {
                     // A customer's own discount percentage, when it is above zero, wins over the
                     // default adjustment. It is already a percentage, so it is not multiplied by
-                    // 100.
-                    if (my_SpeedInvoiceDATA.theCustomer.TakhfifPersent > 0)
+                    // 100. It is read from the customer that the next invoice will carry.
+                    int nextCustomerId = m_SoftwareSettingDA.GetBoolByName("IsDefaultCustIdForFac") ? m_SoftwareSettingDA.GetIdByName("DefaultCustIdForFac") : Convert.ToInt32(lookUpEdit_Customer.EditValue);
+                    var nextCustomer = m_CustomerDA.GetByIdByDapper(nextCustomerId);
+                    if (nextCustomer != null && nextCustomer.TakhfifPersent > 0)
                     {
-                        textEdit_DiscountDarsad.EditValue = m_CommonDA.FixedMyNumber_Dot(Convert.ToString(my_SpeedInvoiceDATA.theCustomer.TakhfifPersent));
+                        textEdit_DiscountDarsad.EditValue = m_CommonDA.FixedMyNumber_Dot(Convert.ToString(nextCustomer.TakhfifPersent));
                     }
                     else
                     {
