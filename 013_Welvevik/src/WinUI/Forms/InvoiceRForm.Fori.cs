@@ -270,11 +270,12 @@ namespace Welvevik.WinUI.Forms
                     // The customer's TakhfifPersent is already a percentage, so it is not
                     // multiplied by 100. For example, 5 stays 5, while an adjustment of 0.05
                     // becomes 5.
-                    if (my_InvoiceDATA.theCustomer.TakhfifPersent > 0)
+                    // It is read from the customer that the next invoice will carry.
+                    int nextCustomerId = m_SoftwareSettingDA.GetBoolByName("IsDefaultCustIdForFac") ? m_SoftwareSettingDA.GetIdByName("DefaultCustIdForFac") : Convert.ToInt32(lookUpEdit_Customer.EditValue);
+                    var nextCustomer = m_CustomerDA.GetByIdByDapper(nextCustomerId);
+                    if (nextCustomer != null && nextCustomer.TakhfifPersent > 0)
                     {
-                        // This uses the customer of the invoice just saved, because my_InvoiceDATA
-                        // is replaced only further down.
-                        textEdit_DiscountDarsad.EditValue = m_CommonDA.FixedMyNumber_Dot(Convert.ToString(my_InvoiceDATA.theCustomer.TakhfifPersent));
+                        textEdit_DiscountDarsad.EditValue = m_CommonDA.FixedMyNumber_Dot(Convert.ToString(nextCustomer.TakhfifPersent));
                     }
                     else
                     {
