@@ -102,6 +102,53 @@ namespace Welvevik.Sales.Tests
             db.Sql("delete from SpeedInvoiceItem where SpeedInvoiceId = " + id + " delete from SpeedInvoiceAdjustment where SpeedInvoiceId = " + id + " delete from SpeedInvoice where SpeedInvoiceId = " + id);
         }
 
+        /// <summary> issue 93: an edited return that another user saved meanwhile is not taken as saved: the user is told and the form keeps the edit;
+        /// one that another user deleted meanwhile is told as deleted </summary>
+        [Fact]
+        public void ReturnChangedOrDeletedElsewhereIsNotTakenAsSaved()
+        {
+            int customer = db.Customer("C-W3");
+            db.Sql("update Customer set SellTypeId = 1 where CustomerId = " + customer);
+            int anbar = Id("insert into Anbar (AnbarName) values (N'فروشگاه')"), uom = Id("insert into UOM (UOMName) values (N'عدد')");
+            // a saved return is read back only with its product's group and subgroup
+            int group = Id("insert into ProductSubGroup (ProductMainGroupId, ProductSubGroupName, ProductSubGroupCode) values (" + Id("insert into ProductMainGroup (ProductMainGroupName, ProductMainGroupCode) values (N'گروه W', 'W4')") + ", N'زیرگروه W', 'W4')");
+            int product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive, ProductSubGroupId) values (N'W-4', 'W-4', " + uom + ", " + anbar + ", 2000, 1, " + group + ")");
+            db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 10)");
+            db.Sql("if not exists (select * from MyPcDefault where Name = N'DontShowSearchProduct') insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + Dns.GetHostName().Trim().ToLower() + "', N'DontShowSearchProduct', 1)");
+            int id = 0, rowsKept = -1;
+            string changed = null, deleted = null;
+            db.Answer = DialogResult.Yes;
+            Dialog<InvoiceWForm>(() => new InvoiceWForm().ShowDialog(), form =>
+            {
+                form.GetType().GetMethod("repositoryItemTextEdit_ProductCode_KeyDown", Hidden).Invoke(form, new object[] { new TextEdit { EditValue = "W-4" }, new KeyEventArgs(Keys.Return) });
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                Get<SimpleButton>(form, "simpleButton_MandehToNaghd").PerformClick();
+                var save = Get<SimpleButton>(form, "simpleButton_ZakhirehForiNoPrint");
+                save.PerformClick();
+                id = Convert.ToInt32(Scalar("select isnull(max(SpeedInvoiceId), 0) from SpeedInvoice where InvoiceType = 'W' and CustomerId = " + customer));
+                if (id == 0) { form.Close(); return; }
+                // opened again for editing, as its button on the drafts' bar opens it; meanwhile another user saves it
+                form.GetType().GetMethod("MyItem_ItemClick", Hidden).Invoke(form, new object[] { null, new DevExpress.XtraBars.ItemClickEventArgs(new DevExpress.XtraBars.BarButtonItem { Name = id.ToString() }, null) });
+                db.Sql("update SpeedInvoice set Description = N'elsewhere' where SpeedInvoiceId = " + id);
+                db.Messages.Clear();
+                save.PerformClick();
+                changed = string.Join("|", db.Messages);
+                rowsKept = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1").DataRowCount;
+                // then another user deletes it
+                db.Sql("delete from SpeedInvoiceItem where SpeedInvoiceId = " + id + " delete from SpeedInvoiceAdjustment where SpeedInvoiceId = " + id + " delete from SpeedInvoice where SpeedInvoiceId = " + id);
+                db.Messages.Clear();
+                save.PerformClick();
+                deleted = string.Join("|", db.Messages);
+                form.Close();
+            });
+            db.Answer = DialogResult.OK;
+            db.Sql("delete from SpeedInvoiceItem where SpeedInvoiceId = " + id + " delete from SpeedInvoiceAdjustment where SpeedInvoiceId = " + id + " delete from SpeedInvoice where SpeedInvoiceId = " + id);
+            Assert.True(id > 0, string.Join("\n", db.Messages));
+            Assert.True(changed.Contains("تغییر داده شده"), "changed elsewhere: " + changed);
+            Assert.True(rowsKept > 0, "the edit stays on the form: " + rowsKept);
+            Assert.True(deleted.Contains("حذف شده"), "deleted elsewhere: " + deleted);
+        }
+
         /// <summary> the header spans the form above the financial panel: the party code box and its caption are inside it, the party name's caption clear of the code's button;
         /// issue 5: the financial panel's buttons are in view as the form opens (the topmost control at each one's middle is the button), the two its layout hides are not shown </summary>
         [Fact]
