@@ -807,18 +807,18 @@ namespace Welvevik.WinUI.Forms
                                                                 temp4 = 2;
                                                             }
 
-                                                            _RecieptNO_DIBAL = Convert.ToInt32(ProductCodeEVENT.Substring(temp, temp2));
-
-                                                            _ScaleNO_DIBAL = Convert.ToInt32(ProductCodeEVENT.Substring(temp3, temp4));
-
-                                                            // The Shamsi date of today, without its first two
-                                                            // characters, restricts the DIBAL sales lookup. This
-                                                            // is why the computer's date must agree with the
-                                                            // scale's date.
-                                                            string G_date = m_CommonDA.MiladiToShamsi(DateTime.Now).Substring(2);
-
                                                             try
                                                             {
+                                                                _RecieptNO_DIBAL = Convert.ToInt32(ProductCodeEVENT.Substring(temp, temp2));
+
+                                                                _ScaleNO_DIBAL = Convert.ToInt32(ProductCodeEVENT.Substring(temp3, temp4));
+
+                                                                // The Shamsi date of today, without its first two
+                                                                // characters, restricts the DIBAL sales lookup. This
+                                                                // is why the computer's date must agree with the
+                                                                // scale's date.
+                                                                string G_date = m_CommonDA.MiladiToShamsi(DateTime.Now).Substring(2);
+
                                                                 IList<DibalScaleSalesDATA> tempList = m_DibalScaleSalesDA.GetByScalNoANDRecieptNo(_ScaleNO_DIBAL, _RecieptNO_DIBAL, G_date);
 
                                                                 if (tempList.Count > 0)
