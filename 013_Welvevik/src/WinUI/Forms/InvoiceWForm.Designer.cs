@@ -160,7 +160,10 @@ namespace Welvevik.WinUI.Forms
                     xtraTabControl_Category.TabPages.Add(_tabPage);
                 }
 
-                xtraTabControl_Category.SelectedTabPage = xtraTabControl_Category.TabPages[0];
+                if (xtraTabControl_Category.TabPages.Count > 0)
+                {
+                    xtraTabControl_Category.SelectedTabPage = xtraTabControl_Category.TabPages[0];
+                }
 
                 if (xtraTabControl_Category.TabPages.Count == 1)
                 {
@@ -168,9 +171,9 @@ namespace Welvevik.WinUI.Forms
                 }
                 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                XtraMessageBox.Show(this, ex.Message);
             }
 
         }
@@ -321,7 +324,25 @@ namespace Welvevik.WinUI.Forms
                     imageList_Menu.Images.Add(dtolist[i].Rest_ProductMenuId.ToString(), Image.FromStream(stream));
                 }
             }
+            var _oldPages = new List<DevExpress.XtraTab.XtraTabPage>();
+            foreach (DevExpress.XtraTab.XtraTabPage _oldPage in xtraTabControl_Sarbarg.TabPages)
+            {
+                _oldPages.Add(_oldPage);
+            }
             xtraTabControl_Sarbarg.TabPages.Clear();
+            foreach (var _oldPage in _oldPages)
+            {
+                var _oldFonts = new List<Font>();
+                foreach (Control _oldButton in _oldPage.Controls)
+                {
+                    _oldFonts.Add(_oldButton.Font);
+                }
+                _oldPage.Dispose();
+                foreach (var _oldFont in _oldFonts)
+                {
+                    _oldFont.Dispose();
+                }
+            }
 
             bool _withoutCaption =
                 m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "SarbargWithoutCaption");
