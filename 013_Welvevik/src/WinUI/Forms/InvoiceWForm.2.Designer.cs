@@ -659,7 +659,9 @@ namespace Welvevik.WinUI.Forms
                     if (productAnbarData.TheProduct.Picture != null)
                     {
                         System.IO.MemoryStream ms = new System.IO.MemoryStream(productAnbarData.TheProduct.Picture);
+                        Image oldImage = pictureEdit_ProductPicture.Image;
                         pictureEdit_ProductPicture.Image = Image.FromStream(ms);
+                        if (oldImage != null) oldImage.Dispose();
                     }
                     else
                     {
