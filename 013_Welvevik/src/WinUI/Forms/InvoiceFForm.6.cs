@@ -777,14 +777,12 @@ namespace Welvevik.WinUI.Forms
                                                         DIBAL_ScaleNOLength = 2;
                                                 }
 
-                                                // Non-digit or too-short codes throw here, before
-                                                // the try, so the error is not shown by the catch
-                                                // below.
-                                                _RecieptNO_DIBAL = Convert.ToInt32(myEnteredCode.Substring(DIBAL_RecieptNOStartIndex, DIBAL_RecieptNOLength));
-                                                _ScaleNO_DIBAL = Convert.ToInt32(myEnteredCode.Substring(DIBAL_ScaleNOStartIndex, DIBAL_ScaleNOLength));
-
                                                 try
                                                 {
+                                                    // Non-digit or too-short codes throw here and the
+                                                    // catch below shows the error.
+                                                    _RecieptNO_DIBAL = Convert.ToInt32(myEnteredCode.Substring(DIBAL_RecieptNOStartIndex, DIBAL_RecieptNOLength));
+                                                    _ScaleNO_DIBAL = Convert.ToInt32(myEnteredCode.Substring(DIBAL_ScaleNOStartIndex, DIBAL_ScaleNOLength));
                                                     //اگر دسترسی به سرور آنلاین باسکول دیبال فراهم باشد
                                                     if (UseDibaService)
                                                     {
