@@ -779,13 +779,13 @@ namespace Welvevik.WinUI.Forms
                                                             DIBALScaleNOLength = 2;
                                                         }
                                                     }
-                                                    // A non-numeric receipt or scale slice, or a code
-                                                    // too short for the configured window, throws; the
-                                                    // catch below reports it.
-                                                    _RecieptNO_DIBAL = Convert.ToInt32(str.Substring(DIBALRecieptNOStartIndex, DIBALRecieptNOLength));
-                                                    _ScaleNO_DIBAL = Convert.ToInt32(str.Substring(DIBALScaleNOStartIndex, DIBALScaleNOLength));
                                                     try
                                                     {
+                                                        // A non-numeric receipt or scale slice, or a code
+                                                        // too short for the configured window, throws; the
+                                                        // catch below reports it.
+                                                        _RecieptNO_DIBAL = Convert.ToInt32(str.Substring(DIBALRecieptNOStartIndex, DIBALRecieptNOLength));
+                                                        _ScaleNO_DIBAL = Convert.ToInt32(str.Substring(DIBALScaleNOStartIndex, DIBALScaleNOLength));
                                                         if (UseDibaService)
                                                         {
                                                             string currentShamsiDate = m_CommonDA.MiladiToShamsi(DateTime.Now);
