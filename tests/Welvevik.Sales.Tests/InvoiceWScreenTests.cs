@@ -149,6 +149,36 @@ namespace Welvevik.Sales.Tests
             Assert.True(deleted.Contains("حذف شده"), "deleted elsewhere: " + deleted);
         }
 
+        /// <summary> issue 93: a DIBAL gathering code too short for the receipt and scale numbers (12 characters, default window) is refused with a message, not an unhandled exception </summary>
+        [Fact]
+        public void ShortDibalGatheringCodeIsRefusedWithAMessage()
+        {
+            db.Sql("if not exists (select * from MyPcDefault where Name = N'DontShowSearchProduct') insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + Dns.GetHostName().Trim().ToLower() + "', N'DontShowSearchProduct', 1)");
+            Exception thrown = null;
+            var shown = new System.Collections.Generic.List<string>();
+            db.Answer = DialogResult.Yes;
+            Dialog<InvoiceWForm>(() => new InvoiceWForm().ShowDialog(), form =>
+            {
+                string kit = SplashForm._Kit;
+                try
+                {
+                    SplashForm._Kit = " dibal";
+                    foreach (var f in new[] { "UseBarCodeReader", "UseDijiBarCode", "UseTajmiOfDIBAL" }) form.GetType().GetField(f, Hidden).SetValue(form, true);
+                    form.GetType().GetField("VaznFlagCode", Hidden).SetValue(form, "21");
+                    form.GetType().GetField("FewFlagCode", Hidden).SetValue(form, "22");
+                    form.GetType().GetField("DIBALJamFlagCode", Hidden).SetValue(form, "25");
+                    db.Messages.Clear();
+                    form.GetType().GetMethod("repositoryItemTextEdit_ProductCode_KeyDown", Hidden).Invoke(form, new object[] { new TextEdit { EditValue = "250000000012" }, new KeyEventArgs(Keys.Return) });
+                    shown.AddRange(db.Messages);
+                }
+                catch (TargetInvocationException ex) { thrown = ex.InnerException; }
+                finally { SplashForm._Kit = kit; form.Close(); }
+            });
+            db.Answer = DialogResult.OK;
+            Assert.Null(thrown);
+            Assert.NotEmpty(shown);
+        }
+
         /// <summary> the header spans the form above the financial panel: the party code box and its caption are inside it, the party name's caption clear of the code's button;
         /// issue 5: the financial panel's buttons are in view as the form opens (the topmost control at each one's middle is the button), the two its layout hides are not shown </summary>
         [Fact]
