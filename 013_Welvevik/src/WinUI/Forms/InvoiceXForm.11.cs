@@ -304,9 +304,11 @@ namespace Welvevik.WinUI.Forms
                                                     .Replace("[InvoiceOrSanadTime]", my_InvoiceOrSanadTime);
                 // The filled text is shown for review. Cancel returns before any upload or queue
                 // insert. Otherwise the possibly edited text from the dialog is what gets stored.
-                SmsPooyaBodyConfirmationForm confirmationForm = new SmsPooyaBodyConfirmationForm(_MySMSTextFinal);
-                if (confirmationForm.ShowDialog() == System.Windows.Forms.DialogResult.Cancel) return;
-                _MySMSTextFinal = confirmationForm.FinalSmsBody;
+                using (SmsPooyaBodyConfirmationForm confirmationForm = new SmsPooyaBodyConfirmationForm(_MySMSTextFinal))
+                {
+                    if (confirmationForm.ShowDialog() == System.Windows.Forms.DialogResult.Cancel) return;
+                    _MySMSTextFinal = confirmationForm.FinalSmsBody;
+                }
                 // This tests the original template, not the edited text. An upload still happens
                 // when the user removed the link in the dialog.
                 if (my_SMSPooya.SMSBody.IndexOf("[FileLink]") >= 0 && _DontSendSmsLinkFile == false)
