@@ -103,13 +103,14 @@ namespace Welvevik.WinUI.Forms
 
 
         /// <summary>
-        /// Applies the broker chosen above to every data line. Column filters are cleared first so
+        /// Applies the broker chosen above to every data line. Column and find filters are cleared first so
         /// that DataRowCount and handles 0..n-1 cover all lines, not just the visible ones. Each
         /// line reads its product's default percent from the database.
         /// </summary>
         private void simpleButton_VasetehSatriForAllRowAccept_Click(object sender, EventArgs e)
         {
             gridView1.ClearColumnsFilter();
+            gridView1.ApplyFindFilter("");
             for (var i = 0; i < gridView1.DataRowCount; i++)
             {
                 var myItemGridRowCellValue = gridView1.GetRowCellValue(i, "ProductId");
@@ -162,7 +163,7 @@ namespace Welvevik.WinUI.Forms
             if (Convert.ToInt32(lookUpEdit_VasetehSatriForAllRow.EditValue) > 0)
             {
                 var myVaseteh = m_CustomerDA.GetByIdByDapper(Convert.ToInt32(lookUpEdit_VasetehSatriForAllRow.EditValue));
-                textEdit_VasetehSatriCodeForAllRow.EditValue = myVaseteh.CustomerCode;
+                textEdit_VasetehSatriCodeForAllRow.EditValue = myVaseteh != null ? myVaseteh.CustomerCode : "";
             }
             else
             {
