@@ -610,7 +610,7 @@ namespace Welvevik.WinUI.Forms
             if (Convert.ToInt32(lookUpEdit_VasetehSatriForAllRow.EditValue) > 0)
             {
               CustomerData customerData = m_CustomerDA.GetByIdByDapper(Convert.ToInt32(lookUpEdit_VasetehSatriForAllRow.EditValue));
-                textEdit_VasetehSatriCodeForAllRow.EditValue = customerData.CustomerCode;
+                textEdit_VasetehSatriCodeForAllRow.EditValue = customerData != null ? customerData.CustomerCode : "";
             }
             else
                 textEdit_VasetehSatriCodeForAllRow.EditValue = "";
@@ -621,6 +621,7 @@ namespace Welvevik.WinUI.Forms
             // Filters are cleared first so that DataRowCount and the row indices cover every line,
             // not just the visible ones.
             gridView1.ClearColumnsFilter();
+            gridView1.ApplyFindFilter("");
             for (int i = 0; i < gridView1.DataRowCount; i++)
             {
                 Object objval = gridView1.GetRowCellValue(i, "ProductId");
