@@ -478,6 +478,9 @@ namespace Welvevik.WinUI.Forms
                                                        
                                                        return;
                                                        }
+                                                       XtraMessageBox.Show(this, @"کد یافت نشد", @"اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+
+                                                       return;
                                                         }
                                                         else
                                                         {
@@ -623,6 +626,9 @@ namespace Welvevik.WinUI.Forms
                                                        
                                                        return;
                                                        }
+                                                       XtraMessageBox.Show(this, @"کد یافت نشد", @"اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+
+                                                       return;
                                                         }
                                                         else
                                                         {
@@ -805,6 +811,9 @@ namespace Welvevik.WinUI.Forms
                                                        XtraMessageBox.Show(this, @"کد یافت نشد", @"اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                                        
                                                        return;}
+                                                       XtraMessageBox.Show(this, @"کد یافت نشد", @"اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+
+                                                       return;
                                                     }
                                                     else
                                                     {
@@ -888,6 +897,9 @@ namespace Welvevik.WinUI.Forms
                                                    XtraMessageBox.Show(this, @"کد یافت نشد", @"اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                                    
                                                    return;}
+                                                   XtraMessageBox.Show(this, @"کد یافت نشد", @"اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+
+                                                   return;
                                                 }
                                                 else
                                                 {
