@@ -74,11 +74,12 @@ namespace Welvevik.WinUI.Forms
             decimal newValue = myvalue;
             // The warning is shown only when the MaxPriceInvoiceCheck setting is on and the
             // entered price is strictly above MaxPriceInvoice. The price is applied after the
-            // dialog returns Yes.
+            // dialog returns Yes; No refuses it and leaves the row as it was.
             if (m_SoftwareSettingDA.GetBoolByName("MaxPriceInvoiceCheck") && newValue > m_SoftwareSettingDA.GetDecimalByName("MaxPriceInvoice"))
             {
-                while (XtraMessageBox.Show(this, "کاربر گرامی : \n\n" + "قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                if (XtraMessageBox.Show(this, "کاربر گرامی : \n\n" + "قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
                 {
+                    return;
                 }
             }
 
@@ -174,6 +175,10 @@ namespace Welvevik.WinUI.Forms
             // Convert.ToDecimal uses the current culture's number format.
             decimal newValue = Convert.ToDecimal(rep.EditValue);
             CallPriceChanged(gridView1.FocusedRowHandle, newValue);
+            // A price refused at the limit's question is taken back out of the open cell, so the
+            // grid does not post it beside the row's old totals.
+            if (gridView1.GetRow(gridView1.FocusedRowHandle) is Welvevik.MODEL.DapperDATA.InvoiceXItemGrid_DapperDATA _row && _row.Price != newValue)
+                rep.EditValue = _row.Price;
         }
 
         private void repositoryItemTextEdit_ProductFanniCode_KeyPress(object sender, KeyPressEventArgs e)
@@ -286,6 +291,7 @@ namespace Welvevik.WinUI.Forms
                     lookUpEdit_Customer.EditValue = null;
                 }
             }
+            frm.Dispose();
         }
 
         private void textEdit_CustomerCode_KeyDown(object sender, KeyEventArgs e)
@@ -431,6 +437,7 @@ namespace Welvevik.WinUI.Forms
                     lookUpEdit_Vaseteh.EditValue = null;
                 }
             }
+            frm.Dispose();
         }
 
         private void textEdit_VasetehCode_KeyDown(object sender, KeyEventArgs e)
