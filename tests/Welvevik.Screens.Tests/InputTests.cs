@@ -443,6 +443,57 @@ namespace Welvevik.Screens.Tests
             Assert.Equal(new object[] { "name-1", "name-2" }, codes);
         }
 
+        /// <summary> issue 93: a price typed above the limit into a purchase-return line is asked once; No refuses it and the line keeps its price </summary>
+        [Fact]
+        public void APriceAboveTheLimitAnsweredNoIsRefused()
+        {
+            int anbar = db.Number("insert into Anbar (AnbarName) values (N'price-انبار') select scope_identity()");
+            int sub = db.Number("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'price-زیرگروه', " +
+                db.Number("insert into ProductMainGroup (ProductMainGroupName) values (N'price-گروه') select scope_identity()") + ") select scope_identity()");
+            int uom = db.Number("insert into UOM (UOMName) values (N'price-عدد') select scope_identity()");
+            db.Sql("insert into Product (ProductName, ProductCode, Model, P_Country, Description, SalePrice, UOMId, AnbarId, ProductSubGroupId, AvePurchasePrice, IsActive) values (N'price-1', 'price-1', N'', N'', N'', 0, " + uom + ", " + anbar + ", " + sub + ", 100, 1)\n" +
+                   "insert into Product_Anbar (AnbarId, ProductId, Exist, FirstExist, ReorderPoint, MinValue, MaxValue, FirstDate) select " + anbar + ", ProductId, 10, 0, 0, 0, 0, getdate() from Product where ProductCode = 'price-1'\n" +
+                   "delete from Setup1 where Name in ('MaxPriceInvoiceCheck', 'MaxPriceInvoice')\n" +
+                   "insert into Setup1 (Name, BooleanValue) values ('MaxPriceInvoiceCheck', 1)\n" +
+                   "insert into Setup1 (Name, DecimalValue) values ('MaxPriceInvoice', 1000)");
+            string pc = Dns.GetHostName().Trim().ToLower();
+            db.Sql("insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + pc + "', N'DontShowSearchProduct', 1)");
+            int asked = 0;
+            object after = null;
+            var answer = XtraMessageBox.Answer;
+            // the limit's question: No twice, then Yes, so a question asked again and again ends too
+            XtraMessageBox.Answer = (text, caption, buttons) => text.Contains("قیمت کالا را بیشتر از حد مجاز") ? (++asked < 3 ? DialogResult.No : DialogResult.Yes) : answer(text, caption, buttons);
+            try
+            {
+                var list = Open(new Welvevik.WinUI.List.InvoiceList(false, 'F', ' '));
+                Dialog<InvoiceXForm>(Get<DevExpress.XtraBars.BarManager>(list, "barManager1").Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == "فاکتور برگشت از خرید").PerformClick, form =>
+                {
+                    Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = db.Customer("price-1");
+                    var grid = Get<GridControl>(form, "gridControl1");
+                    var row = ClickCell(grid, "NewItemRow", "ProductCode", 0);
+                    var typed = row.EditingControl?.Visible == true ? row.EditingControl : row;
+                    Type(typed, "price-1");
+                    Type(typed, "{ENTER}");
+                    var rows = ClickCell(grid, "Grid", "Price", 0);
+                    Type(rows.EditingControl ?? rows, "^a5000");
+                    after = Get<GridView>(form, "gridView1").GetRowCellValue(0, "Price");
+                    db.Answer = DialogResult.Yes;
+                    form.Close();
+                    db.Answer = DialogResult.OK;
+                });
+                list.Close();
+            }
+            finally
+            {
+                XtraMessageBox.Answer = answer;
+                db.Sql("delete from MyPcDefault where PcName = N'" + pc + "' and Name = N'DontShowSearchProduct'\n" +
+                       "delete from Setup1 where Name in ('MaxPriceInvoiceCheck', 'MaxPriceInvoice')");
+            }
+            Assert.Equal(1, asked);
+            // the keys typed one by one: 500 was taken before 5000 was refused
+            Assert.Equal(500m, Convert.ToDecimal(after));
+        }
+
         /// <summary> issue 37: the music album's status bar keeps its designed height, its items all shown, its splitter where its designer put it before the window had its size </summary>
         [Fact]
         public void TheMusicAlbumsStatusBarAndSplitterKeepTheirDesign()
