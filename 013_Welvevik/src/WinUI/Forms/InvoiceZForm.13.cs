@@ -321,6 +321,11 @@ namespace Welvevik.WinUI.Forms
 
             string strReportName = "حواله خروج کالا";
             Welvevik.WinUI.Forms.stiDataSet.HavalehZ_DataSet My_HavalehZ_DataSet = GetHavalehZGridDtos(invoiceId);
+            if (My_HavalehZ_DataSet == null)
+            {
+                this.Enabled = true;
+                return;
+            }
 
             // The slip dataset is built with a serial table. Kits without ProductSerial drop it
             // before RegData, so layouts never see that table. CanRemove guards against removing a
@@ -484,6 +489,7 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception ex)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -509,6 +515,7 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception ex)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -595,6 +602,11 @@ namespace Welvevik.WinUI.Forms
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             string strReportName = "فاکتور ضایعات";
             Welvevik.WinUI.Forms.stiDataSet.InvoiceZ_DataSet My_InvoiceZ_DataSet = GetInvoiceZGridDtos(invoiceId);
+            if (My_InvoiceZ_DataSet == null)
+            {
+                this.Enabled = true;
+                return;
+            }
 
             // The invoice dataset follows the same rule: the serial table is dropped when the kit
             // lacks ProductSerial.

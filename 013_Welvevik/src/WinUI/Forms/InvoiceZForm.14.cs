@@ -33,8 +33,8 @@ namespace Welvevik.WinUI.Forms {
         private stiDataSet.InvoiceZ_DataSet GetInvoiceZGridDtos(int invoiceId)
         {
             InvoiceZ_DataSet ds = new InvoiceZ_DataSet();
-            // Each query uses its own connection, so a failure in the header query still lets the
-            // item query run.
+            // Each query uses its own connection. A failed query shows its message and returns
+            // null, so the caller prints nothing.
             using (SqlConnection con = new SqlConnection(SplashForm.ConStr))
             {
                 using (SqlCommand cmd = new SqlCommand())
@@ -68,6 +68,7 @@ FROM         dbo.Invoice INNER JOIN
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -115,6 +116,7 @@ ISNULL(dbo.InvoiceItem.KhordehForoshiSoodPercent, 0) AS KhordehForoshiSoodPercen
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
