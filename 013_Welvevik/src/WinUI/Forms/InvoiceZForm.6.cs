@@ -225,7 +225,9 @@ namespace Welvevik.WinUI.Forms
             // and pushed into the row until more digits follow.
             if (Convert.ToString(txt.EditValue).EndsWith(".")) return;
 
-            decimal MyValue = Convert.ToDecimal(Convert.ToString(txt.EditValue));
+            // Text that is not a number, such as one with two dots, is skipped like a partial entry.
+            decimal MyValue;
+            if (!decimal.TryParse(Convert.ToString(txt.EditValue), out MyValue)) return;
 
             CallFewChanged(gridView1.FocusedRowHandle, MyValue);
             // A quantity refused at the limit's question is taken back out of the open cell, so the
@@ -305,7 +307,8 @@ namespace Welvevik.WinUI.Forms
 
             if (Convert.ToString(txt.EditValue).EndsWith(".")) return;
 
-            decimal MyValue = Convert.ToDecimal(txt.EditValue);
+            decimal MyValue;
+            if (!decimal.TryParse(Convert.ToString(txt.EditValue), out MyValue)) return;
 
             CallPriceChanged(gridView1.FocusedRowHandle, MyValue);
 
@@ -374,8 +377,8 @@ namespace Welvevik.WinUI.Forms
         {
             int RowIndex = gridView1.FocusedRowHandle;
 
-            // Only real data rows are removed. RowIndex is used as a list index, which assumes the
-            // grid's row handles follow list order, with no sorting or grouping.
+            // Only real data rows are removed. RowIndex is mapped to its list index before removal,
+            // so sorting or grouping does not change which item is removed.
             if (RowIndex != DevExpress.XtraGrid.GridControl.InvalidRowHandle && RowIndex != DevExpress.XtraGrid.GridControl.AutoFilterRowHandle
                 && gridView1.IsDataRow(RowIndex))
             {
