@@ -211,9 +211,10 @@ namespace Welvevik.WinUI.Forms
             {
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 gridViewDetail.SaveLayoutToXml(SavedGridViewDetailLayoutFileName);
-                // Location is saved even when the window is minimised or maximised; Load uses it
-                // only when the saved height and width are positive.
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                // When the window is minimised its restore bounds are saved instead; Load uses
+                // them only when the saved height and width are positive.
+                var bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {
@@ -236,9 +237,8 @@ namespace Welvevik.WinUI.Forms
         {
             for (int i = 0; i < gridView1.DataRowCount; i++)
             {
-                // Cells holding DBNull are left as they are, so invert only changes rows that
-                // already hold true or false.
-                if (Convert.ToString(gridView1.GetRowCellValue(i, "Selected")) == "") continue;
+                // Cells holding DBNull count as unticked, so invert ticks them.
+                if (Convert.ToString(gridView1.GetRowCellValue(i, "Selected")) == "") { gridView1.SetRowCellValue(i, "Selected", true); continue; }
 
                 if (Convert.ToBoolean(gridView1.GetRowCellValue(i, "Selected")) == false)
                 {
@@ -517,16 +517,16 @@ namespace Welvevik.WinUI.Forms
                                 if (viewInMdiParent)
                                 {
                                     TasviyehInvoiceFormInstance.MdiParent = Form.ActiveForm;
+                                    // Show returns at once, so the refresh waits until the receipt
+                                    // or payment form closes.
+                                    TasviyehInvoiceFormInstance.FormClosed += (s, a) => { if (!IsDisposed) RefreshGrid(); };
                                     TasviyehInvoiceFormInstance.Show();
                                 }
                                 else
                                 {
                                     TasviyehInvoiceFormInstance.ShowDialog();
+                                    RefreshGrid();
                                 }
-                                // When the receipt or payment form opens modelessly, Show returns
-                                // at once, so this refresh runs before anything is entered in that
-                                // form.
-                                RefreshGrid();
                             }
                             break;
                         }
@@ -540,14 +540,14 @@ namespace Welvevik.WinUI.Forms
                                 if (viewInMdiParent)
                                 {
                                     TasviyehInvoiceFormInstance.MdiParent = Form.ActiveForm;
+                                    TasviyehInvoiceFormInstance.FormClosed += (s, a) => { if (!IsDisposed) RefreshGrid(); };
                                     TasviyehInvoiceFormInstance.Show();
                                 }
                                 else
                                 {
                                     TasviyehInvoiceFormInstance.ShowDialog();
+                                    RefreshGrid();
                                 }
-
-                                RefreshGrid();
                             }
                             break;
                         }
