@@ -106,5 +106,34 @@ namespace Welvevik.Sales.Tests
             Assert.Equal("", Misplaced(blank));
             blank.Close();
         }
+
+        /// <summary>
+        /// issue 93: on a SubServer kit, where no quick product definition is offered, a code typed in a new waste
+        /// invoice that matches nothing is reported as not found and adds no line, instead of reaching the insert
+        /// with an empty product
+        /// </summary>
+        [Fact]
+        public void UnknownCodeOnSubServerKitIsReportedNotFoundInTheWasteInvoice()
+        {
+            string notFound = null;
+            int lines = -1;
+            var form = new InvoiceZForm(false);
+            SplashForm._Kit = " SubServer";
+            try
+            {
+                form.Show();
+                // the code is typed into the grid's code cell (no search popup), read as a plain code
+                foreach (var field in new[] { "DontShowSearchProduct", "UseBarCodeReader" })
+                    typeof(InvoiceZForm).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, field == "DontShowSearchProduct");
+                db.Messages.Clear();
+                form.GetType().GetMethod("repositoryItemTextEdit_ProductCode_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { new TextEdit { EditValue = "NOSUCH-Z" }, new KeyEventArgs(Keys.Return) });
+                notFound = string.Join("|", db.Messages);
+                lines = Get<GridView>(form, "gridView1").DataRowCount;
+            }
+            finally { SplashForm._Kit = ""; form.Close(); }
+            Assert.Contains("کد یافت نشد", notFound);
+            Assert.Equal(0, lines);
+        }
     }
 }
