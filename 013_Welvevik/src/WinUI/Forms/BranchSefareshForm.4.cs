@@ -234,6 +234,10 @@ namespace Welvevik.WinUI.Forms
                                                             //---
                                                             return;
                                                         }
+                                                        XtraMessageBox.Show(this, "کد یافت نشد", "اخطار",
+                                                            MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
+                                                            MessageBoxDefaultButton.Button1);
+                                                        return;
                                                     }
                                                     else
                                                     {
@@ -481,6 +485,10 @@ namespace Welvevik.WinUI.Forms
                                                                 //---
                                                                 return;
                                                             }
+                                                            XtraMessageBox.Show(this, "کد یافت نشد", "اخطار",
+                                                                MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
+                                                                MessageBoxDefaultButton.Button1);
+                                                            return;
                                                         }
                                                         else
                                                         {
@@ -704,6 +712,10 @@ namespace Welvevik.WinUI.Forms
                                                                 //---
                                                                 return;
                                                             }
+                                                            XtraMessageBox.Show(this, "کد یافت نشد", "اخطار",
+                                                                MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
+                                                                MessageBoxDefaultButton.Button1);
+                                                            return;
                                                         }
                                                         else
                                                         {
@@ -937,6 +949,10 @@ namespace Welvevik.WinUI.Forms
                                                             //---
                                                             return;
                                                         }
+                                                        XtraMessageBox.Show(this, "کد یافت نشد", "اخطار",
+                                                            MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
+                                                            MessageBoxDefaultButton.Button1);
+                                                        return;
                                                     }
                                                     else
                                                     {
@@ -1056,6 +1072,10 @@ namespace Welvevik.WinUI.Forms
                                                         //---
                                                         return;
                                                     }
+                                                    XtraMessageBox.Show(this, "کد یافت نشد", "اخطار",
+                                                        MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
+                                                        MessageBoxDefaultButton.Button1);
+                                                    return;
                                                 }
                                                 else
                                                 {
@@ -1173,6 +1193,10 @@ namespace Welvevik.WinUI.Forms
                                                     //---
                                                     return;
                                                 }
+                                                XtraMessageBox.Show(this, "کد یافت نشد", "اخطار",
+                                                    MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
+                                                    MessageBoxDefaultButton.Button1);
+                                                return;
                                             }
                                             else
                                             {
@@ -1419,6 +1443,10 @@ namespace Welvevik.WinUI.Forms
                                         //---
                                         return;
                                     }
+                                    XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK,
+                                        MessageBoxIcon.Exclamation,
+                                        MessageBoxDefaultButton.Button1);
+                                    return;
                                 }
                                 else
                                 {
