@@ -467,6 +467,10 @@ namespace Welvevik.WinUI.Forms
                                                                 MessageBoxDefaultButton.Button1);
                                                                 return;
                                                             }
+                                                            XtraMessageBox.Show(this, "کد یافت نشد", "اخطار",
+                                                            MessageBoxButtons.OK, MessageBoxIcon.Warning,
+                                                            MessageBoxDefaultButton.Button1);
+                                                            return;
                                                         }
                                                         else
                                                         {
@@ -632,6 +636,10 @@ namespace Welvevik.WinUI.Forms
                                                                 MessageBoxDefaultButton.Button1);
                                                                 return;
                                                             }
+                                                            XtraMessageBox.Show(this, "کد یافت نشد", "اخطار",
+                                                            MessageBoxButtons.OK, MessageBoxIcon.Warning,
+                                                            MessageBoxDefaultButton.Button1);
+                                                            return;
                                                         }
                                                         else
                                                         {
@@ -841,6 +849,10 @@ namespace Welvevik.WinUI.Forms
                                                             MessageBoxDefaultButton.Button1);
                                                             return;
                                                         }
+                                                        XtraMessageBox.Show(this, "کد یافت نشد", "اخطار",
+                                                        MessageBoxButtons.OK, MessageBoxIcon.Warning,
+                                                        MessageBoxDefaultButton.Button1);
+                                                        return;
 
                                                     }
                                                     else
@@ -937,6 +949,10 @@ namespace Welvevik.WinUI.Forms
                                                         MessageBoxDefaultButton.Button1);
                                                         return;
                                                     }
+                                                    XtraMessageBox.Show(this, "کد یافت نشد", "اخطار",
+                                                    MessageBoxButtons.OK, MessageBoxIcon.Warning,
+                                                    MessageBoxDefaultButton.Button1);
+                                                    return;
 
                                                 }
                                                 else
@@ -1031,6 +1047,10 @@ namespace Welvevik.WinUI.Forms
                                                     MessageBoxDefaultButton.Button1);
                                                     return;
                                                 }
+                                                XtraMessageBox.Show(this, "کد یافت نشد", "اخطار",
+                                                MessageBoxButtons.OK, MessageBoxIcon.Warning,
+                                                MessageBoxDefaultButton.Button1);
+                                                return;
 
 
                                             }
