@@ -423,7 +423,9 @@ namespace Welvevik.WinUI.Forms
             {
                 // Errors while saving the layout are shown to the user instead of being thrown
                 // from the close event.
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                // A minimised window saves its restore bounds, not its minimised place and size.
+                var bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (System.Exception x)
             {

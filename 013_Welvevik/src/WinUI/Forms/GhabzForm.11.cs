@@ -638,7 +638,9 @@ namespace Welvevik.WinUI.Forms
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 barManager1.SaveLayoutToXml(myBarLayout);
                 dockManager1.SaveLayoutToXml(myDockLayout);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                // A minimised window saves its restore bounds, not its minimised place and size.
+                var bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
                 // Per-machine settings are keyed by the host name, trimmed and lower-cased, so the
                 // same machine always uses the same key.
                 if (m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "UseMenuInRestInvoice"))

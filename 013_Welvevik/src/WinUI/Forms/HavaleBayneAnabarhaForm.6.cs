@@ -47,7 +47,9 @@ private void HavaleBayneAnabarhaForm_FormClosed(object sender, FormClosedEventAr
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 // The form's position and size are stored with the list layout file so they can be
                 // restored next session.
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                // A minimised window saves its restore bounds, not its minimised place and size.
+                var bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
                 this.gridView_PopupContainerEdit_ProductCode.SaveLayoutToXml(SavedGridLookUpEdit_ProductCodeInPopupGridViewLayoutFileName);
 
             }

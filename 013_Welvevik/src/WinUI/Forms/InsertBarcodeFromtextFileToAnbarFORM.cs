@@ -651,7 +651,9 @@ namespace Welvevik.WinUI.Forms
                 // The grid layout and the window bounds go into separate files for each user. They
                 // are read back in RefreshGrid and in Load.
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                // A minimised window saves its restore bounds, not its minimised place and size.
+                var bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

@@ -463,7 +463,9 @@ namespace Welvevik.WinUI.Forms
             try
             {
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                // A minimised window saves its restore bounds, not its minimised place and size.
+                var bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
                 dockManager1.SaveLayoutToXml(myDockLayout);
             }
             catch (Exception ex)

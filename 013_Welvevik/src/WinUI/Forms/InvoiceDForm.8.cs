@@ -709,7 +709,9 @@ namespace Welvevik.WinUI.Forms
                 barManager1.SaveLayoutToXml(myBarLayout);
                 dockManager1.SaveLayoutToXml(myDockLayout);
                 layoutControl_Mali.SaveLayoutToXml(myMaliLayoutControl);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                // A minimised window saves its restore bounds, not its minimised place and size.
+                var bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
                 // The product menu panel's visibility is stored per machine, only when that
                 // machine uses the menu.
                 if (m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "UseMenuInRestInvoice") == true)

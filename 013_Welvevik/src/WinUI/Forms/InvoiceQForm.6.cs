@@ -32,7 +32,9 @@ namespace Welvevik.WinUI.Forms
                 // All four layouts sit in one try block, so a failure stops the saves after it,
                 // and the user sees the message.
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                // A minimised window saves its restore bounds, not its minimised place and size.
+                var bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
                 dockManager1.SaveLayoutToXml(myDockLayout);
                 gridView_PopupContainerEdit_ProductCode.SaveLayoutToXml(SavedGridLookUpEdit_ProductCodeInPopupGridViewLayoutFileName);
             }

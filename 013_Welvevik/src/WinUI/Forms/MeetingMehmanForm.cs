@@ -208,7 +208,9 @@ namespace Welvevik.WinUI.Forms
             {
                 gridControl_Top.MainView.SaveLayoutToXml(SavedGridViewTopLayoutFileName);
                 gridControl_Down.MainView.SaveLayoutToXml(SavedGridViewDownLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                // A minimised window saves its restore bounds, not its minimised place and size.
+                var bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
                 m_MyPcDefaultDA.UpdateId(Dns.GetHostName().Trim().ToLower(), "MeetingMehmanFormSplitterPosition", splitContainerControl1.SplitterPosition);
             }
             catch (Exception ex)

@@ -143,7 +143,9 @@ namespace Welvevik.WinUI.Forms
                 this.gridControl1.MainView.SaveLayoutToXml(this.SavedGridViewLayoutFileName);
 
                 // Location and size are saved alongside the grid layout for Load to read back.
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                // A minimised window saves its restore bounds, not its minimised place and size.
+                var bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

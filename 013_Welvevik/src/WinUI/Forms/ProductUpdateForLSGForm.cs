@@ -140,7 +140,9 @@ namespace Welvevik.WinUI.Forms {
                 // ذخیره سازی چیدمان گرید ویو اصلی
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);           // ذخیره سازی چیدمان جدول اصلی
                                                                                               // ذخیره سازی چیدمان فرم
-                this.CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);       // ذحیره مشخصات فرم در فایل
+                // A minimised window saves its restore bounds, not its minimised place and size.
+                var bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+                this.CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);       // ذحیره مشخصات فرم در فایل
             }
             catch (Exception ex)
             {

@@ -245,7 +245,9 @@ namespace Welvevik.WinUI.Forms
                 ///Save TO XML File 
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 ///// Position And Size !! In Closed Section
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                // A minimised window saves its restore bounds, not its minimised place and size.
+                var bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

@@ -81,7 +81,9 @@ namespace Welvevik.WinUI.Forms
                 gridViewDestDetail.SaveLayoutToXml(SavedDestDetailGridViewLayoutFileName);
                 // The window position and size are saved next to the grid layouts so the form
                 // reopens where it was left.
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                // A minimised window saves its restore bounds, not its minimised place and size.
+                var bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
                 barManager1.SaveLayoutToXml(myBarLayout);
                 // The view choice and splitter position are saved per user id, not per machine.
                 m_SetupNetDA.UpdateId(HomePageForm.CurrentUser_Data.UserId, "SpeedInvoiceEditedListShowType", radioGroup_SpeedInvoiceEditedListShowType.SelectedIndex);

@@ -1167,7 +1167,9 @@ namespace Welvevik.WinUI.List
                 }
                 // The window position and size are saved, so the next open can restore them if
                 // they are positive.
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                // A minimised window saves its restore bounds, not its minimised place and size.
+                var bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
                 barManager1.SaveLayoutToXml(myBarLayout);
             }
             catch (Exception myException)

@@ -199,7 +199,9 @@ namespace Welvevik.WinUI.List
                 }
                 // The window position and size saved here are read back by ReadFromXML on the next
                 // load.
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                // A minimised window saves its restore bounds, not its minimised place and size.
+                var bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
                 barManager1.SaveLayoutToXml(myBarLayout);
             }
             catch (Exception myException)

@@ -174,7 +174,9 @@ namespace Welvevik.WinUI.List
             try
             {
                 this.gridView1.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                this.CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                // A minimised window saves its restore bounds, not its minimised place and size.
+                var bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+                this.CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
                 this.barManager1.SaveLayoutToXml(myBarLayout);
             }
             catch (Exception ex)

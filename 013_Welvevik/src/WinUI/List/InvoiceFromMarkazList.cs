@@ -444,7 +444,9 @@ namespace Welvevik.WinUI.List
                     m_SetupNetDA.UpdateId(HomePageForm.CurrentUser_Data.UserId, "InvoiceFromMarkazListSplitterPosition", splitContainerControl1.SplitterPosition);
                 }
 
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                // A minimised window saves its restore bounds, not its minimised place and size.
+                var bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
                 barManager1.SaveLayoutToXml(myBarLayout);
             }
             catch (Exception myEx)

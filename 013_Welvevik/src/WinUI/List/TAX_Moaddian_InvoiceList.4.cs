@@ -425,7 +425,9 @@ namespace Welvevik.WinUI.List
                 // The window position and size are written last to mListLayout. Any exception
                 // earlier in the block means this and the bar layout are not saved for this
                 // session.
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                // A minimised window saves its restore bounds, not its minimised place and size.
+                var bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
                 barManager1.SaveLayoutToXml(myBarLayout);
             }
             catch (Exception ex)

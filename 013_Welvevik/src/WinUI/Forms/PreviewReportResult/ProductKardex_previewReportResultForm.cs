@@ -234,7 +234,9 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                     case 0: gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutTedadiFileName); break;
                     case 1: gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutRialiFileName); break;
                 }
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                // A minimised window saves its restore bounds, not its minimised place and size.
+                var bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

@@ -281,7 +281,9 @@ namespace Welvevik.WinUI.Forms.Salary
 			{
 				// Position and size are saved on every close, including a close after an error.
 				// The values are read before the form is disposed.
-				CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+				// A minimised window saves its restore bounds, not its minimised place and size.
+				var bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+				CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
 			}
 			catch (Exception exp)
 			{ 
