@@ -444,7 +444,8 @@ namespace Welvevik.WinUI.Forms
 
             // The focused row is used, so the edit must belong to the row that has focus.
             int rowHandle = gridView1.FocusedRowHandle;
-            decimal mValue = Convert.ToDecimal(Convert.ToString(mTextEdit_Few.EditValue));
+            decimal mValue;
+            if (!decimal.TryParse(Convert.ToString(mTextEdit_Few.EditValue), out mValue)) return;
             CallFewChanged(rowHandle, mValue);
 
         }
@@ -517,7 +518,8 @@ namespace Welvevik.WinUI.Forms
             if (Convert.ToString(mTextEdit_DiscountPercent.EditValue).EndsWith(".")) return;
 
             int rowHandle = gridView1.FocusedRowHandle;
-            decimal mValue = Convert.ToDecimal(mTextEdit_DiscountPercent.EditValue);
+            decimal mValue;
+            if (!decimal.TryParse(Convert.ToString(mTextEdit_DiscountPercent.EditValue), out mValue)) return;
             CallDiscountPercentChanged(rowHandle, mValue);
         }
 

@@ -31,7 +31,8 @@ namespace Welvevik.WinUI.Forms
             // Converting it now would commit a half-typed price.
             if (Convert.ToString(theLookUpEdit.EditValue).EndsWith(".")) return;
 
-            decimal myPrice = Convert.ToDecimal(theLookUpEdit.EditValue);
+            decimal myPrice;
+            if (!decimal.TryParse(Convert.ToString(theLookUpEdit.EditValue), out myPrice)) return;
 
             CallPriceChanged(gridView1.FocusedRowHandle, myPrice);
         }

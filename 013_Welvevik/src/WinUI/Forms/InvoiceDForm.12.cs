@@ -549,8 +549,10 @@ namespace Welvevik.WinUI.Forms
             if (Convert.ToString(myEditor.EditValue) == "") return;
             if (Convert.ToString(myEditor.EditValue).EndsWith(".")) return;
             
-            // The value is parsed with the current culture. Text that is not a number throws here.
-            decimal myvalue = Convert.ToDecimal(Convert.ToString(myEditor.EditValue));
+            // The value is parsed with the current culture. Text that is not a number, such as one
+            // with two dots, is skipped like a partial entry.
+            decimal myvalue;
+            if (!decimal.TryParse(Convert.ToString(myEditor.EditValue), out myvalue)) return;
             CallFewChanged(gridView1.FocusedRowHandle, myvalue);
             // A quantity refused at the limit's question is taken back out of the open cell, so the
             // grid does not post it beside the row's old totals.
@@ -612,7 +614,8 @@ namespace Welvevik.WinUI.Forms
             if (Convert.ToString(myEditor.EditValue) == "") return;
             if (Convert.ToString(myEditor.EditValue).EndsWith(".")) return;
             
-            decimal myvalue = Convert.ToDecimal(myEditor.EditValue);
+            decimal myvalue;
+            if (!decimal.TryParse(Convert.ToString(myEditor.EditValue), out myvalue)) return;
             CallDiscountPercentChanged(gridView1.FocusedRowHandle, myvalue);
         }
 

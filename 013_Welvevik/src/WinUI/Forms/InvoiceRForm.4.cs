@@ -502,7 +502,8 @@ namespace Welvevik.WinUI.Forms
             // otherwise be sent as a whole number.
             if (Convert.ToString(lookUpEditPrice.EditValue).EndsWith(".")) return;
 
-            var newPrice = Convert.ToDecimal(lookUpEditPrice.EditValue);
+            decimal newPrice;
+            if (!decimal.TryParse(Convert.ToString(lookUpEditPrice.EditValue), out newPrice)) return;
 
             CallPriceChanged(gridView1.FocusedRowHandle, newPrice);
 

@@ -676,7 +676,8 @@ namespace Welvevik.WinUI.Forms
 
 
             // Parsing follows the current culture, so the decimal separator typed must match it.
-            decimal few = Convert.ToDecimal(Convert.ToString(txtEdit.EditValue));
+            decimal few;
+            if (!decimal.TryParse(Convert.ToString(txtEdit.EditValue), out few)) return;
 
             CallFewChanged(this.gridView1.FocusedRowHandle, few);
         }

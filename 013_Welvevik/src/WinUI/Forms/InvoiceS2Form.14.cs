@@ -110,7 +110,8 @@ namespace Welvevik.WinUI.Forms
             // next digit.
             if (Convert.ToString(txt.EditValue).EndsWith(".")) return;
 
-            decimal pp = Convert.ToDecimal(txt.EditValue);
+            decimal pp;
+            if (!decimal.TryParse(Convert.ToString(txt.EditValue), out pp)) return;
 
             CallDiscountPercentChanged(gridView1.FocusedRowHandle, pp);
 
@@ -438,7 +439,8 @@ namespace Welvevik.WinUI.Forms
 
             if (Convert.ToString(txt.EditValue).EndsWith(".")) return;
 
-            decimal pp = Convert.ToDecimal(txt.EditValue);
+            decimal pp;
+            if (!decimal.TryParse(Convert.ToString(txt.EditValue), out pp)) return;
 
             CallPriceChanged(gridView1.FocusedRowHandle, pp);
 

@@ -528,7 +528,8 @@ namespace Welvevik.WinUI.Forms
             // Ignored while the text ends with a point, so an unfinished number is not priced.
             if (System.Convert.ToString(myRepositoryItemLookUpEdit_Price.EditValue).EndsWith(".")) return;
 
-            decimal Price = System.Convert.ToDecimal(myRepositoryItemLookUpEdit_Price.EditValue);
+            decimal Price;
+            if (!decimal.TryParse(Convert.ToString(myRepositoryItemLookUpEdit_Price.EditValue), out Price)) return;
             CallPriceChanged(gridView1.FocusedRowHandle, Price);
 
         }
