@@ -393,6 +393,11 @@ namespace Welvevik.WinUI.Forms
 
 
             stiDataSet.HavalehF_DataSet myDtos = GetHavalehFGridDtos(invoiceId);
+            if (myDtos == null)
+            {
+                this.Enabled = true;
+                return;
+            }
 
             // Without the ProductSerial kit, the serial table is removed from the data set. This
             // keeps it out of the registered report data.
@@ -570,6 +575,7 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception exe)
                     {
                         XtraMessageBox.Show(this, exe.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -617,6 +623,7 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception exe)
                     {
                         XtraMessageBox.Show(this, exe.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }

@@ -79,6 +79,11 @@ namespace Welvevik.WinUI.Forms
 
 
             HavalehK_DataSet My_HavalehK_DataSet = GetHavalehKGridDtos(invoiceId);
+            if (My_HavalehK_DataSet == null)
+            {
+                this.Enabled = true;
+                return;
+            }
 
             // Without the ProductSerial kit the serial table is removed from the data set, so the
             // report receives only the header and item tables.
@@ -259,6 +264,7 @@ namespace Welvevik.WinUI.Forms
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return null;
                 }
             }
             using (SqlConnection con = new SqlConnection(SplashForm.ConStr))
@@ -294,6 +300,7 @@ namespace Welvevik.WinUI.Forms
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return null;
                 }
             }
 

@@ -269,6 +269,11 @@ namespace Welvevik.WinUI.Forms
             var Title = "حواله خروج کالا";
 
             stiDataSet.HavalehQ_DataSet ds = GetHavalehQGridDtos(invoiceId);
+            if (ds == null)
+            {
+                this.Enabled = true;
+                return;
+            }
             // Without the ProductSerial licence the serial table is removed before the report
             // binds to the data, so designs that print serials get no serial data.
             if (SplashForm._Kit.IndexOf("ProductSerial") < 0)//اگر آیتم سریال کالا نخریده باشد سریال های کالا نمایش داده نمی شود
@@ -429,6 +434,7 @@ namespace Welvevik.WinUI.Forms
                         , MessageBoxButtons.OK
                         , MessageBoxIcon.Error
                         , MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -475,6 +481,7 @@ namespace Welvevik.WinUI.Forms
                         , MessageBoxButtons.OK
                         , MessageBoxIcon.Error
                         , MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -553,6 +560,11 @@ namespace Welvevik.WinUI.Forms
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             var Title = "فاکتور مصرفی";
             stiDataSet.InvoiceQ_DataSet ds = GetInvoiceQGridDtos(invoiceId);
+            if (ds == null)
+            {
+                this.Enabled = true;
+                return;
+            }
             if (SplashForm._Kit.IndexOf("ProductSerial") < 0)//اگر آیتم سریال کالا نخریده باشد سریال های کالا نمایش داده نمی شود
             {
                 string TableName = "اطلاعات سریال کالا";
@@ -935,9 +947,9 @@ FROM         dbo.Invoice INNER JOIN
                     }
                     catch (Exception e)
                     {
-                        // The error is shown and the fill carries on, so later steps may work on
-                        // an empty or partly filled table.
+                        // The error is shown and null is returned, so the caller prints nothing.
                         XtraMessageBox.Show(this, e.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -986,6 +998,7 @@ FROM            dbo.Invoice INNER JOIN
                     catch (Exception e)
                     {
                         XtraMessageBox.Show(this, e.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -1093,7 +1106,8 @@ FROM  dbo.Invoice INNER JOIN
                 }
             }
 
-            // The dataset is returned even when some queries failed and only showed an error.
+            // A failed header or item query has returned null above; a failed attachment query only
+            // showed its error.
             return myInvoiceDSTA;
         }
     }
