@@ -2507,17 +2507,17 @@ namespace Welvevik.WinUI.Forms
                     AutoMaliForm MyAutoMaliFormList = new AutoMaliForm(true, MyCustomerInList, 0, viewInMdiParent);
                     if (viewInMdiParent)
                     {
-                        // In MDI mode the form is shown without waiting, so the refresh below runs
-                        // before anything is recorded in it.
+                        // In MDI mode the form is shown without waiting, so the refresh waits
+                        // until it closes.
                         MyAutoMaliFormList.MdiParent = ActiveForm;
+                        MyAutoMaliFormList.FormClosed += (s, a) => { if (!IsDisposed) RefreshButtonClick(); };
                         MyAutoMaliFormList.Show();
                     }
                     else
                     {
                         MyAutoMaliFormList.ShowDialog();
+                        RefreshButtonClick();
                     }
-
-                    RefreshButtonClick();
                 }
             }
         }
@@ -2537,14 +2537,14 @@ namespace Welvevik.WinUI.Forms
                     if (viewInMdiParent)
                     {
                         MyAutoMaliFormList.MdiParent = ActiveForm;
+                        MyAutoMaliFormList.FormClosed += (s, a) => { if (!IsDisposed) RefreshButtonClick(); };
                         MyAutoMaliFormList.Show();
                     }
                     else
                     {
                         MyAutoMaliFormList.ShowDialog();
+                        RefreshButtonClick();
                     }
-
-                    RefreshButtonClick();
                 }
             }
         }
