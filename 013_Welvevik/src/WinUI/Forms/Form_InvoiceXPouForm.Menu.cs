@@ -52,7 +52,20 @@ namespace Welvevik.WinUI.Forms
                 }
             }
 
+            // The old pages, their buttons and each button's own font are released.
+            var oldSarbargPages = new System.Collections.Generic.List<DevExpress.XtraTab.XtraTabPage>();
+            foreach (DevExpress.XtraTab.XtraTabPage oldPage in this.xtraTabControl_Sarbarg.TabPages) oldSarbargPages.Add(oldPage);
             this.xtraTabControl_Sarbarg.TabPages.Clear();
+            foreach (DevExpress.XtraTab.XtraTabPage oldPage in oldSarbargPages)
+            {
+                foreach (System.Windows.Forms.Control oldControl in new System.Collections.ArrayList(oldPage.Controls))
+                {
+                    System.Drawing.Font oldFont = oldControl.Font;
+                    oldControl.Dispose();
+                    if (oldControl is DevExpress.XtraEditors.SimpleButton) oldFont.Dispose();
+                }
+                oldPage.Dispose();
+            }
 
             var SarbargWithoutCaption = m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "SarbargWithoutCaption");
             for (int i = 0; i < Rest_ProductMenuDTOs.Count; i++)

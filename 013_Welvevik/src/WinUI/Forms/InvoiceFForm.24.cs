@@ -501,7 +501,20 @@ namespace Welvevik.WinUI.Forms
                     imageList_Menu.Images.Add(Rest_ProductMenuDTOList[i].Rest_ProductMenuId.ToString(), Image.FromStream(memoryStream));
                 }
             }
+            // The old pages, their buttons and each button's own font are released.
+            var oldSarbargPages = new System.Collections.Generic.List<DevExpress.XtraTab.XtraTabPage>();
+            foreach (DevExpress.XtraTab.XtraTabPage oldPage in xtraTabControl_Sarbarg.TabPages) oldSarbargPages.Add(oldPage);
             xtraTabControl_Sarbarg.TabPages.Clear();
+            foreach (DevExpress.XtraTab.XtraTabPage oldPage in oldSarbargPages)
+            {
+                foreach (System.Windows.Forms.Control oldControl in new System.Collections.ArrayList(oldPage.Controls))
+                {
+                    System.Drawing.Font oldFont = oldControl.Font;
+                    oldControl.Dispose();
+                    if (oldControl is DevExpress.XtraEditors.SimpleButton) oldFont.Dispose();
+                }
+                oldPage.Dispose();
+            }
             bool MyPcDefaultDA_GetBoolByName = m_MyPcDefaultDA.GetBoolByName(PCname, "SarbargWithoutCaption");//840623
             for (int i = 0; i < Rest_ProductMenuDTOList.Count; i++)
             {

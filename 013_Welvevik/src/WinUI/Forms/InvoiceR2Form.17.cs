@@ -377,7 +377,20 @@ namespace Welvevik.WinUI.Forms
 
 
 
+            // The old pages, their buttons and each button's own font are released.
+            var oldSarbargPages = new System.Collections.Generic.List<DevExpress.XtraTab.XtraTabPage>();
+            foreach (DevExpress.XtraTab.XtraTabPage oldPage in xtraTabControl_Sarbarg.TabPages) oldSarbargPages.Add(oldPage);
             xtraTabControl_Sarbarg.TabPages.Clear();
+            foreach (DevExpress.XtraTab.XtraTabPage oldPage in oldSarbargPages)
+            {
+                foreach (System.Windows.Forms.Control oldControl in new System.Collections.ArrayList(oldPage.Controls))
+                {
+                    System.Drawing.Font oldFont = oldControl.Font;
+                    oldControl.Dispose();
+                    if (oldControl is DevExpress.XtraEditors.SimpleButton) oldFont.Dispose();
+                }
+                oldPage.Dispose();
+            }
 
             bool MyWithoutCaption = this.m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "SarbargWithoutCaption");
 

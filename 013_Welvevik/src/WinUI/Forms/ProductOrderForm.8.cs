@@ -200,7 +200,20 @@ namespace Welvevik.WinUI.Forms
             }
 
 
+            // The old pages, their buttons and each button's own font are released.
+            var oldSarbargPages = new System.Collections.Generic.List<DevExpress.XtraTab.XtraTabPage>();
+            foreach (DevExpress.XtraTab.XtraTabPage oldPage in this.xtraTabControl_Sarbarg.TabPages) oldSarbargPages.Add(oldPage);
             this.xtraTabControl_Sarbarg.TabPages.Clear();
+            foreach (DevExpress.XtraTab.XtraTabPage oldPage in oldSarbargPages)
+            {
+                foreach (System.Windows.Forms.Control oldControl in new System.Collections.ArrayList(oldPage.Controls))
+                {
+                    System.Drawing.Font oldFont = oldControl.Font;
+                    oldControl.Dispose();
+                    if (oldControl is DevExpress.XtraEditors.SimpleButton) oldFont.Dispose();
+                }
+                oldPage.Dispose();
+            }
             // When this setting is on, tabs that have a picture show only the image and no
             // caption.
             bool w = m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "SarbargWithoutCaption");
