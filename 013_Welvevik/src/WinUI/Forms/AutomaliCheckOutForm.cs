@@ -666,6 +666,7 @@ namespace Welvevik.WinUI.Forms
                         if (_CheckDATA == null)
                         {
                             XtraMessageBox.Show(this, "چک مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                            this.Close();
                             return;
                         }
                         // A cheque that has been cashed, bounced, spent or deposited is locked.
@@ -734,6 +735,7 @@ namespace Welvevik.WinUI.Forms
                         if (_CheckDATA == null)
                         {
                             XtraMessageBox.Show(this, "چک مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                            this.Close();
                             return;
                         }
                         if (_CheckDATA.VosoolSanadId > 0)
@@ -797,6 +799,7 @@ namespace Welvevik.WinUI.Forms
                         if (_CheckDATA == null)
                         {
                             XtraMessageBox.Show(this, "چک مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                            this.Close();
                             return;
                         }
                         if (_CheckDATA.VosoolSanadId > 0)
@@ -1095,6 +1098,7 @@ namespace Welvevik.WinUI.Forms
                         if (_CheckDATA == null)
                         {
                             XtraMessageBox.Show(this, "چک مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                            this.Close();
                             return;
                         }
                         if (_CheckDATA.VosoolSanadId > 0)
