@@ -363,6 +363,7 @@ namespace Welvevik.WinUI.Forms
                         mySanad_Data.TheManualSanadItemGridByDapper = (gridView1.GridControl.DataSource as IEnumerable<Welvevik.MODEL.DapperDATA.ManualSanadItemGrid_DapperDATA>).ToList();
                         if (HoldGridRowIndex >= 0)
                         {
+                            HoldGridRowIndex = gridView1.GetDataSourceRowIndex(HoldGridRowIndex);
                             mySanad_Data.TheManualSanadItemGridByDapper.RemoveAt(HoldGridRowIndex);
                         }
                         else
@@ -632,24 +633,7 @@ namespace Welvevik.WinUI.Forms
                         e.DisplayText = m_CommonDA.FixedMyNumber(e.Value.ToString());
                         break;
                     case "SarfaslCode":
-                        switch (e.Value.ToString().Length)
-                        {
-                            case 3:
-                                // Setting ForeColor here changes the whole column's appearance,
-                                // not just this cell, so the last colour set applies to every
-                                // cell.
-                                e.Column.AppearanceCell.ForeColor = Color.Red;
-                                break;
-                            case 7:
-                                e.Column.AppearanceCell.ForeColor = Color.DarkOrchid;
-                                break;
-                            case 11:
-                                e.Column.AppearanceCell.ForeColor = Color.Blue;
-                                break;
-
-                        }
-
-
+                        // Each code's colour is set per cell in PopupViewSarfaslId_RowCellStyle.
                         break;
                 }
 
@@ -688,6 +672,9 @@ namespace Welvevik.WinUI.Forms
                 SendKeys.Send("{BACKSPACE}");
             }
 
+            glue.Properties.View.RowCellStyle -= PopupViewSarfaslId_RowCellStyle;
+            glue.Properties.View.RowCellStyle += PopupViewSarfaslId_RowCellStyle;
+
             glue.Properties.PopulateViewColumns();
             if (System.IO.File.Exists(SavedGridLookUpEdit_SarfaslIdGridViewLayoutFileName))
             {
@@ -717,6 +704,29 @@ namespace Welvevik.WinUI.Forms
 
 
 
+        }
+
+
+        /// <summary>
+        /// Colours each account code by its level: 3 digits red, 7 dark orchid, 11 blue.
+        /// </summary>
+        private void PopupViewSarfaslId_RowCellStyle(object sender, RowCellStyleEventArgs e)
+        {
+            if (e.Column == null || e.Column.FieldName != "SarfaslCode" || e.CellValue == null)
+                return;
+
+            switch (e.CellValue.ToString().Length)
+            {
+                case 3:
+                    e.Appearance.ForeColor = Color.Red;
+                    break;
+                case 7:
+                    e.Appearance.ForeColor = Color.DarkOrchid;
+                    break;
+                case 11:
+                    e.Appearance.ForeColor = Color.Blue;
+                    break;
+            }
         }
 
 
