@@ -210,6 +210,13 @@ namespace Welvevik.WinUI.Forms
             // A cheque number that is not registered in any chequebook for the chosen account
             // stops the save outright, through return. Field errors flagged earlier stay visible,
             // but the later checks are skipped.
+            if (IsCheckInList())
+            {
+                XtraMessageBox.Show(" کاربر گرامی : \n\n" + "شماره چک وارد شده قبلا در یک سند استفاده شده است ", " ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                _Error = true;
+                return;
+            }
+
             if (_CheckNumbersDATA==null)
             {
                 XtraMessageBox.Show(" کاربر گرامی : \n\n" +
@@ -328,6 +335,17 @@ namespace Welvevik.WinUI.Forms
             // this one was an edit.
             ClearForm();
             dateEdit_SarresidDate.Select();
+        }
+
+        /// <summary>
+        /// True when another row of the shared list already holds this cheque number on the same
+        /// account. The row being edited is not counted.
+        /// </summary>
+        private bool IsCheckInList()
+        {
+            var accountId = Convert.ToInt32(lookUpEdit_AccountNumber.EditValue);
+            var checkNumber = textEdit_CheckNumber.Text.Trim();
+            return AutomaliCheckOutList.MyAutomaliCheckOutDtos.Any(d => d.AccountId == accountId && (d.CheckNumber ?? "").Trim() == checkNumber && (_NewMode || d.RowId != _myCheckDto.RowId));
         }
 
         /// <summary>
@@ -497,6 +515,13 @@ namespace Welvevik.WinUI.Forms
             Welvevik.MODEL.DATA.CheckNumbersDATA _CheckNumbersDATA = m_CheckNumbersDA.GetByAccountIdAndCheckNumber(
                 Convert.ToInt32(lookUpEdit_AccountNumber.EditValue), textEdit_CheckNumber.Text.Trim()
                );
+            if (IsCheckInList())
+            {
+                XtraMessageBox.Show(" کاربر گرامی : \n\n" + "شماره چک وارد شده قبلا در یک سند استفاده شده است ", " ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                _Error = true;
+                return;
+            }
+
             if (_CheckNumbersDATA == null)
             {
                 XtraMessageBox.Show(" کاربر گرامی : \n\n" +

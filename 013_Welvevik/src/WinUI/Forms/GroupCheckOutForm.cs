@@ -378,6 +378,13 @@ namespace Welvevik.WinUI.Forms
             }
             //*********************
             var _dto = m_CheckNumbersDA.GetByAccountIdAndCheckNumber(Convert.ToInt32(lookUpEdit_AccountNumber.EditValue), textEdit_CheckNumber.Text.Trim());
+            if (IsCheckInList())
+            {
+                XtraMessageBox.Show(" کاربر گرامی : \n\n" + "شماره چک وارد شده قبلا در یک سند استفاده شده است ", " ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                _Error = true;
+                return;
+            }
+
             if (_dto == null)
             {
                 XtraMessageBox.Show(" کاربر گرامی : " + "\n\n" + "شماره چک وارد شده برای این حساب بانکی تعریف نشده است " + "\n" + "می توانید از طریق لیست حسابهای بانکی / سایر / معرفی دسته چک " + "\n" + "دسته چک خود را تعریف نمایید ", " ", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -483,6 +490,22 @@ namespace Welvevik.WinUI.Forms
             dateEdit_SarresidDate.Select();
         }
         /// <summary>
+        /// True when another row of the shared list already holds this cheque number on the same
+        /// account. The row being edited is not counted.
+        /// </summary>
+        private bool IsCheckInList()
+        {
+            var accountId = Convert.ToInt32(lookUpEdit_AccountNumber.EditValue);
+            var checkNumber = textEdit_CheckNumber.Text.Trim();
+            foreach (var d in GroupCheckOutList.MyGroupCheckOutDtos)
+            {
+                if (d.AccountId == accountId && (d.CheckNumber ?? "").Trim() == checkNumber && (_NewMode || d.RowId != _myCheckDto.RowId))
+                    return true;
+            }
+            return false;
+        }
+
+        /// <summary>
         /// The grid is rebound to a fresh array copy of the shared list, so it shows rows added or
         /// changed since the last binding.
         /// </summary>
@@ -528,6 +551,13 @@ namespace Welvevik.WinUI.Forms
             }
             //*********************
             var _dto = m_CheckNumbersDA.GetByAccountIdAndCheckNumber(Convert.ToInt32(lookUpEdit_AccountNumber.EditValue), textEdit_CheckNumber.Text.Trim());
+            if (IsCheckInList())
+            {
+                XtraMessageBox.Show(" کاربر گرامی : \n\n" + "شماره چک وارد شده قبلا در یک سند استفاده شده است ", " ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                _Error = true;
+                return;
+            }
+
             if (_dto == null)
             {
                 XtraMessageBox.Show(" کاربر گرامی : " + "\n\n" + "شماره چک وارد شده برای این حساب بانکی تعریف نشده است " + "\n" + "می توانید از طریق لیست حسابهای بانکی / سایر / معرفی دسته چک " + "\n" + "دسته چک خود را تعریف نمایید ", " ", MessageBoxButtons.OK, MessageBoxIcon.Error);
