@@ -43,7 +43,6 @@ namespace Welvevik.WinUI.Forms
             {
                 // Only customers flagged as active intermediaries are offered.
                 List<CustomerSimpleDTO> theCustomer = m_CustomerDA.FindAllCustomerByDapper(" Where (Vaseteh=1) AND (IsActive=1) ");
-                lookUpEdit_VasetehSatriForAllRow.Properties.DataSource = theCustomer;
                 lookUpEdit_VasetehSatriForAllRow.Properties.DisplayMember = "CustomerName";
                 lookUpEdit_VasetehSatriForAllRow.Properties.ValueMember = "CustomerId";
 
@@ -51,10 +50,10 @@ namespace Welvevik.WinUI.Forms
                 customerSimpleDTO.CustomerId = 0;
                 customerSimpleDTO.CustomerCode = "";
                 customerSimpleDTO.CustomerName = "واسطه ندارد";
-                // The "no intermediary" entry with id 0 is inserted at index 0 after the list is
-                // bound to the lookup. It goes into the same list instance, so it becomes the
-                // fallback choice below.
+                // The "no intermediary" entry with id 0 is inserted at index 0 before the list is
+                // bound to the lookup, so it becomes the fallback choice below.
                 theCustomer.Insert(0, customerSimpleDTO);
+                lookUpEdit_VasetehSatriForAllRow.Properties.DataSource = theCustomer;
 
                 // The customer's own default intermediary is preselected when it still exists.
                 // Otherwise the first entry, "no intermediary", is selected.
