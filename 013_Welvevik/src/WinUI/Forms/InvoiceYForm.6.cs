@@ -470,7 +470,14 @@ namespace Welvevik.WinUI.Forms
 
 
 
+            List<XtraTabPage> oldPages = xtraTabControl_Sarbarg.TabPages.Cast<XtraTabPage>().ToList();
             xtraTabControl_Sarbarg.TabPages.Clear();
+            foreach (XtraTabPage oldPage in oldPages)
+            {
+                List<Font> oldFonts = oldPage.Controls.OfType<SimpleButton>().Select(x => x.Font).ToList();
+                oldPage.Dispose();
+                oldFonts.ForEach(f => f.Dispose());
+            }
             bool IsCheckedSarbargWithoutCaption = m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "SarbargWithoutCaption");
             for (int i = 0; i < c.Count; i++)
             {
