@@ -238,7 +238,7 @@ namespace Welvevik.WinUI.Forms
         private void ChangeAveForOneProduct(ProductData _Mypro)
         {
             var currentproducinanbar = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(_Mypro.AnbarId, _Mypro.ProductId);
-            decimal currentfew = currentproducinanbar.FirstExist;
+            decimal currentfew = currentproducinanbar != null ? currentproducinanbar.FirstExist : decimal.Zero;
             // The running totals start from the opening stock in this warehouse, valued at the
             // product's first purchase price.
             decimal currentValue = _Mypro.FirstPurchasePrice * currentfew;
