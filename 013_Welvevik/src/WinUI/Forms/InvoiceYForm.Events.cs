@@ -176,9 +176,9 @@ namespace Welvevik.WinUI.Forms {
                                                                 }
                                                             }
 
-                                                            XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                                            return;
                                                         }
+                                                        XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                                        return;
                                                     } else {
                                                         // A unit-code match carries only a product id, so
                                                         // the warehouse is looked up from the product before
@@ -296,9 +296,9 @@ namespace Welvevik.WinUI.Forms {
                                                                     }
                                                                 }
 
-                                                                XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                                                return;
                                                             }
+                                                            XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                                            return;
                                                         } else {
                                                             int anbarId = m_ProductDA.GetAnbarIdByProductId(pro_UOMDATA.ProductId);
                                                             product_AnbarDATA = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(anbarId, pro_UOMDATA.ProductId);
@@ -495,9 +495,9 @@ namespace Welvevik.WinUI.Forms {
                                                                     }
                                                                 }
 
-                                                                XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                                                return;
                                                             }
+                                                            XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                                            return;
                                                         } else {
                                                             int anbarId = m_ProductDA.GetAnbarIdByProductId(pro_UOMDATA.ProductId);
                                                             product_AnbarDATA = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(anbarId, pro_UOMDATA.ProductId);
@@ -596,9 +596,9 @@ namespace Welvevik.WinUI.Forms {
                                                                 }
                                                             }
 
-                                                            XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                                            return;
                                                         }
+                                                        XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                                        return;
                                                     } else {
                                                         int anbarId = m_ProductDA.GetAnbarIdByProductId(pro_UOMDATA.ProductId);
                                                         product_AnbarDATA = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(anbarId, pro_UOMDATA.ProductId);
@@ -649,9 +649,9 @@ namespace Welvevik.WinUI.Forms {
                                                             }
                                                         }
 
-                                                        XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                                        return;
                                                     }
+                                                    XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                                    return;
                                                 } else {
                                                     int anbarId = m_ProductDA.GetAnbarIdByProductId(pro_UOMDATA.ProductId);
                                                     product_AnbarDATA = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(anbarId, pro_UOMDATA.ProductId);
@@ -701,9 +701,9 @@ namespace Welvevik.WinUI.Forms {
                                                         }
                                                     }
 
-                                                    XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                                    return;
                                                 }
+                                                XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                                return;
                                             } else {
                                                 int anbarId = m_ProductDA.GetAnbarIdByProductId(pro_UOMDATA.ProductId);
                                                 product_AnbarDATA = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(anbarId, pro_UOMDATA.ProductId);
@@ -733,9 +733,8 @@ namespace Welvevik.WinUI.Forms {
                                                 }
                                             }
 
-                                            // Here "code not found" shows only when the kit check
-                                            // passes, so on a sub-server an unknown code leaves
-                                            // the handler without any message.
+                                            // "code not found" is shown after the kit check, so on a
+                                            // sub-server an unknown code is reported as well.
                                             if (SplashForm._Kit.IndexOf("SubServer") <= 0) {
                                                 if (HomePageForm.CurrentUser_Data.NewProduct1 || HomePageForm.CurrentUser_Data.SuperVisor) {
                                                     if (m_SoftwareSettingDA.GetBoolByName("ShowNewProductInInvoice")) {
@@ -814,9 +813,9 @@ namespace Welvevik.WinUI.Forms {
                                             }
                                         }
 
-                                        XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                        return;
                                     }
+                                    XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                    return;
                                 } else {
                                     int anbarId = m_ProductDA.GetAnbarIdByProductId(pro_UOMDATA.ProductId);
                                     product_AnbarDATA = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(anbarId, pro_UOMDATA.ProductId);
