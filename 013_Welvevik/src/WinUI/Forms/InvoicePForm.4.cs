@@ -139,10 +139,12 @@ namespace Welvevik.WinUI.Forms
 		{
 			gridView_PopupContainerEdit_ProductCode.ShowLoadingPanel();
 			List<ProductSearchInInvoiceFPopupContainerDapperDTO> myProductSearchInInvoiceFPopupContainerDapperDTOList = new List<ProductSearchInInvoiceFPopupContainerDapperDTO>();
-			// Only the code and technical code columns run a query; any other column leaves the
+			// Only the code columns (the name search column searches by code here, as its label
+			// says) and the technical code column run a query; any other column leaves the
 			// list empty and the popup shows no rows.
 			switch (focusedColumnInpopupContainerControl)
 			{
+				case "MultiSearchProductName":
 				case "ProductCode":
 					// The query runs off the UI thread; everything after the await runs back on
 					// the UI thread, which the grid calls need.
