@@ -201,10 +201,11 @@ namespace Welvevik.WinUI.Forms
 
             var myNewDataSource = new List<ProductSearchInInvoiceFPopupContainerDapperDTO>();
 
-            // A focused column other than the two code columns leaves the list empty, so the popup
-            // shows no rows.
+            // The name search column searches by code here, as its label says. Any other focused
+            // column than the code columns leaves the list empty, so the popup shows no rows.
             switch (focusedColumnInpopupContainerControl)
             {
+                case "MultiSearchProductName":
                 case "ProductCode":
                     myNewDataSource = await Task.Run(() => GetproductByCode(myProductCode));
                     break;
