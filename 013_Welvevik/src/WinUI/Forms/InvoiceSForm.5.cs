@@ -143,9 +143,11 @@ namespace Welvevik.WinUI.Forms
             gridView_PopupContainerEdit_ProductCode.ShowLoadingPanel();
 
             List<ProductSearchInInvoiceFPopupContainerDapperDTO> mylist = new List<ProductSearchInInvoiceFPopupContainerDapperDTO>();
-            // Any other focused column leaves the list empty, so the popup shows no rows.
+            // The name search column searches by code here, as its label says. Any other focused
+            // column leaves the list empty, so the popup shows no rows.
             switch (focusedColumnInpopupContainerControl)
             {
+                case "MultiSearchProductName":
                 case "ProductCode":
                     // The database query runs on a worker thread. The code after the await resumes
                     // on the UI thread, where the grid can be touched.
