@@ -580,13 +580,13 @@ namespace Welvevik.WinUI.Forms
             SelectActiveRowAndColumn();
         }
 
-        /// <summary> the code search of the popup; a column other than the two codes clears it </summary>
+        /// <summary> the code search of the popup (the name search column searches by code, as its label says); a column other than these clears it </summary>
         private async void RefreshpopupGridByProductCode(string productCode)
         {
             gridView_PopupContainerEdit_ProductCode.ShowLoadingPanel();
             string column = focusedColumnInpopupContainerControl;
             List<ProductSearchInInvoiceFPopupContainerDapperDTO> rows = await Task.Run(() =>
-                column == "ProductCode" ? m_ProductDA.FindProductSearchByProductCodeInInvoiceFDTOByDapper(productCode)
+                column == "ProductCode" || column == "MultiSearchProductName" ? m_ProductDA.FindProductSearchByProductCodeInInvoiceFDTOByDapper(productCode)
                 : column == "ProductFanniCode" ? m_ProductDA.FindProductSearchByProductFanniCodeInInvoiceFDTOByDapper(productCode)
                 : new List<ProductSearchInInvoiceFPopupContainerDapperDTO>());
             ProductSearchPopupGrid.Show(gridView_PopupContainerEdit_ProductCode, rows, SavedGridLookUpEdit_ProductCodeInPopupGridViewLayoutFileName);
