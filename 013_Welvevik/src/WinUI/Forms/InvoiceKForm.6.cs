@@ -56,7 +56,7 @@ namespace Welvevik.WinUI.Forms
                 if (dt.Count > 0)
                 {
                     CustomerData Mycustomer = m_CustomerDA.GetByIdByDapper(Convert.ToInt32(lookUpEdit_Customer.EditValue));
-                    if (Mycustomer.VasetehCode > 0)
+                    if (Mycustomer != null && Mycustomer.VasetehCode > 0)
                     {
                         lookUpEdit_Vaseteh.EditValue = Mycustomer.VasetehCode;
                     }
