@@ -97,7 +97,7 @@ namespace Welvevik.WinUI.Forms
                 // The customer's own rate is used only when the customer has both an intermediary
                 // and a rate above zero. Otherwise the intermediary's default rate applies, even
                 // when that is a different intermediary.
-                if (Mycustomer.VasetehCode > 0 && Mycustomer.VasetehPorsant > 0)
+                if (Mycustomer != null && Mycustomer.VasetehCode > 0 && Mycustomer.VasetehPorsant > 0)
                 {
                     decimal tpr = Mycustomer.VasetehPorsant * PW / 100;
                     textEdit_Porsant.EditValue = tpr;
