@@ -176,7 +176,8 @@ namespace Welvevik.WinUI.Forms.Kiosk.Forms
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 
             int fewPrint = m_InvoicePrintSettingDA.GetIdByName("ForFishPrintingFewPrint");
-            // A copy count of zero turns the receipt slip off for this invoice.
+            // A copy count of zero turns the receipt slip off for this invoice; any other count is
+            // the number of copies a direct print gives.
             if (fewPrint == 0)
             {
                 return;
@@ -249,7 +250,7 @@ namespace Welvevik.WinUI.Forms.Kiosk.Forms
 
                 if (directPrint == true)
                 {
-                    stiReport.Print(false);
+                    stiReport.Print(false, (short)fewPrint);
                 }
                 else
                 {
@@ -272,7 +273,7 @@ namespace Welvevik.WinUI.Forms.Kiosk.Forms
 
                     if (directPrint == true)
                     {
-                        stiReport_ForFishPrinting.Print(false);
+                        stiReport_ForFishPrinting.Print(false, (short)fewPrint);
                     }
                     else
                     {
