@@ -440,6 +440,10 @@ namespace Welvevik.WinUI.Forms.Kiosk.Forms
             // reached through the Idle state, which only the idle timer enters.
             InitAdvertisementForm(); //اینستنس فرم تبلیغات ساخته میشود اما نمایش داده نمیشود
             PrepareForm();
+            // A failed account check has closed the form, so the panel and the idle timer are not
+            // set up for it.
+            if (_RestoreFormClick)
+                return;
             //پنل پرداخت در این متد مقدار دهی اولیه میشود
             InitWaitingPaymentPanel();
             // The state field starts as Idle, so this change really runs EnterBrowsingState. That
