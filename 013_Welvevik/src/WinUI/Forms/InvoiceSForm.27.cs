@@ -316,8 +316,10 @@ namespace Welvevik.WinUI.Forms
             Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 
-            // Nothing is printed unless the ForFishPrintingFewPrint setting exists.
-            if (m_InvoicePrintSettingDA.GetIdByName("ForFishPrintingFewPrint") == 0)
+            // A copy count of zero in ForFishPrintingFewPrint prints nothing; any other count is the
+            // number of copies a direct print gives.
+            int fewPrint = m_InvoicePrintSettingDA.GetIdByName("ForFishPrintingFewPrint");
+            if (fewPrint == 0)
             {
                 return;
             }
@@ -394,7 +396,7 @@ namespace Welvevik.WinUI.Forms
                 if (IsDirectPrint)
                 {
                     // Print(false) prints without showing the print dialog.
-                    localReport.Print(false);
+                    localReport.Print(false, (short)fewPrint);
                 }
                 else
                 {
@@ -420,7 +422,7 @@ namespace Welvevik.WinUI.Forms
                 stiReport_ForFishPrinting.Dictionary.Synchronize();
                 if (IsDirectPrint)
                 {
-                    stiReport_ForFishPrinting.Print(false);
+                    stiReport_ForFishPrinting.Print(false, (short)fewPrint);
                 }
                 else
                 {
