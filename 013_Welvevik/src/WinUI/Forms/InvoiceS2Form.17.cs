@@ -329,9 +329,10 @@ namespace Welvevik.WinUI.Forms
             #endregion
 
             
-            // A zero id for the "ForFishPrintingFewPrint" setting ends the method before anything
-            // is loaded or printed.
-            if (m_InvoicePrintSettingDA.GetIdByName("ForFishPrintingFewPrint") == 0)
+            // A copy count of zero in "ForFishPrintingFewPrint" ends the method before anything is
+            // loaded or printed; any other count is the number of copies a direct print gives.
+            int fewPrint = m_InvoicePrintSettingDA.GetIdByName("ForFishPrintingFewPrint");
+            if (fewPrint == 0)
             {
                 return;
             }
@@ -407,7 +408,7 @@ namespace Welvevik.WinUI.Forms
                 // without a dialog; otherwise a preview is shown.
                 if (bStatusC == true)
                 {
-                    stiReport_P.Print(false);
+                    stiReport_P.Print(false, (short)fewPrint);
                 }
                 else
                 {
@@ -429,7 +430,7 @@ namespace Welvevik.WinUI.Forms
 
                     if (bStatusC == true)
                     {
-                        stiReport_ForFishPrinting.Print(false);
+                        stiReport_ForFishPrinting.Print(false, (short)fewPrint);
                     }
                     else
                     {
