@@ -480,14 +480,15 @@ namespace Welvevik.WinUI.Forms
             return speedInvoiceS_DataSet;
         }
         /// <summary>
-        /// This prints the receipt slip. It does nothing when the ForFishPrintingFewPrint setting
-        /// resolves to id 0, and nothing when the invoice has no items.
+        /// This prints the receipt slip, as many copies as the ForFishPrintingFewPrint setting gives.
+        /// It does nothing when that count is 0, and nothing when the invoice has no items.
         /// </summary>
         private void PrintMyForFishPrinting(int SpeedInvoiceId)
         {
             Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
-            if (m_InvoicePrintSettingDA.GetIdByName("ForFishPrintingFewPrint") == 0)
+            int fewPrint = m_InvoicePrintSettingDA.GetIdByName("ForFishPrintingFewPrint");
+            if (fewPrint == 0)
                 return;
             string temp1 = "ForFishPrintingDirectPrint";
             bool printDirect = this.m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), temp1);
@@ -538,7 +539,7 @@ namespace Welvevik.WinUI.Forms
                 stimulsoftReport.Dictionary.Synchronize();
                 if (printDirect)
                 {
-                    stimulsoftReport.Print(false);
+                    stimulsoftReport.Print(false, (short)fewPrint);
                 }
                 else
                 {
@@ -561,7 +562,7 @@ namespace Welvevik.WinUI.Forms
                 this.stiReport_ForFishPrinting.Dictionary.Synchronize();
                 if (printDirect)
                 {
-                    this.stiReport_ForFishPrinting.Print(false);
+                    this.stiReport_ForFishPrinting.Print(false, (short)fewPrint);
                 }
                 else
                 {
