@@ -39,6 +39,7 @@ namespace Welvevik.WinUI.Forms
             Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 
+            // The copy count of a direct print; a count under 1 still prints one slip.
             int FewPrint = m_InvoicePrintSettingDA.GetIdByName("ForFishPrintingFewPrint");
 
             string PrintBoolSettingsName = "ForFishPrintingDirectPrint";
@@ -113,7 +114,7 @@ namespace Welvevik.WinUI.Forms
                     {
                         // Direct printing skips the print dialog and sends the job to the printer
                         // set above.
-                        stiReport.Print(false);
+                        stiReport.Print(false, (short)Math.Max(FewPrint, 1));
                     }
                     else
                     {
@@ -136,7 +137,7 @@ namespace Welvevik.WinUI.Forms
                     stiReport_ForFishPrinting.Dictionary.Synchronize();
                     if (ForFishPrintingDirectPrint)
                     {
-                        stiReport_ForFishPrinting.Print(false);
+                        stiReport_ForFishPrinting.Print(false, (short)Math.Max(FewPrint, 1));
                     }
                     else
                     {
