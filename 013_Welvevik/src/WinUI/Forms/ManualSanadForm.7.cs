@@ -118,10 +118,15 @@ namespace Welvevik.WinUI.Forms
                     // only a Col code looks up a 3-character code and a full row an 11-character
                     // one.
                     string SarfaslCode = m_SanadDATA.SanadDetails[i].Col_Code + m_SanadDATA.SanadDetails[i].Moien_Code + m_SanadDATA.SanadDetails[i].Tafzili_Code;
-                    // The lookup result is used without a null check, so a detail whose joined
-                    // code has no matching account stops the loop partway with some rows already
-                    // inserted.
+                    // A detail whose joined code has no matching account clears the rows already
+                    // inserted and stops the load with a warning.
                     SarfaslDATA m_SarfaslDATA = m_SarfaslDA.GetSarfaslByCode(SarfaslCode);
+                    if (m_SarfaslDATA == null)
+                    {
+                        myJustDelAllRow();
+                        XtraMessageBox.Show(this, "کاربر گرامی : \n\n" + "حساب یکی از ردیفهای سند یافت نشد ", " ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                        return;
+                    }
 
                     var m_ManualSanadItemGridDapperDATA = new ManualSanadItemGrid_DapperDATA();
                     m_ManualSanadItemGridDapperDATA.SarfaslId = m_SarfaslDATA.SarfaslId;
@@ -191,6 +196,12 @@ namespace Welvevik.WinUI.Forms
                 {
                     string SarfaslCode = m_SanadDATA.SanadDetails[i].Col_Code + m_SanadDATA.SanadDetails[i].Moien_Code + m_SanadDATA.SanadDetails[i].Tafzili_Code;
                     SarfaslDATA m_SarfaslDATA = m_SarfaslDA.GetSarfaslByCode(SarfaslCode);
+                    if (m_SarfaslDATA == null)
+                    {
+                        myJustDelAllRow();
+                        XtraMessageBox.Show(this, "کاربر گرامی : \n\n" + "حساب یکی از ردیفهای سند یافت نشد ", " ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                        return;
+                    }
 
                     var m_ManualSanadItemGridDapperDATA = new ManualSanadItemGrid_DapperDATA();
                     m_ManualSanadItemGridDapperDATA.SarfaslId = m_SarfaslDATA.SarfaslId;
@@ -239,8 +250,8 @@ namespace Welvevik.WinUI.Forms
 
 
         /// <summary>
-        /// Appends the focused row object itself to the list, so both grid rows refer to the same
-        /// instance and an edit to one shows in the other.
+        /// Appends a copy of the focused row object to the list, so each grid row has its own
+        /// instance and an edit to one does not show in the other.
         /// </summary>
         private void barButtonItem_RepeatSanadRow_ItemClick(object sender, ItemClickEventArgs e)
         {
@@ -252,7 +263,7 @@ namespace Welvevik.WinUI.Forms
                 return;
 
 
-            mySanad_Data.TheManualSanadItemGridByDapper.Add(m_ManualSanadItemGrid_DapperDATA);
+            mySanad_Data.TheManualSanadItemGridByDapper.Add(CloneGridRow(m_ManualSanadItemGrid_DapperDATA));
 
             // The grid is rebound to a fresh array copy of the list; adding to the list alone does
             // not refresh what the grid shows.
@@ -265,6 +276,17 @@ namespace Welvevik.WinUI.Forms
             gridView1.FocusedRowHandle = rh;
             gridView1.SelectRow(rh);
 
+        }
+
+        private static ManualSanadItemGrid_DapperDATA CloneGridRow(ManualSanadItemGrid_DapperDATA source)
+        {
+            var copy = new ManualSanadItemGrid_DapperDATA();
+            foreach (var p in typeof(ManualSanadItemGrid_DapperDATA).GetProperties())
+            {
+                if (p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0)
+                    p.SetValue(copy, p.GetValue(source, null), null);
+            }
+            return copy;
         }
 
         /// <summary>
