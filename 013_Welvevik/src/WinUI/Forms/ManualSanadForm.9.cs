@@ -75,6 +75,7 @@ namespace Welvevik.WinUI.Forms
                 gridView.HideEditor();
                 gridView.ShowEditor();
             }
+            VahedField_Form.Dispose();
 
         }
 
