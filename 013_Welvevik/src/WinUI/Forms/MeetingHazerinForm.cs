@@ -455,6 +455,7 @@ namespace Welvevik.WinUI.Forms
                             gridControl_Down.DataSource = Tahvils;
                             gridControl_Down.ForceInitialize();
                         }
+                        GhayebForm.Dispose();
                     }
                     else
                     {
