@@ -304,16 +304,16 @@ namespace Welvevik.WinUI.Forms
                         // focus on 5, only 8 remains.
                         int myCustomerId = Convert.ToInt32(gridView_Down.GetRowCellValue(gridView_Down.FocusedRowHandle, "MehmanId"));
                         IList<MeetingMehmanDTO> myMeetingMehmanChakDTOs = new List<MeetingMehmanDTO>();
-                        for (int i = 0; i < gridView_Down.DataRowCount; i++)
+                        for (int i = 0; i < ((gridControl_Down.DataSource as System.Collections.IList)?.Count ?? 0); i++)
                         {
                             MeetingMehmanDTO myMeetingMehmanChakDTO = new MeetingMehmanDTO();
-                            myMeetingMehmanChakDTO.MehmanId = Convert.ToInt32(gridView_Down.GetRowCellValue(i, "MehmanId"));
+                            myMeetingMehmanChakDTO.MehmanId = Convert.ToInt32(gridView_Down.GetListSourceRowCellValue(i, "MehmanId"));
                             if (myCustomerId != myMeetingMehmanChakDTO.MehmanId)
                             {
-                                myMeetingMehmanChakDTO.CustomerCode = Convert.ToString(gridView_Down.GetRowCellValue(i, "CustomerCode"));
-                                myMeetingMehmanChakDTO.FullName = Convert.ToString(gridView_Down.GetRowCellValue(i, "FullName"));
-                                myMeetingMehmanChakDTO.OfficeTel = Convert.ToString(gridView_Down.GetRowCellValue(i, "OfficeTel"));
-                                myMeetingMehmanChakDTO.OfficeMobile = Convert.ToString(gridView_Down.GetRowCellValue(i, "OfficeMobile"));
+                                myMeetingMehmanChakDTO.CustomerCode = Convert.ToString(gridView_Down.GetListSourceRowCellValue(i, "CustomerCode"));
+                                myMeetingMehmanChakDTO.FullName = Convert.ToString(gridView_Down.GetListSourceRowCellValue(i, "FullName"));
+                                myMeetingMehmanChakDTO.OfficeTel = Convert.ToString(gridView_Down.GetListSourceRowCellValue(i, "OfficeTel"));
+                                myMeetingMehmanChakDTO.OfficeMobile = Convert.ToString(gridView_Down.GetListSourceRowCellValue(i, "OfficeMobile"));
                                 myMeetingMehmanChakDTOs.Add(myMeetingMehmanChakDTO);
                             }
                         }
@@ -325,16 +325,16 @@ namespace Welvevik.WinUI.Forms
                 {
                     int myCustomerId = Convert.ToInt32(gridView_Down.GetRowCellValue(gridView_Down.FocusedRowHandle, "MehmanId"));
                     IList<MeetingMehmanDTO> myMeetingMehmanChakDTOs = new List<MeetingMehmanDTO>();
-                    for (int i = 0; i < gridView_Down.DataRowCount; i++)
+                    for (int i = 0; i < ((gridControl_Down.DataSource as System.Collections.IList)?.Count ?? 0); i++)
                     {
                         MeetingMehmanDTO myMeetingMehmanChakDTO = new MeetingMehmanDTO();
-                        myMeetingMehmanChakDTO.MehmanId = Convert.ToInt32(gridView_Down.GetRowCellValue(i, "MehmanId"));
+                        myMeetingMehmanChakDTO.MehmanId = Convert.ToInt32(gridView_Down.GetListSourceRowCellValue(i, "MehmanId"));
                         if (myCustomerId != myMeetingMehmanChakDTO.MehmanId)
                         {
-                            myMeetingMehmanChakDTO.CustomerCode = Convert.ToString(gridView_Down.GetRowCellValue(i, "CustomerCode"));
-                            myMeetingMehmanChakDTO.FullName = Convert.ToString(gridView_Down.GetRowCellValue(i, "FullName"));
-                            myMeetingMehmanChakDTO.OfficeTel = Convert.ToString(gridView_Down.GetRowCellValue(i, "OfficeTel"));
-                            myMeetingMehmanChakDTO.OfficeMobile = Convert.ToString(gridView_Down.GetRowCellValue(i, "OfficeMobile"));
+                            myMeetingMehmanChakDTO.CustomerCode = Convert.ToString(gridView_Down.GetListSourceRowCellValue(i, "CustomerCode"));
+                            myMeetingMehmanChakDTO.FullName = Convert.ToString(gridView_Down.GetListSourceRowCellValue(i, "FullName"));
+                            myMeetingMehmanChakDTO.OfficeTel = Convert.ToString(gridView_Down.GetListSourceRowCellValue(i, "OfficeTel"));
+                            myMeetingMehmanChakDTO.OfficeMobile = Convert.ToString(gridView_Down.GetListSourceRowCellValue(i, "OfficeMobile"));
                             myMeetingMehmanChakDTOs.Add(myMeetingMehmanChakDTO);
                         }
                     }
@@ -382,22 +382,22 @@ namespace Welvevik.WinUI.Forms
                     // The lower grid has no editable source of its own, so its current rows are
                     // copied into a new list that gets the new guest appended.
                     IList<MeetingMehmanDTO> myMeetingMehmanChakDTOs = new List<MeetingMehmanDTO>();
-                    for (int i = 0; i < gridView_Down.DataRowCount; i++)
+                    for (int i = 0; i < ((gridControl_Down.DataSource as System.Collections.IList)?.Count ?? 0); i++)
                     {
                         MeetingMehmanDTO myMeetingMehmanChakDTO = new MeetingMehmanDTO();
-                        myMeetingMehmanChakDTO.MehmanId = Convert.ToInt32(gridView_Down.GetRowCellValue(i, "MehmanId"));
-                        myMeetingMehmanChakDTO.CustomerCode = Convert.ToString(gridView_Down.GetRowCellValue(i, "CustomerCode"));
-                        myMeetingMehmanChakDTO.FullName = Convert.ToString(gridView_Down.GetRowCellValue(i, "FullName"));
-                        myMeetingMehmanChakDTO.OfficeTel = Convert.ToString(gridView_Down.GetRowCellValue(i, "OfficeTel"));
-                        myMeetingMehmanChakDTO.OfficeMobile = Convert.ToString(gridView_Down.GetRowCellValue(i, "OfficeMobile"));
+                        myMeetingMehmanChakDTO.MehmanId = Convert.ToInt32(gridView_Down.GetListSourceRowCellValue(i, "MehmanId"));
+                        myMeetingMehmanChakDTO.CustomerCode = Convert.ToString(gridView_Down.GetListSourceRowCellValue(i, "CustomerCode"));
+                        myMeetingMehmanChakDTO.FullName = Convert.ToString(gridView_Down.GetListSourceRowCellValue(i, "FullName"));
+                        myMeetingMehmanChakDTO.OfficeTel = Convert.ToString(gridView_Down.GetListSourceRowCellValue(i, "OfficeTel"));
+                        myMeetingMehmanChakDTO.OfficeMobile = Convert.ToString(gridView_Down.GetListSourceRowCellValue(i, "OfficeMobile"));
                         myMeetingMehmanChakDTOs.Add(myMeetingMehmanChakDTO);
                     }
                     // A customer can appear only once; MehmanId is compared with the top row's
                     // CustomerId because both hold the customer id.
                     bool _myFlag = false;
-                    for (int i = 0; i < gridView_Down.DataRowCount; i++)
+                    for (int i = 0; i < ((gridControl_Down.DataSource as System.Collections.IList)?.Count ?? 0); i++)
                     {
-                        if (myBarCode == Convert.ToInt32(gridView_Down.GetRowCellValue(i, "MehmanId")))
+                        if (myBarCode == Convert.ToInt32(gridView_Down.GetListSourceRowCellValue(i, "MehmanId")))
                         {
                             _myFlag = true;
                             break;
@@ -437,18 +437,18 @@ namespace Welvevik.WinUI.Forms
         #endregion Form
 
         /// <summary>
-        /// Only MehmanId is set on the returned entries, taken from the rows in the lower grid's
-        /// current order.
+        /// Only MehmanId is set on the returned entries, taken from all rows bound to the lower
+        /// grid, including rows hidden by a filter.
         /// </summary>
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
             // The list is cleared in place, not replaced, so the caller's reference receives the
             // result.
             myMeetingMehman.Clear();
-            for (int i = 0; i < gridView_Down.DataRowCount; i++)
+            for (int i = 0; i < ((gridControl_Down.DataSource as System.Collections.IList)?.Count ?? 0); i++)
             {
                 MeetingMehmanDATA myMeetingMehmanData = new MeetingMehmanDATA();
-                myMeetingMehmanData.MehmanId = Convert.ToInt32(gridView_Down.GetRowCellValue(i, "MehmanId"));
+                myMeetingMehmanData.MehmanId = Convert.ToInt32(gridView_Down.GetListSourceRowCellValue(i, "MehmanId"));
                 myMeetingMehman.Add(myMeetingMehmanData);
             }
         }
