@@ -370,7 +370,7 @@ namespace Welvevik.WinUI.Forms
         {
             // A merge number of 0 is refused, because 0 is the value that marks a voucher as not
             // merged.
-            if (Convert.ToInt32(textEdit_MergeSanadNumber.EditValue) == 0)
+            if (string.IsNullOrWhiteSpace(Convert.ToString(textEdit_MergeSanadNumber.EditValue)) || Convert.ToInt32(textEdit_MergeSanadNumber.EditValue) == 0)
             {
                 XtraMessageBox.Show(this, @"لطفا شماره سند انتخابی را وارد نمایید");
                 return;
