@@ -248,10 +248,13 @@ namespace Welvevik.WinUI.Forms
         {
             for (int i = 0; i < gridView1.DataRowCount; i++)
             {
-                // Null rows are left untouched when inverting, so they stay unticked. Only rows
-                // that hold an explicit true or false are flipped.
+                // Null rows count as unticked when inverting, so they become ticked. Rows that
+                // hold an explicit true or false are flipped.
                 if (Convert.ToString(gridView1.GetRowCellValue(i, "Selected")) == "")
+                {
+                    gridView1.SetRowCellValue(i, "Selected", true);
                     continue;
+                }
                 if (Convert.ToBoolean(gridView1.GetRowCellValue(i, "Selected")) == false)
                 {
                     gridView1.SetRowCellValue(i, "Selected", true);
@@ -275,7 +278,7 @@ namespace Welvevik.WinUI.Forms
         {
             // A merge number of zero counts as no number. The base criteria treats zero the same
             // as NULL, so a voucher merged under zero would still show as unmerged.
-            if (Convert.ToInt32(textEdit_MergeSanadNumber.EditValue) == 0)
+            if (Convert.ToString(textEdit_MergeSanadNumber.EditValue) == "" || Convert.ToInt32(textEdit_MergeSanadNumber.EditValue) == 0)
             {
                 XtraMessageBox.Show(this, "لطفا شماره سند انتخابی را وارد نمایید");
                 return;
