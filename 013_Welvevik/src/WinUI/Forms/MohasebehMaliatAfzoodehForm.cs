@@ -71,7 +71,7 @@ namespace Welvevik.WinUI.Forms
             dateEdit_ToDate.EditValue = My_TaxAdvantageDATA.ToDate;
 
             // Season numbers 1 to 4 map to radio indexes 0 to 3. Any other value, including 5,
-            // keeps seasonal mode selected with no season change.
+            // selects the custom date range with no season change.
             switch (My_TaxAdvantageDATA.FaslNumber)
             {
                 case 1://'فصل اول
@@ -91,7 +91,7 @@ namespace Welvevik.WinUI.Forms
                     radioGroup_Fasl.SelectedIndex = 3;//'زمستان
                     break;
                 default:
-                    radioGroup_DaorehDateType.SelectedIndex = 0;//'فصلی
+                    radioGroup_DaorehDateType.SelectedIndex = 1;//'تاریخ خاص
                     break;
             }
             Text = "اصلاح محاسبه و تسویه مالیات بر ارزش افزوده  ";
@@ -487,7 +487,7 @@ namespace Welvevik.WinUI.Forms
                 {
                     dateEdit_FromDate.EditValue = m_CommonDA.ShamsiToMiladi(StartDate);
                     dateEdit_ToDate.EditValue = m_CommonDA.ShamsiToMiladi(EndDate);
-                    int NumberDoreh = 1;
+                    int NumberDoreh = _NewMode ? 1 : Convert.ToInt32(My_TaxAdvantageDATA.NumberDoreh);
 
                     // A new record takes the next period number for the year. An edited record
                     // keeps its number unless the year is changed.
@@ -761,7 +761,7 @@ namespace Welvevik.WinUI.Forms
                 // The form closes after the update whatever output value comes back. The messages
                 // only inform the user.
                 m_TaxAdvantageDA.Update(My_TaxAdvantageDATA, out var_OutPut);
-                if (var_OutPut != 0)
+                if (var_OutPut != 0 && var_OutPut != -1)
                 {
                     XtraMessageBox.Show(this, "محاسبه مالیات بر ارزش افزوده مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح محاسبه مالیات بر ارزش افزوده ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                 }
