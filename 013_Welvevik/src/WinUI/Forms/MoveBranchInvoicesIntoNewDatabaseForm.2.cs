@@ -114,7 +114,7 @@ namespace Welvevik.WinUI.Forms
                                 + "      FROM   [" + CurrentDbName + "].dbo.InvoiceOfBranchOffline "
                                 + "      WHERE (ISNULL([" + CurrentDbName + "].dbo.InvoiceOfBranchOffline.TransferdToOfflineDB ,0)=0 ) AND "
                                 + "            ([" + CurrentDbName + "].dbo.InvoiceOfBranchOffline.BranchSerial=@BranchSerial)"
-                                + "      SET IDENTITY_INSERT " + BranchOfflineDbName + ".dbo.InvoiceOfBranchOffline OFF ";
+                                + "      SET IDENTITY_INSERT [" + BranchOfflineDbName + "].dbo.InvoiceOfBranchOffline OFF ";
                                 cmd.Parameters.Clear();
                                 // A null serial is sent as an empty string, so the parameter
                                 // always carries a value. An empty serial matches only rows whose
@@ -196,7 +196,7 @@ namespace Welvevik.WinUI.Forms
                                 "      [" + CurrentDbName + "].dbo.InvoiceItemOfBranchOffline.InvoiceOfBranchOfflineId=[" + CurrentDbName + "].dbo.InvoiceOfBranchOffline.InvoiceOfBranchOfflineId "
                                 + "      WHERE (ISNULL([" + CurrentDbName + "].dbo.InvoiceItemOfBranchOffline.TransferdToOfflineDB ,0)=0) AND "
                                 + "                  ([" + CurrentDbName + "].dbo.InvoiceOfBranchOffline.BranchSerial=@BranchSerial)"
-                                + "      SET IDENTITY_INSERT " + BranchOfflineDbName + ".dbo.InvoiceItemOfBranchOffline OFF ";
+                                + "      SET IDENTITY_INSERT [" + BranchOfflineDbName + "].dbo.InvoiceItemOfBranchOffline OFF ";
                                 cmd.Parameters.Clear();
                                 cmd.Parameters.AddWithValue("@BranchSerial", BranchSerial ?? string.Empty);
                                 res_InvoiceItemOfBranchOffline = cmd.ExecuteNonQuery();
@@ -266,7 +266,7 @@ namespace Welvevik.WinUI.Forms
                                 + "      FROM   [" + CurrentDbName + "].dbo.SpeedInvoiceOfBranchOffline "
                                 + "      WHERE (ISNULL([" + CurrentDbName + "].dbo.SpeedInvoiceOfBranchOffline.TransferdToOfflineDB ,0)=0 ) AND "
                                 + "            ([" + CurrentDbName + "].dbo.SpeedInvoiceOfBranchOffline.BranchSerial=@BranchSerial)"
-                                + "      SET IDENTITY_INSERT " + BranchOfflineDbName + ".dbo.SpeedInvoiceOfBranchOffline OFF ";
+                                + "      SET IDENTITY_INSERT [" + BranchOfflineDbName + "].dbo.SpeedInvoiceOfBranchOffline OFF ";
                                 cmd.Parameters.Clear();
                                 cmd.Parameters.AddWithValue("@BranchSerial", BranchSerial ?? string.Empty);
                                 res_SpeedInvoiceOfBranchOffline = cmd.ExecuteNonQuery();
@@ -332,7 +332,7 @@ namespace Welvevik.WinUI.Forms
                                 "      [" + CurrentDbName + "].dbo.SpeedInvoiceItemOfBranchOffline.SpeedInvoiceOfBranchOfflineId=[" + CurrentDbName + "].dbo.SpeedInvoiceOfBranchOffline.SpeedInvoiceOfBranchOfflineId "
                                 + "      WHERE (ISNULL([" + CurrentDbName + "].dbo.SpeedInvoiceItemOfBranchOffline.TransferdToOfflineDB ,0)=0) AND "
                                 + "                  ([" + CurrentDbName + "].dbo.SpeedInvoiceOfBranchOffline.BranchSerial=@BranchSerial)"
-                                + "      SET IDENTITY_INSERT " + BranchOfflineDbName + ".dbo.SpeedInvoiceItemOfBranchOffline OFF ";
+                                + "      SET IDENTITY_INSERT [" + BranchOfflineDbName + "].dbo.SpeedInvoiceItemOfBranchOffline OFF ";
                                 cmd.Parameters.Clear();
                                 cmd.Parameters.AddWithValue("@BranchSerial", BranchSerial ?? string.Empty);
                                 res_SpeedInvoiceItemOfBranchOffline = cmd.ExecuteNonQuery();
@@ -399,7 +399,7 @@ namespace Welvevik.WinUI.Forms
                                 + "      FROM   [" + CurrentDbName + "].dbo.OldSpeedInvoiceOfBranchOffline "
                                 + "      WHERE (ISNULL([" + CurrentDbName + "].dbo.OldSpeedInvoiceOfBranchOffline.TransferdToOfflineDB ,0)=0) AND "
                                 + "            ([" + CurrentDbName + "].dbo.OldSpeedInvoiceOfBranchOffline.BranchSerial=@BranchSerial)"
-                                + "      SET IDENTITY_INSERT " + BranchOfflineDbName + ".dbo.OldSpeedInvoiceOfBranchOffline OFF ";
+                                + "      SET IDENTITY_INSERT [" + BranchOfflineDbName + "].dbo.OldSpeedInvoiceOfBranchOffline OFF ";
                                 cmd.Parameters.Clear();
                                 cmd.Parameters.AddWithValue("@BranchSerial", BranchSerial ?? string.Empty);
                                 res_OldSpeedInvoiceOfBranchOffline = cmd.ExecuteNonQuery();
@@ -464,7 +464,7 @@ namespace Welvevik.WinUI.Forms
                                 "      [" + CurrentDbName + "].dbo.OldSpeedInvoiceItemOfBranchOffline.OldSpeedInvoiceOfBranchOfflineId=[" + CurrentDbName + "].dbo.OldSpeedInvoiceOfBranchOffline.OldSpeedInvoiceOfBranchOfflineId "
                                 + "      WHERE (ISNULL([" + CurrentDbName + "].dbo.OldSpeedInvoiceItemOfBranchOffline.TransferdToOfflineDB ,0)=0) AND "
                                 + "                  ([" + CurrentDbName + "].dbo.OldSpeedInvoiceOfBranchOffline.BranchSerial=@BranchSerial)"
-                                + "      SET IDENTITY_INSERT " + BranchOfflineDbName + ".dbo.OldSpeedInvoiceItemOfBranchOffline OFF ";
+                                + "      SET IDENTITY_INSERT [" + BranchOfflineDbName + "].dbo.OldSpeedInvoiceItemOfBranchOffline OFF ";
                                 cmd.Parameters.Clear();
                                 cmd.Parameters.AddWithValue("@BranchSerial", BranchSerial ?? string.Empty);
                                 res_OldSpeedInvoiceItemOfBranchOffline = cmd.ExecuteNonQuery();
