@@ -551,6 +551,7 @@ namespace Welvevik.WinUI.Forms
 
                 }
             }
+            FormList1.Dispose();
         }
 
         #endregion TableButton
