@@ -170,11 +170,13 @@ namespace Welvevik.WinUI.Forms
 
         /// <summary>
         /// While _Error is true the close is cancelled, so a failed check or a "No" on the
-        /// duplicate prompt keeps the dialog open with its input intact.
+        /// duplicate prompt keeps the dialog open with its input intact. The flag is cleared once
+        /// used, so a later Cancel or close box still closes the dialog.
         /// </summary>
         private void MultimediaForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             e.Cancel = this._Error;
+            this._Error = false;
 
         }
 
