@@ -105,13 +105,22 @@ namespace Welvevik.WinUI.Forms
                 layers.Add(vectorLayer);
             }
 
-            // The new tile layer is added after the vector layer, so it sits above the markers in
-            // the layer order.
+            // The new tile layer is inserted before the first vector layer, so it sits above earlier
+            // tile layers and below the markers in the layer order.
             ImageLayer imageLayer = new ImageLayer()
             {
                 DataProvider = new BingMapDataProvider() { BingKey = yourBingKey, Kind = mapKind }
             };
-            this.map.Layers.Add(imageLayer);
+            int tileIndex = this.map.Layers.Count;
+            for (int i = 0; i < this.map.Layers.Count; i++)
+            {
+                if (this.map.Layers[i] is VectorItemsLayer)
+                {
+                    tileIndex = i;
+                    break;
+                }
+            }
+            this.map.Layers.Insert(tileIndex, imageLayer);
 
             // Zoom is reset to 8 on every call, so switching the map kind discards the user's
             // current zoom.
