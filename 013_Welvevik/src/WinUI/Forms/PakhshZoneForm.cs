@@ -230,6 +230,7 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
 		{
+            dxErrorProvider1.ClearErrors();
 
             if (Convert.ToString(textEdit_PakhshZoneName.EditValue).Trim() == "")
             {
@@ -342,6 +343,8 @@ namespace Welvevik.WinUI.Forms
 		/// </summary>
 		private void simpleButton_Enseraf_Click(object sender, EventArgs e)
 		{
+            dxErrorProvider1.ClearErrors();
+
             if (Convert.ToString(textEdit_PakhshZoneName.EditValue).Trim() == "")
             {
                 dxErrorProvider1.SetError(textEdit_PakhshZoneName, "لطفا نام ناحیه را وارد کنید");
