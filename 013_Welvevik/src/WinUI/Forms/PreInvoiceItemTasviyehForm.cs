@@ -123,7 +123,7 @@ namespace Welvevik.WinUI.Forms
         private void lookUpEdit_Vaseteh_QueryPopUp(object sender, CancelEventArgs e)
         {
             var pLookUpEdit = sender as LookUpEdit;
-            if (pLookUpEdit != null)
+            if (pLookUpEdit != null && pLookUpEdit.Properties.DataSource != null)
             {
                 // Columns are rebuilt from the data source on each popup, so the id column has to
                 // be hidden and the caption set again each time.
@@ -238,7 +238,12 @@ namespace Welvevik.WinUI.Forms
 
         private void textEdit_InvoiceNumber_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!(char.IsNumber(e.KeyChar)) && e.KeyChar != 8)
+            // Arabic-Indic digits are entered as the matching Latin digits, so the number parses.
+            if (char.IsDigit(e.KeyChar))
+            {
+                e.KeyChar = (char)('0' + (int)char.GetNumericValue(e.KeyChar));
+            }
+            else if (e.KeyChar != 8)
             {
                 e.Handled = true;
             }
@@ -249,9 +254,10 @@ namespace Welvevik.WinUI.Forms
             // The flag is cleared first so that an earlier failure does not keep blocking the
             // close.
             _Error = false;
-            // A zero number sets _Error, and FormClosing then keeps the dialog open with the error
+            // A zero, empty or unreadable number sets _Error, and FormClosing then keeps the dialog open with the error
             // mark shown.
-            if (Convert.ToInt32(textEdit_InvoiceNumber.EditValue) == 0)
+            int invoiceNumber;
+            if (!int.TryParse(Convert.ToString(textEdit_InvoiceNumber.EditValue), out invoiceNumber) || invoiceNumber == 0)
             {
                 _Error = true;
                 dxErrorProvider1.SetError(textEdit_InvoiceNumber, "شماره فاکتور را بزرگتر از صفر وارد کنید ");
@@ -260,7 +266,7 @@ namespace Welvevik.WinUI.Forms
             // Reads the displayed text rather than EditValue, because ShamsiToMiladi expects the
             // Shamsi date string.
             myInvoiceData.InvoiceDate = m_CommonDA.ShamsiToMiladi(dateEdit_InvoiceDate.Text);
-            myInvoiceData.InvoiceNumber = Convert.ToInt32(textEdit_InvoiceNumber.EditValue);
+            myInvoiceData.InvoiceNumber = invoiceNumber;
             myInvoiceData.StatusId = 1;
             myInvoiceData.UserId = HomePageForm.CurrentUser_Data.UserId;
             myInvoiceData.theUsers = HomePageForm.CurrentUser_Data;
@@ -274,6 +280,12 @@ namespace Welvevik.WinUI.Forms
                 AddTo.VasetehId = Convert.ToInt32(lookUpEdit_Vaseteh.EditValue);
                 AddTo.Value_Porsant = Convert.ToDecimal(textEdit_Porsant.EditValue);
                 AddTo.Thevaseteh = m_CustomerDA.GetByIdByDapper(AddTo.VasetehId);
+                if (AddTo.Thevaseteh == null)
+                {
+                    XtraMessageBox.Show(this, "واسطه مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    _Error = true;
+                    return;
+                }
 
                 myInvoiceData.TheInvoiceVaseteh.Add(AddTo);
             }
