@@ -261,8 +261,10 @@ namespace Welvevik.WinUI.Forms
 
         private void SabeghehClick()
         {
-            CustomerSabeghehForm frm = new WinUI.Forms.CustomerSabeghehForm(PreInvoice_Data.theCustomer);
-            frm.ShowDialog();
+            using (CustomerSabeghehForm frm = new WinUI.Forms.CustomerSabeghehForm(PreInvoice_Data.theCustomer))
+            {
+                frm.ShowDialog();
+            }
         }
 
         private void textEdit_Discount_KeyDown(object sender, KeyEventArgs e)
