@@ -290,6 +290,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             if (viewInMdiParent)
             {
                 aForm.MdiParent = Form.ActiveForm;
+                aForm.FormClosed += (s, a) => { if (!IsDisposed) Refresh_lookUpEdit_ActiveReport(); };
                 aForm.Show();
             }
             else
@@ -298,8 +299,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     aForm.ShowDialog();
             }
             // The list is reloaded after the design form so added or removed designs show up; in
-            // MDI mode Show does not wait, so the reload runs before the user edits anything
-            // there.
+            // MDI mode Show does not wait, so the list is also reloaded when the design form
+            // closes.
             Refresh_lookUpEdit_ActiveReport();
         }
 
