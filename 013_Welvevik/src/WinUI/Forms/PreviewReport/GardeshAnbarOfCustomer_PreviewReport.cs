@@ -200,8 +200,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void DoWork()
         {
             // The button is disabled while the report is built so a second click cannot start
-            // another run; every path that returns re-enables it, except the catch, which closes
-            // the form.
+            // another run; every path that returns re-enables it, except the built-in layout catch,
+            // which closes the form.
             simpleButton_Taeed.Enabled = false;
             simpleButton_Taeed.Update();
 
@@ -224,6 +224,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     return;
                 }
 
+                try
+                {
                 Stimulsoft.Report.StiReport stiReport = new Stimulsoft.Report.StiReport();
                 stiReport.ReportName = Text;
                 stiReport.Load(stiUserReportDATA.StiReportFileStream);
@@ -282,11 +284,18 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 simpleButton_Taeed.Enabled = true;
                 simpleButton_Taeed.Update();
                 return;
+                }
+                catch (Exception ex)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                    simpleButton_Taeed.Enabled = true;
+                    return;
+                }
             }
 
             //---
             stiReport_GardeshAnbarOfCustomer.ReportName = Text;
-            // Only the built-in layout path is wrapped; an error shows its message and closes the
+            // On the built-in layout path an error shows its message and closes the
             // window.
             try
             {
