@@ -61,7 +61,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
             _Error = false;
-            myValue = Convert.ToInt32(textEdit_MyValue.EditValue);
+            if (!int.TryParse(Convert.ToString(textEdit_MyValue.EditValue), out myValue))
+            {
+                _Error = true;
+                dxErrorProvider1.SetError(textEdit_MyValue, "لطفا عدد را بطور صحیح وارد نمایید");
+                return;
+            }
             switch (myFieldName)
             {
                 case "PreInvoiceResidNumber":
