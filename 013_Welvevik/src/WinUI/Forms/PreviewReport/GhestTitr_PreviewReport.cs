@@ -344,7 +344,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // A row with a field must also have an operator and a value, or it cannot be
             // committed. Rows without a field pass, and the query builder skips them.
-            if (gridView_Where.GetRowCellValue(e.RowHandle, gridView_Where.Columns["gridColumn_ItemShart"]) != null)
+            if (Convert.ToString(gridView_Where.GetRowCellValue(e.RowHandle, gridView_Where.Columns["gridColumn_ItemShart"])) != "")
             {
                 object noeShart = gridView_Where.GetRowCellValue(e.RowHandle, gridView_Where.Columns["gridColumn_NoeShart"]);
                 object meghdareShart = gridView_Where.GetRowCellValue(e.RowHandle, gridView_Where.Columns["gridColumn_MeghdareShart"]);
@@ -530,6 +530,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private async void DoWork()
         {
+            Enabled=false;
             DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true, false);
             // The query runs on a worker task while the wait form is shown. The report work below
             // resumes on the UI thread.
@@ -537,14 +538,14 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
             if (stiData == null)
             {
+                Enabled = true;
                 return;
             }
             GhestTitr_DataSet stiData1 = stiData;
 
-            // The form is disabled while the report is compiled and shown, so the button cannot
-            // start a second run. Every path re-enables it except the built-in layout's error
-            // path, which closes the form.
-            Enabled=false;
+            // The form is disabled while the query runs and the report is compiled and shown, so
+            // the button cannot start a second run. Every path re-enables it; a report error also
+            // closes the form.
             string myreportDefaultName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "GhestTitr_RepDefaultName");
             Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
             // The name "طرح پیش فرض", or no saved name, selects the layout built into this form.
