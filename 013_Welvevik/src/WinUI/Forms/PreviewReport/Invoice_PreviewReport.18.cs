@@ -333,6 +333,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             #region اطلاعات سریال کالا
             if (SplashForm._Kit.IndexOf("ProductSerial") > 0)
             {
+                myInvoiceK_DataSet.Tables["اطلاعات سریال کالا"].Rows.Clear();
                 for (int i = 0; i < myInvoiceK_DataSet.Tables["اطلاعات اقلام فاکتور"].Rows.Count; i++)
                 {
                     long InvoiceItemId = Convert.ToInt64(myInvoiceK_DataSet.Tables["اطلاعات اقلام فاکتور"].Rows[i]["InvoiceItemId"]);
