@@ -28,8 +28,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Only a run that finished without cancellation or error builds the report; otherwise
-            // the controls stay as they are.
+            // Only a run that finished without cancellation or error builds the report; a failed
+            // run shows its error and re-enables the controls, a cancelled run leaves them as they are.
             if (!e.Cancelled && (e.Error == null))
             {
                 this.progressBarControl1.Visible = false;
@@ -138,6 +138,14 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         base.Close();
                     }
                 }
+            }
+            else if (!e.Cancelled)
+            {
+                XtraMessageBox.Show(this, e.Error.Message);
+                this.progressBarControl1.Visible = false;
+                this.radioGroup_GroupType.Enabled = true;
+                this.simpleButton_Taeed.Enabled = true;
+                this.simpleButton_AdvancedForm.Enabled = true;
             }
         }
 
