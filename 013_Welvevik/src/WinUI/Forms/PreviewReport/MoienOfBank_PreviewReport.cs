@@ -338,6 +338,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
             // This call also sets manghoolBed and manghoolBes as a side effect. It must run before
             // they are passed to the report below.
             DataSet myResult = GetGridDtos();
+            if (myResult == null) {
+                simpleButton_Taeed.Enabled = true;
+                return;
+            }
 
             string myM_Rep_Name = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "MoienOfBank_RepDefaultName");
 
@@ -544,6 +548,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
                     }
                     catch (Exception ex) {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
