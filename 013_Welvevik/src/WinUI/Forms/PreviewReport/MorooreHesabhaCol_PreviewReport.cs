@@ -176,6 +176,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     return;
                 }
 
+                try
+                {
                 StiReport myStiReport = new StiReport();
                 myStiReport.Load(myUserReportDT.StiReportFileStream);
                 myStiReport.ReportName = this.Text;
@@ -204,6 +206,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
                 this.simpleButton_Taeed.Enabled = true;
                 this.simpleButton_Taeed.Update();
+                }
+                catch (Exception er)
+                {
+                    XtraMessageBox.Show(er.Message);
+                    this.Close();
+                }
             }
             else // default report
             {
