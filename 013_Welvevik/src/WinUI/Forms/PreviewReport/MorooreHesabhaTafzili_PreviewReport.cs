@@ -137,6 +137,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // The font is created on each paint call, so it is disposed here to release the GDI
             // handle.
             font.Dispose();
+            stringFormat.Dispose();
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)
@@ -179,6 +180,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     return;
                 }
 
+                try
+                {
                 StiReport _report = new StiReport();
                 _report.Load(_resStiUserReportDATA.StiReportFileStream);
                 _report.ReportName = this.Text;
@@ -204,6 +207,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 simpleButton_Taeed.Enabled = true;
                 simpleButton_Taeed.Update();
                 return;
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(this, ex.Message);
+                    simpleButton_Taeed.Enabled = true;
+                    return;
+                }
             }
 
             //gozareshe pesh fareze
