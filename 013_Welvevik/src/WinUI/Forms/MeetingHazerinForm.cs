@@ -303,22 +303,22 @@ namespace Welvevik.WinUI.Forms
                     int DoNotDelThis = Convert.ToInt32(gridView_Down.GetRowCellValue(gridView_Down.FocusedRowHandle, "CustomerId"));
                     IList<MeetingAazaDTO> There = new List<MeetingAazaDTO>();
 
-                    for (int i = 0; i < gridView_Down.DataRowCount; i++)
+                    for (int i = 0; i < ((gridControl_Down.DataSource as System.Collections.IList)?.Count ?? 0); i++)
                     {
                         MeetingAazaDTO Meet = new MeetingAazaDTO();
 
-                        Meet.CustomerId = Convert.ToInt32(gridView_Down.GetRowCellValue(i, "CustomerId"));
+                        Meet.CustomerId = Convert.ToInt32(gridView_Down.GetListSourceRowCellValue(i, "CustomerId"));
 
                         if (DoNotDelThis != Meet.CustomerId)
                         {
-                            Meet.CustomerCode = Convert.ToString(gridView_Down.GetRowCellValue(i, "CustomerCode"));
-                            Meet.FullName = Convert.ToString(gridView_Down.GetRowCellValue(i, "FullName"));
-                            Meet.OfficeTel = Convert.ToString(gridView_Down.GetRowCellValue(i, "OfficeTel"));
-                            Meet.OfficeMobile = Convert.ToString(gridView_Down.GetRowCellValue(i, "OfficeMobile"));
+                            Meet.CustomerCode = Convert.ToString(gridView_Down.GetListSourceRowCellValue(i, "CustomerCode"));
+                            Meet.FullName = Convert.ToString(gridView_Down.GetListSourceRowCellValue(i, "FullName"));
+                            Meet.OfficeTel = Convert.ToString(gridView_Down.GetListSourceRowCellValue(i, "OfficeTel"));
+                            Meet.OfficeMobile = Convert.ToString(gridView_Down.GetListSourceRowCellValue(i, "OfficeMobile"));
                             // A reason is carried over only in absentee mode. In attendee mode it
                             // is blanked.
                             if (!_HazerGhayeb)
-                                Meet.ReasonOfGhayeb = Convert.ToString(gridView_Down.GetRowCellValue(i, "ReasonOfGhayeb"));
+                                Meet.ReasonOfGhayeb = Convert.ToString(gridView_Down.GetListSourceRowCellValue(i, "ReasonOfGhayeb"));
                             else
                                 Meet.ReasonOfGhayeb = "";
                             There.Add(Meet);
@@ -336,20 +336,20 @@ namespace Welvevik.WinUI.Forms
                 int DoNotDelThis = Convert.ToInt32(gridView_Down.GetRowCellValue(gridView_Down.FocusedRowHandle, "CustomerId"));
                 IList<MeetingAazaDTO> There = new List<MeetingAazaDTO>();
 
-                for (int i = 0; i < gridView_Down.DataRowCount; i++)
+                for (int i = 0; i < ((gridControl_Down.DataSource as System.Collections.IList)?.Count ?? 0); i++)
                 {
                     MeetingAazaDTO Meet = new MeetingAazaDTO();
 
-                    Meet.CustomerId = Convert.ToInt32(gridView_Down.GetRowCellValue(i, "CustomerId"));
+                    Meet.CustomerId = Convert.ToInt32(gridView_Down.GetListSourceRowCellValue(i, "CustomerId"));
 
                     if (DoNotDelThis != Meet.CustomerId)
                     {
-                        Meet.CustomerCode = Convert.ToString(gridView_Down.GetRowCellValue(i, "CustomerCode"));
-                        Meet.FullName = Convert.ToString(gridView_Down.GetRowCellValue(i, "FullName"));
-                        Meet.OfficeTel = Convert.ToString(gridView_Down.GetRowCellValue(i, "OfficeTel"));
-                        Meet.OfficeMobile = Convert.ToString(gridView_Down.GetRowCellValue(i, "OfficeMobile"));
+                        Meet.CustomerCode = Convert.ToString(gridView_Down.GetListSourceRowCellValue(i, "CustomerCode"));
+                        Meet.FullName = Convert.ToString(gridView_Down.GetListSourceRowCellValue(i, "FullName"));
+                        Meet.OfficeTel = Convert.ToString(gridView_Down.GetListSourceRowCellValue(i, "OfficeTel"));
+                        Meet.OfficeMobile = Convert.ToString(gridView_Down.GetListSourceRowCellValue(i, "OfficeMobile"));
                         if (!_HazerGhayeb)
-                            Meet.ReasonOfGhayeb = Convert.ToString(gridView_Down.GetRowCellValue(i, "ReasonOfGhayeb"));
+                            Meet.ReasonOfGhayeb = Convert.ToString(gridView_Down.GetListSourceRowCellValue(i, "ReasonOfGhayeb"));
                         else
                             Meet.ReasonOfGhayeb = "";
                         There.Add(Meet);
@@ -405,17 +405,17 @@ namespace Welvevik.WinUI.Forms
                 // the list is rebound, which keeps reasons already entered.
                 IList<MeetingAazaDTO> Tahvils = new List<MeetingAazaDTO>();
 
-                for (int i = 0; i < gridView_Down.DataRowCount; i++)
+                for (int i = 0; i < ((gridControl_Down.DataSource as System.Collections.IList)?.Count ?? 0); i++)
                 {
                     MeetingAazaDTO There = new MeetingAazaDTO();
 
-                    There.CustomerId = Convert.ToInt32(gridView_Down.GetRowCellValue(i, "CustomerId"));
-                    There.CustomerCode = Convert.ToString(gridView_Down.GetRowCellValue(i, "CustomerCode"));
-                    There.FullName = Convert.ToString(gridView_Down.GetRowCellValue(i, "FullName"));
-                    There.OfficeTel = Convert.ToString(gridView_Down.GetRowCellValue(i, "OfficeTel"));
-                    There.OfficeMobile = Convert.ToString(gridView_Down.GetRowCellValue(i, "OfficeMobile"));
+                    There.CustomerId = Convert.ToInt32(gridView_Down.GetListSourceRowCellValue(i, "CustomerId"));
+                    There.CustomerCode = Convert.ToString(gridView_Down.GetListSourceRowCellValue(i, "CustomerCode"));
+                    There.FullName = Convert.ToString(gridView_Down.GetListSourceRowCellValue(i, "FullName"));
+                    There.OfficeTel = Convert.ToString(gridView_Down.GetListSourceRowCellValue(i, "OfficeTel"));
+                    There.OfficeMobile = Convert.ToString(gridView_Down.GetListSourceRowCellValue(i, "OfficeMobile"));
                     if (!_HazerGhayeb)
-                        There.ReasonOfGhayeb = Convert.ToString(gridView_Down.GetRowCellValue(i, "ReasonOfGhayeb"));
+                        There.ReasonOfGhayeb = Convert.ToString(gridView_Down.GetListSourceRowCellValue(i, "ReasonOfGhayeb"));
                     else
                         There.ReasonOfGhayeb = "";
                     Tahvils.Add(There);
@@ -424,9 +424,9 @@ namespace Welvevik.WinUI.Forms
                 bool Kif = false;
                 // CustomerId is kept unique in the lower list; a duplicate shows a warning and
                 // adds nothing.
-                for (int i = 0; i < gridView_Down.DataRowCount; i++)
+                for (int i = 0; i < ((gridControl_Down.DataSource as System.Collections.IList)?.Count ?? 0); i++)
                 {
-                    if (CustomerIde == Convert.ToInt32(gridView_Down.GetRowCellValue(i, "CustomerId")))
+                    if (CustomerIde == Convert.ToInt32(gridView_Down.GetListSourceRowCellValue(i, "CustomerId")))
                     {
                         Kif = true;
                         break;
@@ -488,19 +488,19 @@ namespace Welvevik.WinUI.Forms
 
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
-            // The caller's list is emptied and refilled from the grid in row order. Each new entry
+            // The caller's list is emptied and refilled from every bound row (filtered too). Each new entry
             // holds only the member id, the mode flag and the reason, with the reason blank for
             // attendees. TheKarmand is not filled in.
             myMeetingAaza.Clear();
 
-            for (int i = 0; i < gridView_Down.DataRowCount; i++)
+            for (int i = 0; i < ((gridControl_Down.DataSource as System.Collections.IList)?.Count ?? 0); i++)
             {
                 MeetingAazaDATA temp = new MeetingAazaDATA();
 
-                temp.KarmandId = Convert.ToInt32(gridView_Down.GetRowCellValue(i, "CustomerId"));
+                temp.KarmandId = Convert.ToInt32(gridView_Down.GetListSourceRowCellValue(i, "CustomerId"));
                 temp.HazerGhayeb = _HazerGhayeb;
                 if (!_HazerGhayeb)
-                    temp.ReasonOfGhayeb = Convert.ToString(gridView_Down.GetRowCellValue(i, "ReasonOfGhayeb"));
+                    temp.ReasonOfGhayeb = Convert.ToString(gridView_Down.GetListSourceRowCellValue(i, "ReasonOfGhayeb"));
                 else
                     temp.ReasonOfGhayeb = "";
 
