@@ -109,5 +109,34 @@ namespace Welvevik.Screens3.Tests
             Assert.Equal(300000m, Convert.ToDecimal(Scalar(db.ConStr, "select sum(Bes) from SanadDetail where Col_Code = '701' and SanadId = " + id)));
             form.Close();
         }
+
+        [Fact]
+        public void AClearedMergeNumberIsRefusedWithItsMessage()
+        {
+            var form = new MergeSanadForm();
+            form.Show();
+            Get<TextEdit>(form, "textEdit_MergeSanadNumber").EditValue = "";
+            db.Messages.Clear();
+            Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            Assert.Contains("لطفا شماره سند انتخابی را وارد نمایید", db.Messages);
+            form.Close();
+        }
+
+        [Fact]
+        public void AnAmountTypedOnARepeatedLineLeavesTheLineItCopied()
+        {
+            db.Sql("if not exists (select * from Sanad where End_Save = 1) insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, End_Save, SaveFromInvoice, SaveFromAuto, UserId, StatusId, SanadType, SanadTime) values (1, 0, '2000-01-01', N'سند افتتاحیه', 1, 0, 0, 1, 1, 0, '08:00:00')");
+            var form = new ManualSanadForm();
+            form.Show();
+            form.GetType().GetMethod("InsertSarfaslIntoGridView", Hidden).Invoke(form, new object[] { new ManualSanadItemGrid_DapperDATA { SarfaslId = db.Number("select SarfaslId from Sarfasl where SarfaslCode = '1010001'"),
+                SarfaslCode = "1010001", Col_Code = "101", Moien_Code = "0001", Tafzili_Code = "", CommentLine = "", TypeLine = "", Bed = 500 }, -1 });
+            var view = Get<GridView>(form, "gridView1");
+            view.FocusedRowHandle = 0;
+            form.GetType().GetMethod("barButtonItem_RepeatSanadRow_ItemClick", Hidden).Invoke(form, new object[] { null, null });
+            Assert.Equal(2, view.DataRowCount);
+            view.SetRowCellValue(1, "Bed", 200m);
+            Assert.Equal(500m, Convert.ToDecimal(view.GetRowCellValue(0, "Bed")));
+            form.Close();
+        }
     }
 }
