@@ -266,19 +266,19 @@ namespace Welvevik.WinUI.Forms
             IList<MalekGroupItemsDTO> TempMalekGroupItemsList = new List<MalekGroupItemsDTO>();
             // The lower grid is bound to an array, so a removal builds a new list from the
             // remaining rows and rebinds it.
-            for (int CountList = 0; CountList < gridView_Down.DataRowCount; CountList++)
+            for (int CountList = 0; CountList < ((gridControl_Down.DataSource as System.Collections.IList)?.Count ?? 0); CountList++)
             {
-                if (iMalekId == Convert.ToInt32(gridView_Down.GetRowCellValue(CountList, "MalekId")))
+                if (iMalekId == Convert.ToInt32(gridView_Down.GetListSourceRowCellValue(CountList, "MalekId")))
                 {
                     continue;
                 }
                 MalekGroupItemsDTO newRecord = new MalekGroupItemsDTO();
-                newRecord.MalekId = Convert.ToInt32(gridView_Down.GetRowCellValue(CountList, "MalekId"));
-                newRecord.MalekCode = Convert.ToString(gridView_Down.GetRowCellValue(CountList, "MalekCode"));
-                newRecord.MalekFullName = Convert.ToString(gridView_Down.GetRowCellValue(CountList, "MalekFullName"));
-                newRecord.MalekTel = Convert.ToString(gridView_Down.GetRowCellValue(CountList, "MalekTel"));
-                newRecord.MalekMobile = Convert.ToString(gridView_Down.GetRowCellValue(CountList, "MalekMobile"));
-                newRecord.Address = Convert.ToString(gridView_Down.GetRowCellValue(CountList, "Address"));
+                newRecord.MalekId = Convert.ToInt32(gridView_Down.GetListSourceRowCellValue(CountList, "MalekId"));
+                newRecord.MalekCode = Convert.ToString(gridView_Down.GetListSourceRowCellValue(CountList, "MalekCode"));
+                newRecord.MalekFullName = Convert.ToString(gridView_Down.GetListSourceRowCellValue(CountList, "MalekFullName"));
+                newRecord.MalekTel = Convert.ToString(gridView_Down.GetListSourceRowCellValue(CountList, "MalekTel"));
+                newRecord.MalekMobile = Convert.ToString(gridView_Down.GetListSourceRowCellValue(CountList, "MalekMobile"));
+                newRecord.Address = Convert.ToString(gridView_Down.GetListSourceRowCellValue(CountList, "Address"));
                 TempMalekGroupItemsList.Add(newRecord);
             }
             // RefreshGridDown hides this panel again straight away, because the rebuild is
@@ -306,23 +306,23 @@ namespace Welvevik.WinUI.Forms
             IList<MalekGroupItemsDTO> TempMalekGroupItemsList = new List<MalekGroupItemsDTO>();
             // The lower list is copied out of the grid first, because the grid holds an array that
             // cannot grow. The new owner is appended to the copy.
-            for (int CountList = 0; CountList < gridView_Down.DataRowCount; CountList++)
+            for (int CountList = 0; CountList < ((gridControl_Down.DataSource as System.Collections.IList)?.Count ?? 0); CountList++)
             {
                 MalekGroupItemsDTO newRecord = new MalekGroupItemsDTO();
-                newRecord.MalekId = Convert.ToInt32(gridView_Down.GetRowCellValue(CountList, "MalekId"));
-                newRecord.MalekCode = Convert.ToString(gridView_Down.GetRowCellValue(CountList, "MalekCode"));
-                newRecord.MalekFullName = Convert.ToString(gridView_Down.GetRowCellValue(CountList, "MalekFullName"));
-                newRecord.MalekTel = Convert.ToString(gridView_Down.GetRowCellValue(CountList, "MalekTel"));
-                newRecord.MalekMobile = Convert.ToString(gridView_Down.GetRowCellValue(CountList, "MalekMobile"));
-                newRecord.Address = Convert.ToString(gridView_Down.GetRowCellValue(CountList, "Address"));
+                newRecord.MalekId = Convert.ToInt32(gridView_Down.GetListSourceRowCellValue(CountList, "MalekId"));
+                newRecord.MalekCode = Convert.ToString(gridView_Down.GetListSourceRowCellValue(CountList, "MalekCode"));
+                newRecord.MalekFullName = Convert.ToString(gridView_Down.GetListSourceRowCellValue(CountList, "MalekFullName"));
+                newRecord.MalekTel = Convert.ToString(gridView_Down.GetListSourceRowCellValue(CountList, "MalekTel"));
+                newRecord.MalekMobile = Convert.ToString(gridView_Down.GetListSourceRowCellValue(CountList, "MalekMobile"));
+                newRecord.Address = Convert.ToString(gridView_Down.GetListSourceRowCellValue(CountList, "Address"));
                 TempMalekGroupItemsList.Add(newRecord);
             }
             bool TempIsExist = false;
             // Duplicate check by MalekId. An owner already in the list is never added twice; the
             // user gets a warning instead.
-            for (int i = 0; i < gridView_Down.DataRowCount; i++)
+            for (int i = 0; i < ((gridControl_Down.DataSource as System.Collections.IList)?.Count ?? 0); i++)
             {
-                if (iMalekId == Convert.ToInt32(gridView_Down.GetRowCellValue(i, "MalekId")))
+                if (iMalekId == Convert.ToInt32(gridView_Down.GetListSourceRowCellValue(i, "MalekId")))
                 {
                     TempIsExist = true;
                     break;
@@ -352,10 +352,10 @@ namespace Welvevik.WinUI.Forms
             // The result list is rebuilt on every confirm click. Each entry holds only MalekId and
             // a freshly loaded TheMalek, one database read per row.
             _theMalekGroupItems = new List<MalekGroupItemsDATA>();
-            for (int CountList = 0; CountList < gridView_Down.DataRowCount; CountList++)
+            for (int CountList = 0; CountList < ((gridControl_Down.DataSource as System.Collections.IList)?.Count ?? 0); CountList++)
             {
                 MalekGroupItemsDATA newRecord = new MalekGroupItemsDATA();
-                newRecord.MalekId = Convert.ToInt32(gridView_Down.GetRowCellValue(CountList, "MalekId"));
+                newRecord.MalekId = Convert.ToInt32(gridView_Down.GetListSourceRowCellValue(CountList, "MalekId"));
                 newRecord.TheMalek = m_CustomerDA.GetByIdByDapper(newRecord.MalekId);
                 _theMalekGroupItems.Add(newRecord);
             }
