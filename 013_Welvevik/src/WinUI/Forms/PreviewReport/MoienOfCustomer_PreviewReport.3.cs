@@ -1466,7 +1466,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                                     dto.Tables["جدول اسناد"].Rows.Add(row_New);
                                                 }
                                             }
-                                            j = j + theCheckIdList.Count - 1;
+                                            j = j + Math.Max(theCheckIdList.Count - 1, 0);
                                         }
                                         else if (kholaseCheck)
                                         {
@@ -1551,7 +1551,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                                 row_New_Kharj["TextInvoiceTitle"] = "";
                                                 dto.Tables["جدول اسناد"].Rows.Add(row_New_Kharj);
                                             }
-                                            j = j + theCheckIdList.Count - 1;
+                                            j = j + Math.Max(theCheckIdList.Count - 1, 0);
                                         }
                                         else
                                         {
@@ -1601,7 +1601,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                                     dto.Tables["جدول اسناد"].Rows.Add(row_New);
                                                 }
                                             }
-                                            j = j + theCheckIdList.Count - 1;
+                                            j = j + Math.Max(theCheckIdList.Count - 1, 0);
                                         }
                                     }
                                 }
