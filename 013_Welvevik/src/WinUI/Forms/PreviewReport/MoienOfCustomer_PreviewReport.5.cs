@@ -102,6 +102,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
                 myFile = System.IO.File.ReadAllBytes(Application.StartupPath + "\\Report\\" + myFileName);
                 File.Delete(Application.StartupPath + "\\Report\\" + myFileName);
+                stiReport1.Dispose();
                 }
                 catch (Exception ex)
                 {
@@ -225,6 +226,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
                 myFile = System.IO.File.ReadAllBytes(Application.StartupPath + "\\Report\\" + myFileName);
                 File.Delete(Application.StartupPath + "\\Report\\" + myFileName);
+                stiReport1.Dispose();
                 }
                 catch (Exception ex)
                 {
