@@ -654,6 +654,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 myStiReport.ExportDocument(Stimulsoft.Report.StiExportFormat.Pdf, Application.StartupPath + @"\Report\" + myFileName);
                 myByteArray = File.ReadAllBytes(Application.StartupPath + @"\Report\" + myFileName);
                 File.Delete(Application.StartupPath + @"\Report\" + myFileName);
+                myStiReport.Dispose();
                 }
                 catch (Exception ex)
                 {
