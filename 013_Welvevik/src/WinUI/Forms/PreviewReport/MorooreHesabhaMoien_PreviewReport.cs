@@ -197,6 +197,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 // A fresh report object is loaded for each run so a user layout never changes the
                 // built-in report held by this form.
                 StiReport stiReport_Load = new StiReport();
+                try
+                {
                 stiReport_Load.Load(s_StiUserReportDATA.StiReportFileStream);
                 stiReport_Load.ReportName = this.Text;
                 if (checkEdit_DirectPrint.Checked == true)
@@ -238,7 +240,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
                 simpleButton_Taeed.Enabled = true;
                 simpleButton_Taeed.Update();
-
+                }
+                catch (Exception ex)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
+                    simpleButton_Taeed.Enabled = true;
+                }
             }
             else
             {
