@@ -688,6 +688,41 @@ namespace Welvevik.Accounting.Tests
         }
 
         [Fact]
+        public void ACustomRangeVatPeriodStaysACustomRangeWhenCorrected()
+        {
+            // a range before this year's seasons, with purchase VAT paid inside it
+            DateTime from = DateTime.Today.AddDays(-400), to = from.AddDays(10);
+            var da = new Welvevik.MODEL.DA.SanadDA();
+            var sanad = new Welvevik.MODEL.DATA.SanadDATA { SanadNumber1 = da.RetMaxSanadNumber1(from), SanadDate = from.AddDays(1), Comment = "مالیات خرید", StatusId = 1, UserId = 1, SanadTime = "11:00:00" };
+            sanad.SanadDetails.Add(new Welvevik.MODEL.DATA.SanadDetailDATA { Col_Code = "107", Moien_Code = "0002", Tafzili_Code = "", Bed = 50000m, CommentLine = "", TypeLine = "" });
+            sanad.SanadDetails.Add(new Welvevik.MODEL.DATA.SanadDetailDATA { Col_Code = "101", Moien_Code = "0001", Tafzili_Code = "", Bes = 50000m, CommentLine = "", TypeLine = "" });
+            int sanadId = da.Insert(sanad);
+            var list = Open(new CalcMaliatBarAvarezAfzoodehList(true));
+            try
+            {
+                Press<MohasebehMaliatAfzoodehForm>(list, "barButtonItem_New", form =>
+                {
+                    Get<RadioGroup>(form, "radioGroup_DaorehDateType").SelectedIndex = 1;
+                    Get<DateEdit>(form, "dateEdit_FromDate").EditValue = from;
+                    Get<DateEdit>(form, "dateEdit_ToDate").EditValue = to;
+                    Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                });
+                Func<object> fasl = () => Scalar("select FaslNumber from TaxAdvantage where FromDate = '" + from.ToString("yyyyMMdd") + "'");
+                Assert.True(5 == Convert.ToInt32(fasl()), string.Join("\n", db.Messages));
+
+                Focus(list, "NumberDoreh", Convert.ToString(Scalar("select NumberDoreh from TaxAdvantage where FaslNumber = 5")));
+                Press<MohasebehMaliatAfzoodehForm>(list, "barButtonItem_Edit", form => Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick());
+                Assert.Equal(5, Convert.ToInt32(fasl()));
+            }
+            finally
+            {
+                // the other VAT test reads the one period of this year and the cash account's lines
+                db.Sql("delete from TaxAdvantage where FaslNumber = 5\ndelete from SanadDetail where SanadId = " + sanadId + "\ndelete from Sanad where SanadId = " + sanadId);
+                list.Close();
+            }
+        }
+
+        [Fact]
         public void UndoingAMergeFromTheMergedVouchersListFreesItsVouchers()
         {
             int cash = Sarfasl("1010001"), capital = Sarfasl("506");
