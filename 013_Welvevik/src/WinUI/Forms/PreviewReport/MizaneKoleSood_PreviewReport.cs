@@ -1232,8 +1232,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         }
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // The report is only built after a run that was neither cancelled nor failed.
-            // Otherwise the controls stay as DoWork's caller left them.
+            // The report is only built after a run that was neither cancelled nor failed. A failed
+            // run shows its error and re-enables the controls; a cancelled run leaves them as they are.
             if (!e.Cancelled && e.Error == null)
             {
                 progressBarControl1.Visible = false;
@@ -1320,6 +1320,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     // A failure while building the built-in report also closes the form.
                     this.Close();
                 }
+            }
+            else if (!e.Cancelled)
+            {
+                XtraMessageBox.Show(this, e.Error.Message);
+                progressBarControl1.Visible = false;
+                radioGroup_DateRange.Enabled = true;
+                simpleButton_Taeed.Enabled = true;
             }
         }
 
