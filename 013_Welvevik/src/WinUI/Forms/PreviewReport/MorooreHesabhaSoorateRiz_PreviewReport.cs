@@ -176,6 +176,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     return;
                 }
 
+                try
+                {
                 var sti = new StiReport();
                 sti.Load(dr.StiReportFileStream);
                 sti.ReportName = Text;
@@ -197,6 +199,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     sti.Show();
                 simpleButton_Taeed.Enabled = true;
                 simpleButton_Taeed.Update();
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(this, ex.Message);
+                    simpleButton_Taeed.Enabled = true;
+                }
             }
             else
 
