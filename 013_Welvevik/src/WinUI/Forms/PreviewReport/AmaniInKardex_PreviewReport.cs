@@ -194,6 +194,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private async void DoWork()
         {
+            // The form is disabled before the load so a second click cannot start another run
+            // while the data loads.
+            this.Enabled = false;
             SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true, false);
             // Data is loaded on a worker thread so the wait form can keep painting;
             // GetAmaniInKardexDtos reads the editor values on the UI thread.
@@ -210,7 +213,6 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // and the footer text is drawn once on each page however often the report runs.
             StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
-            this.Enabled = false;
             string RepDefaultName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "AmaniInKardex_RepDefaultName");
             StiDesigner.DontAskSaveReport = true;
 
