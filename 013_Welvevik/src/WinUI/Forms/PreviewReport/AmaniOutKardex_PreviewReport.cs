@@ -157,6 +157,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private async void DoWork()
         {
+            // The form is disabled before the load so a second click cannot start another run
+            // while the data loads.
+            this.Enabled = false;
             DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true,false);
 
             // The query runs off the UI thread so the wait form stays responsive;
@@ -179,7 +182,6 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             // The form stays disabled while the report is compiled, rendered and shown or printed,
             // so a second click cannot start another run; every exit path below must re-enable it.
-            this.Enabled = false;
 
             string SelectedReportName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "AmaniOutKardex_RepDefaultName");
             StiDesigner.DontAskSaveReport = true;
