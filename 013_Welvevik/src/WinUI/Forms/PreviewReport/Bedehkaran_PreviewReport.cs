@@ -304,7 +304,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         void simpleButton_MoienCode_Click(object sender, EventArgs e)
         {
-            if (lookUpEdit_Region.Enabled)
+            if (lookUpEdit_MoienCode.Enabled)
             {
                 MoienCodeButtonClick();
             }
