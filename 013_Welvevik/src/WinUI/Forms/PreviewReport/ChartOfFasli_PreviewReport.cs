@@ -287,12 +287,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     return;
                 }
                 StiReport myStiReport = new StiReport();
-                // A loaded custom design takes the form's title as its report name, the same as
-                // the built-in report.
-                myStiReport.ReportName = Text;
                 try
                 {
                 myStiReport.Load(myStiUserReportDATA.StiReportFileStream);
+                // A loaded custom design takes the form's title as its report name, the same as
+                // the built-in report; it is set after Load, which replaces the name.
+                myStiReport.ReportName = Text;
                 if (checkEdit_DirectPrint.Checked == true) { myStiReport.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue); }
                 // The report is compiled before the variables and data are set, so that the values
                 // are written to the compiled instance that Render uses. If these steps came
