@@ -200,10 +200,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     return;
                 }
                 StiReport sti = new StiReport();
-                sti.ReportName = this.Text;
                 try
                 {
                 sti.Load(StiUserReport_DATA.StiReportFileStream);
+                sti.ReportName = this.Text;
                 if (checkEdit_DirectPrint.Checked == true)
                 {
                     // The printer is set before Compile so the compiled report carries it; it is
