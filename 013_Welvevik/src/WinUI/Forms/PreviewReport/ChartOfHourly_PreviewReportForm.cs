@@ -189,6 +189,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             myCaption = "";
 
             string UserName = "";
+            // The user's name goes into the caption only when a user is checked and selected,
+            // the same condition GetGridDtos uses to filter the data.
+            if (checkEdit_User.Checked && lookUpEdit_User.EditValue != null)
+                UserName = lookUpEdit_User.Text;
 
             // The case numbers follow the order of the radio items: official, unconfirmed quick
             // and confirmed quick sale.
