@@ -95,6 +95,19 @@ namespace Welvevik.Reports.Tests
             cheques.Close();
         }
 
+        /// <summary> issue 95: the hourly chart filtered by one user says that user in its caption, not all users </summary>
+        [Fact]
+        public void HourlyChartFilteredByAUserNamesHimInItsCaption()
+        {
+            var form = new ChartOfHourly_PreviewReport();
+            form.Show();
+            Get<CheckEdit>(form, "checkEdit_User").Checked = true;
+            string user = Get<LookUpEdit>(form, "lookUpEdit_User").Text;
+            string[] rows = ReportScreenTests.Shown(form, "simpleButton_Taeed");
+            Assert.True(user != "" && rows.Any(r => r.Contains(" کاربر = " + user)), user + ":\n" + string.Join("\n", rows.Concat(db.Messages)));
+            form.Close();
+        }
+
         [Fact]
         public void ProductLedgerSummaryAndMonthlyModesShowTheSales()
         {
