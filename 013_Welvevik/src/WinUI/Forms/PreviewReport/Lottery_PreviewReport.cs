@@ -340,11 +340,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
 
-            var defaultPrinterName = "DefaultLotteryPrinterName";
+            var defaultPrinterName = mydefaultPrinterName;
             var myPrinterName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(),
                 defaultPrinterName);
             if (myPrinterName == "")
-                myPrinterName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "1PrinterName");
+                myPrinterName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "DefaultPrinterName");
 
             var defaultRepName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(),
                 reportKey + "_RepDefaultName");
