@@ -93,7 +93,6 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             FillItemShartLookUp("PreInvoiceNumber", "شماره فاکتور");
             FillItemShartLookUp("PreInvoiceDate", "تاریخ فاکتور");
-            FillItemShartLookUp("Description", "شرح فاکتور");
             FillItemShartLookUp("dbo.PreInvoice.Description", "شرح فاکتور");
             FillItemShartLookUp("dbo.PreInvoice.CustomerId", "نام طرف حساب");
             FillItemShartLookUp("dbo.PreInvoiceItem.ProductId", "نام کالا");
@@ -193,7 +192,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             {
                 case "Model":
                 case "dbo.PreInvoiceItem.ProductCode":
-                case "Description":
+                case "dbo.PreInvoice.Description":
                 case "dbo.PreInvoiceItem.Description":
                     return "N'" + value.Replace("'", "''") + "'";
             }
@@ -291,7 +290,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         break;
                     case ("Model"):
                     case ("dbo.PreInvoiceItem.ProductCode"):
-                    case ("Description"):
+                    case ("dbo.PreInvoice.Description"):
                     case ("dbo.PreInvoiceItem.Description"):
                         FillNoeShartLookUp("=", "مساوی");
                         FillNoeShartLookUp("<>", "مخالف");
@@ -393,7 +392,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         }
                     case "Model":
                     case "dbo.PreInvoiceItem.ProductCode":
-                    case "Description":
+                    case "dbo.PreInvoice.Description":
                     case "dbo.PreInvoiceItem.Description":
                         {
                             using (GetStringValueForm myGetStringValueForm = new GetStringValueForm(itemTitle
@@ -547,23 +546,24 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         /// <summary>
         /// The query runs on a worker thread while the wait form is shown. Everything after the
-        /// await runs back on the UI thread. The form stays disabled while the report is prepared
-        /// and shown, and it is re-enabled on every path that leaves normally.
+        /// await runs back on the UI thread. The form stays disabled while the query runs and the
+        /// report is prepared and shown, and it is re-enabled on every path that leaves normally.
         /// </summary>
         private async void DoWork()
         {
             DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true, false);
+            this.Enabled = false;
 
             stiDataSet.MandehAmaniIn_DataSet myDataSet = await Task.Run(() => { return GetMandehAmaniInDtos(); });
 
             DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
             if (myDataSet == null)
             {
+                this.Enabled = true;
                 return;
             }
 
             stiDataSet.MandehAmaniIn_DataSet dt_item = myDataSet;
-            this.Enabled = false;
             // The chosen report design is read from a per-machine setting. An empty value, or the
             // default-design caption, means the report embedded in this form is used.
             string myReportName = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "MandehAmaniIn_RepDefaultName");
@@ -977,6 +977,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 {
                     view.IndicatorWidth = (int)System.Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20;
                 }));
+            }
+            else
+            {
+                view.IndicatorWidth = (int)System.Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20;
             }
         }
         #endregion
