@@ -85,8 +85,6 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             //درج عناصر
             FillItemShartLookUp("PreInvoiceNumber", "شماره فاکتور");
             FillItemShartLookUp("PreInvoiceDate", "تاریخ فاکتور");
-            FillItemShartLookUp("Description", "شرح فاکتور");
-
             FillItemShartLookUp("dbo.PreInvoice.Description", "شرح فاکتور");
             
             FillItemShartLookUp("dbo.PreInvoice.CustomerId", "نام طرف حساب");
@@ -261,7 +259,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         case "Model":
                         case "dbo.PreInvoiceItem.ProductCode":
 
-                        case "Description":
+                        case "dbo.PreInvoice.Description":
                         case "dbo.PreInvoiceItem.Description":
                             FillNoeShartLookUp("=", "مساوی");
                             FillNoeShartLookUp("<>", "مخالف");
@@ -373,7 +371,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 case "Model":
                 case "dbo.PreInvoiceItem.ProductCode":
 
-                case "Description":
+                case "dbo.PreInvoice.Description":
                 case "dbo.PreInvoiceItem.Description":
                     using (GetStringValueForm noeGetStringVal = new GetStringValueForm(ItemShartView + " " + NoeShartView + " :"))
                     if (noeGetStringVal.ShowDialog() == DialogResult.OK)
@@ -540,6 +538,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         async void DoWork()
         {
             SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true, false);
+            this.Enabled = false;
             MandehAmaniOut_DataSet _DataSet =
                 await System.Threading.Tasks.Task.Run(() =>
                 {
@@ -548,12 +547,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             SplashScreenManager.CloseForm(false);
             if (_DataSet == null)
             {
+                this.Enabled = true;
                 return;
             }
 
 
             MandehAmaniOut_DataSet myDataSet = _DataSet;
-            this.Enabled = false;
             string defaultReportName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "MandehAmaniOut_RepDefaultName");
             StiDesigner.DontAskSaveReport = true;
             if (defaultReportName != "" && defaultReportName != SafeFarsiStr("طرح پیش فرض"))
@@ -876,6 +875,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     view.IndicatorWidth = (int)(Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width)) + 20;
 
                 }));
+            }
+            else
+            {
+                view.IndicatorWidth = (int)(Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width)) + 20;
             }
         }
 
