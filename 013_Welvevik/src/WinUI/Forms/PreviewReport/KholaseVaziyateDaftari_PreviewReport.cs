@@ -112,6 +112,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_ShowListi_Click(object sender, EventArgs e)
         {
+            // An emptied balance box counts as 0 and shows it.
+            if (textEdit_Mandeh.Text.Trim() == "") textEdit_Mandeh.EditValue = "0";
+            if (textEdit_MandehMabyn1.Text.Trim() == "") textEdit_MandehMabyn1.EditValue = "0";
+            if (textEdit_MandehMabyn2.Text.Trim() == "") textEdit_MandehMabyn2.EditValue = "0";
             myWhereSTR = "Where (1=1) ";
             if (checkEdit_WithDate.Checked)
             {
@@ -544,10 +548,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     return;
                 }
                 Stimulsoft.Report.StiReport myReport = new Stimulsoft.Report.StiReport();
-                myReport.ReportName = Text;
                 try
                 {
                 myReport.Load(myStiUserReportDATA.StiReportFileStream);
+                myReport.ReportName = Text;
                 if (checkEdit_DirectPrint.Checked)
                 {
                     myReport.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
@@ -604,6 +608,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
+            // An emptied balance box counts as 0 and shows it.
+            if (textEdit_Mandeh.Text.Trim() == "") textEdit_Mandeh.EditValue = "0";
+            if (textEdit_MandehMabyn1.Text.Trim() == "") textEdit_MandehMabyn1.EditValue = "0";
+            if (textEdit_MandehMabyn2.Text.Trim() == "") textEdit_MandehMabyn2.EditValue = "0";
             simpleButton_Taeed.Enabled = false;
             simpleButton_Taeed.Update();
             if (checkEdit_WithDate.Checked)
