@@ -35,7 +35,7 @@ namespace Welvevik.WinUI.Forms
             Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
 
-            string sKeyString = "DefaultLotteryPrinterName";
+            string sKeyString = "DefaultLotteryerName";
             // Settings are keyed by the trimmed, lowercase host name, so each machine keeps its
             // own printer and layout.
             string DefaultPrinterName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), sKeyString);
