@@ -29,7 +29,7 @@ namespace Welvevik.WinUI.Forms
             Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 
-            string invoiceDefultPrinterName = "DefaultLotteryPrinterName";
+            string invoiceDefultPrinterName = "DefaultLotteryerName";
             // The printer and template settings are keyed by the lower-cased host name, so each PC
             // keeps its own choices. An empty value falls back to the PC's general printer
             // setting.
