@@ -566,10 +566,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     return;
                 }
                 StiReport stiReport = new StiReport();
-                stiReport.ReportName = this.Text;
                 try
                 {
                 stiReport.Load(stiReportGetOne.StiReportFileStream);
+                stiReport.ReportName = this.Text;
                 if (checkEdit_DirectPrint.Checked)
                 {
                     stiReport.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
