@@ -584,10 +584,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
 
                 Stimulsoft.Report.StiReport myReport = new StiReport();
-                myReport.ReportName = this.Text;
                 try
                 {
                 myReport.Load(myStiUserReportDATA.StiReportFileStream);
+                myReport.ReportName = this.Text;
                 if (checkEdit_DirectPrint.Checked == true)
                 {
                     // A printer name is set only for direct printing. Preview leaves the report's
