@@ -426,10 +426,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     Enabled = true; return;
                 }
                 StiReport stiReport1 = new StiReport();
-                stiReport1.ReportName = this.Text;
                 try
                 {
                 stiReport1.Load(userReport.StiReportFileStream);
+                stiReport1.ReportName = this.Text;
                 // The printer name is set only in direct-print mode; a preview lets the user
                 // choose a printer.
                 if (checkEdit_DirectPrint.Checked)
@@ -586,10 +586,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     Enabled = true; return;
                 }
                 StiReport stiReport1 = new StiReport();
-                stiReport1.ReportName = this.Text;
                 try
                 {
                 stiReport1.Load(userReport.StiReportFileStream);
+                stiReport1.ReportName = this.Text;
                 if (checkEdit_DirectPrint.Checked)
                 {
                     stiReport1.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
