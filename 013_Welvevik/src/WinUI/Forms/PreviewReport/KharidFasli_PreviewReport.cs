@@ -189,9 +189,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
                 Stimulsoft.Report.StiReport mystireport = new Stimulsoft.Report.StiReport();
 
+                mystireport.Load(data.StiReportFileStream);
                 // The dialog title becomes the report name for both layouts.
                 mystireport.ReportName = Text;
-                mystireport.Load(data.StiReportFileStream);
 
                 if (checkEdit_DirectPrint.Checked)
                     mystireport.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
