@@ -590,5 +590,29 @@ namespace Welvevik.Reports.Tests
             }
             finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; form.Close(); }
         }
+
+        /// <summary> issue 95: the ledger summary with the balance filter ticked and its box emptied counts the box as 0 instead of failing </summary>
+        [Fact]
+        public void LedgerSummaryWithTheBalanceBoxEmptiedCountsItAsZero()
+        {
+            Voucher();
+            var form = new KholaseVaziyateDaftari_PreviewReport();
+            form.Show();
+            Exception thrown = null;
+            System.Threading.ThreadExceptionEventHandler caught = (s, e) => thrown = e.Exception;
+            Application.ThreadException += caught;
+            try
+            {
+                Get<CheckEdit>(form, "checkEdit_DirectPrint").Checked = false;
+                Get<CheckEdit>(form, "checkEdit_Mandeh").Checked = true;
+                Get<ComboBoxEdit>(form, "comboBoxEdit_Mandeh").SelectedIndex = 1; // balance other than the box
+                Get<TextEdit>(form, "textEdit_Mandeh").EditValue = "";
+                string[] rows = Shown(form, "simpleButton_Taeed");
+                Assert.True(rows.Any(r => r.Contains("101") && r.Contains("700")), string.Join("\n", rows.Concat(db.Messages)));
+                Assert.Equal("0", Get<TextEdit>(form, "textEdit_Mandeh").Text);
+            }
+            finally { Application.ThreadException -= caught; form.Close(); }
+            Assert.Null(thrown);
+        }
     }
 }
