@@ -544,15 +544,15 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             case "=":
                             case "<>":
                                 {
-                                    // Picking one customer here makes the filter compare the name
-                                    // column with that customer's numeric id, because GetWhereStr
-                                    // uses IdValue whenever it is set.
+                                    // Picking one customer here fills in that customer's first
+                                    // name. IdValue is cleared, because GetWhereStr uses IdValue
+                                    // whenever it is set.
                                     using (CustomersList frmLstCust = new CustomersList(true, viewInMdiParent))
                                     if (frmLstCust.ShowDialog() == DialogResult.OK)
                                     {
                                         if (frmLstCust.myCustomerData != null)
                                         {
-                                            row["gridColumn_IdValue"] = frmLstCust.myCustomerData.CustomerId;
+                                            row["gridColumn_IdValue"] = DBNull.Value;
                                             bEdit.EditValue = frmLstCust.myCustomerData.FirstName;
                                         }
                                     }
@@ -580,7 +580,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                     {
                                         if (frmLstCust.myCustomerData != null)
                                         {
-                                            row["gridColumn_IdValue"] = frmLstCust.myCustomerData.CustomerId;
+                                            row["gridColumn_IdValue"] = DBNull.Value;
                                             bEdit.EditValue = frmLstCust.myCustomerData.LastName;
                                         }
                                     }
