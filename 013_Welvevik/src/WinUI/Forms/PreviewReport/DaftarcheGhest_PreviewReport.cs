@@ -96,11 +96,22 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             SplashScreenManager.ShowForm(this,typeof(myWaitForm),true,true,false);
             // The queries run off the UI thread under the wait form. The report itself is built
-            // back on the UI thread after the await.
-            stiDataSet.DaftarGhest_DataSet ds= await System.Threading.Tasks.Task.Run(() =>
+            // back on the UI thread after the await. A load that throws (e.g. the balance query)
+            // closes the wait form and shows its message.
+            stiDataSet.DaftarGhest_DataSet ds;
+            try
             {
-                return GetInvoiceSotooniDtos();
-            });
+                ds = await System.Threading.Tasks.Task.Run(() =>
+                {
+                    return GetInvoiceSotooniDtos();
+                });
+            }
+            catch (Exception ex)
+            {
+                SplashScreenManager.CloseForm(false);
+                XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                return;
+            }
             SplashScreenManager.CloseForm(false);
             if (ds == null)
             {
