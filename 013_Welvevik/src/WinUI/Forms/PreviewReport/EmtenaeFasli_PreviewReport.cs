@@ -243,6 +243,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 {
                     stiReport.Show(true);
                 }
+                stiReport.Dispose();
 
             }
 
