@@ -57,6 +57,28 @@ namespace Welvevik.Screens.Tests
             Assert.Equal(1, clicks);
         }
 
+        /// <summary> issue 95: a whole-number dialog confirmed with its box emptied stays open to be corrected, and its cancel still closes it </summary>
+        [Fact]
+        public void AnEmptiedWholeNumberIsRefusedAndTheDialogStaysOpen()
+        {
+            DialogResult result = DialogResult.None;
+            bool refused = false;
+            Exception thrown = null;
+            System.Threading.ThreadExceptionEventHandler caught = (s, e) => thrown = e.Exception;
+            Application.ThreadException += caught;
+            try
+            {
+                using (var dialog = new GetIntValueForm("شماره سند :", "SanadId", 5))
+                    Dialog<GetIntValueForm>(() => result = dialog.ShowDialog(),
+                        form => { Get<TextEdit>(form, "textEdit_MyValue").EditValue = ""; Click(Get<SimpleButton>(form, "simpleButton_Taeed")); },
+                        form => { refused = true; Click(Get<SimpleButton>(form, "simpleButton_Enseraf")); });
+            }
+            finally { Application.ThreadException -= caught; }
+            Assert.Null(thrown);
+            Assert.True(refused, "the emptied box keeps the dialog open");
+            Assert.Equal(DialogResult.Cancel, result);
+        }
+
         /// <summary> an account ticked in the combined chart-of-accounts report is what its OK and preview take </summary>
         [Fact]
         public void TheCombinedAccountsReportTakesTheTickedAccount()
