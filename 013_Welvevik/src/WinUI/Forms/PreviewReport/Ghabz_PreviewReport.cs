@@ -345,8 +345,12 @@ WHERE (dbo.Ghabz.GhabzId = @GhabzId) ";
             {
                 newbarcode = _GhabzJamFlagCode + "0" + GhabzId;
             }
-            // Assumes the receipt query returned a row. When the id matches nothing, Rows[0]
-            // throws here; a failed fill has already returned null above.
+            // When the id matches nothing, no data set is returned and nothing is printed; a
+            // failed fill has already returned null above.
+            if (_dataSet.Tables["اطلاعات قبض"].Rows.Count == 0)
+            {
+                return null;
+            }
             _dataSet.Tables["اطلاعات قبض"].Rows[0]["TotalBarcode"] = newbarcode;
 
             #endregion إGhabzJamFlagCode
@@ -356,7 +360,7 @@ WHERE (dbo.Ghabz.GhabzId = @GhabzId) ";
             #region CodeA
 
             // Items are loaded on a separate connection after the header. A failure here shows a
-            // message and returns a data set with no item rows.
+            // message and returns no data set.
             using (SqlConnection _Con = new SqlConnection(SplashForm.ConStr))
             {
                 using (SqlCommand dbCommand = new SqlCommand())
