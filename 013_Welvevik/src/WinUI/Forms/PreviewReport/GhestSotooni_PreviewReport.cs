@@ -324,7 +324,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // A row with a field but a missing operator or value is rejected, which keeps the user
             // in it. A row with no field is accepted and later skipped by the query builder.
             object myFocuseRow_ItemShart = gridView_Where.GetRowCellValue(e.RowHandle, gridView_Where.Columns["gridColumn_ItemShart"]);
-            if (myFocuseRow_ItemShart != null)
+            if (Convert.ToString(myFocuseRow_ItemShart) != "")
             {
                 object gridColumn_NoeShart = gridView_Where.GetRowCellValue(e.RowHandle, gridView_Where.Columns["gridColumn_NoeShart"]);
                 object gridColumn_MeghdareShart = gridView_Where.GetRowCellValue(e.RowHandle, gridView_Where.Columns["gridColumn_MeghdareShart"]);
@@ -439,7 +439,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             {
                                 IList<string> myGhestStatus = new List<string>
                                 {
-                                    "قسط پرداختی", "قسط دریافتی"
+                                    "قسط دریافتی", "قسط پرداختی"
                                 };
                                 using (GetComboBoxValueForm myGetValueForm = new GetComboBoxValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :", myGhestStatus))
                                 if (myGetValueForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
