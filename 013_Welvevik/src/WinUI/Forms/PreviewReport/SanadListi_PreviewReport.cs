@@ -661,7 +661,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void gridView_Where_ValidateRow(object sender, ValidateRowEventArgs e)
         {
-            if (gridView_Where.GetRowCellValue(e.RowHandle, gridView_Where.Columns["gridColumn_ItemShart"]) != null)
+            if (Convert.ToString(gridView_Where.GetRowCellValue(e.RowHandle, gridView_Where.Columns["gridColumn_ItemShart"])) != "")
             {
                 object gridColumn_NoeShart = gridView_Where.GetRowCellValue(e.RowHandle, gridView_Where.Columns["gridColumn_NoeShart"]);
                 object gridColumn_MeghdareShart = gridView_Where.GetRowCellValue(e.RowHandle, gridView_Where.Columns["gridColumn_MeghdareShart"]);
