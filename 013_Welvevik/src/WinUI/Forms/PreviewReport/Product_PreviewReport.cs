@@ -681,7 +681,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void gridView_Where_ValidateRow(object sender, ValidateRowEventArgs e)
         {
             object _ItemShart = gridView_Where.GetRowCellValue(e.RowHandle, gridView_Where.Columns["gridColumn_ItemShart"]);
-            if (_ItemShart != null)
+            if (Convert.ToString(_ItemShart) != "")
             {
                 object _NoeShart = gridView_Where.GetRowCellValue(e.RowHandle, gridView_Where.Columns["gridColumn_NoeShart"]);
                 object _MeghdareShart = gridView_Where.GetRowCellValue(e.RowHandle, gridView_Where.Columns["gridColumn_MeghdareShart"]);
