@@ -577,6 +577,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         async void DoWork()
         {
+            Enabled = false;
             SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true, false);
             stiDataSet.GhestSotooni_DataSet GhestSotooniDtos = await Task.Run(() =>
                                                                          {
@@ -585,13 +586,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             SplashScreenManager.CloseForm(false);
             if (GhestSotooniDtos == null)
             {
+                Enabled = true;
                 return;
             }
             stiDataSet.GhestSotooni_DataSet rptDataSet = GhestSotooniDtos;
 
-            // The form is disabled while the report is compiled, rendered and shown, and
-            // re-enabled on every path that returns.
-            Enabled = false;
+            // The form is disabled while the query runs and the report is compiled, rendered and
+            // shown, and re-enabled on every path that returns.
             string myReportName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(),
                 "GhestSotooni_RepDefaultName");
             StiDesigner.DontAskSaveReport = true;
