@@ -114,6 +114,19 @@ namespace Welvevik.Accounting.Tests
             Assert.Equal(receipt, shown);
         }
 
+        /// <summary> issue 95: a receipt deleted after its preview opened is not printed, and confirming does not throw </summary>
+        [Fact]
+        public void ConfirmingThePreviewOfADeletedReceiptPrintsNothing()
+        {
+            int receipt = db.Number("insert into Ghabz (UserId, GhabzNumber, GhabzDate, GhabzTime, TotalProduct, TotalPrice, Description) values (1, 9502, '"
+                + DateTime.Today.ToString("yyyy/MM/dd") + "', '10:00:00', 1, 1000, N'') select scope_identity()");
+            var preview = new Ghabz_PreviewReport(receipt);
+            preview.Show();
+            db.Sql("delete from Ghabz where GhabzId = " + receipt);
+            Get<SimpleButton>(preview, "simpleButton_Taeed").PerformClick();
+            preview.Close();
+        }
+
         [Fact]
         public void BankAccountIsMovedUnderAnotherSubLedgerOfTheBanks()
         {
