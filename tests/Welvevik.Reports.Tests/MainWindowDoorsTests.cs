@@ -167,6 +167,30 @@ namespace Welvevik.Reports.Tests
             home.Dispose();
         }
 
+        /// <summary> issue 95: the instalments report filtered on the received type (IsOut 0) shows the received instalments </summary>
+        [Fact]
+        public void InstalmentsFilteredOnTheReceivedTypeShowTheReceivedInstalments()
+        {
+            Records();
+            var home = new HomePageForm();
+            var form = Door(home, "barButtonItem_GhestSotooni_PreviewReport");
+            var row = ((DataTable)Get<GridControl>(form, "gridControl_Where").DataSource).Rows.Add();
+            row["gridColumn_ItemShart"] = "dbo.Ghest.IsOut";
+            row["gridColumn_NoeShart"] = "=";
+            Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView_Where").FocusedRowHandle = 0;
+            Dialog<GetComboBoxValueForm>(() => form.GetType().GetMethod("repositoryItemButtonEdit_MeghdareShart_ButtonClick", Hidden).Invoke(form, new object[] { new ButtonEdit(), null }), d =>
+            {
+                var type = Get<ComboBoxEdit>(d, "comboBoxEdit_MyValue");
+                type.SelectedIndex = type.Properties.Items.IndexOf("قسط دریافتی");
+                Get<SimpleButton>(d, "simpleButton_Taeed").PerformClick();
+            });
+            row["gridColumn_MeghdareShart"] = "قسط دریافتی"; // what the cell's editor posts
+            var items = Opened(Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick);
+            form.Close();
+            home.Dispose();
+            Assert.Equal(2, items.Count(r => r.Contains(",بهرام نیک,") && r.Contains(",500.000000,")));
+        }
+
         /// <summary> releasing a party's heading (two parties of its own) moves its voucher lines, invoices and instalments to the other party </summary>
         [Fact]
         public void ReleasingAPartysHeadingMovesItsRecordsToTheOtherParty()
