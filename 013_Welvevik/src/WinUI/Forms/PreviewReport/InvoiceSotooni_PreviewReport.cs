@@ -882,7 +882,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         if (Convert.ToString(myIdValueShart).Trim() == "")
                         {
-                            str += " AND (" + Convert.ToString(myItemShart) + " " + Convert.ToString(myNoeShart) + " " + Convert.ToString(myMeghdareShart) + ") ";
+                            str += " AND (" + Convert.ToString(myItemShart) + " " + Convert.ToString(myNoeShart) + " @p" + i + ") ";
+                            likeParameters.Add(new SqlParameter("@p" + i, Convert.ToString(myMeghdareShart)));
                         }
                         else
                         {
@@ -954,7 +955,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                                " AS PakhshCenterName, ISNULL(dbo.Region.RegionName, '') AS RegionName, ISNULL(dbo.PakhshZone.PakhshZoneName, '') AS PakhshZoneName,   " +
                                                " ISNULL(dbo.AndroidMasir.MasirName, '') AS MasirName,  " +
                                                " dbo.InvoiceItemDTArea.Maliat, dbo.InvoiceItemDTArea.Avarez,  dbo.InvoiceItemDTArea.ProductArea, dbo.InvoiceItemDTArea.Arz, dbo.InvoiceItemDTArea.Tool , ISNULL(dbo.InvoiceItemDTArea.Vazn, 0)  AS Vazn,   " +
-                                               " dbo.InvoiceDT.Bon ,ISNULL(dbo.Customer.Job,'') AS Job , dbo.InvoiceItemDT.ProductAgeGroupName  " +
+                                               " dbo.InvoiceDT.Bon ,ISNULL(dbo.Customer.Job,'') AS Job , dbo.InvoiceItemDTArea.ProductAgeGroupName  " +
                                                " FROM         dbo.InvoiceDT INNER JOIN     dbo.InvoiceItemDTArea ON dbo.InvoiceDT.InvoiceId = dbo.InvoiceItemDTArea.InvoiceId LEFT OUTER JOIN " +
                                                "     dbo.Customer ON dbo.InvoiceDT.CustomerId = dbo.Customer.CustomerId LEFT OUTER JOIN " +
                                                "     dbo.CustomerGroup ON dbo.Customer.CustomerGroupId = dbo.CustomerGroup.CustomerGroupId LEFT OUTER JOIN     dbo.CustomerWorkType ON dbo.Customer.CustomerWorkTypeId = dbo.CustomerWorkType.CustomerWorkTypeId LEFT OUTER JOIN     dbo.CustomerWork ON dbo.Customer.CustomerWorkId = dbo.CustomerWork.CustomerWorkId LEFT OUTER JOIN     dbo.PakhshCenter ON dbo.Customer.PakhshCenterId = dbo.PakhshCenter.PakhshCenterId LEFT OUTER JOIN     dbo.Region ON dbo.Customer.RegionId = dbo.Region.RegionId LEFT OUTER JOIN     dbo.PakhshZone ON dbo.Customer.PakhshZoneId = dbo.PakhshZone.PakhshZoneId LEFT OUTER JOIN     dbo.AndroidMasir ON dbo.Customer.MasirId = dbo.AndroidMasir.MasirId LEFT OUTER JOIN     dbo.CustomerDT ON dbo.InvoiceDT.CustomerId = dbo.CustomerDT.CustomerId LEFT OUTER JOIN     dbo.InvoiceVaseteh ON dbo.InvoiceDT.InvoiceId = dbo.InvoiceVaseteh.InvoiceId LEFT OUTER JOIN     dbo.CustomerDT AS CustomerDT_2 ON dbo.InvoiceVaseteh.VasetehId = CustomerDT_2.CustomerId LEFT OUTER JOIN     dbo.VasetehGroup ON CustomerDT_2.VasetehGroupId = dbo.VasetehGroup.VasetehGroupId LEFT OUTER JOIN " +
@@ -1048,7 +1049,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         if (Convert.ToString(myIdValueShart).Trim() == "")
                         {
-                            filterCriteria += " AND (" + Convert.ToString(myItemShart) + " " + Convert.ToString(myNoeShart) + " " + Convert.ToString(myMeghdareShart) + ") ";
+                            filterCriteria += " AND (" + Convert.ToString(myItemShart) + " " + Convert.ToString(myNoeShart) + " N'" + EscapeSqlLiteral(Convert.ToString(myMeghdareShart)) + "') ";
                         }
                         else
                         {
