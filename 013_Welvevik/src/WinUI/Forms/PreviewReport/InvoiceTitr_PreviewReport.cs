@@ -364,6 +364,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         case "dbo.InvoiceSotooniTitr.TotalVazn":
                         case "dbo.InvoiceSotooniTitr.SanadId":
                         case "dbo.InvoiceSotooniTitr.SanadNumber":
+                        case "dbo.InvoiceSotooniTitr.FNaghd":
+                        case "dbo.InvoiceSotooniTitr.Fcart":
+                        case "dbo.InvoiceSotooniTitr.Fcheck":
+                        case "dbo.InvoiceSotooniTitr.FNesieh":
+                        case "dbo.InvoiceSotooniTitr.TotalProduct":
                             FillNoeShartLookUp("=", "مساوی");
                             FillNoeShartLookUp("<>", "مخالف");
                             FillNoeShartLookUp(">=", "بزرگتر مساوی");
@@ -479,6 +484,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 case "dbo.InvoiceSotooniTitr.TotalVazn":
                 case "dbo.InvoiceSotooniTitr.SanadId":
                 case "dbo.InvoiceSotooniTitr.SanadNumber":
+                case "dbo.InvoiceSotooniTitr.FNaghd":
+                case "dbo.InvoiceSotooniTitr.Fcart":
+                case "dbo.InvoiceSotooniTitr.Fcheck":
+                case "dbo.InvoiceSotooniTitr.FNesieh":
+                case "dbo.InvoiceSotooniTitr.TotalProduct":
                     {
                         // The decimal form also receives the column expression, not just the
                         // label.
