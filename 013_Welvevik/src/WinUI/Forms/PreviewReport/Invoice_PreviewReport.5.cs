@@ -338,7 +338,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             }
 
             panelControl_Bottom.Enabled = false;
-
+            try
+            {
             // Deleted takes precedence over edited. An edited invoice goes to its Source or Dest
             // method depending on IsEditedSourceInvoice. A type letter not listed prints nothing
             // and only re-enables the panel.
@@ -432,9 +433,14 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         break;
                 }
             }
+            }
+            catch (Exception ex)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
 
-            // Reached only when the print method returns normally. An exception thrown out of a
-            // print method leaves the panel disabled.
+            // Reached when the print method returns normally, or after an exception thrown out of
+            // it (e.g. a saved design that does not load or compile) has been shown.
             panelControl_Bottom.Enabled = true;
 
         }
