@@ -342,8 +342,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 // A new report is built for each call. Exceptions in this branch are not caught in
                 // this method.
                 StiReport stiReport = new StiReport();
-                stiReport.ReportName = this.Text + "-" + reportTitle;
                 stiReport.Load(stiUserReportDATA.StiReportFileStream);
+                stiReport.ReportName = this.Text + "-" + reportTitle;
                 if(this.checkEdit_DirectPrint.Checked)
                     stiReport.PrinterSettings.PrinterName = Convert.ToString(this.textEdit_PrinterName.EditValue);
                 // The steps run in a fixed order. Compile, then register data, then Render,
