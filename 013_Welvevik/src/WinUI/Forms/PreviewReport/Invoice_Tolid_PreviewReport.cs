@@ -561,18 +561,6 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 // The text box changes only for this session; a later form reads the stored name
                 // below when it opens.
                 textEdit_PrinterName.EditValue = printDialog1.PrinterSettings.PrinterName;
-                if (myInvoice_Tolid.TolidFormulaId == 0)
-                {
-                    // This name is built from the invoice type letter, not from reportKey. For a
-                    // type 'T' voucher without formula it gives
-                    // "DefaultInvoiceTNoFormulPrinterName".
-                    mydefaultPrinterName = "DefaultInvoice" + myInvoiceType.ToString() + "NoFormulPrinterName";
-                }
-                else
-                {
-                    mydefaultPrinterName = "DefaultInvoice" + myInvoiceType.ToString() + "FromFormulPrinterName";
-                }
-
                 m_MyPcDefaultDA.UpdateString(Dns.GetHostName().Trim().ToLower(), mydefaultPrinterName,
                     printDialog1.PrinterSettings.PrinterName);
             }
@@ -826,10 +814,10 @@ WHERE     (dbo.Invoice_Tolid.Invoice_TolidId = @Invoice_TolidId) ";
                 }
             }
 
+            // No header row (e.g. the voucher was deleted meanwhile): nothing is printed.
+            if (GridDetail.Tables["اطلاعات فاکتور"].Rows.Count == 0) return null;
             decimal sumHazinehValue = m_Invoice_TolidHazinehSarfaslDA.GetSumHazinehValue(invoice_TolidId);
             // This replaces the 0 placeholder with the sum from Invoice_TolidHazinehSarfaslDA.
-            // Rows[0] throws if the header query returned no row, for example when an inner join
-            // dropped the voucher.
             GridDetail.Tables["اطلاعات فاکتور"].Rows[0]["SumHazinehValue"] = sumHazinehValue;
 
             using (SqlConnection cn = new SqlConnection(SplashForm.ConStr))
@@ -917,7 +905,7 @@ WHERE (dbo.Invoice_TolidHazinehSarfasl.Invoice_TolidId = @Invoice_TolidId) ";
 
 
             // The formula id comes from the header row just loaded, not from myInvoice_Tolid, so
-            // it reflects the database at print time. This throws if the header table is empty.
+            // it reflects the database at print time. The header row was checked above.
             int iTolidFormulaId = Convert.ToInt32(GridDetail.Tables["اطلاعات فاکتور"].Rows[0]["TolidFormulaId"]);
             using (SqlConnection cn = new SqlConnection(SplashForm.ConStr))
             {
@@ -1190,7 +1178,8 @@ WHERE     (dbo.Invoice_Tolid.Invoice_TolidId = @Invoice_TolidId) ";
                 }
             }
 
-            // Replaces the 0 placeholder; Rows[0] throws if the header query returned no row.
+            // Replaces the 0 placeholder; no header row (e.g. the voucher was deleted meanwhile) prints nothing.
+            if (GridDetail.Tables["اطلاعات فاکتور"].Rows.Count == 0) return null;
             decimal sumHazinehValue = m_Invoice_TolidHazinehSarfaslDA.GetSumHazinehValue(invoice_TolidId);
             GridDetail.Tables["اطلاعات فاکتور"].Rows[0]["SumHazinehValue"] = sumHazinehValue;
 
@@ -1472,8 +1461,9 @@ WHERE (dbo.Invoice_TolidItem.Invoice_TolidId = @Invoice_TolidId)";
             }
 
 
-            // The formula id comes from the loaded header row; this throws if the header table is
-            // empty.
+            // The formula id comes from the loaded header row; no header row (e.g. the voucher was
+            // deleted meanwhile) prints nothing.
+            if (GridDetail.Tables["اطلاعات فاکتور"].Rows.Count == 0) return null;
             int iTolidFormulaId = Convert.ToInt32(GridDetail.Tables["اطلاعات فاکتور"].Rows[0]["TolidFormulaId"]);
             using (SqlConnection cn = new SqlConnection(SplashForm.ConStr))
             {
