@@ -74,6 +74,28 @@ namespace Welvevik.Production.Tests
             cakes.Close();
         }
 
+        /// <summary> a production voucher deleted (by another user) while its print screen is open prints nothing instead of throwing (issue 95) </summary>
+        [Fact]
+        public void AVoucherDeletedWhileItsPrintIsOpenPrintsNothing()
+        {
+            int anbar = Id("insert into Anbar (AnbarName) values (N'انبار حذف')");
+            int main = Id("insert into ProductMainGroup (ProductMainGroupName) values (N'گروه حذف')");
+            int sub = Id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'زیرگروه حذف', " + main + ")");
+            int uom = Id("insert into UOM (UOMName) values (N'عدد')");
+            int bread = Product(anbar, sub, uom, "DV-1", "نان حذف", 0, 0);
+            int formula = Id("insert into TolidFormula (TypeLine, AnbarId, ProductId, ProductCode, UOMId, Comment, UserId, Few) values ('T', " + anbar + ", " + bread + ", 'DV-1', " + uom + ", N'', 1, 1)");
+            int voucher = Id("insert into Invoice_Tolid (InvoiceType, InvoiceDate, InvoiceTime, AnbarId, ProductId, ProductCode, UOMId, InvoiceNumber, Few, Price, Comment, UserId, TolidFormulaId) values ('T', getdate(), '10:00:00', "
+                + anbar + ", " + bread + ", 'DV-1', " + uom + ", 9203, 3, 0, N'', 1, " + formula + ")");
+            using (var print = new Invoice_Tolid_PreviewReport(voucher))
+            {
+                print.Show();
+                Get<CheckEdit>(print, "checkEdit_DirectPrint").Checked = false;
+                db.Sql("delete from Invoice_Tolid where Invoice_TolidId = " + voucher);
+                Confirm(print);
+                print.Close();
+            }
+        }
+
         [Fact]
         public void TheTraysOfACakeOrderArePaidBackByAVoucherFromTheFundOfDeposits()
         {
