@@ -353,6 +353,49 @@ namespace Welvevik.Reports.Tests
             form.Close();
         }
 
+        /// <summary> the sales report of invoices filtered by a typed customer code («مساوی») shows that customer's invoice, not an SQL error (issue 95) </summary>
+        [Fact]
+        public void SalesReportFilteredByATypedCustomerCodeShowsItsInvoice()
+        {
+            int party = Party();
+            Func<string, int> id = sql =>
+            {
+                using (var con = new System.Data.SqlClient.SqlConnection(db.ConStr))
+                using (var cmd = new System.Data.SqlClient.SqlCommand(sql + " select scope_identity()", con)) { con.Open(); return Convert.ToInt32(cmd.ExecuteScalar()); }
+            };
+            string today = DateTime.Today.ToString("yyyy/MM/dd");
+            int uom = id("insert into UOM (UOMName) values (N'بسته')");
+            int anbar = id("insert into Anbar (AnbarName) values (N'انبار گزارش')");
+            int main = id("insert into ProductMainGroup (ProductMainGroupName, ProductMainGroupCode) values (N'خوراکی', '96')");
+            int sub = id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'شیرینی', " + main + ")");
+            int product = id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, ProductSubGroupId) values (N'سوهان قم', 'SOH-1', " + uom + ", " + anbar + ", 5000, " + sub + ")");
+            db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 10)");
+            int sanad = id("insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, StatusId, UserId, SanadType, SanadTime) values (9002, 0, '" + today + "', N'فروش', 1, 1, 0, '12:30:00')");
+            int invoice = id("insert into Invoice (InvoiceType, InvoiceNumber, InvoiceDate, CustomerId, UserId, StatusId, SanadId, SubTotalPrice, TotalPrice, FNaghd, TimeUser) values ('F', 78, '" + today + "', " + party + ", 1, 1, " + sanad + ", 10000, 10000, 10000, '12:30:00')");
+            db.Sql("insert into InvoiceItem (InvoiceId, AnbarId, ProductId, UOMId, BaseUOMId, ProductCode, Few, FewInUOM, Price, SubTotalPrice, TotalPrice, DiscountValue, Maliat, Avarez) values (" +
+                invoice + ", " + anbar + ", " + product + ", " + uom + ", " + uom + ", 'SOH-1', 2, 1, 5000, 10000, 10000, 0, 0, 0)");
+
+            var form = new InvoiceSotooni_PreviewReport('F');
+            form.Show();
+            Get<CheckEdit>(form, "checkEdit_DirectPrint").Checked = false;
+            ((DataTable)Get<DevExpress.XtraGrid.GridControl>(form, "gridControl_Where").DataSource).Rows.Add("dbo.CustomerDT.CustomerCode", "=", "C-90", "");
+            string[] rows = null;
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (o, e) =>
+            {
+                var preview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Namespace == "Stimulsoft.Report");
+                if (preview == null || rows != null) return;
+                rows = Rows(preview);
+                preview.Close();
+            };
+            timer.Start();
+            // the report's preview is not a dialog: it is read from the timer while events are pumped
+            try { Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick(); Pump(3000); }
+            finally { timer.Dispose(); }
+            Assert.True(rows != null && rows.Any(r => r.Contains("78") && r.Contains("سوهان قم")), string.Join("\n", (rows ?? new string[0]).Concat(db.Messages)));
+            form.Close();
+        }
+
         [Fact]
         public void SalesInvoicePrintsItsHeaderPartyAndItems()
         {
