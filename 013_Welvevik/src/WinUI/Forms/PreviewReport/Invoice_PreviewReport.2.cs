@@ -111,8 +111,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 // A new StiReport is loaded from the stored file on each print, so the built-in
                 // stiReport_InvoiceZ is never changed by a custom layout.
                 StiReport myReport = new StiReport();
-                myReport.ReportName = this.Text + "-" + MyReportTitle;
                 myReport.Load(myRep.StiReportFileStream);
+                myReport.ReportName = this.Text + "-" + MyReportTitle;
 
                 // Convert.ToString returns an empty string when EditValue is null, so an empty
                 // printer name reaches the report.
@@ -557,9 +557,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     return;
                 }
                 StiReport myReport = new StiReport();
-                myReport.ReportName = this.Text + "-" + MyReportTitle;
-
                 myReport.Load(myRep.StiReportFileStream);
+                myReport.ReportName = this.Text + "-" + MyReportTitle;
 
                 if (checkEdit_DirectPrint.Checked) myReport.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
                 myReport.Compile();
