@@ -353,8 +353,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
 
                 StiReport report = new StiReport();
-                report.ReportName = this.Text + "-" + RepType;
                 report.Load(sti.StiReportFileStream);
+                report.ReportName = this.Text + "-" + RepType;
                 if (checkEdit_DirectPrint.Checked)
                 {
                     report.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
