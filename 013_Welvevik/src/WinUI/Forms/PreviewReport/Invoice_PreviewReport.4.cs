@@ -110,8 +110,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 // failures from Load, Compile, Render or Print, so they propagate to the caller,
                 // unlike in the built-in branch.
                 Stimulsoft.Report.StiReport stiReport = new Stimulsoft.Report.StiReport();
-                stiReport.ReportName = this.Text + "-" + InvoiceType;
                 stiReport.Load(rptData.StiReportFileStream);
+                stiReport.ReportName = this.Text + "-" + InvoiceType;
 
                 // The printer name is applied only for direct printing. In preview mode the report
                 // keeps whatever printer it was loaded with.
