@@ -221,5 +221,24 @@ namespace Welvevik.Sales.Tests
             // the other test counts the pre-invoices
             finally { db.Sql("delete from PreInvoiceItem where PreInvoiceId = " + consignment + "\nGO\ndelete from PreInvoice where PreInvoiceId = " + consignment); }
         }
+
+        /// <summary>
+        /// issue 95: the settlement's number dialog with its invoice number box emptied refuses the confirm without an
+        /// error and stays open
+        /// </summary>
+        [Fact]
+        public void SettlementRefusesAnEmptyInvoiceNumber()
+        {
+            var invoice = new InvoiceData { InvoiceType = 'F', CustomerId = db.Customer("C-P95"), InvoiceDate = DateTime.Today, TasviehDate = DateTime.Today };
+            Exception thrown = null;
+            bool keptOpen = false;
+            Dialog<PreInvoiceItemTasviyehForm>(() => new PreInvoiceItemTasviyehForm(invoice).ShowDialog(), f =>
+            {
+                Get<TextEdit>(f, "textEdit_InvoiceNumber").EditValue = "";
+                try { Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick(); } catch (Exception e) { thrown = e; }
+            }, f => { keptOpen = f.DialogResult != DialogResult.OK; Get<SimpleButton>(f, "simpleButton_Enseraf").PerformClick(); if (f.Visible) f.Close(); });
+            Assert.Null(thrown);
+            Assert.True(keptOpen);
+        }
     }
 }
