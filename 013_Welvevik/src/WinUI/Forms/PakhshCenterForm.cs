@@ -224,6 +224,7 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
+            this.dxErrorProvider1.ClearErrors();
             if (Convert.ToString(this.textEdit_PakhshCenterName.EditValue).Trim() == "")
             {
                 this.dxErrorProvider1.SetError(this.textEdit_PakhshCenterName, "لطفا نام مرکز پخش را وارد کنید");
@@ -321,6 +322,7 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
         {
+            this.dxErrorProvider1.ClearErrors();
             if (Convert.ToString(this.textEdit_PakhshCenterName.EditValue).Trim() == "")
             {
                 this.dxErrorProvider1.SetError(this.textEdit_PakhshCenterName, "لطفا نام مرکز پخش را وارد کنید");
