@@ -176,6 +176,7 @@ namespace Welvevik.WinUI.Forms
 
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
+            dxErrorProvider1.ClearErrors();
             // A name made only of whitespace is rejected before any database access; the other
             // fields may be empty.
             if (textEdit_MasirName.Text.Trim() == "")
@@ -267,6 +268,7 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
         {
+            dxErrorProvider1.ClearErrors();
             if (textEdit_MasirName.Text.Trim() == "")
             {
                 dxErrorProvider1.SetError(textEdit_MasirName, "لطفا نام مسیر را وارد کنید");
