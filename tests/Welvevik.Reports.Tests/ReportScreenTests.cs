@@ -358,11 +358,7 @@ namespace Welvevik.Reports.Tests
         public void SalesReportFilteredByATypedCustomerCodeShowsItsInvoice()
         {
             int party = Party();
-            Func<string, int> id = sql =>
-            {
-                using (var con = new System.Data.SqlClient.SqlConnection(db.ConStr))
-                using (var cmd = new System.Data.SqlClient.SqlCommand(sql + " select scope_identity()", con)) { con.Open(); return Convert.ToInt32(cmd.ExecuteScalar()); }
-            };
+            Func<string, int> id = sql => db.Number(sql + " select scope_identity()");
             string today = DateTime.Today.ToString("yyyy/MM/dd");
             int uom = id("insert into UOM (UOMName) values (N'بسته')");
             int anbar = id("insert into Anbar (AnbarName) values (N'انبار گزارش')");
