@@ -121,7 +121,7 @@ namespace CentralSync.Tests
             Assert.Equal(2, Scalar(Central, "select count(*) from Temp_OldSpeedInvoiceItem_Staging where BranchSerial = N'100948'"));
         }
 
-        // the window's branch status column follows the run (issue 42): a StartSync cancelled as it starts leaves each
+        // the window's branch status column follows the run: a StartSync cancelled as it starts leaves each
         // of the window's branches queued, touching none of their databases
         [Fact]
         public void TheWindowsStatusColumnFollowsTheRun()

@@ -107,7 +107,7 @@ namespace Database.Tests
                 Assert.Equal(invoice.InvoiceNumber + 1, invoiceDA.MaxInvoiceNumber(series));
             }
 
-            // issue 62: a guest's reception of 1,400,000 with 100,000 off is saved with a balanced voucher, the discount
+            // a guest's reception of 1,400,000 with 100,000 off is saved with a balanced voucher, the discount
             // on 903-0001; the administrator opens for Edit in the users list with the cash box a new user gets
             db.Sql("insert into Room (RoomNumber, RoomPriceInOneDay, FewTakht, RoomStatus, Description, SarfaslIdForRent) select '202', 1400000, 2, 0, N'', SarfaslId from Sarfasl where SarfaslCode = '9010001'");
             var receptions = Screens.Open(new ReceptionList(false));
@@ -135,7 +135,7 @@ namespace Database.Tests
         }
 
         /// <summary>
-        /// issue 59: the balance sheet (ترازنامه) with a supplier owed 280,000 (a purchase of 480,000 less a payment of 200,000) on
+        /// the balance sheet (ترازنامه) with a supplier owed 280,000 (a purchase of 480,000 less a payment of 200,000) on
         /// a party account under 103: the credit-balanced parties go on the payables' row (401), which holds no posting here
         /// </summary>
         [Fact]
@@ -198,7 +198,7 @@ namespace Database.Tests
             Assert.Equal(1500m, Convert.ToDecimal(Read("select TotalPrice from Invoice where InvoiceId = " + id)));
         }
 
-        /// <summary> issue 37: the goods turnover (ProductGardesh) counts approved quick sales (S) as sales, their returns (W) as sale returns </summary>
+        /// <summary> the goods turnover (ProductGardesh) counts approved quick sales (S) as sales, their returns (W) as sale returns </summary>
         [Fact]
         public void GoodsTurnoverCountsQuickSalesAndTheirReturns()
         {
@@ -212,7 +212,7 @@ namespace Database.Tests
             Assert.Equal(1m, Convert.ToDecimal(Read("select sum(SumFewBarForoosh) from ProductGardesh where ProductId = " + product)));
         }
 
-        /// <summary> issue 42: the first kind of stay a new company makes (as its list makes one) is priced for a room from the rooms' list </summary>
+        /// <summary> the first kind of stay a new company makes (as its list makes one) is priced for a room from the rooms' list </summary>
         [Fact]
         public void ANewCompanysFirstKindOfStayIsPriced()
         {
@@ -266,7 +266,7 @@ namespace Database.Tests
             Assert.Equal(new[] { 10m, 6m, 7m }, kardex.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["Mandeh"])));
         }
 
-        /// <summary> issue 83: a menu button that holds no product is priced zero, without an error </summary>
+        /// <summary> a menu button that holds no product is priced zero, without an error </summary>
         [Fact]
         public void AMenuButtonWithoutAProductIsPricedZero()
         {

@@ -20,7 +20,7 @@ using static Welvevik.Screens.Tests.Screens;
 
 namespace Welvevik.Accounting.Tests
 {
-    /// <summary> the accounting screens opened from their lists' Other menu or beside their print (issue 38), with the record they take </summary>
+    /// <summary> the accounting screens opened from their lists' Other menu or beside their print, with the record they take </summary>
     [Collection("screens")]
     public class AccountingDoorsTests
     {
@@ -114,7 +114,7 @@ namespace Welvevik.Accounting.Tests
             Assert.Equal(receipt, shown);
         }
 
-        /// <summary> issue 95: a receipt deleted after its preview opened is not printed, and confirming does not throw </summary>
+        /// <summary> a receipt deleted after its preview opened is not printed, and confirming does not throw </summary>
         [Fact]
         public void ConfirmingThePreviewOfADeletedReceiptPrintsNothing()
         {
@@ -155,7 +155,7 @@ namespace Welvevik.Accounting.Tests
             Assert.Equal(name, Scalar("select SarfaslName from Sarfasl where SarfaslCode = '10200900001'"));
         }
 
-        /// <summary> issue 71: a bank account of a sub-ledger of the banks and a customer's bank account copied into another company's
+        /// <summary> a bank account of a sub-ledger of the banks and a customer's bank account copied into another company's
         /// database, as the voucher transfer copies them: both land there, the first with its own ledger account, not its sub-ledger </summary>
         [Fact]
         public void BankAccountsAreCopiedIntoAnotherCompanyWithTheirOwnLedgerAccount()
@@ -386,7 +386,7 @@ namespace Welvevik.Accounting.Tests
             finally { service.Kill(); }
         }
 
-        /// <summary> issue 73: the voucher print's detail-account layout, «merged» ticked after it was chosen, offers the merged layout's saved designs </summary>
+        /// <summary> the voucher print's detail-account layout, «merged» ticked after it was chosen, offers the merged layout's saved designs </summary>
         [Fact]
         public void VoucherPrintOffersTheMergedDesignsOnceMergedIsTicked()
         {
@@ -404,7 +404,7 @@ namespace Welvevik.Accounting.Tests
             finally { SplashForm._Kit = ""; form.Close(); db.Sql("delete from StiUserReport where ReportKey = N'SanadByHesabJozWithEdgham'"); }
         }
 
-        /// <summary> issue 79: the document transfer's invoice list, refreshed, keeps one detail level </summary>
+        /// <summary> the document transfer's invoice list, refreshed, keeps one detail level </summary>
         [Fact]
         public void TransferListRefreshedKeepsOneDetailLevel()
         {
@@ -417,7 +417,7 @@ namespace Welvevik.Accounting.Tests
             list.Close();
         }
 
-        /// <summary> issue 79: the tax system's invoice list, refreshed, keeps one detail level </summary>
+        /// <summary> the tax system's invoice list, refreshed, keeps one detail level </summary>
         [Fact]
         public void TaxInvoiceListRefreshedKeepsOneDetailLevel()
         {

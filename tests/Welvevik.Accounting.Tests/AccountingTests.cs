@@ -170,7 +170,7 @@ namespace Welvevik.Accounting.Tests
 
             var form = Open(new VosoolCheckForm(false));
             Get<RadioGroup>(form, "radioGroup_CheckType").SelectedIndex = 1;
-            // issue 62: the cash-box picker lists each cash box once
+            // the cash-box picker lists each cash box once
             Get<CheckEdit>(form, "checkEdit_SelectBankOrSandogh").Checked = true;
             System.Collections.Generic.List<string> boxes = null;
             Dialog<SandoghList>(() => Get<SimpleButton>(form, "simpleButton_SelectBankOrSandogh").PerformClick(), picker =>
@@ -183,7 +183,7 @@ namespace Welvevik.Accounting.Tests
             var view = Get<GridView>(form, "gridView1");
             var taeed = Get<SimpleButton>(form, "simpleButton_Taeed");
             var date = Get<DateEdit>(form, "dateEdit_SanadDate");
-            // issue 62: «سررسید بین دو تاریخ» ticked, the from date emptied and left: no exception, the range kept
+            // «سررسید بین دو تاریخ» ticked, the from date emptied and left: no exception, the range kept
             var from = Get<DateEdit>(form, "dateEdit_FromDate");
             Get<DateEdit>(form, "dateEdit_ToDate").EditValue = received;
             Get<CheckEdit>(form, "checkEdit_SelectCkeckTwoDate").Checked = true;
@@ -222,7 +222,7 @@ namespace Welvevik.Accounting.Tests
             form.Close();
         }
 
-        /// <summary> issue 48: of two cheques, the one ticked by a click on its «Selected» cell is collected, the other left </summary>
+        /// <summary> of two cheques, the one ticked by a click on its «Selected» cell is collected, the other left </summary>
         [Fact]
         public void TheChequeTickedByAClickIsCollected()
         {

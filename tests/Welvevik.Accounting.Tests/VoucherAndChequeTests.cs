@@ -89,7 +89,7 @@ namespace Welvevik.Accounting.Tests
             Assert.Contains("222001", AccountingTests.OurCheques());
         }
 
-        /// <summary> issue 71: the group cheques' voucher is committed before its number is shown, not while the dialog waits </summary>
+        /// <summary> the group cheques' voucher is committed before its number is shown, not while the dialog waits </summary>
         [Fact]
         public void GroupChequesVoucherIsSavedBeforeItsNumberIsShown()
         {
@@ -118,7 +118,7 @@ namespace Welvevik.Accounting.Tests
             Assert.True(1 == seen, string.Join("\n", db.Messages));
         }
 
-        /// <summary> issue 71: a paid cheque that came back (a return voucher, not collected) shows as returned in the cheque inquiry </summary>
+        /// <summary> a paid cheque that came back (a return voucher, not collected) shows as returned in the cheque inquiry </summary>
         [Fact]
         public void AReturnedPaidChequeShowsAsReturnedInTheInquiry()
         {
@@ -135,7 +135,7 @@ namespace Welvevik.Accounting.Tests
             Assert.Equal("برگشت شده", Convert.ToString(rows[0]["CheckStatus"]));
         }
 
-        /// <summary> issue 77: a received cheque due on a day is summed in the calendar's day panel on a machine whose calendar is not Gregorian (th-TH) </summary>
+        /// <summary> a received cheque due on a day is summed in the calendar's day panel on a machine whose calendar is not Gregorian (th-TH) </summary>
         [Fact]
         public void AReceivedChequeDueOnADayIsSummedInItsPanelUnderAThaiCalendar()
         {
@@ -157,7 +157,7 @@ namespace Welvevik.Accounting.Tests
             finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
         }
 
-        /// <summary> issue 83: undoing one of two cheques deposited to different accounts keeps the other's line on its own account </summary>
+        /// <summary> undoing one of two cheques deposited to different accounts keeps the other's line on its own account </summary>
         [Fact]
         public void UndoingOneDepositedChequeKeepsTheOtherOnItsOwnAccount()
         {
@@ -182,7 +182,7 @@ namespace Welvevik.Accounting.Tests
             Assert.Equal(0m, Sum("Bed", sanad.SanadId, "Moien_Code = '0081'"));
         }
 
-        /// <summary> issue 87: a group cheque's amount typed and then cleared leaves no words of the old amount for the cheque's print </summary>
+        /// <summary> a group cheque's amount typed and then cleared leaves no words of the old amount for the cheque's print </summary>
         [Fact]
         public void GroupChequeAmountClearedKeepsNoWordsOfTheOldAmount()
         {

@@ -11,7 +11,7 @@ using static Welvevik.Screens.Tests.Screens;
 
 namespace Welvevik.Lists.Tests
 {
-    /// <summary> issue 38: the parties' screens the main window's items open, each worked with two parties of its own </summary>
+    /// <summary> the parties' screens the main window's items open, each worked with two parties of its own </summary>
     [Collection("screens")]
     public class MainWindowDoorsTests
     {
@@ -115,7 +115,7 @@ namespace Welvevik.Lists.Tests
                 .Select(m => m.Split('\n')[0]));
         }
 
-        /// <summary> issue 75: the debtors' search with its amount box emptied lists the parties as against 0 </summary>
+        /// <summary> the debtors' search with its amount box emptied lists the parties as against 0 </summary>
         [Fact]
         public void GroupSmsDebtorsSearchWithTheAmountEmptiedListsTheParties()
         {

@@ -114,7 +114,7 @@ namespace Welvevik.Production.Tests
         public void ProductionWithoutFormulaAddsNothingForAProductWithNoStockRowInItsWarehouse()
         {
             // a product moved to a warehouse that holds no stock row for it yet: its code adds no row
-            // and does not throw (issue 93)
+            // and does not throw
             int anbar = Id("insert into Anbar (AnbarName) values (N'انبار اول ۹۳')");
             int other = Id("insert into Anbar (AnbarName) values (N'انبار دوم ۹۳')");
             int main = Id("insert into ProductMainGroup (ProductMainGroupName) values (N'لبنیات')");
@@ -143,7 +143,7 @@ namespace Welvevik.Production.Tests
         [Fact]
         public void BreakDownWithoutFormulaUnderTheSubServerKitSaysAnUnknownCodeIsNotFound()
         {
-            // a code typed on a branch (SubServer kit) that matches nothing: said so, no row added (issue 91)
+            // a code typed on a branch (SubServer kit) that matches nothing: said so, no row added
             string pc = Dns.GetHostName().Trim().ToLower();
             new Welvevik.MODEL.DA.MyPcDefaultDA().UpdateBool(pc, "DontShowSearchProduct", true);
             new Welvevik.MODEL.DA.MyPcDefaultDA().UpdateBool(pc, "UseBarcodeReader", false);

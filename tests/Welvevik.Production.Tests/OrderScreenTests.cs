@@ -115,10 +115,10 @@ namespace Welvevik.Production.Tests
             Assert.Equal(3m, Assert.Single(picker.TheInvoiceFItemGridByDapper).Few);
             picker.Close();
 
-            // issue 62: opened for Edit, the order shows its row; its count changed is saved
+            // opened for Edit, the order shows its row; its count changed is saved
             list = Open(new ProductOrderList('F', "", 0));
             Focus(list, "OrderNumber", Convert.ToString(Scalar("select OrderNumber from ProductOrder o join ProductOrderItem i on i.ProductOrderId = o.ProductOrderId where ProductId = " + product)));
-            // issue 65: its total listed as an amount (the customer buys at the products' own prices, 3 x 1,000)
+            // its total listed as an amount (the customer buys at the products' own prices, 3 x 1,000)
             Assert.Equal("3,000", Get<GridView>(list, "gridView1").GetFocusedRowCellDisplayText("TotalPrice"));
             db.Answer = DialogResult.Yes;
             Press(list, "barButtonItem_Edit", Step<ProductOrderForm>(form =>
@@ -146,7 +146,7 @@ namespace Welvevik.Production.Tests
             db.Answer = DialogResult.Yes;
             Press(list, "barButtonItem_New", Step<BranchSefareshForm>(form =>
             {
-                // issue 65: the order's date emptied and left shows its date again, and the order is saved
+                // the order's date emptied and left shows its date again, and the order is saved
                 var date = Get<DateEdit>(form, "dateEdit_BranchSefareshDate");
                 date.Controls.OfType<TextBox>().First().Focus();
                 date.Controls.OfType<TextBox>().First().Text = "";
@@ -168,7 +168,7 @@ namespace Welvevik.Production.Tests
             list.Close();
         }
 
-        /// <summary> issue 77: back to defaults with the orders shown as a list deletes the list's saved layout </summary>
+        /// <summary> back to defaults with the orders shown as a list deletes the list's saved layout </summary>
         [Fact]
         public void BranchOrdersBackToDefaultsInListModeDeletesTheListLayout()
         {
@@ -186,7 +186,7 @@ namespace Welvevik.Production.Tests
             Assert.False(System.IO.File.Exists(file), file);
         }
 
-        /// <summary> issue 71: a branch order's stock (50) less only the open quick sales (StatusId 1: 3), not an approved one (5), in its list's three queries </summary>
+        /// <summary> a branch order's stock (50) less only the open quick sales (StatusId 1: 3), not an approved one (5), in its list's three queries </summary>
         [Fact]
         public void BranchOrderStockLessOnlyOpenQuickSales()
         {
@@ -204,7 +204,7 @@ namespace Welvevik.Production.Tests
                 Convert.ToDecimal(da.FindDataSetDTOListi(where).Tables["اطلاعات سفارش"].Rows[0]["RealExist"]) });
         }
 
-        /// <summary> issue 71: the branch orders' joint preview counts the store's stock (50) less only the open quick sales
+        /// <summary> the branch orders' joint preview counts the store's stock (50) less only the open quick sales
         /// (StatusId 1: 3), not a closed one (5) </summary>
         [Fact]
         public void BranchOrdersJointPreviewStockLessOnlyOpenQuickSales()
@@ -222,7 +222,7 @@ namespace Welvevik.Production.Tests
             preview.Close();
         }
 
-        /// <summary> issue 52: a new branch order shows the new-item row below its rows, where a click puts the code typed (its line
+        /// <summary> a new branch order shows the new-item row below its rows, where a click puts the code typed (its line
         /// added), its code search the room for its matches, and its description box the caption beside it </summary>
         [Fact]
         public void BranchOrderTakesACodeTypedInItsNewItemRow()
@@ -265,7 +265,7 @@ insert into Rest_ProductMenuItem (Rest_ProductMenuId, ButtonNo, Product_AnbarID,
 insert into Setup1 (Name, IntegerValue, StringValue) values ('FontSizeInRestMenu', 10, null), ('FontNameInRestMenu', null, 'Tahoma'), ('ButtonWitdhInRestMenu', 120, null), ('HeightButtonInRestMenu', 60, null), ('FewColInRestMenu', 4, null)");
         }
 
-        /// <summary> issue 48: a new branch order shows the buttons of this computer's one menu category; a button clicked adds its product's row </summary>
+        /// <summary> a new branch order shows the buttons of this computer's one menu category; a button clicked adds its product's row </summary>
         [Fact]
         public void BranchOrderMenuButtonAddsItsProduct()
         {
@@ -306,7 +306,7 @@ insert into Setup1 (Name, IntegerValue, StringValue) values ('FontSizeInRestMenu
             list.Close();
         }
 
-        /// <summary> issue 89: a menu whose column count is not set (FewColInRestMenu 0) lays out all its buttons on the restaurant
+        /// <summary> a menu whose column count is not set (FewColInRestMenu 0) lays out all its buttons on the restaurant
         /// quick sale, without a division by zero </summary>
         [Fact]
         public void QuickSaleMenuWithoutColumnCountShowsAllItsButtons()
@@ -327,7 +327,7 @@ insert into Setup1 (Name, IntegerValue, StringValue) values ('FontSizeInRestMenu
             finally { db.Sql("delete from Rest_ProductMenuItem where ButtonNo = 2\nupdate Setup1 set IntegerValue = 4 where Name = 'FewColInRestMenu'"); }
         }
 
-        /// <summary> issue 52: on a computer whose product menu is off the bill's menu is hidden, and its folded strip with it </summary>
+        /// <summary> on a computer whose product menu is off the bill's menu is hidden, and its folded strip with it </summary>
         [Fact]
         public void MenuSwitchedOffHidesItsStrip()
         {
@@ -345,7 +345,7 @@ insert into Setup1 (Name, IntegerValue, StringValue) values ('FontSizeInRestMenu
             finally { db.Sql("update MyPcDefault set BooleanValue = 1 where Name = 'UseMenuInRestInvoice'"); }
         }
 
-        /// <summary> issue 52: the bill's menu stored folded opens, its strip clicked, within the strip, its button on view; the button adds its product </summary>
+        /// <summary> the bill's menu stored folded opens, its strip clicked, within the strip, its button on view; the button adds its product </summary>
         [Fact]
         public void FoldedMenuOpensWholeAndItsButtonAddsItsProduct()
         {
@@ -398,7 +398,7 @@ insert into Setup1 (Name, IntegerValue, StringValue) values ('FontSizeInRestMenu
             Assert.True(bills + 1 == Convert.ToInt64(Scalar("select count(*) from Ghabz")), string.Join("\n", db.Messages));
             Assert.Equal(2m, Convert.ToDecimal(Scalar("select Few from GhabzItem where ProductId = " + product)));
 
-            // issue 62: the bill edited, a count changed, is saved with its new total
+            // the bill edited, a count changed, is saved with its new total
             Focus(list, "GhabzId", Convert.ToString(Scalar("select GhabzId from GhabzItem where ProductId = " + product)));
             db.Answer = DialogResult.Yes;
             Press(list, "barButtonItem_Edit", Step<GhabzForm>(form => { TypeFew(form, 3); db.Messages.Clear(); Taeed(form); }));
@@ -408,7 +408,7 @@ insert into Setup1 (Name, IntegerValue, StringValue) values ('FontSizeInRestMenu
             list.Close();
         }
 
-        /// <summary> issue 73: a product order's code typed twice, summed into one row, keeps the row without a discount when its
+        /// <summary> a product order's code typed twice, summed into one row, keeps the row without a discount when its
         /// product's per-unit discount (500) has no discount percent, as the row had it at its first code (the rows' total saved whole) </summary>
         [Fact]
         public void ProductOrderCodeTypedTwiceTakesNoPerUnitDiscountWithoutAPercent()
@@ -438,7 +438,7 @@ insert into Setup1 (Name, IntegerValue, StringValue) values ('FontSizeInRestMenu
             Assert.Equal(Convert.ToDecimal(Scalar("select Few * 1000 from ProductOrderItem where ProductId = " + product)), Convert.ToDecimal(Scalar("select TotalPrice from ProductOrderItem where ProductId = " + product)));
         }
 
-        /// <summary> issue 73: a new purchase order's SMS whose text begins with the party's balance tag queues the balance (صفر) in its place </summary>
+        /// <summary> a new purchase order's SMS whose text begins with the party's balance tag queues the balance (صفر) in its place </summary>
         [Fact]
         public void ProductOrderSmsBeginningWithTheBalanceQueuesTheBalance()
         {
@@ -470,7 +470,7 @@ insert into Setup1 (Name, IntegerValue, StringValue) values ('FontSizeInRestMenu
             Assert.Equal("صفر مانده حساب شما", Convert.ToString(Scalar("select Message from SMSCenter where Number = '09120000073'")));
         }
 
-        /// <summary> issue 73: a product order opened for Edit and changed meanwhile by another user is refused at OK with its
+        /// <summary> a product order opened for Edit and changed meanwhile by another user is refused at OK with its
         /// message, the form kept open (not closed as if saved), the other user's count kept </summary>
         [Fact]
         public void ProductOrderChangedMeanwhileIsRefusedAndItsFormKeptOpen()

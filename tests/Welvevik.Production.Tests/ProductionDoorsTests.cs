@@ -14,7 +14,7 @@ using static Welvevik.Stock.Tests.Windows;
 
 namespace Welvevik.Production.Tests
 {
-    /// <summary> the screens the production, order and cake lists open for their rows, and the cake delivery's receipts (issue 38) </summary>
+    /// <summary> the screens the production, order and cake lists open for their rows, and the cake delivery's receipts </summary>
     public partial class ProductionScreenTests
     {
         static void Confirm(Form form) => Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
@@ -74,7 +74,7 @@ namespace Welvevik.Production.Tests
             cakes.Close();
         }
 
-        /// <summary> a production voucher deleted (by another user) while its print screen is open prints nothing instead of throwing (issue 95) </summary>
+        /// <summary> a production voucher deleted (by another user) while its print screen is open prints nothing instead of throwing </summary>
         [Fact]
         public void AVoucherDeletedWhileItsPrintIsOpenPrintsNothing()
         {

@@ -196,7 +196,7 @@ namespace Welvevik.Production.Tests
         }
 
         /// <summary> a service (Model #*Not_Article*#) among a formula's materials keeps its stock when an invoice produces from the
-        /// formula: each item is saved with its own product, not the produced one (issue 91) </summary>
+        /// formula: each item is saved with its own product, not the produced one </summary>
         [Fact]
         public void ProductionFromFormulaMovesNoStockOfAServiceMaterial()
         {
@@ -227,7 +227,7 @@ namespace Welvevik.Production.Tests
         }
 
         /// <summary> a lone "." typed as the break-down quantity (the key filter lets it through) is shown as a message instead of
-        /// being thrown out of the box's change handler (issue 91) </summary>
+        /// being thrown out of the box's change handler </summary>
         [Fact]
         public void BreakDownQuantityThatIsNoNumberIsShownNotThrown()
         {

@@ -17,7 +17,7 @@ namespace Welvevik.Production.Tests
         readonly Welvevik.Screens.Tests.Screens db;
         public SefareshChapEditTests(Welvevik.Screens.Tests.Screens db) { this.db = db; }
 
-        /// <summary> issue 37: an order whose product is made of two raw materials opens for editing with them, and saves with them </summary>
+        /// <summary> an order whose product is made of two raw materials opens for editing with them, and saves with them </summary>
         [Fact]
         public void AnOrderEditedKeepsItsRawMaterials()
         {
@@ -26,7 +26,7 @@ namespace Welvevik.Production.Tests
             Edited("sc");
         }
 
-        /// <summary> issue 42: in a company with no card-terminal bank account an order without a card deposit opens for editing with its rows </summary>
+        /// <summary> in a company with no card-terminal bank account an order without a card deposit opens for editing with its rows </summary>
         [Fact]
         public void AnOrderEditsWithNoCardTerminalAccount()
         {

@@ -69,7 +69,7 @@ namespace Welvevik.Purchase.Tests
                 Assert.Equal(1, view.DataRowCount);
                 call("CallFewChanged", new object[] { 0, 2m });
                 call("CallPriceChanged", new object[] { 0, 900m });
-                // issue 62: the line's amount is shown with its thousands apart, as the screen formats its decimal cells
+                // the line's amount is shown with its thousands apart, as the screen formats its decimal cells
                 Assert.Equal("1,800", view.GetRowCellDisplayText(0, "TotalPrice"));
                 view.SetRowCellValue(0, "PhiForoshInKharidInvoice", 1200m);
                 Dialog<InvoiceResultForm>(() => taeed.PerformClick(), result => result.Close());
@@ -98,7 +98,7 @@ namespace Welvevik.Purchase.Tests
         }
 
         /// <summary>
-        /// issue 48: Enter after a quantity typed into a purchase line goes on to its price: the columns stand where the
+        /// Enter after a quantity typed into a purchase line goes on to its price: the columns stand where the
         /// screen places them (the multi-word search after them) and the unit, which takes no focus, is passed over
         /// </summary>
         [Fact]
@@ -131,7 +131,7 @@ namespace Welvevik.Purchase.Tests
         }
 
         /// <summary>
-        /// issue 89: a serial already used (blocked) is refused on a purchase while another serial sits on a purchase
+        /// a serial already used (blocked) is refused on a purchase while another serial sits on a purchase
         /// return: the return's serial does not let it through
         /// </summary>
         [Fact]
@@ -167,7 +167,7 @@ namespace Welvevik.Purchase.Tests
             Assert.Contains(db.Messages, m => m.Contains("ثبت این سریال جهت فاکتور خرید معتبر نمی باشد"));
         }
 
-        /// <summary> issue 48: a line's list of serials is no column of the purchase grid </summary>
+        /// <summary> a line's list of serials is no column of the purchase grid </summary>
         [Fact]
         public void TheLinesSerialListIsNoColumn()
         {

@@ -25,7 +25,7 @@ namespace Welvevik.Purchase.Tests
 
         int Id(string insert) => Convert.ToInt32(Scalar(insert + " select scope_identity()"));
 
-        /// <summary> issue 89: with no cash box the payment form says so and closes as it is shown, instead of failing to open </summary>
+        /// <summary> with no cash box the payment form says so and closes as it is shown, instead of failing to open </summary>
         [Fact]
         public void WithNoCashBoxThePaymentFormClosesAsItIsShown()
         {

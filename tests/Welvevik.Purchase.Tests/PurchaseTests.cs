@@ -100,7 +100,7 @@ namespace Welvevik.Purchase.Tests
         }
 
         /// <summary>
-        /// issue 3: saved purchases and a purchase return set the product's average purchase price (the sale lines copy it):
+        /// saved purchases and a purchase return set the product's average purchase price (the sale lines copy it):
         /// bought 10 at 18,000 and 10 at 20,000 it is 19,000; 10 at 20,000 returned, 18,000 (dated apart from today's totals)
         /// </summary>
         [Fact]

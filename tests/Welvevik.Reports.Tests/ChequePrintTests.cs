@@ -15,7 +15,7 @@ namespace Welvevik.Reports.Tests
         readonly Welvevik.Screens.Tests.Screens db;
         public ChequePrintTests(Welvevik.Screens.Tests.Screens db) { this.db = db; }
 
-        /// <summary> issue 37: our cheques not collected, paid to a party and to an account (the expenses), are both printed </summary>
+        /// <summary> our cheques not collected, paid to a party and to an account (the expenses), are both printed </summary>
         [Fact]
         public void OurChequesPaidToAPartyAndToAnAccountArePrinted()
         {

@@ -14,7 +14,7 @@ using static Welvevik.Screens.Tests.Screens;
 
 namespace Welvevik.Reports.Tests
 {
-    /// <summary> issue 38: the accounting and report screens the main window's items open, over records of their own </summary>
+    /// <summary> the accounting and report screens the main window's items open, over records of their own </summary>
     [Collection("screens")]
     public class MainWindowDoorsTests
     {
@@ -167,7 +167,7 @@ namespace Welvevik.Reports.Tests
             home.Dispose();
         }
 
-        /// <summary> issue 95: the instalments report filtered on the received type (IsOut 0) shows the received instalments </summary>
+        /// <summary> the instalments report filtered on the received type (IsOut 0) shows the received instalments </summary>
         [Fact]
         public void InstalmentsFilteredOnTheReceivedTypeShowTheReceivedInstalments()
         {

@@ -353,7 +353,7 @@ namespace Welvevik.Reports.Tests
             form.Close();
         }
 
-        /// <summary> the sales report of invoices filtered by a typed customer code («مساوی») shows that customer's invoice, not an SQL error (issue 95) </summary>
+        /// <summary> the sales report of invoices filtered by a typed customer code («مساوی») shows that customer's invoice, not an SQL error </summary>
         [Fact]
         public void SalesReportFilteredByATypedCustomerCodeShowsItsInvoice()
         {
@@ -490,7 +490,7 @@ namespace Welvevik.Reports.Tests
             finally { db.Sql("delete from MyPcDefault where Name in (N'ProductKardexDirectPrint', N'')"); }
         }
 
-        /// <summary> issue 73: the six- and eight-column trial balances up to today, on a machine whose dates are day-first (en-GB), show the voucher </summary>
+        /// <summary> the six- and eight-column trial balances up to today, on a machine whose dates are day-first (en-GB), show the voucher </summary>
         [Fact]
         public void SixAndEightColumnTrialBalancesShowTheVoucherUnderADayFirstCulture()
         {
@@ -609,7 +609,7 @@ namespace Welvevik.Reports.Tests
             form.Close();
         }
 
-        /// <summary> issue 73: the ledger summary between two dates, on a machine whose calendar is not Gregorian (th-TH), shows the day's voucher </summary>
+        /// <summary> the ledger summary between two dates, on a machine whose calendar is not Gregorian (th-TH), shows the day's voucher </summary>
         [Fact]
         public void LedgerSummaryBetweenTwoDatesShowsTheVoucherUnderAThaiCalendar()
         {
@@ -630,7 +630,7 @@ namespace Welvevik.Reports.Tests
             finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; form.Close(); }
         }
 
-        /// <summary> issue 95: the ledger summary with the balance filter ticked and its box emptied counts the box as 0 instead of failing </summary>
+        /// <summary> the ledger summary with the balance filter ticked and its box emptied counts the box as 0 instead of failing </summary>
         [Fact]
         public void LedgerSummaryWithTheBalanceBoxEmptiedCountsItAsZero()
         {

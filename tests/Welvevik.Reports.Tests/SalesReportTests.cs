@@ -95,7 +95,7 @@ namespace Welvevik.Reports.Tests
             cheques.Close();
         }
 
-        /// <summary> issue 95: the hourly chart filtered by one user says that user in its caption, not all users </summary>
+        /// <summary> the hourly chart filtered by one user says that user in its caption, not all users </summary>
         [Fact]
         public void HourlyChartFilteredByAUserNamesHimInItsCaption()
         {
@@ -178,7 +178,7 @@ namespace Welvevik.Reports.Tests
             form.Close();
         }
 
-        /// <summary> issue 73: the monthly mode lists a year's months from the last down: a sale in Dey (10) before one in Azar (9) </summary>
+        /// <summary> the monthly mode lists a year's months from the last down: a sale in Dey (10) before one in Azar (9) </summary>
         [Fact]
         public void ProductLedgerMonthlyModeListsTheMonthsFromTheLast()
         {
@@ -200,7 +200,7 @@ namespace Welvevik.Reports.Tests
             Assert.Equal(new[] { "دی", "آذر" }, monthly.Where(r => r.Contains("پسته اکبری")).Select(r => r.Split(',').First(x => x == "دی" || x == "آذر")));
         }
 
-        /// <summary> issue 75: a new layout of the ledger's summary, designed where its Report folder is not yet made, is saved under its key </summary>
+        /// <summary> a new layout of the ledger's summary, designed where its Report folder is not yet made, is saved under its key </summary>
         [Fact]
         public void ANewLedgerSummaryLayoutIsSavedWithoutAReportFolder()
         {
@@ -227,7 +227,7 @@ namespace Welvevik.Reports.Tests
             Assert.True(db.Number("select count(*) from StiUserReport where ReportKey = 'ProductsMoienKolli' and ReportName = N'خلاصه کالاها.mrt'") == 1, string.Join("\n", db.Messages));
         }
 
-        /// <summary> issue 77: a stored layout of the ledger's summary, edited where its Report folder is not yet made, is saved with no error </summary>
+        /// <summary> a stored layout of the ledger's summary, edited where its Report folder is not yet made, is saved with no error </summary>
         [Fact]
         public void AStoredLedgerSummaryLayoutEditedWithoutAReportFolderIsSaved()
         {

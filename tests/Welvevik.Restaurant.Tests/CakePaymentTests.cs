@@ -84,7 +84,7 @@ insert into Product_Anbar (AnbarId, ProductId, Exist) select AnbarId, ProductId,
         }
 
         /// <summary>
-        /// issue 87: a delivery fee typed at the counter stands once on the invoice, as its charge; the cake's line
+        /// a delivery fee typed at the counter stands once on the invoice, as its charge; the cake's line
         /// keeps the cake's price without it
         /// </summary>
         [Fact]

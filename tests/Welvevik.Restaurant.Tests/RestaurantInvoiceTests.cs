@@ -156,7 +156,7 @@ namespace Welvevik.Screens.Tests
         }
 
         /// <summary>
-        /// issue 48: the payment side's buttons are where the mouse reaches them on the form as the list's New opens it (the
+        /// the payment side's buttons are where the mouse reaches them on the form as the list's New opens it (the
         /// topmost control at each one's middle is the button), and a click there does their work: the whole bill to cash,
         /// the remainder to credit, all the rows deleted
         /// </summary>
@@ -197,7 +197,7 @@ namespace Welvevik.Screens.Tests
             Assert.Equal(new object[] { 3000m, "3,000 3,000", 2000m, 0 }, got);
         }
 
-        /// <summary> issue 52: the mouse resting on a payment button that shows no text (move to cash) shows its tip, as the suite's does </summary>
+        /// <summary> the mouse resting on a payment button that shows no text (move to cash) shows its tip, as the suite's does </summary>
         [Fact]
         public void PaymentButtonShowsItsTipUnderTheMouse()
         {
@@ -324,7 +324,7 @@ insert into Setup1 (Name, IntegerValue) values ('FewColInRestMenu', 4)");
         }
 
         /// <summary>
-        /// issue 87: a quantity over the invoices' limit typed into a consignment invoice's line and refused by No at
+        /// a quantity over the invoices' limit typed into a consignment invoice's line and refused by No at
         /// the limit's question (asked once) leaves the line's quantity and total as they were
         /// </summary>
         [Fact]
@@ -369,7 +369,7 @@ insert into Setup1 (Name, IntegerValue) values ('FewColInRestMenu', 4)");
         }
 
         /// <summary>
-        /// issue 89: a quantity over the invoices' limit typed into a received consignment invoice's line (InvoiceBForm)
+        /// a quantity over the invoices' limit typed into a received consignment invoice's line (InvoiceBForm)
         /// and refused by No at the limit's question (asked once) leaves the line's quantity and total as they were and
         /// sets the open cell back to the line's quantity
         /// </summary>
@@ -419,7 +419,7 @@ insert into Setup1 (Name, IntegerValue) values ('FewColInRestMenu', 4)");
         }
 
         /// <summary>
-        /// issue 89: a quantity typed with a second decimal point (1.2.3) into a received consignment invoice's line
+        /// a quantity typed with a second decimal point (1.2.3) into a received consignment invoice's line
         /// (InvoiceBForm) is not taken, without an error, and the line keeps its quantity
         /// </summary>
         [Fact]

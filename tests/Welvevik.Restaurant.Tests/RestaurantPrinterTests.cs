@@ -52,7 +52,7 @@ namespace Welvevik.Screens.Tests
             Assert.Equal(printer.DefaultPageSettings.PaperSize.PaperName, Scalar("select PaperName from RemotePrinter where RemotePrinterName = N'صندوق دوم'"));
         }
 
-        /// <summary> issue 93: a kitchen stepped to with «بعدی» in the form opened on another is the one its confirm saves </summary>
+        /// <summary> a kitchen stepped to with «بعدی» in the form opened on another is the one its confirm saves </summary>
         [Fact]
         public void KitchenSteppedToIsTheOneSaved()
         {

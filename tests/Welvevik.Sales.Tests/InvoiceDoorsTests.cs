@@ -19,7 +19,7 @@ using static Welvevik.Screens.Tests.Screens;
 
 namespace Welvevik.Sales.Tests
 {
-    /// <summary> the invoice and quick-sale screens opened from their lists' Other and Print menus (issue 38), with the record they take </summary>
+    /// <summary> the invoice and quick-sale screens opened from their lists' Other and Print menus, with the record they take </summary>
     [Collection("screens")]
     public class InvoiceDoorsTests
     {
@@ -345,7 +345,7 @@ namespace Welvevik.Sales.Tests
                     var side = Get<DevExpress.XtraLayout.LayoutControl>(f, "layoutControl_Mali");
                     got.Add(side.Visible && Get<TextEdit>(f, "textEdit_Naghd").Parent == side && Get<SimpleButton>(f, "simpleButton_ZakhirehFori").Parent == side);
                     got.Add(Get<GridView>(f, "gridView1").DataRowCount);
-                    // issue 48: the payment side's buttons where the mouse reaches them (the topmost control at each one's middle),
+                    // the payment side's buttons where the mouse reaches them (the topmost control at each one's middle),
                     // and a click there does its work (the whole bill on credit)
                     got.Add(string.Join(" ", new[] { "MandehToNaghd", "MandehToNesiyeh", "MandehToCart", "EnteghalToNaghd", "EnteghalVajheNesiyeh", "EnteghalToCart", "ZakhirehForiNoPrint", "SendToPos", "DellOneRow", "DellAllRow" }.Where(name =>
                     {
@@ -368,7 +368,7 @@ namespace Welvevik.Sales.Tests
             finally { Clean(); }
         }
 
-        /// <summary> issue 52: the quick sale's payment side shows no button whose layout item it hides (simpleButton1) </summary>
+        /// <summary> the quick sale's payment side shows no button whose layout item it hides (simpleButton1) </summary>
         [Fact]
         public void QuickSaleShowsNoButtonItsLayoutHides()
         {
@@ -403,7 +403,7 @@ namespace Welvevik.Sales.Tests
             finally { Clean(); }
         }
 
-        /// <summary> issue 89: a restaurant quick sale changed by another user while open for Edit is refused at its save, its rows
+        /// <summary> a restaurant quick sale changed by another user while open for Edit is refused at its save, its rows
         /// and their draft kept on the form </summary>
         [Fact]
         public void RestaurantQuickSaleChangedByAnotherUserIsRefusedWithItsDraftKept()
@@ -454,7 +454,7 @@ namespace Welvevik.Sales.Tests
             }
         }
 
-        /// <summary> issue 89: a row of one receipt deleted from the restaurant quick sale (its question answered Yes) takes that
+        /// <summary> a row of one receipt deleted from the restaurant quick sale (its question answered Yes) takes that
         /// receipt's rows only, not another receipt's </summary>
         [Fact]
         public void QuickSaleRowOfAReceiptDeletesThatReceiptOnly()
@@ -477,7 +477,7 @@ namespace Welvevik.Sales.Tests
             finally { db.Answer = DialogResult.OK; }
         }
 
-        /// <summary> issue 91: the same in the second quick-sale form (InvoiceS2Form): a receipt's row deleted takes that receipt's rows only </summary>
+        /// <summary> the same in the second quick-sale form (InvoiceS2Form): a receipt's row deleted takes that receipt's rows only </summary>
         [Fact]
         public void SecondQuickSaleRowOfAReceiptDeletesThatReceiptOnly()
         {
@@ -530,7 +530,7 @@ namespace Welvevik.Sales.Tests
             Assert.Equal(2, rows);
         }
 
-        /// <summary> issue 89: a product discounted by value but without a discount percent, its code typed twice into a new sale that sums repeated items:
+        /// <summary> a product discounted by value but without a discount percent, its code typed twice into a new sale that sums repeated items:
         /// its one summed row takes no discount, as a new row takes none </summary>
         [Fact]
         public void SaleSummingARepeatedCodeTakesNoValueDiscountWithoutAPercent()
@@ -606,7 +606,7 @@ namespace Welvevik.Sales.Tests
             }
         }
 
-        /// <summary> issue 52: each caption of the invoice headers stands right of its own box: the sale (also narrowed, and its text-less last-number button showing its tip), the restaurant
+        /// <summary> each caption of the invoice headers stands right of its own box: the sale (also narrowed, and its text-less last-number button showing its tip), the restaurant
         /// invoice, the restaurant quick sale and the second quick sale with its code search (its name search's Ctrl+N beside the name), each from its list's New </summary>
         [Fact]
         public void InvoiceHeadersPairEachCaptionWithItsBox()
@@ -640,7 +640,7 @@ namespace Welvevik.Sales.Tests
             Assert.True(unpaired.Count == 0, string.Join(", ", unpaired));
         }
 
-        /// <summary> issue 73: a restaurant quick sale's print, with the play-centre kit, shows a line's work time: 10:00 to 11:30 at one is 90 minutes </summary>
+        /// <summary> a restaurant quick sale's print, with the play-centre kit, shows a line's work time: 10:00 to 11:30 at one is 90 minutes </summary>
         [Fact]
         public void QuickSalePrintShowsALinesWorkTime()
         {
@@ -665,7 +665,7 @@ namespace Welvevik.Sales.Tests
             finally { SplashForm._Kit = ""; form.Close(); Clean(); }
         }
 
-        /// <summary> issue 85: a kiosk quick sale's print rows (GetInvoiceSGridDtos), with the play-centre kit, keep a line's work time within one day: 10:00 to 11:30 at one is 90 minutes </summary>
+        /// <summary> a kiosk quick sale's print rows (GetInvoiceSGridDtos), with the play-centre kit, keep a line's work time within one day: 10:00 to 11:30 at one is 90 minutes </summary>
         [Fact]
         public void KioskQuickSalePrintKeepsASameDayWorkTime()
         {
@@ -682,7 +682,7 @@ namespace Welvevik.Sales.Tests
             finally { SplashForm._Kit = ""; Clean(); }
         }
 
-        /// <summary> issue 85: the hourly chart's sum of a user's quick sales, on a machine whose calendar is not Gregorian (th-TH), takes the day's sale as it does under any other culture </summary>
+        /// <summary> the hourly chart's sum of a user's quick sales, on a machine whose calendar is not Gregorian (th-TH), takes the day's sale as it does under any other culture </summary>
         [Fact]
         public void HourlyChartSumsTheDaysQuickSaleUnderAThaiCalendar()
         {

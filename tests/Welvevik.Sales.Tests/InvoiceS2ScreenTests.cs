@@ -72,7 +72,7 @@ namespace Welvevik.Sales.Tests
             }
         }
 
-        /// <summary> issue 91: with the SubServer kit a code that matches no product, product code or unit barcode says «کد یافت نشد»
+        /// <summary> with the SubServer kit a code that matches no product, product code or unit barcode says «کد یافت نشد»
         /// and adds no line (it went on to the insert with an empty product) </summary>
         [Fact]
         public void SubServerUnknownCodeAddsNoLine()
@@ -111,7 +111,7 @@ namespace Welvevik.Sales.Tests
             Assert.Equal("وزن منفی", caption);
         }
 
-        /// <summary> issue 52: the last sale's bar and the restore-from menu show their items' captions, as the first-commit designers give them;
+        /// <summary> the last sale's bar and the restore-from menu show their items' captions, as the first-commit designers give them;
         /// the bar reads right to left as the form's other rows: its caption is its rightmost item </summary>
         [Fact]
         public void LastSaleBarAndRestoreMenuCaptionTheirItems()

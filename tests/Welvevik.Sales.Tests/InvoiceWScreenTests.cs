@@ -102,7 +102,7 @@ namespace Welvevik.Sales.Tests
             db.Sql("delete from SpeedInvoiceItem where SpeedInvoiceId = " + id + " delete from SpeedInvoiceAdjustment where SpeedInvoiceId = " + id + " delete from SpeedInvoice where SpeedInvoiceId = " + id);
         }
 
-        /// <summary> issue 93: an edited return that another user saved meanwhile is not taken as saved: the user is told and the form keeps the edit;
+        /// <summary> an edited return that another user saved meanwhile is not taken as saved: the user is told and the form keeps the edit;
         /// one that another user deleted meanwhile is told as deleted </summary>
         [Fact]
         public void ReturnChangedOrDeletedElsewhereIsNotTakenAsSaved()
@@ -149,7 +149,7 @@ namespace Welvevik.Sales.Tests
             Assert.True(deleted.Contains("حذف شده"), "deleted elsewhere: " + deleted);
         }
 
-        /// <summary> issue 93: a DIBAL gathering code too short for the receipt and scale numbers (12 characters, default window) is refused with a message, not an unhandled exception </summary>
+        /// <summary> a DIBAL gathering code too short for the receipt and scale numbers (12 characters, default window) is refused with a message, not an unhandled exception </summary>
         [Fact]
         public void ShortDibalGatheringCodeIsRefusedWithAMessage()
         {
@@ -180,7 +180,7 @@ namespace Welvevik.Sales.Tests
         }
 
         /// <summary> the header spans the form above the financial panel: the party code box and its caption are inside it, the party name's caption clear of the code's button;
-        /// issue 5: the financial panel's buttons are in view as the form opens (the topmost control at each one's middle is the button), the two its layout hides are not shown </summary>
+        /// the financial panel's buttons are in view as the form opens (the topmost control at each one's middle is the button), the two its layout hides are not shown </summary>
         [Fact]
         public void ReturnHeaderAndPaymentSideShowTheirControls()
         {

@@ -108,7 +108,7 @@ namespace Welvevik.Sales.Tests
         }
 
         /// <summary>
-        /// issue 93: on a SubServer kit, where no quick product definition is offered, a code typed in a new waste
+        /// on a SubServer kit, where no quick product definition is offered, a code typed in a new waste
         /// invoice that matches nothing is reported as not found and adds no line, instead of reaching the insert
         /// with an empty product
         /// </summary>

@@ -61,7 +61,7 @@ insert into Setup1 (Name, BooleanValue, IntegerValue) values ('IsDefaultCustIdFo
             "delete from MyPcDefault where Name = 'KioskConnectedPosId'\ndelete from Setup1 where Name in ('IsDefaultCustIdForFac', 'DefaultCustIdForFac')\ndelete from PcCategory\ndelete from PCShenaseh where Shenaseh = 7");
 
         /// <summary>
-        /// issue 42: the exit password set in the kiosk settings lets both kiosks close, another keeps them open; issue 45: on a
+        /// the exit password set in the kiosk settings lets both kiosks close, another keeps them open; on a
         /// company from the first-start rows the page opens whole, with its defaults
         /// </summary>
         [Fact]
@@ -131,7 +131,7 @@ insert into Setup1 (Name, BooleanValue, IntegerValue) values ('IsDefaultCustIdFo
         }
 
         /// <summary>
-        /// issue 34: the kiosk's sale, opened from the main window's kitchen tools, is paid by the card terminal of its
+        /// the kiosk's sale, opened from the main window's kitchen tools, is paid by the card terminal of its
         /// bank account (one on the network, played here: it reads the request and approves with "resp" 0) and saved
         /// as a quick sale of its two items; with an empty cart nothing goes to the terminal
         /// </summary>
@@ -184,7 +184,7 @@ insert into Setup1 (Name, BooleanValue, IntegerValue) values ('IsDefaultCustIdFo
         }
 
         /// <summary>
-        /// issue 37: the tile kiosk's sale, opened from the main window's kitchen tools and paid by card, is saved once the terminal
+        /// the tile kiosk's sale, opened from the main window's kitchen tools and paid by card, is saved once the terminal
         /// approves as the kiosks save theirs, a quick sale of its two items; the terminal stand-ins never approve, so the
         /// approval is given where the terminal's answer comes in (its payment panel), before the stand-in's refusal arrives
         /// </summary>
@@ -226,7 +226,7 @@ insert into Setup1 (Name, BooleanValue, IntegerValue) values ('IsDefaultCustIdFo
         }
 
         /// <summary>
-        /// issue 91: a kiosk tile tapped twice counts what the basket already holds, so a tea with one left in stock is sold
+        /// a kiosk tile tapped twice counts what the basket already holds, so a tea with one left in stock is sold
         /// once (the second tap refused), and a coffee with a fixed discount but no discount percent gets no discount on its
         /// second tap either, as on its first
         /// </summary>

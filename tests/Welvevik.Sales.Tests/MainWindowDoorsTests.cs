@@ -15,7 +15,7 @@ using static Welvevik.Screens.Tests.Screens;
 
 namespace Welvevik.Sales.Tests
 {
-    /// <summary> issue 38: the quick-sale and invoice screens the main window's items open, over records of their own </summary>
+    /// <summary> the quick-sale and invoice screens the main window's items open, over records of their own </summary>
     [Collection("screens")]
     public class MainWindowDoorsTests
     {

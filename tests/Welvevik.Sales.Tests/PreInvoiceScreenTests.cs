@@ -116,7 +116,7 @@ namespace Welvevik.Sales.Tests
         }
 
         /// <summary>
-        /// issue 89: the intermediary box ticked on a new pro-forma whose customer another user has since deleted offers an
+        /// the intermediary box ticked on a new pro-forma whose customer another user has since deleted offers an
         /// intermediary without an error; a new price typed on a line with two decimal points is refused, the line's price kept
         /// </summary>
         [Fact]
@@ -223,7 +223,7 @@ namespace Welvevik.Sales.Tests
         }
 
         /// <summary>
-        /// issue 95: the settlement's number dialog with its invoice number box emptied refuses the confirm without an
+        /// the settlement's number dialog with its invoice number box emptied refuses the confirm without an
         /// error and stays open
         /// </summary>
         [Fact]

@@ -95,7 +95,7 @@ namespace Welvevik.Sales.Tests
         }
 
         /// <summary>
-        /// issue 91: on a SubServer kit, where no quick product definition is offered, a code that matches nothing
+        /// on a SubServer kit, where no quick product definition is offered, a code that matches nothing
         /// is reported as not found instead of reaching the insert with an empty product (a null dereference)
         /// </summary>
         [Fact]
@@ -124,7 +124,7 @@ namespace Welvevik.Sales.Tests
         }
 
         /// <summary>
-        /// issue 91: a quantity over the invoices' limit typed into a quick sale's line and refused by No at the
+        /// a quantity over the invoices' limit typed into a quick sale's line and refused by No at the
         /// limit's question (asked once) leaves the line's quantity as it was and sets the open cell back to it
         /// </summary>
         [Fact]

@@ -106,7 +106,7 @@ namespace Welvevik.Sales.Tests
         }
 
         /// <summary>
-        /// issue 77: a product sold past its stock is broken down at the till's approval (AutoTajziyeh) out of a product whose
+        /// a product sold past its stock is broken down at the till's approval (AutoTajziyeh) out of a product whose
         /// breakdown formula yields two of it a run: three sold with none in stock take two runs, not six
         /// </summary>
         [Fact]

@@ -130,7 +130,7 @@ namespace Welvevik.Screens.Tests
         }
 
         /// <summary>
-        /// issue 33: a new order's parts lie inside their panels (the price fields above OK/cancel); two raw materials
+        /// a new order's parts lie inside their panels (the price fields above OK/cancel); two raw materials
         /// typed into its grid (the code in the new-item row, Enter, the product picked in the search window, its OK) get their labels printed
         /// </summary>
         [Fact]
@@ -315,7 +315,7 @@ namespace Welvevik.Screens.Tests
             list.Close();
         }
 
-        /// <summary> issue 75: a scale's form refused once closes by its close box; a port typed in Persian digits is saved as its number </summary>
+        /// <summary> a scale's form refused once closes by its close box; a port typed in Persian digits is saved as its number </summary>
         [Fact]
         public void AMahakScaleFormClosesAfterARefusalAndTakesAPortInPersianDigits()
         {

@@ -18,7 +18,7 @@ using static Welvevik.Screens.Tests.Screens;
 
 namespace Welvevik.Screens.Tests
 {
-    /// <summary> issue 30: screens worked as a user works them, by the mouse and the keyboard </summary>
+    /// <summary> screens worked as a user works them, by the mouse and the keyboard </summary>
     [Collection("screens")]
     public class InputTests
     {
@@ -57,7 +57,7 @@ namespace Welvevik.Screens.Tests
             Assert.Equal(1, clicks);
         }
 
-        /// <summary> issue 95: a whole-number dialog confirmed with its box emptied stays open to be corrected, and its cancel still closes it </summary>
+        /// <summary> a whole-number dialog confirmed with its box emptied stays open to be corrected, and its cancel still closes it </summary>
         [Fact]
         public void AnEmptiedWholeNumberIsRefusedAndTheDialogStaysOpen()
         {
@@ -252,7 +252,7 @@ namespace Welvevik.Screens.Tests
             return g;
         }
 
-        /// <summary> issue 37: a quantity typed into a quick sale's line reaches the quantity editor's handler: the line is recomputed and saved with it </summary>
+        /// <summary> a quantity typed into a quick sale's line reaches the quantity editor's handler: the line is recomputed and saved with it </summary>
         [Fact]
         public void AQuantityTypedIntoALineRecomputesItAndIsSaved()
         {
@@ -338,7 +338,7 @@ namespace Welvevik.Screens.Tests
             return anbar;
         }
 
-        /// <summary> issue 48: a code typed into a purchase line and Enter open the code search under the cell; its list takes the keys: Down and Enter pick the second match, Escape or a click on the form outside it close it picking nothing </summary>
+        /// <summary> a code typed into a purchase line and Enter open the code search under the cell; its list takes the keys: Down and Enter pick the second match, Escape or a click on the form outside it close it picking nothing </summary>
         [Fact]
         public void TheCodeSearchOpensUnderItsCellAndTakesTheKeys()
         {
@@ -375,7 +375,7 @@ namespace Welvevik.Screens.Tests
             Assert.False(open, "Enter, Escape and a click outside close the search");
         }
 
-        /// <summary> issue 52: each search shows its list from the first match, though the last pick was further down; Enter's pick leaves its match focused </summary>
+        /// <summary> each search shows its list from the first match, though the last pick was further down; Enter's pick leaves its match focused </summary>
         [Fact]
         public void TheCodeSearchShowsEachNewListFromItsFirstMatch()
         {
@@ -406,7 +406,7 @@ namespace Welvevik.Screens.Tests
             Assert.Equal(0, focused);
         }
 
-        /// <summary> issue 37: a grid's columns made from its rows take the captions their data class gives; a lookup column shows the name it looks up; a second code typed into the new-item row makes a second line </summary>
+        /// <summary> a grid's columns made from its rows take the captions their data class gives; a lookup column shows the name it looks up; a second code typed into the new-item row makes a second line </summary>
         [Fact]
         public void GridsShowTheirDataCaptionsAndTheNamesTheyLookUp()
         {
@@ -444,7 +444,7 @@ namespace Welvevik.Screens.Tests
                 form.Close();
                 db.Answer = DialogResult.OK;
             });
-            // issue 65: the purchase return as the invoice list's New opens it shows a typed line's product by the name its lookup gives
+            // the purchase return as the invoice list's New opens it shows a typed line's product by the name its lookup gives
             var list = Open(new Welvevik.WinUI.List.InvoiceList(false, 'F', ' '));
             object returned = null;
             Dialog<InvoiceXForm>(Get<DevExpress.XtraBars.BarManager>(list, "barManager1").Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == "فاکتور برگشت از خرید").PerformClick, form =>
@@ -465,7 +465,7 @@ namespace Welvevik.Screens.Tests
             Assert.Equal(new object[] { "name-1", "name-2" }, codes);
         }
 
-        /// <summary> issue 93: a price typed above the limit into a purchase-return line is asked once; No refuses it and the line keeps its price </summary>
+        /// <summary> a price typed above the limit into a purchase-return line is asked once; No refuses it and the line keeps its price </summary>
         [Fact]
         public void APriceAboveTheLimitAnsweredNoIsRefused()
         {
@@ -516,7 +516,7 @@ namespace Welvevik.Screens.Tests
             Assert.Equal(500m, Convert.ToDecimal(after));
         }
 
-        /// <summary> issue 37: the music album's status bar keeps its designed height, its items all shown, its splitter where its designer put it before the window had its size </summary>
+        /// <summary> the music album's status bar keeps its designed height, its items all shown, its splitter where its designer put it before the window had its size </summary>
         [Fact]
         public void TheMusicAlbumsStatusBarAndSplitterKeepTheirDesign()
         {

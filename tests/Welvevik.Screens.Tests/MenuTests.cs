@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Welvevik.Screens.Tests
 {
-    /// <summary> issue 11: every item of the main menu that opens a screen opens it </summary>
+    /// <summary> every item of the main menu that opens a screen opens it </summary>
     [Collection("screens")]
     public class MenuTests
     {

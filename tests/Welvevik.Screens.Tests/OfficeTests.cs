@@ -38,7 +38,7 @@ namespace Welvevik.Screens.Tests
             Assert.Equal(new[] { first, second }, Column(list, column));
         }
 
-        /// <summary> issue 59: the printing house's statuses and the office sections from the main window's items; a section opens for Edit without an error </summary>
+        /// <summary> the printing house's statuses and the office sections from the main window's items; a section opens for Edit without an error </summary>
         [Fact]
         public void StatusesAndOfficeSectionsAreKeptThroughTheirListsFromTheMainWindow()
         {

@@ -211,7 +211,7 @@ namespace Welvevik.Screens.Tests
             }
         }
 
-        /// <summary> a product's picture saved by the form's OK and by its other save button (Enseraf's, which closes it) is the image's bytes alone, nothing after it (issue 73) </summary>
+        /// <summary> a product's picture saved by the form's OK and by its other save button (Enseraf's, which closes it) is the image's bytes alone, nothing after it </summary>
         [Fact]
         public void ProductPictureIsSavedAsTheImageAlone()
         {

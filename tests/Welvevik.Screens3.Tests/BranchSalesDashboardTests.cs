@@ -13,9 +13,9 @@ using static Welvevik.Screens.Tests.Screens;
 namespace Welvevik.Screens3.Tests
 {
     /// <summary>
-    /// the branch sales dashboard, opened from the main window beside the branches (issue 34): two branches' sales, as
+    /// the branch sales dashboard, opened from the main window beside the branches: two branches' sales, as
     /// the sync leaves them in the central database (CentralVelmeRiaDB on the server the settings name), show in the
-    /// report of those branches and in each of its reports by hour, weekday, month and season (issue 37)
+    /// report of those branches and in each of its reports by hour, weekday, month and season
     /// </summary>
     [Collection("screens")]
     public class BranchSalesDashboardTests
@@ -65,7 +65,7 @@ namespace Welvevik.Screens3.Tests
             }
         }
 
-        // «دریافت اطلاعات از شعب» of the quick sales (issue 42): two branches' archived quick sales, with the Shamsi date
+        // «دریافت اطلاعات از شعب» of the quick sales: two branches' archived quick sales, with the Shamsi date
         // the archive writes, are copied to the centre and marked taken, and a branch whose database is missing is reported failed
         [Fact]
         public void QuickSalesFetchCopiesTwoBranchesAndReportsAFailedOne()

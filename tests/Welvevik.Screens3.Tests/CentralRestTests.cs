@@ -9,7 +9,7 @@ using static Welvevik.Screens.Tests.Screens;
 namespace Welvevik.Screens3.Tests
 {
     /// <summary>
-    /// issue 42, point 10: an install that is not the main server (a sub-server) gets a branch's database from the central
+    /// an install that is not the main server (a sub-server) gets a branch's database from the central
     /// REST server, the stand-in .ci/services starts on 127.0.0.1:18091 over the branch records of the main server welvevik1
     /// </summary>
     [Collection("screens")]

@@ -13,7 +13,7 @@ namespace Welvevik.Screens3.Tests
     {
         public SettingsPagesScrollTests(Welvevik.Screens.Tests.Screens db) { }
 
-        /// <summary> issue 45: scrolled to one end or the other, each box of the security page stands whole beside the vertical scroll bar, and a click on it ticks it </summary>
+        /// <summary> scrolled to one end or the other, each box of the security page stands whole beside the vertical scroll bar, and a click on it ticks it </summary>
         [Fact]
         public void EachBoxOfTheSecurityPageIsWholeAtAnEndOfItsScroll()
         {

@@ -116,7 +116,7 @@ namespace Welvevik.Screens3.Tests
             Assert.Contains(new UserDA().FindDTO(" where IsActive = 1 "), u => u.UserName == "فروشنده" && u.UserPassword == "123");
         }
 
-        /// <summary> issue 52: the users' rights tree gives each node a tick box; two rights ticked with the mouse are saved and ticked again at the next opening </summary>
+        /// <summary> the users' rights tree gives each node a tick box; two rights ticked with the mouse are saved and ticked again at the next opening </summary>
         [Fact]
         public void RightsTickedWithTheMouseInTheUsersTreeAreSaved()
         {
@@ -166,7 +166,7 @@ namespace Welvevik.Screens3.Tests
             return (settings, Get<SplitContainerControl>(settings, "splitContainerControl1").Panel2.Controls[0]);
         }
 
-        /// <summary> issue 42: the security page's passwords are saved under the key its Load reads them with, so the settings window opens again </summary>
+        /// <summary> the security page's passwords are saved under the key its Load reads them with, so the settings window opens again </summary>
         [Fact]
         public void TheSettingsWindowOpensAgainAfterTheSecurityPageIsSaved()
         {
@@ -182,7 +182,7 @@ namespace Welvevik.Screens3.Tests
             settings.Close();
         }
 
-        /// <summary> issue 45: the SMS page's take-away switch is saved and ticked again at the next opening; a take-away quick sale to a party with a mobile then queues its SMS </summary>
+        /// <summary> the SMS page's take-away switch is saved and ticked again at the next opening; a take-away quick sale to a party with a mobile then queues its SMS </summary>
         [Fact]
         public void TheTakeAwaySmsSwitchOfTheSmsPageQueuesTheSaleSms()
         {
@@ -215,7 +215,7 @@ namespace Welvevik.Screens3.Tests
             }
         }
 
-        /// <summary> issue 42: a cost-centre slip's "delete all rows" takes the delete-row password saved on the security page from a user who is no supervisor, and refuses another </summary>
+        /// <summary> a cost-centre slip's "delete all rows" takes the delete-row password saved on the security page from a user who is no supervisor, and refuses another </summary>
         [Fact]
         public void TheDeleteRowPasswordOfTheSecurityPageIsTaken()
         {
@@ -248,7 +248,7 @@ namespace Welvevik.Screens3.Tests
             }
         }
 
-        /// <summary> issue 77: a fixed cash-back amount emptied or typed with two dots, left and confirmed, is refused with a message, no exception </summary>
+        /// <summary> a fixed cash-back amount emptied or typed with two dots, left and confirmed, is refused with a message, no exception </summary>
         [Fact]
         public void AnEmptyOrUnreadableFixedCashBackAmountIsRefused()
         {
@@ -272,7 +272,7 @@ namespace Welvevik.Screens3.Tests
             form.Close();
         }
 
-        /// <summary> issue 77: a decimal point typed alone into the lottery page's start number saves nothing; the number typed over it is saved </summary>
+        /// <summary> a decimal point typed alone into the lottery page's start number saves nothing; the number typed over it is saved </summary>
         [Fact]
         public void TheLotteryStartNumberTakesANumberTypedOverAPoint()
         {
@@ -288,7 +288,7 @@ namespace Welvevik.Screens3.Tests
             Assert.Equal(25, new SoftwareSettingDA().GetIdByName("LotteryStartNumber"));
         }
 
-        /// <summary> issue 77: the tax page's test key maker, answered with a failed status and an error page that is not JSON, says the call failed </summary>
+        /// <summary> the tax page's test key maker, answered with a failed status and an error page that is not JSON, says the call failed </summary>
         [Fact]
         public void TheTestKeyMakerSaysAFailedAnswerThatIsNotJsonFailed()
         {
@@ -336,7 +336,7 @@ namespace Welvevik.Screens3.Tests
             Assert.Contains(db.Messages, m => m.Contains("دریافت اطلاعات ناموفق بود"));
         }
 
-        /// <summary> issue 85: a user given the print rights of the consignment store's receipts and issues (حواله ورود و خروج امانی, in the kit with delivery slips) in the users' rights tree keeps them once saved </summary>
+        /// <summary> a user given the print rights of the consignment store's receipts and issues (حواله ورود و خروج امانی, in the kit with delivery slips) in the users' rights tree keeps them once saved </summary>
         [Fact]
         public void AUsersPrintRightsOfTheConsignmentSlipsAreSaved()
         {

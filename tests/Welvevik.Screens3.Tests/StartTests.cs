@@ -15,7 +15,7 @@ using static Welvevik.Screens.Tests.Screens;
 
 namespace Welvevik.Screens3.Tests
 {
-    /// <summary> issue 23: the start's company choice and restore, and the parts of the main window it joins </summary>
+    /// <summary> the start's company choice and restore, and the parts of the main window it joins </summary>
     [Collection("screens")]
     public class StartTests
     {
@@ -81,7 +81,7 @@ namespace Welvevik.Screens3.Tests
         }
 
         /// <summary>
-        /// issue 33: the transfer of documents, opened from the menu, takes a voucher on a party that the other company
+        /// the transfer of documents, opened from the menu, takes a voucher on a party that the other company
         /// lacks there with the party, and says nothing of it
         /// </summary>
         [Fact]
@@ -140,7 +140,7 @@ namespace Welvevik.Screens3.Tests
         }
 
         /// <summary>
-        /// issue 79: a voucher whose cheque has no bank is not transferred, so neither is the cheque's collection voucher,
+        /// a voucher whose cheque has no bank is not transferred, so neither is the cheque's collection voucher,
         /// and the report marks the stop as a failure
         /// </summary>
         [Fact]
@@ -295,7 +295,7 @@ namespace Welvevik.Screens3.Tests
         }
 
         /// <summary>
-        /// the scheduler opens; both music album items open the album (issue 33), which keeps a file picked in
+        /// the scheduler opens; both music album items open the album, which keeps a file picked in
         /// MultimediaForm with its bytes, edits it, makes a play list of it and deletes both
         /// </summary>
         [Fact]
@@ -353,7 +353,7 @@ namespace Welvevik.Screens3.Tests
         }
 
         /// <summary>
-        /// issue 42: behind the lock check the start shows the date and time form when the general settings page asks for
+        /// behind the lock check the start shows the date and time form when the general settings page asks for
         /// it (answered Cancel here: the clock stays), and not otherwise
         /// </summary>
         [Fact]

@@ -11,7 +11,7 @@ using static Welvevik.Screens.Tests.Screens;
 
 namespace Welvevik.Stock.Tests
 {
-    /// <summary> issue 38: the products' screens the main window's items open, each worked with two products of its own </summary>
+    /// <summary> the products' screens the main window's items open, each worked with two products of its own </summary>
     [Collection("screens")]
     public class MainWindowDoorsTests
     {
@@ -71,7 +71,7 @@ namespace Welvevik.Stock.Tests
             finally { SplashForm._Kit = ""; }
         }
 
-        /// <summary> issue 77: a saved layout of the branches' products that a supervisor made stays when an ordinary user deletes it </summary>
+        /// <summary> a saved layout of the branches' products that a supervisor made stays when an ordinary user deletes it </summary>
         [Fact]
         public void BranchProductLayoutOfASupervisorIsKeptFromAnOrdinaryUser()
         {
@@ -192,7 +192,7 @@ namespace Welvevik.Stock.Tests
             Assert.Contains("83", rows);
         }
 
-        /// <summary> a gift item's quantity too large for its number refused by its OK, the form kept open (issue 73) </summary>
+        /// <summary> a gift item's quantity too large for its number refused by its OK, the form kept open </summary>
         [Fact]
         public void GiftItemWithTooLargeAQuantityIsRefused()
         {

@@ -17,7 +17,7 @@ using static Welvevik.Stock.Tests.Windows;
 
 namespace Welvevik.Stock.Tests
 {
-    /// <summary> the screens the product, stock count, transfer, kitchen and branch lists open for their rows (issue 38) </summary>
+    /// <summary> the screens the product, stock count, transfer, kitchen and branch lists open for their rows </summary>
     public partial class StockScreenTests
     {
         /// <summary>
@@ -144,7 +144,7 @@ namespace Welvevik.Stock.Tests
             Welvevik.Tests.Database.Run(Welvevik.Tests.Database.Server + "Initial Catalog=master;Pooling=false;", "DROP DATABASE [" + offline + "]");
         }
 
-        /// <summary> issue 71: the branch's mover run again (a new invoice since) copies the branches, units and groups only once,
+        /// <summary> the branch's mover run again (a new invoice since) copies the branches, units and groups only once,
         /// with no "already filled" error, and moves the new invoice </summary>
         [Fact]
         public void BranchOfflineInvoicesMovedAgainCopyTheBaseInformationOnce()

@@ -137,7 +137,7 @@ namespace Welvevik.Tests
             Assert.Equal(-300m, Account("903", "73"));
             Assert.Equal(100m, Account("601", "0007") - discounts);
 
-            // issue 62: a sale, a purchase and their returns of 1,000 with 60 tax and 30 levy: the tax and levy on the accounts the
+            // a sale, a purchase and their returns of 1,000 with 60 tax and 30 levy: the tax and levy on the accounts the
             // VAT screen reads (the settings' defaults: 403-0002 and 403-0001 for sales, 107-0002 and 107-0001 for purchases), a return's on the other side
             db.Scalar("update Product set SarfaslIdForBarForosh = SarfaslIdForForosh, SarfaslIdForBarKharid = SarfaslIdForForosh where ProductId = " + product);
             foreach (var (type, col, side) in new[] { ('F', "403", -1m), ('Y', "403", 1m), ('K', "107", 1m), ('X', "107", -1m) })
@@ -205,7 +205,7 @@ namespace Welvevik.Tests
             dest = invoiceDA.GetById(dest.InvoiceId);
             Assert.Equal(600m, Dec("select sum(Bed) from SanadDetail where SanadId = " + source.SanadId));
 
-            // issue 81: the return edited so that no line has a cost rewrites its voucher without the old 600
+            // the return edited so that no line has a cost rewrites its voucher without the old 600
             source.InvoiceItem.First().AvePurchasePrice = 0;
             invoiceDA.UpdateHavalehBargashtiMHazineh(source, dest, out int code);
             Assert.True(code == 0, string.Join("\n", db.Messages));
@@ -275,7 +275,7 @@ namespace Welvevik.Tests
             dest = invoiceDA.GetById(dest.InvoiceId);
             Assert.Equal(600m, Dec("select sum(Bed) from SanadDetail where SanadId = " + source.SanadId));
 
-            // issue 81: the transfer edited so that no line has a cost rewrites its voucher without the old 600
+            // the transfer edited so that no line has a cost rewrites its voucher without the old 600
             source.InvoiceItem.First().AvePurchasePrice = 0;
             invoiceDA.UpdateHavalehMHazineh(source, dest, out int code);
             Assert.True(code == 0, string.Join("\n", db.Messages));

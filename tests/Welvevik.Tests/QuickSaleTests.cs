@@ -55,7 +55,7 @@ namespace Welvevik.Tests
         }
 
         /// <summary>
-        /// issue 85: a quick sale with a scanned bill linked to it (SpeedInvoice_Ghabz) is deleted from its list's delete
+        /// a quick sale with a scanned bill linked to it (SpeedInvoice_Ghabz) is deleted from its list's delete
         /// with the link, not kept by it
         /// </summary>
         [Fact]
@@ -80,7 +80,7 @@ namespace Welvevik.Tests
         }
 
         /// <summary>
-        /// issue 85: a cashier's returned cash (SumNaghdBarghashtiOfUserId, shown by the till approval) counts his final
+        /// a cashier's returned cash (SumNaghdBarghashtiOfUserId, shown by the till approval) counts his final
         /// quick-sale returns only, not one still temporary
         /// </summary>
         [Fact]
