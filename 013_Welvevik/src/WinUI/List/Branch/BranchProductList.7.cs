@@ -183,52 +183,52 @@ namespace Welvevik.WinUI.List.Branch
                 // and 15 gives StepLine. An index of -1, or anything past 15, falls back to Bar.
                 switch (comboBoxEdit_SimpleSeriesType.SelectedIndex)
                 {
-                    case (int)0:
+                    case 0:
                         series1 = new SimpleSeries(SimpleSeriesType.Area);
                         break;
-                    case (int)1:
+                    case 1:
                         series1 = new SimpleSeries(SimpleSeriesType.Bar);
                         break;
-                    case (int)2:
+                    case 2:
                         series1 = new SimpleSeries(SimpleSeriesType.FullStackedArea);
                         break;
-                    case (int)3:
+                    case 3:
                         series1 = new SimpleSeries(SimpleSeriesType.FullStackedBar);
                         break;
-                    case (int)4:
+                    case 4:
                         series1 = new SimpleSeries(SimpleSeriesType.FullStackedLine);
                         break;
-                    case (int)5:
+                    case 5:
                         series1 = new SimpleSeries(SimpleSeriesType.FullStackedSplineArea);
                         break;
-                    case (int)6:
+                    case 6:
                         series1 = new SimpleSeries(SimpleSeriesType.Line);
                         break;
-                    case (int)7:
+                    case 7:
                         series1 = new SimpleSeries(SimpleSeriesType.Point);
                         break;
-                    case (int)8:
+                    case 8:
                         series1 = new SimpleSeries(SimpleSeriesType.Spline);
                         break;
-                    case (int)9:
+                    case 9:
                         series1 = new SimpleSeries(SimpleSeriesType.SplineArea);
                         break;
-                    case (int)10:
+                    case 10:
                         series1 = new SimpleSeries(SimpleSeriesType.StackedArea);
                         break;
-                    case (int)11:
+                    case 11:
                         series1 = new SimpleSeries(SimpleSeriesType.StackedBar);
                         break;
-                    case (int)12:
+                    case 12:
                         series1 = new SimpleSeries(SimpleSeriesType.StackedLine);
                         break;
-                    case (int)13:
+                    case 13:
                         series1 = new SimpleSeries(SimpleSeriesType.StackedSplineArea);
                         break;
-                    case (int)14:
+                    case 14:
                         series1 = new SimpleSeries(SimpleSeriesType.StepArea);
                         break;
-                    case (int)15:
+                    case 15:
                         series1 = new SimpleSeries(SimpleSeriesType.StepLine);
                         break;
                     default:
@@ -422,52 +422,52 @@ namespace Welvevik.WinUI.List.Branch
                 // and 15 gives StepLine. An index of -1, or anything past 15, falls back to Bar.
                 switch (comboBoxEdit_SimpleSeriesType.SelectedIndex)
                 {
-                    case (int)0:
+                    case 0:
                         series1 = new SimpleSeries(SimpleSeriesType.Area);
                         break;
-                    case (int)1:
+                    case 1:
                         series1 = new SimpleSeries(SimpleSeriesType.Bar);
                         break;
-                    case (int)2:
+                    case 2:
                         series1 = new SimpleSeries(SimpleSeriesType.FullStackedArea);
                         break;
-                    case (int)3:
+                    case 3:
                         series1 = new SimpleSeries(SimpleSeriesType.FullStackedBar);
                         break;
-                    case (int)4:
+                    case 4:
                         series1 = new SimpleSeries(SimpleSeriesType.FullStackedLine);
                         break;
-                    case (int)5:
+                    case 5:
                         series1 = new SimpleSeries(SimpleSeriesType.FullStackedSplineArea);
                         break;
-                    case (int)6:
+                    case 6:
                         series1 = new SimpleSeries(SimpleSeriesType.Line);
                         break;
-                    case (int)7:
+                    case 7:
                         series1 = new SimpleSeries(SimpleSeriesType.Point);
                         break;
-                    case (int)8:
+                    case 8:
                         series1 = new SimpleSeries(SimpleSeriesType.Spline);
                         break;
-                    case (int)9:
+                    case 9:
                         series1 = new SimpleSeries(SimpleSeriesType.SplineArea);
                         break;
-                    case (int)10:
+                    case 10:
                         series1 = new SimpleSeries(SimpleSeriesType.StackedArea);
                         break;
-                    case (int)11:
+                    case 11:
                         series1 = new SimpleSeries(SimpleSeriesType.StackedBar);
                         break;
-                    case (int)12:
+                    case 12:
                         series1 = new SimpleSeries(SimpleSeriesType.StackedLine);
                         break;
-                    case (int)13:
+                    case 13:
                         series1 = new SimpleSeries(SimpleSeriesType.StackedSplineArea);
                         break;
-                    case (int)14:
+                    case 14:
                         series1 = new SimpleSeries(SimpleSeriesType.StepArea);
                         break;
-                    case (int)15:
+                    case 15:
                         series1 = new SimpleSeries(SimpleSeriesType.StepLine);
                         break;
                     default:
