@@ -5,7 +5,7 @@ using System.Linq;
 namespace Welvevik.WinUI.Forms
 {
     /// <summary>
-    /// The invoice InvoiceWForm's record navigator (InvoiceWForm.21) shows: its code, date and
+    /// The invoice InvoiceWForm's record navigator (InvoiceWForm.UpdateData) shows: its code, date and
     /// state, the charge, discount, tax, cost and installation on the whole invoice, the paid
     /// amounts and its product lines. A null percent means the invoice has no such line.
     /// </summary>

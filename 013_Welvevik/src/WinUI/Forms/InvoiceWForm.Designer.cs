@@ -517,7 +517,7 @@ namespace Welvevik.WinUI.Forms
     public partial class InvoiceWForm : MySimpleBasedSizableForm
     {
         #region Record navigator's controls
-        // Written by the record-navigator overrides of InvoiceWForm.21.cs (UpdateButtons,
+        // Written by the record-navigator overrides of InvoiceWForm.UpdateData.cs (UpdateButtons,
         // BeginUpdateData, EndUpdateData); nothing in the program calls those overrides, so these
         // controls are created and named but placed on no panel.
         private TextEdit deCode_Sanad;
@@ -1375,7 +1375,7 @@ namespace Welvevik.WinUI.Forms
             this.barSubItem_RestoreFrom.Caption = "فراخوانی اقلام از ...";
             this.barToggleSwitchItem_SecondMonitor.Caption = "مانیتور دوم";
             //
-            // gridControl1: the invoice rows (columns come from the data source, InvoiceWForm.2)
+            // gridControl1: the invoice rows (columns come from the data source, InvoiceWForm.ConstructorAndAutoSave)
             //
             this.gridControl1.Dock = DockStyle.Fill;
             this.gridControl1.MainView = this.gridView1;
@@ -1516,7 +1516,7 @@ namespace Welvevik.WinUI.Forms
             this.xtraTabControl_Category.Dock = DockStyle.Fill;
             this.xtraTabControl_Sarbarg.Dock = DockStyle.Fill;
             //
-            // dockPanel_PosScaleDibal: holds the scale panel the form adds when the scale is used (InvoiceWForm.7)
+            // dockPanel_PosScaleDibal: holds the scale panel the form adds when the scale is used (InvoiceWForm.LoadAndGridSetup)
             //
             this.dockPanel_PosScaleDibal.Dock = DockingStyle.Right;
             this.dockPanel_PosScaleDibal.Width = 260;

@@ -1,7 +1,7 @@
 namespace Welvevik.WinUI.Forms
 {
     /// <summary>
-    /// Imported by InvoiceSForm.31.cs with `using static Welvevik.WinUI.Forms.LodingForm`; that file calls none of
+    /// Imported by InvoiceSForm.UnitAndWarehouseEditors.cs with `using static Welvevik.WinUI.Forms.LodingForm`; that file calls none of
     /// its members, so it holds none yet.
     /// </summary>
     public static class LodingForm

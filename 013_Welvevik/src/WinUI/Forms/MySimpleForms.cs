@@ -1,7 +1,7 @@
 namespace Welvevik.WinUI.Forms
 {
     /// <summary>
-    /// Imported by BranchSefareshForm_part1.cs with `using static Welvevik.WinUI.Forms.MySimpleForms`; that file calls none of
+    /// Imported by BranchSefareshForm.RepositoryItems.cs with `using static Welvevik.WinUI.Forms.MySimpleForms`; that file calls none of
     /// its members, so it holds none yet.
     /// </summary>
     public static class MySimpleForms
