@@ -193,10 +193,10 @@ namespace DevExpress.XtraReports.UserDesigner {
             DesignerTransaction tran = serviceProvider.GetService<IDesignerHost>().CreateTransaction(
                 string.Format("Set property '{0}'", propertyName));
             try {
-                IComponentChangeService cc = serviceProvider.GetService<IComponentChangeService>();
+                IComponentChangeService changeService = serviceProvider.GetService<IComponentChangeService>();
                 // Both the bindings and the style property are announced, so undo captures each
                 // and property grids refresh.
-                XRControlDesignerBase.RaiseComponentsChanging(cc, components, new[] { "ExpressionBindings", stylePropertyName });
+                XRControlDesignerBase.RaiseComponentsChanging(changeService, components, new[] { "ExpressionBindings", stylePropertyName });
                 foreach(object component in components) {
                     XRControl control = component as XRControl;
                     if(control != null) {
@@ -208,8 +208,8 @@ namespace DevExpress.XtraReports.UserDesigner {
                         }
                     }
                 }
-                XRControlDesignerBase.RaiseComponentsChanged(cc, components, stylePropertyName);
-                XRControlDesignerBase.RaiseComponentsChanged(cc, components, "ExpressionBindings");
+                XRControlDesignerBase.RaiseComponentsChanged(changeService, components, stylePropertyName);
+                XRControlDesignerBase.RaiseComponentsChanged(changeService, components, "ExpressionBindings");
                 tran.Commit();
             } catch {
                 tran.Cancel();
@@ -220,8 +220,8 @@ namespace DevExpress.XtraReports.UserDesigner {
             DesignerTransaction tran = serviceProvider.GetService<IDesignerHost>().CreateTransaction(
                 string.Format("Set property '{0}'", fieldName));
             try {
-                IComponentChangeService cc = serviceProvider.GetService<IComponentChangeService>();
-                XRControlDesignerBase.RaiseComponentsChanging(cc, components, new[] { "ExpressionBindings" });
+                IComponentChangeService changeService = serviceProvider.GetService<IComponentChangeService>();
+                XRControlDesignerBase.RaiseComponentsChanging(changeService, components, new[] { "ExpressionBindings" });
                 // Clears the base property and every bindable sub-property in every described
                 // event.
                 foreach(XRControl component in components.OfType<XRControl>()) {
@@ -232,7 +232,7 @@ namespace DevExpress.XtraReports.UserDesigner {
                         }
                     }
                 }
-                XRControlDesignerBase.RaiseComponentsChanged(cc, components);
+                XRControlDesignerBase.RaiseComponentsChanged(changeService, components);
                 tran.Commit();
             } catch {
                 tran.Cancel();
