@@ -309,7 +309,7 @@ namespace Welvevik.MODEL.DA
 
         public Col_Moien_TafziliDATA GetCol_Moien_TafziliByAccountId(int AccountId)
         {
-            Col_Moien_TafziliDATA ss = new Col_Moien_TafziliDATA();
+            Col_Moien_TafziliDATA accountCodes = new Col_Moien_TafziliDATA();
 
             using (SqlConnection cn = new SqlConnection(_ConSTR))
             {
@@ -335,21 +335,21 @@ namespace Welvevik.MODEL.DA
                             int Tafzili_Code = dr.GetOrdinal("Tafzili_Code");
 
                             if (!dr.IsDBNull(Col_Code))
-                                ss.Col_Code = dr.GetString(Col_Code);
+                                accountCodes.Col_Code = dr.GetString(Col_Code);
                             if (!dr.IsDBNull(Moien_Code))
-                                ss.Moien_Code = dr.GetString(Moien_Code);
+                                accountCodes.Moien_Code = dr.GetString(Moien_Code);
                             if (!dr.IsDBNull(Tafzili_Code))
-                                ss.Tafzili_Code = dr.GetString(Tafzili_Code);
+                                accountCodes.Tafzili_Code = dr.GetString(Tafzili_Code);
                         }
                     }
                     catch (Exception ex)
                     {
-                        ss = null;
+                        accountCodes = null;
                         XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                     }
                 }
             }
-            return ss;
+            return accountCodes;
         }
 
         public List<BankAccountsDATA> FindCustomerAllBankAccounts(int CustomerId, bool withMessage)
@@ -1643,12 +1643,12 @@ namespace Welvevik.MODEL.DA
                                 i = false;
                                 trn.Rollback();
 
-                                string ss = exInner.Message;
-                                if (ss.IndexOf("FK_CheckNumbers_BankAccounts") >= 0)
+                                string message = exInner.Message;
+                                if (message.IndexOf("FK_CheckNumbers_BankAccounts") >= 0)
                                 {
-                                    ss = "کاربر گرامی :\nبدلیل اینکه برای این حساب بانکی ، دسته چک تعریف نموده اید ، نمی توانید آنرا حذف نمایید";
+                                    message = "کاربر گرامی :\nبدلیل اینکه برای این حساب بانکی ، دسته چک تعریف نموده اید ، نمی توانید آنرا حذف نمایید";
                                 }
-                                XtraMessageBox.Show(ss, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                                XtraMessageBox.Show(message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                             }
                         }
                     }
@@ -2084,7 +2084,7 @@ namespace Welvevik.MODEL.DA
         public List<Welvevik.MODEL.DapperDTO.BankAccountsDTO> FindDTOByDapper(string Criteria)
         {
 
-            List<Welvevik.MODEL.DapperDTO.BankAccountsDTO> xx = new List<Welvevik.MODEL.DapperDTO.BankAccountsDTO>();
+            List<Welvevik.MODEL.DapperDTO.BankAccountsDTO> bankAccounts = new List<Welvevik.MODEL.DapperDTO.BankAccountsDTO>();
             try
             {                            
                 using (IDbConnection cn = new SqlConnection(_ConSTR))
@@ -2097,14 +2097,14 @@ namespace Welvevik.MODEL.DA
                                         ",dbo.BankAccounts.Col_Code+dbo.BankAccounts.Moien_Code+dbo.BankAccounts.Tafzili_Code AS AccountSarfaslCode, dbo.BankAccounts.DarJaryanVosoolCode,dbo.BankAccounts.AsnadPardakhtaniCode " +
                                     "FROM         dbo.BankAccounts INNER JOIN " +
                                     "dbo.Banks ON dbo.BankAccounts.BankId = dbo.Banks.BankId " + Criteria;
-                    xx = cn.Query<Welvevik.MODEL.DapperDTO.BankAccountsDTO>(qry).ToList();
+                    bankAccounts = cn.Query<Welvevik.MODEL.DapperDTO.BankAccountsDTO>(qry).ToList();
                 }
             }
             catch (Exception ex)
             {
                 XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
             }
-            return xx;
+            return bankAccounts;
         }
 
         public IList<BankAccountsDTO> FindDTO(string Criteria)
