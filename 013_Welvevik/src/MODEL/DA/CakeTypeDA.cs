@@ -129,9 +129,9 @@ namespace Welvevik.MODEL.DA
                 int len1 = objCakeTypeDATA.MyTimeStamp.GetLength(0);
                 for (int i = 0; i < len1; i++)
                 {
-                    string tt1 = MyCakeType.MyTimeStamp.GetValue(i).ToString();
-                    string tt2 = objCakeTypeDATA.MyTimeStamp.GetValue(i).ToString();
-                    if (tt1 != tt2)
+                    string savedStamp = MyCakeType.MyTimeStamp.GetValue(i).ToString();
+                    string currentStamp = objCakeTypeDATA.MyTimeStamp.GetValue(i).ToString();
+                    if (savedStamp != currentStamp)
                     {
                         NetWorkCode = 1;
                         return;
