@@ -178,9 +178,9 @@ namespace Welvevik.MODEL.DA
                 int len1 = objCallerIdLogDATA.MyTimeStamp.GetLength(0);
                 for (int i = 0; i < len1; i++)
                 {
-                    string tt1 = CallerIdLogData.MyTimeStamp.GetValue(i).ToString();
-                    string tt2 = objCallerIdLogDATA.MyTimeStamp.GetValue(i).ToString();
-                    if (tt1 != tt2)
+                    string savedStamp = CallerIdLogData.MyTimeStamp.GetValue(i).ToString();
+                    string currentStamp = objCallerIdLogDATA.MyTimeStamp.GetValue(i).ToString();
+                    if (savedStamp != currentStamp)
                     {
                         NetWorkCode = 1;
                         return;
