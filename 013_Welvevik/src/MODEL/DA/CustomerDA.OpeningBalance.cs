@@ -62,9 +62,9 @@ namespace Welvevik.MODEL.DA
             int count = myDBCustomer.MyTimeStamp.GetLength(0);
             for (int i = 0; i < count; i++)
             {
-                string ss = myCustomer.MyTimeStamp.GetValue(i).ToString();
-                string si = myDBCustomer.MyTimeStamp.GetValue(i).ToString();
-                if (ss != si)
+                string savedStamp = myCustomer.MyTimeStamp.GetValue(i).ToString();
+                string currentStamp = myDBCustomer.MyTimeStamp.GetValue(i).ToString();
+                if (savedStamp != currentStamp)
                 {
                     NetWorkCode = 1;//  ' تغییر همزمان
                     return;
