@@ -567,14 +567,14 @@ namespace Welvevik.MODEL.DA
                         catch (Exception ex)
                         {
                             _Transaction.Rollback();
-                            string ss = ex.Message;
-                            if (ss.IndexOf("FK_InvoiceItemHavalehOutItem_InvoiceItemHavalehInItem")>0)
+                            string message = ex.Message;
+                            if (message.IndexOf("FK_InvoiceItemHavalehOutItem_InvoiceItemHavalehInItem")>0)
                             {
                                 Go_dell = true;
                             }
                             else
                             {
-                                XtraMessageBox.Show(ss, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                                XtraMessageBox.Show(message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                             }
 
                          
