@@ -289,12 +289,12 @@ namespace Welvevik.MODEL.DA
 
 
 
-            SoftwareSettingDA ss = new SoftwareSettingDA();
-            int UpVersionKitchenIdId = ss.GetIdByName("KitchenIdOfCustomerPaper");
+            SoftwareSettingDA softwareSettingDA = new SoftwareSettingDA();
+            int UpVersionKitchenIdId = softwareSettingDA.GetIdByName("KitchenIdOfCustomerPaper");
             if (resultOK && KitchenId > 0 && KitchenId == UpVersionKitchenIdId)
             {
-                ss.UpdateBool("DoPrintOfCustomerPaper", false);
-                ss.UpdateId("KitchenIdOfCustomerPaper", 0);
+                softwareSettingDA.UpdateBool("DoPrintOfCustomerPaper", false);
+                softwareSettingDA.UpdateId("KitchenIdOfCustomerPaper", 0);
                 XtraMessageBox.Show("کاربر گرامی : \n\nدر تنظیمات نرم افزار آشپزخانه مربوط به چاپ کاغذ حذف شده است "
                              , " ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
@@ -356,12 +356,12 @@ namespace Welvevik.MODEL.DA
 
             if (resultOK)
             {
-                SoftwareSettingDA ss = new SoftwareSettingDA();
-                int UpVersionKitchenIdId = ss.GetIdByName("KitchenIdOfCustomerPaper");
+                SoftwareSettingDA softwareSettingDA = new SoftwareSettingDA();
+                int UpVersionKitchenIdId = softwareSettingDA.GetIdByName("KitchenIdOfCustomerPaper");
                 if (KitchenId == UpVersionKitchenIdId)
                 {
-                    ss.UpdateBool("DoPrintOfCustomerPaper", false);
-                    ss.UpdateId("KitchenIdOfCustomerPaper", 0);
+                    softwareSettingDA.UpdateBool("DoPrintOfCustomerPaper", false);
+                    softwareSettingDA.UpdateId("KitchenIdOfCustomerPaper", 0);
                 }
             }
 
