@@ -79,20 +79,20 @@ namespace Welvevik.MODEL.DA
         /// <summary> whether the sub-group exists in the database of connectionString (a transfer's target) </summary>
         public bool IsValidProductSubGroupId(string connectionString, int ProductSubGroupId)
         {
-            int ss = 0;
+            int foundId = 0;
             try
             {
                 using (IDbConnection db = new SqlConnection(connectionString))
                 {
                     string _Query = " SELECT     ISNULL(ProductSubGroupId,0) AS ProductSubGroupId  FROM  dbo.ProductSubGroup  WHERE     (ProductSubGroupId = @ProductSubGroupId)";
-                    ss = db.Query<int>(_Query, new { ProductSubGroupId = ProductSubGroupId }).FirstOrDefault();
+                    foundId = db.Query<int>(_Query, new { ProductSubGroupId = ProductSubGroupId }).FirstOrDefault();
                 }
             }
             catch (Exception ex)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, @"خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
-            return ss > 0;
+            return foundId > 0;
         }
 
         /// <summary> copies the sub-group, keeping its id, into the database of connectionString; false on failure </summary>
