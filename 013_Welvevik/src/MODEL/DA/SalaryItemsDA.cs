@@ -132,10 +132,10 @@ namespace Welvevik.MODEL.DA
 
             for (int counter = 0; counter < theLengthOfTimeStamp; counter++)
             {
-                string ssss = salaryItems.myTimeStamp.GetValue(counter).ToString();
-                string ttttt = theCurrentData.myTimeStamp.GetValue(counter).ToString();
+                string savedStamp = salaryItems.myTimeStamp.GetValue(counter).ToString();
+                string currentStamp = theCurrentData.myTimeStamp.GetValue(counter).ToString();
 
-                if (ssss != ttttt)
+                if (savedStamp != currentStamp)
                 {
                     NetWorkCode = 1;
                     return;
