@@ -131,10 +131,10 @@ namespace Welvevik.MODEL.DA
 
             for (int counter = 0; counter < theLengthOfTimeStamp; counter++)
             {
-                string ssss = SanadCommentData.MyTimeStamp.GetValue(counter).ToString();
-                string ttttt = theCurrentData.MyTimeStamp.GetValue(counter).ToString();
+                string savedStamp = SanadCommentData.MyTimeStamp.GetValue(counter).ToString();
+                string currentStamp = theCurrentData.MyTimeStamp.GetValue(counter).ToString();
 
-                if (ssss != ttttt)
+                if (savedStamp != currentStamp)
                 {
                     NetWorkCode = 1;
                     return;
