@@ -19,13 +19,13 @@ namespace Welvevik.MODEL.DA
         public bool IsValidSarfaslId(string connectionString, int SarfaslId, bool withMessage = false)
         {
             bool result = false;
-            int ss = 0;
+            int foundId = 0;
             try
             {
                 using (IDbConnection db = new SqlConnection(connectionString))
                 {
                     string _Query = " SELECT     ISNULL(SarfaslId,0) AS SarfaslId  FROM  dbo.Sarfasl  WHERE     (SarfaslId = @SarfaslId)";
-                    ss = db.QuerySingleOrDefault<int>(_Query, new { SarfaslId = SarfaslId }, null, null, CommandType.Text);
+                    foundId = db.QuerySingleOrDefault<int>(_Query, new { SarfaslId = SarfaslId }, null, null, CommandType.Text);
                 }
             }
             catch (Exception ex)
@@ -35,7 +35,7 @@ namespace Welvevik.MODEL.DA
                     DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, @"خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 }
             }
-            if (ss > 0) { result = true; };
+            if (foundId > 0) { result = true; };
             return result;
 
         }
