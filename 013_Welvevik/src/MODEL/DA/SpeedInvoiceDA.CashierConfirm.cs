@@ -893,8 +893,8 @@ namespace Welvevik.MODEL.DA
                 {
                     // Reached only when the user has no saved sales of this type on this date. The
                     // manager is warned, and then saved returns (type 'W') are checked.
-                    var cc = userDa.GetUserNameByUserId(UserId);
-                    XtraMessageBox.Show("کاربر " + cc + " فروش ذخیره شده ای ندارد ", " هشدار به مدیر ", MessageBoxButtons.OK,
+                    var userName = userDa.GetUserNameByUserId(UserId);
+                    XtraMessageBox.Show("کاربر " + userName + " فروش ذخیره شده ای ندارد ", " هشدار به مدیر ", MessageBoxButtons.OK,
                MessageBoxIcon.Warning);
                     // The count of saved returns of type 'W' on the same date decides the result.
                     var tmpCountBargashtDelete = FindForooshRoozanehDTO(UserId, 'W', _MiladiFromDate).Count;
@@ -904,7 +904,7 @@ namespace Welvevik.MODEL.DA
                     // returns false.
                     if (tmpCountBargashtDelete == 0)
                     {
-                        XtraMessageBox.Show("کاربر " + cc + " برگشت از فروش ذخیره شده ای ندارد ", " هشدار به مدیر ", MessageBoxButtons.OK,
+                        XtraMessageBox.Show("کاربر " + userName + " برگشت از فروش ذخیره شده ای ندارد ", " هشدار به مدیر ", MessageBoxButtons.OK,
                  MessageBoxIcon.Warning);
                         return true;
                     }
