@@ -75,9 +75,9 @@ namespace Welvevik.MODEL.DA
             int myLenght = stiData2.MyTimeStamp.GetLength(0);
             for (int i = 0; i <= myLenght - 1; i++)
             {
-                string AA = stiData.MyTimeStamp.GetValue(i).ToString();
-                string BB = stiData2.MyTimeStamp.GetValue(i).ToString();
-                if (!(AA == BB))
+                string savedStamp = stiData.MyTimeStamp.GetValue(i).ToString();
+                string currentStamp = stiData2.MyTimeStamp.GetValue(i).ToString();
+                if (!(savedStamp == currentStamp))
                 {
                     NetWorkCode = 1;
                     return;
