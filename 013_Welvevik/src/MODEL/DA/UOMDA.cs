@@ -54,20 +54,20 @@ namespace Welvevik.MODEL.DA
         /// <summary> whether the unit exists in the database of connectionString (a transfer's target) </summary>
         public bool IsValidUOMId(string connectionString, int UOMId)
         {
-            int ss = 0;
+            int foundId = 0;
             try
             {
                 using (IDbConnection db = new SqlConnection(connectionString))
                 {
                     string _Query = " SELECT     ISNULL(UOMId,0) AS UOMId  FROM  dbo.UOM  WHERE     (UOMId = @UOMId)";
-                    ss = db.Query<int>(_Query, new { UOMId = UOMId }).FirstOrDefault();
+                    foundId = db.Query<int>(_Query, new { UOMId = UOMId }).FirstOrDefault();
                 }
             }
             catch (Exception ex)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, @"خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
-            return ss > 0;
+            return foundId > 0;
         }
 
         /// <summary> copies the unit, keeping its id, into the database of connectionString; false on failure </summary>
