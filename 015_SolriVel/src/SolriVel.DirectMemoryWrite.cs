@@ -54,74 +54,74 @@ namespace SolriVel
 							}
 						}
 						byte x = 0x27;
-						byte[] aa = new byte[0x27];
-						aa[0] = this.UniqueCodePC;
-						aa[2] = 0x27;
-						aa[3] = 0x46;
-						aa[4] = (byte)System.Math.Floor((double)(memoryNumber / 0x100));
-						aa[5] = (byte)(memoryNumber % 0x100);
-						aa[6] = (byte)(170 + memoryType);
+						byte[] frame = new byte[0x27];
+						frame[0] = this.UniqueCodePC;
+						frame[2] = 0x27;
+						frame[3] = 0x46;
+						frame[4] = (byte)System.Math.Floor((double)(memoryNumber / 0x100));
+						frame[5] = (byte)(memoryNumber % 0x100);
+						frame[6] = (byte)(170 + memoryType);
 						this.ConvertShopDir2Index(memoryName, false);
-						aa[7] = this.KeyArray[0];
-						aa[8] = this.KeyArray[1];
-						aa[9] = this.KeyArray[2];
-						aa[10] = this.KeyArray[3];
-						aa[11] = this.KeyArray[4];
-						aa[12] = this.KeyArray[5];
-						aa[13] = this.KeyArray[6];
-						aa[14] = this.KeyArray[7];
-						aa[15] = this.KeyArray[8];
-						aa[0x10] = this.KeyArray[9];
-						aa[0x11] = this.KeyArray[10];
-						aa[0x12] = this.KeyArray[11];
-						aa[0x13] = this.KeyArray[12];
-						aa[20] = this.KeyArray[13];
-						aa[0x15] = this.KeyArray[14];
+						frame[7] = this.KeyArray[0];
+						frame[8] = this.KeyArray[1];
+						frame[9] = this.KeyArray[2];
+						frame[10] = this.KeyArray[3];
+						frame[11] = this.KeyArray[4];
+						frame[12] = this.KeyArray[5];
+						frame[13] = this.KeyArray[6];
+						frame[14] = this.KeyArray[7];
+						frame[15] = this.KeyArray[8];
+						frame[0x10] = this.KeyArray[9];
+						frame[0x11] = this.KeyArray[10];
+						frame[0x12] = this.KeyArray[11];
+						frame[0x13] = this.KeyArray[12];
+						frame[20] = this.KeyArray[13];
+						frame[0x15] = this.KeyArray[14];
 						// The unit price is sent as three big-endian bytes. For 99999: 99999 / 256
-						// = 390, giving aa[0x16] = 1 and aa[0x17] = 134, and 99999 % 256 = 159.
+						// = 390, giving frame[0x16] = 1 and frame[0x17] = 134, and 99999 % 256 = 159.
 						double num = System.Math.Floor((double)(unitPrice / ((uint)0x100)));
-						aa[0x16] = (byte)System.Math.Floor((double)(num / 256.0));
-						aa[0x17] = (byte)(num % 256.0);
-						aa[0x18] = (byte)(unitPrice % ((uint)0x100));
+						frame[0x16] = (byte)System.Math.Floor((double)(num / 256.0));
+						frame[0x17] = (byte)(num % 256.0);
+						frame[0x18] = (byte)(unitPrice % ((uint)0x100));
 
 						// gPrice and gWeight are each written as four big-endian bytes, filled
 						// from the low byte upward.
-						aa[0x1c] = (byte)(gPrice % ((uint)0x100));
+						frame[0x1c] = (byte)(gPrice % ((uint)0x100));
 						num = System.Math.Floor((double)(gPrice / ((uint)0x100)));
-						aa[0x1b] = (byte)(num % 256.0);
+						frame[0x1b] = (byte)(num % 256.0);
 						num = System.Math.Floor((double)(num / 256.0));
-						aa[0x1a] = (byte)(num % 256.0);
+						frame[0x1a] = (byte)(num % 256.0);
 						num = System.Math.Floor((double)(num / 256.0));
-						aa[0x19] = (byte)(num % 256.0);
-						aa[0x20] = (byte)(gWeight % ((uint)0x100));
+						frame[0x19] = (byte)(num % 256.0);
+						frame[0x20] = (byte)(gWeight % ((uint)0x100));
 						num = System.Math.Floor((double)(gWeight / ((uint)0x100)));
-						aa[0x1f] = (byte)(num % 256.0);
+						frame[0x1f] = (byte)(num % 256.0);
 						num = System.Math.Floor((double)(num / 256.0));
-						aa[30] = (byte)(num % 256.0);
+						frame[30] = (byte)(num % 256.0);
 						num = System.Math.Floor((double)(num / 256.0));
-						aa[0x1d] = (byte)(num % 256.0);
+						frame[0x1d] = (byte)(num % 256.0);
 						// Each two-digit pair of the barcode becomes one packed BCD byte, so the
 						// barcode must be digits only (byte.Parse throws otherwise). Only the
 						// first 12 characters are sent; a longer barcode is not rejected.
-						aa[0x21] = this.ConvertHexToDecimal(byte.Parse(barcode.Substring(0, 2)));
-						aa[0x22] = this.ConvertHexToDecimal(byte.Parse(barcode.Substring(2, 2)));
-						aa[0x23] = this.ConvertHexToDecimal(byte.Parse(barcode.Substring(4, 2)));
-						aa[0x24] = this.ConvertHexToDecimal(byte.Parse(barcode.Substring(6, 2)));
-						aa[0x25] = this.ConvertHexToDecimal(byte.Parse(barcode.Substring(8, 2)));
+						frame[0x21] = this.ConvertHexToDecimal(byte.Parse(barcode.Substring(0, 2)));
+						frame[0x22] = this.ConvertHexToDecimal(byte.Parse(barcode.Substring(2, 2)));
+						frame[0x23] = this.ConvertHexToDecimal(byte.Parse(barcode.Substring(4, 2)));
+						frame[0x24] = this.ConvertHexToDecimal(byte.Parse(barcode.Substring(6, 2)));
+						frame[0x25] = this.ConvertHexToDecimal(byte.Parse(barcode.Substring(8, 2)));
 						// A missing barcode ("-1" or blank) has already been turned into all zeros
 						// here. The final byte is sent as 0xff instead of 0x00 for it, so a real
 						// all-zero barcode is sent the same way.
 						if (barcode == "000000000000")
-							aa[0x26] = 0xff;
+							frame[0x26] = 0xff;
 						else
-							aa[0x26] = this.ConvertHexToDecimal(byte.Parse(barcode.Substring(10, 2)));
-						// The checksum is computed only after every other byte is set, while aa[1]
+							frame[0x26] = this.ConvertHexToDecimal(byte.Parse(barcode.Substring(10, 2)));
+						// The checksum is computed only after every other byte is set, while frame[1]
 						// is still zero. Any byte changed later would not be covered by it.
-						aa[1] = this.BSD(aa, "");
+						frame[1] = this.BSD(frame, "");
 						// Code page 0x4e8 is Windows-1256, the same one used to encode the name in
 						// ConvertShopDir2Index.
-						char[] aaa = Encoding.GetEncoding(0x4e8).GetChars(aa);
-						flag = this.sendTOcom(x, aaa);
+						char[] chars = Encoding.GetEncoding(0x4e8).GetChars(frame);
+						flag = this.sendTOcom(x, chars);
 						WriteToLogFile("WriteDirectMemory :" + flag.ToString(), "");
 						flag = this.TeminatingSendCommand(flag);
 					}
@@ -332,8 +332,8 @@ namespace SolriVel
 					{
 						// Centering pads on the left with half the free space: a 10-character text
 						// gets (48 - 10) / 2 = 19 spaces.
-						string aa = new string(' ', (int)System.Math.Floor((float)((48 - L) / 2)));
-						MyString = aa + MyString;
+						string padding = new string(' ', (int)System.Math.Floor((float)((48 - L) / 2)));
+						MyString = padding + MyString;
 						L = MyString.Length;
 					}
 				}
