@@ -76,7 +76,7 @@ namespace SolriVel
                     string st2 = "";
                     FillConvertStringToCodeDesimal(st4, ref st2);
 
-                    string[] ss = st2.Split(',');
+                    string[] codes = st2.Split(',');
 
                     st4 = Sharh.Trim();
                     st2 = "";
@@ -119,8 +119,8 @@ namespace SolriVel
                     // Only converted entries that exist are copied. A slot whose entry fails
                     // byte.TryParse is left at 0, and unused slots stay 0.
                     for (int i = 0; i < 15; i++)
-                        if (i < ss.Length)
-                            byte.TryParse(ss[i].ToString(), out aryByteStxLenBsdReplenish[i + 7]);
+                        if (i < codes.Length)
+                            byte.TryParse(codes[i].ToString(), out aryByteStxLenBsdReplenish[i + 7]);
 
                     aryByteStxLenBsdReplenish[22] = FiForooshLolowByte;
                     aryByteStxLenBsdReplenish[23] = FiForooshLohiByte;
@@ -155,7 +155,7 @@ namespace SolriVel
                     string st2 = "";
                     FillConvertStringToCodeDesimal(st4, ref st2);
 
-                    string[] ss = st2.Split(',');
+                    string[] codes = st2.Split(',');
 
                     st4 = Sharh.Trim();
                     st2 = "";
@@ -203,8 +203,8 @@ namespace SolriVel
                     aryByteStxLenBsdReplenish[6] = (Active == true) ? byte.Parse("170") : byte.Parse("255");
 
                     for (int i = 0; i < 20; i++)
-                        if (i < ss.Length)
-                            byte.TryParse(ss[i].ToString(), out aryByteStxLenBsdReplenish[i + 7]);
+                        if (i < codes.Length)
+                            byte.TryParse(codes[i].ToString(), out aryByteStxLenBsdReplenish[i + 7]);
 
                     // Slot 27 holds the barcode length, and slots 28–40 hold up to 13 barcode
                     // digits.
@@ -250,7 +250,7 @@ namespace SolriVel
                     string st2 = "";
                     FillConvertStringToCodeDesimal(st4, ref st2);
 
-                    string[] ss = st2.Split(',');
+                    string[] codes = st2.Split(',');
 
                     st4 = Sharh.Trim();
                     st2 = "";
@@ -302,8 +302,8 @@ namespace SolriVel
                     aryByteStxLenBsdReplenish[6] = (Active == true) ? byte.Parse("170") : byte.Parse("255");
 
                     for (int i = 0; i < 30; i++)
-                        if (i < ss.Length)
-                            byte.TryParse(ss[i].ToString(), out aryByteStxLenBsdReplenish[i + 7]);
+                        if (i < codes.Length)
+                            byte.TryParse(codes[i].ToString(), out aryByteStxLenBsdReplenish[i + 7]);
 
                     // Slot 37 holds the barcode length and slots 38–50 hold the digits. For "no
                     // barcode", slot 37 becomes 0 and slot 50 becomes 255.
@@ -450,7 +450,7 @@ namespace SolriVel
             string st2 = "";
             FillConvertStringToCodeDesimal(st4, ref st2);
 
-            string[] ss = st2.Split(',');
+            string[] codes = st2.Split(',');
 
             // On models 90–99, st2 is rebuilt with the Rongta conversion from the original string.
             // This replaces the result of the Persian-digit replacement above.
@@ -460,7 +460,7 @@ namespace SolriVel
                 FillConvertStringToCodeDesimalForRongta(str, ref st2);
             }
 
-            ss = st2.Split(',');
+            codes = st2.Split(',');
 
             byte LenCommand = 52;
 
@@ -468,7 +468,7 @@ namespace SolriVel
             {
                 // The length is the number of converted entries plus the 4 header bytes, so the
                 // packet is only as long as the name.
-                LenCommand = (byte)(ss.Length + 4);
+                LenCommand = (byte)(codes.Length + 4);
             }
 
             byte[] aryByteStxLenBsdShopName = new byte[LenCommand];
@@ -480,12 +480,12 @@ namespace SolriVel
             // and sent with whatever bytes were filled.
             try
             {
-                for (int i = 0; i < ss.Length; i++)
+                for (int i = 0; i < codes.Length; i++)
                 {
                     if (i >= LenCommand - 4)
                         break;
 
-                    byte.TryParse(ss[i].ToString(), out aryByteStxLenBsdShopName[i + 4]);
+                    byte.TryParse(codes[i].ToString(), out aryByteStxLenBsdShopName[i + 4]);
                 }
             }
             catch (Exception ex)
@@ -974,13 +974,13 @@ namespace SolriVel
             string st2 = "";
             FillConvertStringToCodeDesimal(Password, ref st2);
 
-            string[] ss = st2.Split(',');
+            string[] codes = st2.Split(',');
 
             // The password must convert to at least six comma-separated values that fit in a byte.
             // Otherwise the index or Convert.ToByte throws.
             for (byte j = 0; j < 6; j++)
             {
-                _aryByteStxLenBsdPasswoed[j + 4] = Convert.ToByte(ss[j]);
+                _aryByteStxLenBsdPasswoed[j + 4] = Convert.ToByte(codes[j]);
             }
 
             _aryByteStxLenBsdPasswoed[1] = BSD(_aryByteStxLenBsdPasswoed, "- _SetSettingsPassword -");
@@ -1055,11 +1055,11 @@ namespace SolriVel
             string st2 = "";
             FillConvertStringToCodeDesimal(Password, ref st2);
 
-            string[] ss = st2.Split(',');
+            string[] codes = st2.Split(',');
 
             for (byte j = 0; j < 6; j++)
             {
-                _aryByteStxLenBsdPasswoed[j + 4] = Convert.ToByte(ss[j]);
+                _aryByteStxLenBsdPasswoed[j + 4] = Convert.ToByte(codes[j]);
             }
 
             _aryByteStxLenBsdPasswoed[1] = BSD(_aryByteStxLenBsdPasswoed, "- _SetSettingsPassword -");
