@@ -107,7 +107,6 @@ namespace SolriVel
         /// </summary>
         public bool ReadDirectMemory(ushort memoryNumber)
         {
-            ushort mmm = memoryNumber;
             byte[] xxb = new byte[2];
             // On a little-endian machine BitConverter puts the low byte first, so xxb[1] is the
             // high byte; for memoryNumber 258 (0x0102) xxb is {2, 1} and the packet carries 1 then
@@ -205,7 +204,6 @@ namespace SolriVel
             NowTime = DateTime.Now;
             double diff = 0;
             bool TimedOut = false;
-            bool hhh = ActivationBusy;
             bool bad = false;
             WriteToLogFile("WaitForResponse : Before While=" + bStart.ToString(), "");
             int dcm = 0;
@@ -307,7 +305,6 @@ namespace SolriVel
             NowTime = DateTime.Now;
             double diff = 0;
             bool TimedOut = false;
-            bool hhh = ActivationBusy;
             bool bad = false;
             WriteToLogFile("WaitForResponse : Before While=" + bStart.ToString(), "");
             int dcm = 0;
@@ -396,7 +393,6 @@ namespace SolriVel
             NowTime = DateTime.Now;
             double diff = 0;
             bool TimedOut = false;
-            bool hhh = ActivationBusy;
             bool bad = false;
             WriteToLogFile("WaitForResponse : Before While=" + bStart.ToString(), "");
             int dcm = 0;
@@ -1015,14 +1011,14 @@ namespace SolriVel
                         }
                         else
                         {
-                            int jjj = buffer.Length;
-                            for (int i = 0; i < jjj; i++)
+                            int bufferLength = buffer.Length;
+                            for (int i = 0; i < bufferLength; i++)
                             {
                                 mySerialPort.Write(buffer, i, 1);
                                 System.Threading.Thread.Sleep(1);
                             }
                             mySerialPort.RtsEnable = false;
-                            for (int i = jjj; i < packetlength; i++)
+                            for (int i = bufferLength; i < packetlength; i++)
                             {
                                 mySerialPort.Write(buffer, i, 1);
                             }
