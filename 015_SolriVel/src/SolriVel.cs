@@ -302,7 +302,7 @@ namespace SolriVel
                 string str2 = ""; FillConvertStringToCodeDesimal(StrInput, ref str2);
                 // FillConvertStringToCodeDesimal yields a comma-separated list of decimal byte
                 // values.
-                string[] xxx = str2.Split(',');
+                string[] codes = str2.Split(',');
                 sendArr[0] = UniqueCodePC;
                 sendArr[1] = 0;
                 sendArr[2] = len;
@@ -313,12 +313,12 @@ namespace SolriVel
                 {
                     // Only the first 31 values are considered. Any exception while copying is
                     // swallowed, and the packet is still checksummed and sent.
-                    for (int i = 0; i < xxx.Length; i++)
+                    for (int i = 0; i < codes.Length; i++)
                         if (i <= 30)
                         {
                             // A value that fails Byte.TryParse leaves 0 in its slot, because the
                             // out argument is set to 0 on failure.
-                            bool ret = Byte.TryParse(xxx[i], out sendArr[i + 6]);
+                            bool ret = Byte.TryParse(codes[i], out sendArr[i + 6]);
                         }
                 }
                 catch (Exception ex) { }
@@ -427,17 +427,17 @@ namespace SolriVel
                 Byte[] sendArr = new Byte[10];
                 byte b1 = (byte)(Code / 256);
                 byte b0 = (byte)(Code % 256);
-                long iii = FiForoosh;
+                long remainingPrice = FiForoosh;
                 // The price is split most significant byte first, but stored low byte first. For
                 // example, 1,000,000 = 0x000F4240 gives i1 = 0x40, i2 = 0x42, i3 = 0x0F and i4 =
                 // 0.
-                byte i4 = (byte)(iii / (256 * 256 * 256));
-                iii = iii % (256 * 256 * 256);
-                byte i3 = (byte)(iii / (256 * 256));
-                iii = iii % (256 * 256);
-                byte i2 = (byte)(iii / (256));
-                iii = iii % (256);
-                byte i1 = (byte)(iii);
+                byte i4 = (byte)(remainingPrice / (256 * 256 * 256));
+                remainingPrice = remainingPrice % (256 * 256 * 256);
+                byte i3 = (byte)(remainingPrice / (256 * 256));
+                remainingPrice = remainingPrice % (256 * 256);
+                byte i2 = (byte)(remainingPrice / (256));
+                remainingPrice = remainingPrice % (256);
+                byte i1 = (byte)(remainingPrice);
 
                 sendArr[0] = UniqueCodePC;
                 sendArr[1] = 0;
@@ -622,7 +622,7 @@ namespace SolriVel
                 string StrInput = Sharh.Trim();
 
                 string str2 = ""; FillConvertStringToCodeDesimal(StrInput, ref str2);
-                string[] xxx = str2.Split(',');
+                string[] codes = str2.Split(',');
 
                 sendArr[0] = UniqueCodePC;
                 sendArr[1] = 0;
@@ -632,10 +632,10 @@ namespace SolriVel
                 sendArr[5] = b1;
                 try
                 {
-                    for (int i = 0; i < xxx.Length; i++)
+                    for (int i = 0; i < codes.Length; i++)
                         if (i <= 30)
                         {
-                            bool ret = Byte.TryParse(xxx[i], out sendArr[i + 6]);
+                            bool ret = Byte.TryParse(codes[i], out sendArr[i + 6]);
                         }
                 }
                 catch (Exception ex) { }
