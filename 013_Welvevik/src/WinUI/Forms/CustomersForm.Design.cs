@@ -11,7 +11,7 @@ namespace Welvevik.WinUI.Forms
         /// <summary>
         /// Must run last, because it ends init and resumes layout form-wide.
         /// </summary>
-        private void InitializeComponentPart5()
+        private void InitializeDistributionAndRfid()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomersForm));
             DevExpress.XtraEditors.ButtonsPanelControl.ButtonImageOptions buttonImageOptions5 = new DevExpress.XtraEditors.ButtonsPanelControl.ButtonImageOptions();

@@ -13,7 +13,7 @@ namespace Welvevik.WinUI.Forms
 {
     public partial class CustomersForm : MyNavigatedBasedForm
     {
-        private void InitializeComponentPart2()
+        private void InitializeAddressAndContact()
         {
             textEdit_TafziliCodeBed.Properties.Appearance.Options.UseFont = true;
             this.textEdit_TafziliCodeBed.Properties.MaxLength = 4;

@@ -6,7 +6,7 @@ namespace Welvevik.WinUI.Forms
         /// Lays out controls and wires handlers; commission percent starts at "0", five characters
         /// max.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeBankAndOtherTabs()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomersForm));
             DevExpress.XtraEditors.ButtonsPanelControl.ButtonImageOptions buttonImageOptions1 = new DevExpress.XtraEditors.ButtonsPanelControl.ButtonImageOptions();

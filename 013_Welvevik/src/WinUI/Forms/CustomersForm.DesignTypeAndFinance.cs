@@ -2,7 +2,7 @@ namespace Welvevik.WinUI.Forms
 {
     public partial class CustomersForm
     {
-        private void InitializeComponentPart3()
+        private void InitializeTypeAndFinance()
         {
             this.textEdit_FirstName.Properties.Appearance.Options.UseFont = true;
             this.textEdit_FirstName.Properties.MaxLength = 60;

@@ -673,10 +673,10 @@ namespace Welvevik.WinUI.Forms
             this.textEdit_TafziliCodeBed.Name = "textEdit_TafziliCodeBed";
             this.textEdit_TafziliCodeBed.Wellenia_ActivePlusMultiKeys = false;
             this.textEdit_TafziliCodeBed.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
+            this.InitializeAddressAndContact();
+            this.InitializeTypeAndFinance();
+            this.InitializeBankAndOtherTabs();
+            this.InitializeDistributionAndRfid();
         }
 
         #endregion
