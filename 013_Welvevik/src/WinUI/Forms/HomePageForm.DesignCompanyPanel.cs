@@ -10,7 +10,7 @@ namespace Welvevik.WinUI.Forms
 {
     public partial class HomePageForm : DevExpress.XtraBars.Ribbon.RibbonForm
     {
-        private void InitializeComponentPart7()
+        private void InitializeCompanyPanel()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(HomePageForm));
             labelControl_SerialNo.Appearance.Options.UseFont = true;

@@ -2,7 +2,7 @@ namespace Welvevik.WinUI.Forms
 {
     partial class HomePageForm
     {
-        private void InitializeComponentPart5()
+        private void InitializeMenuAndBars()
         {
             global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(global::Welvevik.WinUI.Forms.HomePageForm));
             this.bar3.CanDockStyle = DevExpress.XtraBars.BarCanDockStyle.Bottom;

@@ -2,7 +2,7 @@ namespace Welvevik.WinUI.Forms
 {
     partial class HomePageForm
     {
-		private void InitializeComponentPart2() {
+		private void InitializeDefinitionAndInvoiceRibbonButtons() {
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(HomePageForm));
 			// 
 			// ImportPakhshCustomerFromExcelFirstDoreh
@@ -679,9 +679,9 @@ namespace Welvevik.WinUI.Forms
 		/// <summary>
 		/// The ribbon items between AmaniCheck and barButtonItem_SecondMonitorSetting: captions,
 		/// ids, names and the ItemClick wiring to their handlers. Called from InitializeComponent
-		/// between Part2 and Part4.
+		/// between InitializeDefinitionAndInvoiceRibbonButtons and InitializeRibbonPages.
 		/// </summary>
-		private void InitializeComponentPart3() {
+		private void InitializeCheckAndReportRibbonButtons() {
 			this.AmaniCheck.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.AmaniCheck.ItemAppearance.Normal.Options.UseFont = true;
 			this.AmaniCheck.Name = "AmaniCheck";

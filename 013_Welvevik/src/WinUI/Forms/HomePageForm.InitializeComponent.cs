@@ -308,7 +308,7 @@ namespace Welvevik.WinUI.Forms
         /// <summary>
         /// Builds the whole form. Every component is constructed before any BeginInit or
         /// SuspendLayout call, so the property assignments that follow, and the
-        /// InitializeComponentPart2 to Part7 calls, can refer to any field. The Part calls run in
+        /// InitializeDefinitionAndInvoiceRibbonButtons to InitializeCompanyPanel calls, can refer to any field. The Part calls run in
         /// sequence after ImportPakhshCustomerFromExcelFirstDoreh has received only its Caption and
         /// Id (13), so they must stay last and in this order.
         /// </summary>
@@ -1186,12 +1186,12 @@ namespace Welvevik.WinUI.Forms
             // 
             this.ImportPakhshCustomerFromExcelFirstDoreh.Caption = "ورود اطلاعات طرف حساب از فایل اکسل";
             this.ImportPakhshCustomerFromExcelFirstDoreh.Id = 13;
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
-            this.InitializeComponentPart6();
-            this.InitializeComponentPart7();
+            this.InitializeDefinitionAndInvoiceRibbonButtons();
+            this.InitializeCheckAndReportRibbonButtons();
+            this.InitializeRibbonPages();
+            this.InitializeMenuAndBars();
+            this.InitializeSideMenu();
+            this.InitializeCompanyPanel();
         }
     }
 }

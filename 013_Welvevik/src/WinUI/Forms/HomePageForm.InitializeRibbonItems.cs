@@ -13,7 +13,7 @@ namespace Welvevik.WinUI.Forms
         /// <summary>
         /// Every field set here must already exist; a null one throws.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeRibbonPages()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(HomePageForm));
             barButtonItem_SecondMonitorSetting.ImageOptions.Image = (Image)resources.GetObject("barButtonItem_SecondMonitorSetting.ImageOptions.Image");

@@ -27,7 +27,7 @@ namespace Welvevik.WinUI.Forms
         /// navBarItem_ProductOrder, so reordering links changes what shows first. Image keys must
         /// match the form's resources.
         /// </summary>
-        private void InitializeComponentPart6()
+        private void InitializeSideMenu()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(HomePageForm));
             this.navBarGroup_Product.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
