@@ -7,7 +7,7 @@ namespace Welvevik.WinUI.Forms
     /// </summary>
     public partial class InvoiceFForm : MySimpleBasedSizableForm
     {
-        private void InitializeComponentPart3()
+        private void InitializeCallerIdAndButtons()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InvoiceFForm));
             this.barStaticItem1.ItemAppearance.Normal.Options.UseFont = true;

@@ -10,7 +10,7 @@ namespace Welvevik.WinUI.Forms
         /// description, the top panel (number, date, party, contact, user, cost centre), the bar
         /// manager with its status bar, and the events of those controls that the form's code handles.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializeDockPanels()
         {
             lookUpEdit_Vaseteh.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});

@@ -20,7 +20,7 @@ namespace Welvevik.WinUI.Forms
 {
     public partial class InvoiceFForm
     {
-        private void InitializeComponentPart4()
+        private void InitializeProductPopupAndGrid()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InvoiceFForm));
             DevExpress.Utils.SuperToolTip superToolTip1 = new DevExpress.Utils.SuperToolTip();

@@ -4,7 +4,7 @@ namespace Welvevik.WinUI.Forms
     {
         #region InitializeComponent
 
-        private void InitializeComponentPart5()
+        private void InitializeReportsAndAlert()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InvoiceFForm));
             this.stiReport_HavalehF.ReferencedAssemblies = new string[] {

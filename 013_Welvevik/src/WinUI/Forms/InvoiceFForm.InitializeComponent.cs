@@ -662,10 +662,10 @@ namespace Welvevik.WinUI.Forms
             this.textEdit_VasetehCode.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.textEdit_VasetehCode.Size = new System.Drawing.Size(159, 20);
             this.textEdit_VasetehCode.TabIndex = 17;
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
+            this.InitializeDockPanels();
+            this.InitializeCallerIdAndButtons();
+            this.InitializeProductPopupAndGrid();
+            this.InitializeReportsAndAlert();
         }
 
 
