@@ -2,7 +2,7 @@ namespace Welvevik.WinUI.Forms
 {
     partial class InvoiceKForm
     {
-        private void InitializeComponentPart4()
+        private void InitializeGridAndReports()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Welvevik.WinUI.Forms.InvoiceKForm));
             this.textEdit_ProductCodeInpopupContainerControlProductName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textEdit_ProductCodeInpopupContainerControlProductName_KeyDown);

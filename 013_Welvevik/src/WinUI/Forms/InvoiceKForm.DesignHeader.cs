@@ -2,7 +2,7 @@ namespace Welvevik.WinUI.Forms
 {
     public partial class InvoiceKForm : MySimpleBasedSizableForm
     {
-        void InitializeComponentPart2()
+        void InitializeHeader()
         {
             System.ComponentModel.ComponentResourceManager resources = 
                 new System.ComponentModel.ComponentResourceManager(typeof(InvoiceKForm));

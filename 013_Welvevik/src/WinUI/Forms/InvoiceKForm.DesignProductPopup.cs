@@ -5,7 +5,7 @@ namespace Welvevik.WinUI.Forms
 /// <summary>
 /// Configures toolbar commands and the product lookup popup; every control must already exist.
 /// </summary>
-private void InitializeComponentPart3()
+private void InitializeProductPopup()
 		{
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InvoiceKForm));
             DevExpress.Utils.SuperToolTip superToolTip1 = new DevExpress.Utils.SuperToolTip();

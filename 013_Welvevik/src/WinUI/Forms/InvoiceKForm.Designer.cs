@@ -678,9 +678,9 @@ namespace Welvevik.WinUI.Forms
             this.dockPanel1_Container.Controls.Add(this.labelControl_FewInvoiceOfCustomerInInvoiceForm);
             this.dockPanel1_Container.Controls.Add(this.lookUpEdit_Customer);
             this.dockPanel1_Container.Controls.Add(this.simpleButton_Customer);
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
+            this.InitializeHeader();
+            this.InitializeProductPopup();
+            this.InitializeGridAndReports();
         }
     }
 }
