@@ -28,7 +28,7 @@ namespace Welvevik.WinUI.Forms
 		/// popupContainerControl_ProductCode ends up frontmost. The bar dock controls sit furthest
 		/// back, dock first and keep the outer edges.
 		/// </summary>
-		private void InitializeComponentPart8()
+		private void InitializeReportsAndAlerts()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InvoiceSForm));
 			((DevExpress.XtraEditors.BaseControl)(this.simpleButton_Line5)).LookAndFeel.Style = DevExpress.LookAndFeel.LookAndFeelStyle.Flat;

@@ -29,7 +29,7 @@ namespace Welvevik.WinUI.Forms
         /// caller-ID line buttons. Images are fetched by string keys from the form's resources, so
         /// each key must exist there.
         /// </summary>
-        private void InitializeComponentPart7()
+        private void InitializeGridAndScale()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InvoiceSForm));
             DevExpress.Utils.SuperToolTip superToolTip5 = new DevExpress.Utils.SuperToolTip();

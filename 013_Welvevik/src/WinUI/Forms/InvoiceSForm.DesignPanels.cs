@@ -11,7 +11,7 @@ namespace Welvevik.WinUI.Forms
         /// <summary>
         /// Lays out the customer, product-menu, scale and payment panels and wires their handlers.
         /// </summary>
-        private void InitializeComponentPart5()
+        private void InitializePanels()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InvoiceSForm));
             DevExpress.XtraBars.Docking.CustomHeaderButtonImageOptions customHeaderButtonImageOptions1 = new DevExpress.XtraBars.Docking.CustomHeaderButtonImageOptions();

@@ -14,7 +14,7 @@ namespace Welvevik.WinUI.Forms
         /// <summary>
         /// Money fields use N0 masks, so amounts are whole numbers without decimals.
         /// </summary>
-        private void InitializeComponentPart6()
+        private void InitializePaymentLayout()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InvoiceSForm));
             textEdit_Afzoodeh.Properties.DisplayFormat.FormatString = "N0";

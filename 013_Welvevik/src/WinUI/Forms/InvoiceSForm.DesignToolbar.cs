@@ -8,7 +8,7 @@ namespace Welvevik.WinUI.Forms
         /// <summary>
         /// Sets toolbar captions, shortcuts and click handlers; item Ids stay distinct.
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeToolbarButtons()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InvoiceSForm));
             DevExpress.XtraEditors.Controls.EditorButtonImageOptions editorButtonImageOptions1 = new DevExpress.XtraEditors.Controls.EditorButtonImageOptions();

@@ -28,7 +28,7 @@ namespace Welvevik.WinUI.Forms
         /// its resource key too. The Ctrl+V, Ctrl+L, Ctrl+F5, Ctrl+F6 and Alt+Z toolbar shortcuts
         /// are bound here.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeToolbarEditorsAndHeader()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InvoiceSForm));
             DevExpress.XtraEditors.Controls.EditorButtonImageOptions editorButtonImageOptions4 = new DevExpress.XtraEditors.Controls.EditorButtonImageOptions();

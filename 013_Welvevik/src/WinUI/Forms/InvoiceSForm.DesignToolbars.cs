@@ -30,7 +30,7 @@ namespace Welvevik.WinUI.Forms
         /// when adding higher Ids. Save shortcuts: F6 without printing, F9 temporary, F11
         /// immediate.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializeToolbars()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InvoiceSForm));
             DevExpress.Utils.SuperToolTip superToolTip29 = new DevExpress.Utils.SuperToolTip();

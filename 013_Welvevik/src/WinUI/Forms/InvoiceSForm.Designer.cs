@@ -695,13 +695,13 @@ namespace Welvevik.WinUI.Forms
             // pictureEdit_ProductPicture
             // 
             this.pictureEdit_ProductPicture.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
-            this.InitializeComponentPart6();
-            this.InitializeComponentPart7();
-            this.InitializeComponentPart8();
+            this.InitializeToolbars();
+            this.InitializeToolbarButtons();
+            this.InitializeToolbarEditorsAndHeader();
+            this.InitializePanels();
+            this.InitializePaymentLayout();
+            this.InitializeGridAndScale();
+            this.InitializeReportsAndAlerts();
         }
 
         #endregion
