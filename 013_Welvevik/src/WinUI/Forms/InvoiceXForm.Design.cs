@@ -10,7 +10,7 @@ namespace Welvevik.WinUI.Forms
         /// <summary>
         /// Every control used here must already exist; this only configures and wires them.
         /// </summary>
-        void InitializeComponentPart2()
+        void InitializeHeaderAndToolbar()
         {
 
             #region Copy

@@ -5,7 +5,7 @@ namespace Welvevik.WinUI.Forms
         /// <summary>
         /// Ends initialization and resumes layout for all controls; call it last.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeGridAndReports()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InvoiceXForm));
             ((DevExpress.XtraEditors.BaseControl)labelControl_ProductCodeInpopupContainerControlProductName).ToolTip = "قابلیت جستجوی چند کلمه ای وجود دارد";

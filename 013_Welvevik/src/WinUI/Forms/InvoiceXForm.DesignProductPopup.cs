@@ -16,7 +16,7 @@ namespace Welvevik.WinUI.Forms
 {
     public partial class InvoiceXForm : MySimpleBasedSizableForm
     {
-        private void InitializeComponentPart3()
+        private void InitializeProductPopup()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Forms.InvoiceXForm));
             DevExpress.Utils.ToolTipTitleItem toolTipTitleItem1 = new DevExpress.Utils.ToolTipTitleItem();

@@ -676,9 +676,9 @@ namespace Welvevik.WinUI.Forms {
             this.dockPanel1_Container.Controls.Add(this.labelControl_Customer);
             this.dockPanel1_Container.Controls.Add(this.labelControl_FewInvoiceOfCustomerInInvoiceForm);
             this.dockPanel1_Container.Controls.Add(this.lookUpEdit_Customer);
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
+            this.InitializeHeaderAndToolbar();
+            this.InitializeProductPopup();
+            this.InitializeGridAndReports();
         }
 
         #endregion
