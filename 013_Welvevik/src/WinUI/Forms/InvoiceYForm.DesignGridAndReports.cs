@@ -11,7 +11,7 @@ namespace Welvevik.WinUI.Forms
         /// <summary>
         /// Finishes form setup; keep EndInit and ResumeLayout calls after all property assignments.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeGridAndReports()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InvoiceYForm));
             this.labelControl_ProductCodeInpopupContainerControlProductCode.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

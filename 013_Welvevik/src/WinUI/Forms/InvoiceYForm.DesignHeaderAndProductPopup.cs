@@ -8,7 +8,7 @@ namespace Welvevik.WinUI.Forms
     {
         #region Local Methods
 
-        private void InitializeComponentPart2()
+        private void InitializeHeaderAndProductPopup()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InvoiceYForm));
             dockPanel_TopInvoice.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F);

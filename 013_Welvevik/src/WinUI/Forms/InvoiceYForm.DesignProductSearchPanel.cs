@@ -2,7 +2,7 @@ namespace Welvevik.WinUI.Forms
 {
     public partial class InvoiceYForm : MySimpleBasedSizableForm
     {
-        private void InitializeComponentPart3() {
+        private void InitializeProductSearchPanel() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InvoiceYForm));
             DevExpress.Utils.SuperToolTip superToolTip1 = new DevExpress.Utils.SuperToolTip();
             DevExpress.Utils.ToolTipTitleItem toolTipTitleItem1 = new DevExpress.Utils.ToolTipTitleItem();

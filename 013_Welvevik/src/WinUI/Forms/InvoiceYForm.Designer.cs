@@ -577,9 +577,9 @@ namespace Welvevik.WinUI.Forms
             this.simpleButton_VasetehSatriForAllRow.Size = new System.Drawing.Size(29, 19);
             this.simpleButton_VasetehSatriForAllRow.TabIndex = 44;
             this.simpleButton_VasetehSatriForAllRow.Text = "...";
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
+            this.InitializeHeaderAndProductPopup();
+            this.InitializeProductSearchPanel();
+            this.InitializeGridAndReports();
         }
     }
 }
