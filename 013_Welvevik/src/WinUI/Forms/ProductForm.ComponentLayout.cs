@@ -22,7 +22,7 @@ namespace Welvevik.WinUI.Forms
         /// hidden. Percentage boxes take at most five characters, and price and stock boxes take
         /// thirteen.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializePriceTaxAndStockFields()
         {
         System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ProductForm));
             // 

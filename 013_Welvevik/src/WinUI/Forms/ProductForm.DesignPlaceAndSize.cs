@@ -2,7 +2,7 @@ namespace Welvevik.WinUI.Forms
 {
 	public partial class ProductForm
 	{
-		private void InitializeComponentPart3()
+		private void InitializePlaceAndSize()
 		{
 			((System.Windows.Forms.Control)textEdit_ProductName).Name = "textEdit_ProductName";
 			((DevExpress.XtraEditors.BaseEdit)textEdit_ProductName).Parmida_ActivePlusMultiKeys = false;

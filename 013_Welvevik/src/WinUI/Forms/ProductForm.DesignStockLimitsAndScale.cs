@@ -7,7 +7,7 @@ namespace Welvevik.WinUI.Forms
 {
     public partial class ProductForm : Welvevik.WinUI.Forms.MyNavigatedBasedForm
     {
-        private void InitializeComponentPart4()
+        private void InitializeStockLimitsAndScale()
         {
 			((System.Windows.Forms.Control)labelControl_Vazn).Size = new System.Drawing.Size(23, 13);
 			((System.Windows.Forms.Control)labelControl_Vazn).TabIndex = 4;

@@ -12,7 +12,7 @@ namespace Welvevik.WinUI.Forms
     public partial class ProductForm : MyNavigatedBasedForm
     {
         #region Methods
-        private void InitializeComponentPart6()
+        private void InitializeUnitsCodesAndPrices()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ProductForm));
             DevExpress.XtraEditors.ButtonsPanelControl.ButtonImageOptions buttonImageOptions1 = new DevExpress.XtraEditors.ButtonsPanelControl.ButtonImageOptions();

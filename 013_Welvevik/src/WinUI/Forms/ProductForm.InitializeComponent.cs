@@ -665,11 +665,11 @@ namespace Welvevik.WinUI.Forms
             this.labelControl_Shenaseh.Name = "labelControl_Shenaseh";
             this.labelControl_Shenaseh.Size = new System.Drawing.Size(101, 13);
             
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
-            InitializeComponentPart5();
-            InitializeComponentPart6();
+            InitializePriceTaxAndStockFields();
+            InitializePlaceAndSize();
+            InitializeStockLimitsAndScale();
+            InitializePricesTab();
+            InitializeUnitsCodesAndPrices();
         }
     }
 }
