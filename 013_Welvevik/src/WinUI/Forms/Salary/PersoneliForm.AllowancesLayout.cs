@@ -14,7 +14,7 @@ namespace Welvevik.WinUI.Forms.Salary
         /// Allowance amounts use an N0 whole-number mask, limited to 13 characters, and start at
         /// "0".
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeAllowances()
         {
             this.comboBoxEdit_HagheJazbType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
             this.comboBoxEdit_HagheJazbType.Properties.Items.AddRange(new object[] { "بر اساس مبلغ ثابت طبق روزهای کارکرد", "حق جذب روزانه" });

@@ -14,7 +14,7 @@ namespace Welvevik.WinUI.Forms.Salary
         /// Sets up the details and benefits controls; hourly pay is read-only, while daily pay and
         /// three check boxes get change handlers.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializeBenefits()
         {
             ((System.Windows.Forms.Control)labelControl_WorkType).TabIndex = 142;
             ((System.Windows.Forms.Control)labelControl_WorkType).Text = "نوع کار :";

@@ -19,7 +19,7 @@ namespace Welvevik.WinUI.Forms.Salary
         /// Deduction code and name boxes are read-only and each has a "..." button; allowance
         /// combos hide the text editor, so users can only pick listed items.
         /// </summary>
-        private void InitializeComponentPart5()
+        private void InitializeDeductions()
         {
             textEdit_SalarySayerSarfaslCode.Properties.Appearance.Options.UseFont = true;
             textEdit_SalarySayerSarfaslCode.Properties.ReadOnly = true;

@@ -15,7 +15,7 @@ namespace Welvevik.WinUI.Forms.Salary
 {
     public partial class PersoneliForm : MySimpleBasedSizableForm
     {
-        private void InitializeComponentPart6()
+        private void InitializeAllowancesAndDates()
         {
             labelControl_HagheSayer2Type.TabIndex = 146;
             labelControl_HagheSayer2Type.Text = "نوع محاسبه حق سایر 2 :";

@@ -2,7 +2,7 @@ namespace Welvevik.WinUI.Forms.Salary
 {
     public partial class PersoneliForm
     {
-        void InitializeComponentPart4()
+        void InitializeSalaryAccounts()
         {
             this.simpleButton_DeleteSalarySanavaatSarfasl.Size = new System.Drawing.Size(25, 21);
             this.simpleButton_DeleteSalarySanavaatSarfasl.TabIndex = 104;

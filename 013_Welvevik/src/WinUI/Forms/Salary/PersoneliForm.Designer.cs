@@ -619,11 +619,11 @@ namespace Welvevik.WinUI.Forms.Salary
             this.labelControl_WorkType.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControl_WorkType.Name = "labelControl_WorkType";
             this.labelControl_WorkType.Size = new System.Drawing.Size(37, 13);
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
-            this.InitializeComponentPart6();
+            this.InitializeBenefits();
+            this.InitializeAllowances();
+            this.InitializeSalaryAccounts();
+            this.InitializeDeductions();
+            this.InitializeAllowancesAndDates();
         }
     }
 }
