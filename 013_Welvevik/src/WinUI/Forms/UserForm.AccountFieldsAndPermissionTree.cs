@@ -22,7 +22,7 @@ namespace Welvevik.WinUI.Forms
         /// Parent numbers are node ids in append order, starting at 0, so adding or removing a node
         /// shifts every later parent reference.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializeAccountFieldsAndPermissionTree()
         {
             this.checkEdit_EditPriceInFK.Properties.Appearance.Options.UseFont = true;
             this.checkEdit_EditPriceInFK.Properties.AutoWidth = true;

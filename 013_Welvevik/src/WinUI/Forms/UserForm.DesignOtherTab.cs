@@ -8,7 +8,7 @@ namespace Welvevik.WinUI.Forms
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeOtherTab()
         {
             this.checkEdit_EstelamPriceKCustomer.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.checkEdit_EstelamPriceKCustomer.Properties.Appearance.Options.UseFont = true;

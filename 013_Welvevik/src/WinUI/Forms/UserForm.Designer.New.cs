@@ -6,7 +6,7 @@ namespace Welvevik.WinUI.Forms
         /// Closes with the EndInit and ResumeLayout calls, so it must run after their BeginInit and
         /// SuspendLayout pairs.
         /// </summary>
-        private void InitializeComponentPart5()
+        private void InitializeEditLimitsAndAccessButtons()
         {
             this.checkEdit_NoAccessToInvoiceF.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.checkEdit_NoAccessToInvoiceF.Properties.Appearance.Options.UseFont = true;

@@ -580,10 +580,10 @@ namespace Welvevik.WinUI.Forms
             this.checkEdit_EditPriceInFK.Name = "checkEdit_EditPriceInFK";
             this.checkEdit_EditPriceInFK.Parmida_ActivePlusMultiKeys = false;
             this.checkEdit_EditPriceInFK.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
-            InitializeComponentPart5();
+            InitializeAccountFieldsAndPermissionTree();
+            InitializePermissionTreeAndTreasury();
+            InitializeOtherTab();
+            InitializeEditLimitsAndAccessButtons();
         }
     }
 }

@@ -7,7 +7,7 @@ namespace Welvevik.WinUI.Forms
         /// <summary>
         /// Parent ids count appended nodes in order; inserting one shifts later parents.
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializePermissionTreeAndTreasury()
         {
 
         System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UserForm));
