@@ -113,9 +113,9 @@ namespace Welvevik.WinUI.Forms
                 CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
                 dockManager1.SaveLayoutToXml(myDockLayout);
             }
-            catch (Exception ss)
+            catch (Exception Ex)
             {
-                XtraMessageBox.Show(this, ss.Message);
+                XtraMessageBox.Show(this, Ex.Message);
             }
         }
 
@@ -194,10 +194,10 @@ namespace Welvevik.WinUI.Forms
                 // blocked.
                 SplashScreenManager.CloseForm(false);
             }
-            catch (Exception ss)
+            catch (Exception Ex)
             {
                 SplashScreenManager.CloseForm(false);
-                XtraMessageBox.Show(this, ss.Message);
+                XtraMessageBox.Show(this, Ex.Message);
             }
         }
 
