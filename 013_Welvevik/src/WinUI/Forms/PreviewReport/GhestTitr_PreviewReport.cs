@@ -460,15 +460,15 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                    "قسط دریافتی",
                                    "قسط پرداختی"
                                 };
-                                using (GetComboBoxValueForm fff2 = new GetComboBoxValueForm(itemShartDisplay + " " + noeShartDisplay + " :", caption2))
-                                if (fff2.ShowDialog() == DialogResult.OK)
+                                using (GetComboBoxValueForm comboForm = new GetComboBoxValueForm(itemShartDisplay + " " + noeShartDisplay + " :", caption2))
+                                if (comboForm.ShowDialog() == DialogResult.OK)
                                 {
                                     // The combo index is stored as the key. Index 0 is the
                                     // received type and index 1 is the paid type. This agrees with
                                     // the query's CASE, where IsOut 1 shows the paid caption. The
                                     // order of caption2 must stay as it is.
-                                    row["gridColumn_IdValue"] = fff2.myValue;
-                                    s.EditValue = caption2[fff2.myValue];
+                                    row["gridColumn_IdValue"] = comboForm.myValue;
+                                    s.EditValue = caption2[comboForm.myValue];
                                 }
                                 return;
                         }
