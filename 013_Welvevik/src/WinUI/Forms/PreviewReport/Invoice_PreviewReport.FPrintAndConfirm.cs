@@ -85,12 +85,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             {
                 // The box-count column takes its caption from the software settings. A blank or
                 // whitespace setting falls back to the default title.
-                string AA = m_SoftwareSettingDA.GetStringByName("FewBoxTitle");
-                if (AA.Trim() == "")
+                string FewBoxTitle = m_SoftwareSettingDA.GetStringByName("FewBoxTitle");
+                if (FewBoxTitle.Trim() == "")
                 {
-                    AA = @"تعداد جعبه";
+                    FewBoxTitle = @"تعداد جعبه";
                 }
-                myInvoiceDST.Tables["اطلاعات اقلام فاکتور"].Columns["FewBox"].Caption = AA;
+                myInvoiceDST.Tables["اطلاعات اقلام فاکتور"].Columns["FewBox"].Caption = FewBoxTitle;
             }
 
 
@@ -244,12 +244,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             }
             else
             {
-                string AA = m_SoftwareSettingDA.GetStringByName("FewBoxTitle");
-                if (AA.Trim() == "")
+                string FewBoxTitle = m_SoftwareSettingDA.GetStringByName("FewBoxTitle");
+                if (FewBoxTitle.Trim() == "")
                 {
-                    AA = @"تعداد جعبه";
+                    FewBoxTitle = @"تعداد جعبه";
                 }
-                myInvoiceDST.Tables["اطلاعات اقلام فاکتور"].Columns["FewBox"].Caption = AA;
+                myInvoiceDST.Tables["اطلاعات اقلام فاکتور"].Columns["FewBox"].Caption = FewBoxTitle;
             }
 
 
