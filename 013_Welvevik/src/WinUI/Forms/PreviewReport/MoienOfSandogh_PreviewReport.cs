@@ -509,9 +509,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     simpleButton_Taeed.Enabled = true;
                     simpleButton_Taeed.Update();
                 }
-                catch (Exception fff)
+                catch (Exception ex)
                 {
-                    XtraMessageBox.Show(fff.Message);
+                    XtraMessageBox.Show(ex.Message);
                     Close();
                 }
             }
