@@ -571,13 +571,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     client2.Timeout = -1;
                     var request2 = new RestRequest(Method.POST);
                     request2.AddHeader("Content-Type", "application/json");
-                    var cc = new myFileDATA()
+                    var fileData = new myFileDATA()
                     {
                         mySerial = HomePageForm.mySerial,
                         myFileName = fileName,
                         MyFileContent = base64String
                     };
-                    var jsonData = JsonConvert.SerializeObject(cc);
+                    var jsonData = JsonConvert.SerializeObject(fileData);
                     request2.AddJsonBody(jsonData);
                     // The upload result only changes the alert shown. The SMS below is queued
                     // whether or not the upload succeeded.
