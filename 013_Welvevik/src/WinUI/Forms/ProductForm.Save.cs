@@ -700,9 +700,9 @@ namespace Welvevik.WinUI.Forms
                                 // the save below is skipped and the duplicate prompt further down
                                 // names this same product.
                                 IList<ProductCodeDTO> ppcl = m_ProductCodeDA.FindDTO(" Where ProductId=" + ProductAnbar_Data.ProductId);
-                                for (Int32 iii = 0; iii < ppcl.Count; iii++)
+                                for (Int32 j = 0; j < ppcl.Count; j++)
                                 {
-                                    if (ppcl[iii].ProductCode == ProductAnbar_Data.TheProduct.ProductCode)
+                                    if (ppcl[j].ProductCode == ProductAnbar_Data.TheProduct.ProductCode)
                                     {
                                         kottt2 = ProductAnbar_Data.ProductId;
                                         break;
@@ -714,9 +714,9 @@ namespace Welvevik.WinUI.Forms
                                     // unit row carrying the main code sets kottt3 to this
                                     // product's id, with the same effect as above.
                                     IList<Pro_UOMDTO> ppul = m_Pro_UOMDA.FindDTO(" Where ProductId=" + ProductAnbar_Data.ProductId);
-                                    for (Int32 iii = 0; iii < ppul.Count; iii++)
+                                    for (Int32 j = 0; j < ppul.Count; j++)
                                     {
-                                        if (ppul[iii].ProductCode == ProductAnbar_Data.TheProduct.ProductCode)
+                                        if (ppul[j].ProductCode == ProductAnbar_Data.TheProduct.ProductCode)
                                         {
                                             kottt3 = ProductAnbar_Data.ProductId;
                                             break;
@@ -728,27 +728,27 @@ namespace Welvevik.WinUI.Forms
                                 // prompts below decides.
                                 if (kottt2 == 0 && kottt3 == 0)
                                 {
-                                    int xxxx;
+                                    int ErrorPos;
                                     ProductAnbar_Data.TheProduct.LastUpdateByUserId = HomePageForm.CurrentUser_Data.UserId;
                                     // The stored date comes from converting the current date to a
                                     // Shamsi string and back through m_CommonDA, and the time is
                                     // kept separately.
-                                    string sssssss = m_CommonDA.MiladiToShamsi(DateTime.Now);
-                                    ProductAnbar_Data.TheProduct.LastUpdateDate = m_CommonDA.ShamsiToMiladi(sssssss);
+                                    string MyShamsi = m_CommonDA.MiladiToShamsi(DateTime.Now);
+                                    ProductAnbar_Data.TheProduct.LastUpdateDate = m_CommonDA.ShamsiToMiladi(MyShamsi);
                                     ProductAnbar_Data.TheProduct.LastUpdateTime = m_CommonDA.CurrentTimeLong();
-                                    m_Product_AnbarDA.Update1(ProductAnbar_Data, OkForUpdate, _OldUOMId, out xxxx);
-                                    // Update1 reports through xxxx. A value of -1 means the row is
+                                    m_Product_AnbarDA.Update1(ProductAnbar_Data, OkForUpdate, _OldUOMId, out ErrorPos);
+                                    // Update1 reports through ErrorPos. A value of -1 means the row is
                                     // gone, any other non-zero value means someone else changed
                                     // it, and 0 means it was saved. The form stays open on either
                                     // failure, so nothing is overwritten.
-                                    if (xxxx == -1)
+                                    if (ErrorPos == -1)
                                     {
                                         XtraMessageBox.Show(this, "کالای مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
                                         return;
                                     }
                                     else
                                     {
-                                        if (xxxx != 0)
+                                        if (ErrorPos != 0)
                                         {
                                             XtraMessageBox.Show(this, "کالای مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح کالا ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                                             return;
@@ -768,15 +768,15 @@ namespace Welvevik.WinUI.Forms
                                 "کد کالا تکراری است . آیا میخواهید ثبت شود ?\n" + "مکان دیده شده قسمت مشخصات اصلی در کالای   " + pd7.ProductName
                                 , " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                                 {
-                                    int xxxx;
+                                    int ErrorPos;
                                     ProductAnbar_Data.TheProduct.LastUpdateByUserId = HomePageForm.CurrentUser_Data.UserId;
-                                    string sssssss = m_CommonDA.MiladiToShamsi(DateTime.Now);
-                                    ProductAnbar_Data.TheProduct.LastUpdateDate = m_CommonDA.ShamsiToMiladi(sssssss);
+                                    string MyShamsi = m_CommonDA.MiladiToShamsi(DateTime.Now);
+                                    ProductAnbar_Data.TheProduct.LastUpdateDate = m_CommonDA.ShamsiToMiladi(MyShamsi);
                                     ProductAnbar_Data.TheProduct.LastUpdateTime = m_CommonDA.CurrentTimeLong();
-                                    m_Product_AnbarDA.Update1(ProductAnbar_Data, OkForUpdate, _OldUOMId, out xxxx);
+                                    m_Product_AnbarDA.Update1(ProductAnbar_Data, OkForUpdate, _OldUOMId, out ErrorPos);
                                     // Here any non-zero result, including -1, is shown as a change
                                     // made by another user.
-                                    if (xxxx != 0)
+                                    if (ErrorPos != 0)
                                     {
                                         XtraMessageBox.Show(this, "کالای مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح کالا ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                                         return;
@@ -797,13 +797,13 @@ namespace Welvevik.WinUI.Forms
                                 "کد کالا تکراری است . آیا میخواهید ثبت شود ?\n" + "مکان دیده شده قسمت سایر کدها در کالای   " + pd7.ProductName
                                 , " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                                 {
-                                    int xxxx;
+                                    int ErrorPos;
                                     ProductAnbar_Data.TheProduct.LastUpdateByUserId = HomePageForm.CurrentUser_Data.UserId;
-                                    string sssssss = m_CommonDA.MiladiToShamsi(DateTime.Now);
-                                    ProductAnbar_Data.TheProduct.LastUpdateDate = m_CommonDA.ShamsiToMiladi(sssssss);
+                                    string MyShamsi = m_CommonDA.MiladiToShamsi(DateTime.Now);
+                                    ProductAnbar_Data.TheProduct.LastUpdateDate = m_CommonDA.ShamsiToMiladi(MyShamsi);
                                     ProductAnbar_Data.TheProduct.LastUpdateTime = m_CommonDA.CurrentTimeLong();
-                                    m_Product_AnbarDA.Update1(ProductAnbar_Data, OkForUpdate, _OldUOMId, out xxxx);
-                                    if (xxxx != 0)
+                                    m_Product_AnbarDA.Update1(ProductAnbar_Data, OkForUpdate, _OldUOMId, out ErrorPos);
+                                    if (ErrorPos != 0)
                                     {
                                         XtraMessageBox.Show(this, "کالای مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح کالا ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                                         return;
@@ -823,13 +823,13 @@ namespace Welvevik.WinUI.Forms
                                 "کد کالا تکراری است . آیا میخواهید ثبت شود ?\n" + "مکان دیده شده قسمت واحدهای فرعی در کالای   " + pd7.ProductName
                                 , " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                                 {
-                                    int xxxx;
+                                    int ErrorPos;
                                     ProductAnbar_Data.TheProduct.LastUpdateByUserId = HomePageForm.CurrentUser_Data.UserId;
-                                    string sssssss = m_CommonDA.MiladiToShamsi(DateTime.Now);
-                                    ProductAnbar_Data.TheProduct.LastUpdateDate = m_CommonDA.ShamsiToMiladi(sssssss);
+                                    string MyShamsi = m_CommonDA.MiladiToShamsi(DateTime.Now);
+                                    ProductAnbar_Data.TheProduct.LastUpdateDate = m_CommonDA.ShamsiToMiladi(MyShamsi);
                                     ProductAnbar_Data.TheProduct.LastUpdateTime = m_CommonDA.CurrentTimeLong();
-                                    m_Product_AnbarDA.Update1(ProductAnbar_Data, OkForUpdate, _OldUOMId, out xxxx);
-                                    if (xxxx != 0)
+                                    m_Product_AnbarDA.Update1(ProductAnbar_Data, OkForUpdate, _OldUOMId, out ErrorPos);
+                                    if (ErrorPos != 0)
                                     {
                                         XtraMessageBox.Show(this, "کالای مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح کالا ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                                         return;
@@ -845,13 +845,13 @@ namespace Welvevik.WinUI.Forms
                         }
                         else
                         {
-                            int xxxx;
+                            int ErrorPos;
                             ProductAnbar_Data.TheProduct.LastUpdateByUserId = HomePageForm.CurrentUser_Data.UserId;
-                            string sssssss = m_CommonDA.MiladiToShamsi(DateTime.Now);
-                            ProductAnbar_Data.TheProduct.LastUpdateDate = m_CommonDA.ShamsiToMiladi(sssssss);
+                            string MyShamsi = m_CommonDA.MiladiToShamsi(DateTime.Now);
+                            ProductAnbar_Data.TheProduct.LastUpdateDate = m_CommonDA.ShamsiToMiladi(MyShamsi);
                             ProductAnbar_Data.TheProduct.LastUpdateTime = m_CommonDA.CurrentTimeLong();
-                            m_Product_AnbarDA.Update1(ProductAnbar_Data, OkForUpdate, _OldUOMId, out xxxx);
-                            if (xxxx != 0)
+                            m_Product_AnbarDA.Update1(ProductAnbar_Data, OkForUpdate, _OldUOMId, out ErrorPos);
+                            if (ErrorPos != 0)
                             {
                                 XtraMessageBox.Show(this, "کالای مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح کالا ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                                 return;
