@@ -277,49 +277,49 @@ namespace Welvevik.WinUI.Forms
 
             for (int i = 0; i < MyProductListWithFewAfterLoadExcellFile.Count; i++)
             {
-                ProductOrderItemGrid_DapperDATA ww = new ProductOrderItemGrid_DapperDATA();
+                ProductOrderItemGrid_DapperDATA orderItem = new ProductOrderItemGrid_DapperDATA();
 
-                ww.AnbarId = MyProductListWithFewAfterLoadExcellFile[i].AnbarId;
-                ww.ProductId = MyProductListWithFewAfterLoadExcellFile[i].ProductId;
+                orderItem.AnbarId = MyProductListWithFewAfterLoadExcellFile[i].AnbarId;
+                orderItem.ProductId = MyProductListWithFewAfterLoadExcellFile[i].ProductId;
                 // Looks up the stock record for the store given in the file. A result of 0 means
                 // the product has no record in that store.
-                ww.Product_AnbarId = m_Product_AnbarDA.GetProduct_AnbarIDByAnbarIdProductId(ww.AnbarId, ww.ProductId);
-                ProductData MyProductData = m_ProductDA.GetByIdByDapper(ww.ProductId);
+                orderItem.Product_AnbarId = m_Product_AnbarDA.GetProduct_AnbarIDByAnbarIdProductId(orderItem.AnbarId, orderItem.ProductId);
+                ProductData MyProductData = m_ProductDA.GetByIdByDapper(orderItem.ProductId);
                 // Falls back to the product's own default store and looks the stock record up
                 // again there.
-                if (ww.Product_AnbarId == 0)
+                if (orderItem.Product_AnbarId == 0)
                 {
-                    ww.AnbarId = MyProductData.AnbarId;
-                    ww.Product_AnbarId = m_Product_AnbarDA.GetProduct_AnbarIDByAnbarIdProductId(ww.AnbarId, ww.ProductId);
+                    orderItem.AnbarId = MyProductData.AnbarId;
+                    orderItem.Product_AnbarId = m_Product_AnbarDA.GetProduct_AnbarIDByAnbarIdProductId(orderItem.AnbarId, orderItem.ProductId);
                 }
 
 
-                ww.BaseUOMId = MyProductData.UOMId;
-                ww.UOMId = MyProductData.UOMId;
+                orderItem.BaseUOMId = MyProductData.UOMId;
+                orderItem.UOMId = MyProductData.UOMId;
 
-                ww.ProductMainGroupName = MyProductData.theProductSubGroup.TheProductMainGroup.ProductMainGroupName;
-                ww.ProductSubGroupName = MyProductData.theProductSubGroup.ProductSubGroupName;
-                ww.ProductCode = MyProductData.ProductCode;
-                ww.ProductFanniCode = MyProductData.ProductFanniCode;
-                ww.ProductName = MyProductData.ProductName;
-                ww.Few = MyProductListWithFewAfterLoadExcellFile[i].Few;
+                orderItem.ProductMainGroupName = MyProductData.theProductSubGroup.TheProductMainGroup.ProductMainGroupName;
+                orderItem.ProductSubGroupName = MyProductData.theProductSubGroup.ProductSubGroupName;
+                orderItem.ProductCode = MyProductData.ProductCode;
+                orderItem.ProductFanniCode = MyProductData.ProductFanniCode;
+                orderItem.ProductName = MyProductData.ProductName;
+                orderItem.Few = MyProductListWithFewAfterLoadExcellFile[i].Few;
                 // Quantities from the file are taken in the base unit, so the unit factor is 1 and
                 // the unit is the product's base unit.
-                ww.FewInUOM = 1;
-                ww.BaseUOMName = MyProductData.theUOM.UOMName;
-                ww.Price = MyProductListWithFewAfterLoadExcellFile[i].SalePrice;
+                orderItem.FewInUOM = 1;
+                orderItem.BaseUOMName = MyProductData.theUOM.UOMName;
+                orderItem.Price = MyProductListWithFewAfterLoadExcellFile[i].SalePrice;
 
                 // There is no discount or tax on import, so every total equals Few * Price. For
                 // example, 3 * 1200 gives 3600 for the subtotal, the pre-tax total and the total.
-                ww.SubTotalPrice = ww.Few * ww.Price;
-                ww.DiscountPercent = 0;
-                ww.DiscountValue = 0;
-                ww.TotalBeforMaliatAvarez = ww.SubTotalPrice;
-                ww.Maliat = 0;
-                ww.Avarez = 0;
-                ww.TotalPrice = ww.SubTotalPrice;
-                ww.Description = "";
-                MyProductOrderItemGrid_DapperDATA.Add(ww);
+                orderItem.SubTotalPrice = orderItem.Few * orderItem.Price;
+                orderItem.DiscountPercent = 0;
+                orderItem.DiscountValue = 0;
+                orderItem.TotalBeforMaliatAvarez = orderItem.SubTotalPrice;
+                orderItem.Maliat = 0;
+                orderItem.Avarez = 0;
+                orderItem.TotalPrice = orderItem.SubTotalPrice;
+                orderItem.Description = "";
+                MyProductOrderItemGrid_DapperDATA.Add(orderItem);
 
             }
             return MyProductOrderItemGrid_DapperDATA;
