@@ -68,7 +68,7 @@ namespace Welvevik.WinUI.Forms
                     e.Handled = true;
                     // Every comparison and lookup below uses the text after SafeFarsiStr, not the
                     // raw cell value.
-                    string ss = SafeFarsiStr(Convert.ToString(te.EditValue));
+                    string enteredCode = SafeFarsiStr(Convert.ToString(te.EditValue));
 
                     Product_AnbarDATA aData = new Product_AnbarDATA();
                     ProductData oProduct = new ProductData();
@@ -94,7 +94,7 @@ namespace Welvevik.WinUI.Forms
                         {
                             // Codes shorter than 12 characters skip all scale-barcode parsing and
                             // are looked up as ordinary codes.
-                            if (ss.Length >= 12)
+                            if (enteredCode.Length >= 12)
                             {
                                 if (UseDijiBarCode)
                                 {
@@ -103,9 +103,9 @@ namespace Welvevik.WinUI.Forms
                                     // The next five characters (offsets 2–6) are taken as the
                                     // product code. For example, in "211234500012", the prefix is
                                     // "21" and the code is "12345".
-                                    if (ss.Substring(0, 2) == VaznFlagCode || ss.Substring(0, 2) == FewFlagCode)
+                                    if (enteredCode.Substring(0, 2) == VaznFlagCode || enteredCode.Substring(0, 2) == FewFlagCode)
                                     {
-                                        oProduct = m_ProductDA.GetByCode(ss.Substring(2, 5));
+                                        oProduct = m_ProductDA.GetByCode(enteredCode.Substring(2, 5));
 
                                         if (oProduct != null)
                                         {
@@ -117,7 +117,7 @@ namespace Welvevik.WinUI.Forms
                                             // scanned string is tried as a product code. A match
                                             // here is flagged as a product-data barcode for the
                                             // inserted line.
-                                            oProduct = m_ProductDA.GetByCode(ss);
+                                            oProduct = m_ProductDA.GetByCode(enteredCode);
                                             if (oProduct != null)
                                             {
                                                 _IsProductDataBarcode = true;
@@ -126,10 +126,10 @@ namespace Welvevik.WinUI.Forms
                                             }
                                             else
                                             {
-                                                ProductCodeDATA pcData = m_ProductCodeDA.GetByCode(ss.Substring(2, 5));
+                                                ProductCodeDATA pcData = m_ProductCodeDA.GetByCode(enteredCode.Substring(2, 5));
                                                 if (pcData.ProductId == 0)
                                                 {
-                                                    oData = m_Pro_UOMDA.GetByCode(ss);
+                                                    oData = m_Pro_UOMDA.GetByCode(enteredCode);
                                                     if (oData.Pro_UOMId == 0)
                                                     {
                                                         // The warning sound is enabled per computer, keyed
@@ -168,7 +168,7 @@ namespace Welvevik.WinUI.Forms
                                                                         // On this path the quick-define form gets only the
                                                                         // five-character product code cut from the barcode,
                                                                         // not the whole scanned text.
-                                                                        using (ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss.Substring(2, 5)))
+                                                                        using (ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(enteredCode.Substring(2, 5)))
                                                                         if (pqd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                                                         {
                                                                             if (pqd.Product_AnbarId > 0)
@@ -216,7 +216,7 @@ namespace Welvevik.WinUI.Forms
                                                     // The loaded product's code is replaced with the
                                                     // scanned extra code, so the line shows the code
                                                     // that was scanned.
-                                                    aData.TheProduct.ProductCode = ss.Substring(2, 5);
+                                                    aData.TheProduct.ProductCode = enteredCode.Substring(2, 5);
                                                 }
                                             }
                                         }
@@ -225,7 +225,7 @@ namespace Welvevik.WinUI.Forms
                                     {
                                         // The DIGI receipt path is taken only when Radin is off
                                         // and the prefix is not the DIBAL or LSG receipt prefix.
-                                        if (UseTajmiOfDIGI && !UseTajmiOfRadin && ss.Substring(0, 2) != DIBALJamFlagCode && ss.Substring(0, 2) != LSGJamFlagCode)
+                                        if (UseTajmiOfDIGI && !UseTajmiOfRadin && enteredCode.Substring(0, 2) != DIBALJamFlagCode && enteredCode.Substring(0, 2) != LSGJamFlagCode)
                                         {
                                             bool _IsTrueJamFlag = false;
                                             // The first two characters count as a receipt barcode
@@ -235,7 +235,7 @@ namespace Welvevik.WinUI.Forms
                                             IList<ScaleDTO> scaleList = m_MizanNetScaleDA.FindDTO("");
                                             for (int i = 0; i < scaleList.Count; i++)
                                             {
-                                                if (ss.Substring(0, 2) == scaleList[i].ScaleID.ToString())
+                                                if (enteredCode.Substring(0, 2) == scaleList[i].ScaleID.ToString())
                                                 {
                                                     _IsTrueJamFlag = true;
                                                     break;
@@ -248,8 +248,8 @@ namespace Welvevik.WinUI.Forms
                                                 // at offsets 2–6. For example, "0312345…" gives
                                                 // scale 3 and receipt 12345. Convert.ToInt32 throws
                                                 // on characters that are not digits.
-                                                _ScaleNO_MizanNet = Convert.ToInt32(ss.Substring(0, 2));
-                                                _RecieptNO_MizanNet = Convert.ToInt32(ss.Substring(2, 5));
+                                                _ScaleNO_MizanNet = Convert.ToInt32(enteredCode.Substring(0, 2));
+                                                _RecieptNO_MizanNet = Convert.ToInt32(enteredCode.Substring(2, 5));
 
                                                 try
                                                 {
@@ -283,17 +283,17 @@ namespace Welvevik.WinUI.Forms
                                             {
                                                 // When the prefix is not a registered scale, the
                                                 // code is treated as an ordinary product code.
-                                                oProduct = m_ProductDA.GetSimpleByCode(ss);
+                                                oProduct = m_ProductDA.GetSimpleByCode(enteredCode);
                                                 if (oProduct != null)
                                                 {
                                                     aData = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper((int)oProduct.AnbarId, oProduct.ProductId);
                                                 }
                                                 else
                                                 {
-                                                    ProductCodeDATA pcData = m_ProductCodeDA.GetByCode(ss);
+                                                    ProductCodeDATA pcData = m_ProductCodeDA.GetByCode(enteredCode);
                                                     if (pcData == null || pcData.ProductId == 0)
                                                     {
-                                                        oData = m_Pro_UOMDA.GetByCode(ss);
+                                                        oData = m_Pro_UOMDA.GetByCode(enteredCode);
                                                         if (oData == null || oData.Pro_UOMId == 0)
                                                         {
                                                             if (m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "SystemBeep"))
@@ -316,7 +316,7 @@ namespace Welvevik.WinUI.Forms
                                                                     {
                                                                         if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
                                                                         {
-                                                                            using (ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss))
+                                                                            using (ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(enteredCode))
                                                                             if (pqd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                                                             {
                                                                                 if (pqd.Product_AnbarId > 0)
@@ -352,12 +352,12 @@ namespace Welvevik.WinUI.Forms
                                                     else
                                                     {
                                                         aData = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(pcData.AnbarId, pcData.ProductId);
-                                                        aData.TheProduct.ProductCode = ss;
+                                                        aData.TheProduct.ProductCode = enteredCode;
                                                     }
                                                 }
                                             }
                                         }
-                                        else if (!UseTajmiOfDIGI && UseTajmiOfRadin && ss.Substring(0, 2) != DIBALJamFlagCode && ss.Substring(0, 2) != LSGJamFlagCode && ss.Length >= 15)
+                                        else if (!UseTajmiOfDIGI && UseTajmiOfRadin && enteredCode.Substring(0, 2) != DIBALJamFlagCode && enteredCode.Substring(0, 2) != LSGJamFlagCode && enteredCode.Length >= 15)
                                         {
                                             bool _IsTrueJamFlag = false;
                                             List<RadinScaleDTO> scaleList = m_RadinScaleDA.FindDTO("");
@@ -366,7 +366,7 @@ namespace Welvevik.WinUI.Forms
                                                 // A barcode is a Radin receipt only when offsets
                                                 // 13–14 match a registered Radin scale's
                                                 // Workstation_number as text.
-                                                if (ss.Substring(13, 2) == scaleList[i].Workstation_number.ToString())
+                                                if (enteredCode.Substring(13, 2) == scaleList[i].Workstation_number.ToString())
                                                 {
                                                     _IsTrueJamFlag = true;
                                                     break;
@@ -382,9 +382,9 @@ namespace Welvevik.WinUI.Forms
                                                 // 7–10, and workstation at 13–14. Offsets 11–12 are
                                                 // not read. For example, "123456700421234" gives
                                                 // serial 1234567, receipt 42 and workstation 34.
-                                                _Serial_noInRadin = Convert.ToInt32(ss.Substring(0, 7));
-                                                _Receipt_noInRadin = Convert.ToInt32(ss.Substring(7, 4));
-                                                _Workstation_number = Convert.ToInt32(ss.Substring(13, 2));
+                                                _Serial_noInRadin = Convert.ToInt32(enteredCode.Substring(0, 7));
+                                                _Receipt_noInRadin = Convert.ToInt32(enteredCode.Substring(7, 4));
+                                                _Workstation_number = Convert.ToInt32(enteredCode.Substring(13, 2));
 
                                                 try
                                                 {
@@ -415,17 +415,17 @@ namespace Welvevik.WinUI.Forms
                                                 // numbers, and then the code is still looked up as
                                                 // an ordinary product code.
                                                 DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر لیست ترازوهای تعریف شده رادین ، از مسیر پرونده/ ترازوی رادین ، شماره دستگاه ترازو را کنترل نمایید", " ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
-                                                oProduct = m_ProductDA.GetSimpleByCode(ss);
+                                                oProduct = m_ProductDA.GetSimpleByCode(enteredCode);
                                                 if (oProduct != null)
                                                 {
                                                     aData = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper((int)oProduct.AnbarId, oProduct.ProductId);
                                                 }
                                                 else
                                                 {
-                                                    ProductCodeDATA pcData = m_ProductCodeDA.GetByCode(ss);
+                                                    ProductCodeDATA pcData = m_ProductCodeDA.GetByCode(enteredCode);
                                                     if (pcData == null || pcData.ProductId == 0)
                                                     {
-                                                        oData = m_Pro_UOMDA.GetByCode(ss);
+                                                        oData = m_Pro_UOMDA.GetByCode(enteredCode);
                                                         if (oData == null || oData.Pro_UOMId == 0)
                                                         {
                                                             if (m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "SystemBeep"))
@@ -448,7 +448,7 @@ namespace Welvevik.WinUI.Forms
                                                                     {
                                                                         if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
                                                                         {
-                                                                            using (ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss))
+                                                                            using (ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(enteredCode))
                                                                             if (pqd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                                                             {
                                                                                 if (pqd.Product_AnbarId > 0)
@@ -484,12 +484,12 @@ namespace Welvevik.WinUI.Forms
                                                     else
                                                     {
                                                         aData = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(pcData.AnbarId, pcData.ProductId);
-                                                        aData.TheProduct.ProductCode = ss;
+                                                        aData.TheProduct.ProductCode = enteredCode;
                                                     }
                                                 }
                                             }
                                         }
-                                        else if (ss.Substring(0, 2) == DIBALJamFlagCode)
+                                        else if (enteredCode.Substring(0, 2) == DIBALJamFlagCode)
                                         {
                                             // Reading DIBAL receipts depends on "dibal" appearing
                                             // in the licence kit string. Without it, the user sees
@@ -510,8 +510,8 @@ namespace Welvevik.WinUI.Forms
                                                     // characters or Substring throws. For example,
                                                     // offsets 11–17 "0042007" give receipt 42 and scale
                                                     // 7.
-                                                    _RecieptNO = Convert.ToInt32(ss.Substring(11, 4));
-                                                    _ScaleNO = Convert.ToInt32(ss.Substring(15, 3));
+                                                    _RecieptNO = Convert.ToInt32(enteredCode.Substring(11, 4));
+                                                    _ScaleNO = Convert.ToInt32(enteredCode.Substring(15, 3));
                                                     IList<DibalScaleSalesDATA> _IList = m_DibalScaleSalesDA.GetByScalNoANDRecieptNo(_ScaleNO, _RecieptNO, currDate);
 
                                                     if (_IList.Count > 0)
@@ -538,7 +538,7 @@ namespace Welvevik.WinUI.Forms
                                             }
 
                                         }
-                                        else if (ss.Substring(0, 2) == LSGJamFlagCode)
+                                        else if (enteredCode.Substring(0, 2) == LSGJamFlagCode)
                                         {
                                             // Reading LSG receipts depends on "SadrLSG" appearing
                                             // in the licence kit string.
@@ -546,7 +546,7 @@ namespace Welvevik.WinUI.Forms
                                             {
                                                 // For LSG, the whole barcode is the lookup key and
                                                 // is not split into fields.
-                                                IList<SADR_DetailDATA> _IList = m_SADR_DetailDA.GetByTotalBarcode(ss);
+                                                IList<SADR_DetailDATA> _IList = m_SADR_DetailDA.GetByTotalBarcode(enteredCode);
                                                 if (_IList.Count > 0)
                                                 {
                                                     InsertProductsInGridXFromSADR_LSGScaleRecieption(gridView1.FocusedRowHandle, _IList);
@@ -567,17 +567,17 @@ namespace Welvevik.WinUI.Forms
                                         }
                                         else
                                         {
-                                            oProduct = m_ProductDA.GetSimpleByCode(ss);
+                                            oProduct = m_ProductDA.GetSimpleByCode(enteredCode);
                                             if (oProduct != null)
                                             {
                                                 aData = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper((int)oProduct.AnbarId, oProduct.ProductId);
                                             }
                                             else
                                             {
-                                                ProductCodeDATA pcData = m_ProductCodeDA.GetByCode(ss);
+                                                ProductCodeDATA pcData = m_ProductCodeDA.GetByCode(enteredCode);
                                                 if (pcData == null || pcData.ProductId == 0)
                                                 {
-                                                    oData = m_Pro_UOMDA.GetByCode(ss);
+                                                    oData = m_Pro_UOMDA.GetByCode(enteredCode);
                                                     if (oData == null || oData.Pro_UOMId == 0)
                                                     {
                                                         if (m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "SystemBeep"))
@@ -600,7 +600,7 @@ namespace Welvevik.WinUI.Forms
                                                                 {
                                                                     if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
                                                                     {
-                                                                        using (ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss))
+                                                                        using (ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(enteredCode))
                                                                         if (pqd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                                                         {
                                                                             if (pqd.Product_AnbarId > 0)
@@ -635,7 +635,7 @@ namespace Welvevik.WinUI.Forms
                                                 else
                                                 {
                                                     aData = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(pcData.AnbarId, pcData.ProductId);
-                                                    aData.TheProduct.ProductCode = ss;
+                                                    aData.TheProduct.ProductCode = enteredCode;
                                                 }
                                             }
                                         }
@@ -645,17 +645,17 @@ namespace Welvevik.WinUI.Forms
                                         // With the barcode reader on but no scale-receipt option
                                         // enabled, codes that are not weighed-item barcodes are
                                         // looked up as plain codes.
-                                        oProduct = m_ProductDA.GetSimpleByCode(ss);
+                                        oProduct = m_ProductDA.GetSimpleByCode(enteredCode);
                                         if (oProduct != null)
                                         {
                                             aData = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper((int)oProduct.AnbarId, oProduct.ProductId);
                                         }
                                         else
                                         {
-                                            ProductCodeDATA pcData = m_ProductCodeDA.GetByCode(ss);
+                                            ProductCodeDATA pcData = m_ProductCodeDA.GetByCode(enteredCode);
                                             if (pcData == null || pcData.ProductId == 0)
                                             {
-                                                oData = m_Pro_UOMDA.GetByCode(ss);
+                                                oData = m_Pro_UOMDA.GetByCode(enteredCode);
                                                 if (oData == null || oData.Pro_UOMId == 0)
                                                 {
                                                     if (m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "SystemBeep"))
@@ -678,7 +678,7 @@ namespace Welvevik.WinUI.Forms
                                                             {
                                                                 if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
                                                                 {
-                                                                    using (ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss))
+                                                                    using (ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(enteredCode))
                                                                     if (pqd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                                                     {
                                                                         if (pqd.Product_AnbarId > 0)
@@ -713,7 +713,7 @@ namespace Welvevik.WinUI.Forms
                                             else
                                             {
                                                 aData = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(pcData.AnbarId, pcData.ProductId);
-                                                aData.TheProduct.ProductCode = ss;
+                                                aData.TheProduct.ProductCode = enteredCode;
                                             }
                                         }
                                     }
@@ -722,7 +722,7 @@ namespace Welvevik.WinUI.Forms
                                 {
                                     // With UseDijiBarCode off, no prefix is parsed even for long
                                     // codes.
-                                    oProduct = m_ProductDA.GetSimpleByCode(ss);
+                                    oProduct = m_ProductDA.GetSimpleByCode(enteredCode);
                                     if (oProduct != null)
                                     {
                                         aData = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper((int)oProduct.AnbarId, oProduct.ProductId);
@@ -730,10 +730,10 @@ namespace Welvevik.WinUI.Forms
                                     }
                                     else
                                     {
-                                        ProductCodeDATA pcData = m_ProductCodeDA.GetByCode(ss);
+                                        ProductCodeDATA pcData = m_ProductCodeDA.GetByCode(enteredCode);
                                         if (pcData == null || pcData.ProductId == 0)
                                         {
-                                            oData = m_Pro_UOMDA.GetByCode(ss);
+                                            oData = m_Pro_UOMDA.GetByCode(enteredCode);
                                             if (oData == null || oData.Pro_UOMId == 0)
                                             {
                                                 if (m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "SystemBeep"))
@@ -756,7 +756,7 @@ namespace Welvevik.WinUI.Forms
                                                         {
                                                             if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
                                                             {
-                                                                using (ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss))
+                                                                using (ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(enteredCode))
                                                                 if (pqd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                                                 {
                                                                     if (pqd.Product_AnbarId > 0)
@@ -791,7 +791,7 @@ namespace Welvevik.WinUI.Forms
                                         else
                                         {
                                             aData = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(pcData.AnbarId, pcData.ProductId);
-                                            aData.TheProduct.ProductCode = ss;
+                                            aData.TheProduct.ProductCode = enteredCode;
                                         }
                                     }
                                 }
@@ -799,7 +799,7 @@ namespace Welvevik.WinUI.Forms
                             else
                             {
                                 // Short codes take the plain lookup.
-                                oProduct = m_ProductDA.GetSimpleByCode(ss);
+                                oProduct = m_ProductDA.GetSimpleByCode(enteredCode);
                                 if (oProduct != null)
                                 {
                                     aData = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper((int)oProduct.AnbarId, oProduct.ProductId);
@@ -807,10 +807,10 @@ namespace Welvevik.WinUI.Forms
                                 }
                                 else
                                 {
-                                    ProductCodeDATA pcData = m_ProductCodeDA.GetByCode(ss);
+                                    ProductCodeDATA pcData = m_ProductCodeDA.GetByCode(enteredCode);
                                     if (pcData == null || pcData.ProductId == 0)
                                     {
-                                        oData = m_Pro_UOMDA.GetByCode(ss);
+                                        oData = m_Pro_UOMDA.GetByCode(enteredCode);
                                         if (oData == null || oData.Pro_UOMId == 0)
                                         {
                                             if (m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "SystemBeep"))
@@ -833,7 +833,7 @@ namespace Welvevik.WinUI.Forms
                                                     {
                                                         if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
                                                         {
-                                                            using (ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss))
+                                                            using (ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(enteredCode))
                                                             if (pqd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                                             {
                                                                 if (pqd.Product_AnbarId > 0)
@@ -868,7 +868,7 @@ namespace Welvevik.WinUI.Forms
                                     else
                                     {
                                         aData = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(pcData.AnbarId, pcData.ProductId);
-                                        aData.TheProduct.ProductCode = ss;
+                                        aData.TheProduct.ProductCode = enteredCode;
                                     }
                                 }
                             }
@@ -878,7 +878,7 @@ namespace Welvevik.WinUI.Forms
                     {
                         // Without a barcode reader, the text is always looked up as a plain code
                         // and no prefix is parsed.
-                        oProduct = m_ProductDA.GetSimpleByCode(ss);
+                        oProduct = m_ProductDA.GetSimpleByCode(enteredCode);
                         if (oProduct != null)
                         {
                             aData = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper((int)oProduct.AnbarId, oProduct.ProductId);
@@ -888,10 +888,10 @@ namespace Welvevik.WinUI.Forms
                             // The extra-code data access object is created here if it is still
                             // null. This happens only on this path.
                             if (m_ProductCodeDA == null) m_ProductCodeDA = new ProductCodeDA();
-                            ProductCodeDATA pcData = m_ProductCodeDA.GetByCode(ss);
+                            ProductCodeDATA pcData = m_ProductCodeDA.GetByCode(enteredCode);
                             if (pcData == null || pcData.ProductId == 0)
                             {
-                                oData = m_Pro_UOMDA.GetByCode(ss);
+                                oData = m_Pro_UOMDA.GetByCode(enteredCode);
                                 if (oData == null || oData.Pro_UOMId == 0)
                                 {
                                     if (m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "SystemBeep"))
@@ -914,7 +914,7 @@ namespace Welvevik.WinUI.Forms
                                             {
                                                 if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
                                                 {
-                                                    using (ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss))
+                                                    using (ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(enteredCode))
                                                     if (pqd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                                     {
                                                         if (pqd.Product_AnbarId > 0)
@@ -949,7 +949,7 @@ namespace Welvevik.WinUI.Forms
                             else
                             {
                                 aData = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(pcData.AnbarId, pcData.ProductId);
-                                aData.TheProduct.ProductCode = ss;
+                                aData.TheProduct.ProductCode = enteredCode;
                             }
                         }
                     }
@@ -980,7 +980,7 @@ namespace Welvevik.WinUI.Forms
 
                             // When the scan was not a unit code, the price passed is 0 and _IsUOM
                             // is false.
-                            insertProductIntoGridview(aData, _UOMId, _ConvertionFactor, ss, _IsProductDataBarcode, false, 0, false, 0, _IsUOM, _SalePrice);
+                            insertProductIntoGridview(aData, _UOMId, _ConvertionFactor, enteredCode, _IsProductDataBarcode, false, 0, false, 0, _IsUOM, _SalePrice);
                         }
                         else
                         {
@@ -999,7 +999,7 @@ namespace Welvevik.WinUI.Forms
                                 // 5000 give 60000.
                                 _PurchasePrice = _ConvertionFactor * aData.TheProduct.PurchasePrice;
                             }
-                            insertProductIntoGridview(aData, _UOMId, _ConvertionFactor, ss, _IsProductDataBarcode, false, 0, false, 0, _IsUOM, _PurchasePrice);
+                            insertProductIntoGridview(aData, _UOMId, _ConvertionFactor, enteredCode, _IsProductDataBarcode, false, 0, false, 0, _IsUOM, _PurchasePrice);
                         }
 
                         // Focus is moved after insertion so the next scan goes to the intended row
