@@ -336,8 +336,8 @@ namespace Welvevik.WinUI.Forms
                                         // Field order: key, memory number, name, barcode, price,
                                         // four zero fields, TRUE, unit letter (W for gram-weighed
                                         // items, Q otherwise).
-                                        string sss = _myData.PLUKey.ToString() + "," + _myData.PluNo.ToString() + "," + _Name + "," + _myData.BarcodeForScale + "," + _SalePrice.ToString() + ",0,0,0,0,TRUE," + _Unit;
-                                        wr.WriteLine(sss);
+                                        string pluLine = _myData.PLUKey.ToString() + "," + _myData.PluNo.ToString() + "," + _Name + "," + _myData.BarcodeForScale + "," + _SalePrice.ToString() + ",0,0,0,0,TRUE," + _Unit;
+                                        wr.WriteLine(pluLine);
                                     }
                                     wr.WriteLine("[END]");
                                 }
