@@ -89,10 +89,10 @@ namespace Welvevik.WinUI.Forms
             string fNumber = SpeedinvoiceId.ToString();
             // StartTime is assumed to have the form HH:mm:ss. A shorter string makes Substring(6,
             // 2) throw.
-            string ss1 = StartTime.Substring(0, 2);
-            string ss2 = StartTime.Substring(3, 2);
-            string ss3 = StartTime.Substring(6, 2);
-            string fTime = ss1 + ss2 + ss3;
+            string Hour = StartTime.Substring(0, 2);
+            string Min = StartTime.Substring(3, 2);
+            string Sec = StartTime.Substring(6, 2);
+            string fTime = Hour + Min + Sec;
             // The barcode is the date, time and invoice number with the separators removed, joined
             // as yyyyMMdd + HHmmss + id. For example, id 123 gives the 14 date and time digits
             // followed by "123". The id is not padded, so the barcode length varies with the
@@ -395,10 +395,10 @@ namespace Welvevik.WinUI.Forms
             string s2 = faDate.Substring(5, 2);
             string s3 = faDate.Substring(8, 2);
             string fNumber = myInvoicePrint.SpeedInvoiceId.ToString();
-            string ss1 = StartTime.Substring(0, 2);
-            string ss2 = StartTime.Substring(3, 2);
-            string ss3 = StartTime.Substring(6, 2);
-            string fTime = ss1 + ss2 + ss3;
+            string Hour = StartTime.Substring(0, 2);
+            string Min = StartTime.Substring(3, 2);
+            string Sec = StartTime.Substring(6, 2);
+            string fTime = Hour + Min + Sec;
             string TotalBarcode = s1 + s2 + s3 + fTime + fNumber;
             theRow["TotalBarcode"] = TotalBarcode;
             string Kalam = theHezinehDA.GetKalam();
