@@ -352,12 +352,12 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(newFullPathReportFileName1);
                                     File.Delete(newFullPathReportFileName1);
 
-                                    var abc = 0;
+                                    var networkCode = 0;
                                     // A nonzero out value means the row was changed by someone
                                     // else since it was read. The user is then told to reopen the
                                     // form.
-                                    this.m_StiUserReportDA.Update(_StiUserReportDATA, out abc);
-                                    if (abc != 0)
+                                    this.m_StiUserReportDA.Update(_StiUserReportDATA, out networkCode);
+                                    if (networkCode != 0)
                                     {
                                         XtraMessageBox.Show(this, "فایل مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح فایل ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                                     }
