@@ -218,14 +218,14 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
 							r.Design(true, this);
 
-							var ss = new StiUserReportDATA();
-							ss.ReportKey = reportKey;
-							ss.ReportName = f.myReportFileName;
-							ss.UserId = HomePageForm.CurrentUser_Data.UserId;
+							var userReport = new StiUserReportDATA();
+							userReport.ReportKey = reportKey;
+							userReport.ReportName = f.myReportFileName;
+							userReport.UserId = HomePageForm.CurrentUser_Data.UserId;
 							var miladi = m_CommonDA.MiladiToShamsi(DateTime.Now);
-							ss.CreateDate = m_CommonDA.ShamsiToMiladi(miladi);
-							ss.CreateTime = m_CommonDA.CurrentTimeLong();
-							ss.Description = Text;
+							userReport.CreateDate = m_CommonDA.ShamsiToMiladi(miladi);
+							userReport.CreateTime = m_CommonDA.CurrentTimeLong();
+							userReport.Description = Text;
 
 							try
 							{
@@ -236,10 +236,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 								var Report_fn = Application.StartupPath + "\\Report\\" + f.myReportFileName;
 								System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(Report_fn));
 								r.Save(Report_fn);
-								ss.StiReportFileStream = File.ReadAllBytes(Report_fn);
+								userReport.StiReportFileStream = File.ReadAllBytes(Report_fn);
 								File.Delete(Report_fn);
 
-								if (m_StiUserReportDA.Insert(ss))
+								if (m_StiUserReportDA.Insert(userReport))
 								{
 									gridView1.ShowLoadingPanel();
 									RefreshGrid();
@@ -485,21 +485,21 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 								return;
 							}
 
-							var ss = new StiUserReportDATA();
-							ss.ReportKey = reportKey;
+							var userReport = new StiUserReportDATA();
+							userReport.ReportKey = reportKey;
 							// The imported layout keeps the file name as chosen on disk, extension
 							// included, as its ReportName.
-							ss.ReportName = xtraOpenFileDialog1.SafeFileName;
-							ss.UserId = HomePageForm.CurrentUser_Data.UserId;
+							userReport.ReportName = xtraOpenFileDialog1.SafeFileName;
+							userReport.UserId = HomePageForm.CurrentUser_Data.UserId;
 							var miladi = m_CommonDA.MiladiToShamsi(DateTime.Now);
-							ss.CreateDate = m_CommonDA.ShamsiToMiladi(miladi);
-							ss.CreateTime = m_CommonDA.CurrentTimeLong();
-							ss.Description = Text;
+							userReport.CreateDate = m_CommonDA.ShamsiToMiladi(miladi);
+							userReport.CreateTime = m_CommonDA.CurrentTimeLong();
+							userReport.Description = Text;
 
 							var Report_fn = xtraOpenFileDialog1.FileName;
 							try
 							{
-								ss.StiReportFileStream = File.ReadAllBytes(Report_fn);
+								userReport.StiReportFileStream = File.ReadAllBytes(Report_fn);
 							}
 							catch (Exception ex)
 							{
@@ -510,7 +510,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 							// The database row is inserted before the designer opens. Changes made
 							// in the designer for an imported file are written back to the row
 							// once it closes.
-							if (m_StiUserReportDA.Insert(ss))
+							if (m_StiUserReportDA.Insert(userReport))
 							{
 								try
 								{
@@ -519,7 +519,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 									var r = new StiReport();
 									r.Load(xtraOpenFileDialog1.FileName);
 									r.Design(true, this);
-									var importedData = m_StiUserReportDA.GetByReportName(reportKey, ss.ReportName);
+									var importedData = m_StiUserReportDA.GetByReportName(reportKey, userReport.ReportName);
 									importedData.StiReportFileStream = r.SaveToByteArray();
 									int importBusy;
 									m_StiUserReportDA.Update(importedData, out importBusy);
@@ -639,22 +639,22 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 										// overwrites it.
 										File.Delete(destFileName);
 
-										var ss = new StiUserReportDATA();
-										ss.ReportKey = reportKey;
-										ss.ReportName = f.myReportFileName;
-										ss.UserId = HomePageForm.CurrentUser_Data.UserId;
+										var userReport = new StiUserReportDATA();
+										userReport.ReportKey = reportKey;
+										userReport.ReportName = f.myReportFileName;
+										userReport.UserId = HomePageForm.CurrentUser_Data.UserId;
 										var miladi = m_CommonDA.MiladiToShamsi(DateTime.Now);
-										ss.CreateDate = m_CommonDA.ShamsiToMiladi(miladi);
-										ss.CreateTime = m_CommonDA.CurrentTimeLong();
-										ss.Description = Text;
+										userReport.CreateDate = m_CommonDA.ShamsiToMiladi(miladi);
+										userReport.CreateTime = m_CommonDA.CurrentTimeLong();
+										userReport.Description = Text;
 
 										var Report_fn = Application.StartupPath + "\\Report\\" + f.myReportFileName;
 
 										r.Save(Report_fn);
-										ss.StiReportFileStream = File.ReadAllBytes(Report_fn);
+										userReport.StiReportFileStream = File.ReadAllBytes(Report_fn);
 										File.Delete(Report_fn);
 
-										if (m_StiUserReportDA.Insert(ss))
+										if (m_StiUserReportDA.Insert(userReport))
 										{
 											gridView1.ShowLoadingPanel();
 											RefreshGrid();
