@@ -81,14 +81,14 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // The chosen layout is stored per computer. The owner is the host name, trimmed and
             // lower-cased, and the setting name is the report key plus "_RepDefaultName". For
             // example, key "X" gives "X_RepDefaultName".
-            var ss = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
+            var defaultReportName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
             // An empty stored value means this computer has never chosen a layout, so the default
             // entry at row 0 is used.
-            if (ss != "")
+            if (defaultReportName != "")
             {
                 // Setting EditValue raises EditValueChanged, which writes the value straight back
                 // to the per-computer setting.
-                lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(ss);
+                lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(defaultReportName);
             }
             else
             {
@@ -350,10 +350,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // Setting EditValue again rewrites the per-computer setting
                                     // through EditValueChanged, even when the value has not
                                     // changed.
-                                    var ss = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
-                                    if (ss != "")
+                                    var defaultReportName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
+                                    if (defaultReportName != "")
                                     {
-                                        lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(ss);
+                                        lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(defaultReportName);
                                     }
                                     else
                                     {
@@ -553,13 +553,13 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 lookUpEdit_ActiveReport.Properties.DisplayMember = "ReportName";
                                 lookUpEdit_ActiveReport.Properties.ValueMember = "ReportName";
 
-                                var ss = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
+                                var defaultReportName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
                                 // If this computer's chosen layout was the one just deleted,
                                 // selection falls back to the default entry at row 0 instead of a
                                 // name that no longer exists.
-                                if (ss != "" && SafeFarsiStr(ss) != SafeFarsiStr(_ReportName))
+                                if (defaultReportName != "" && SafeFarsiStr(defaultReportName) != SafeFarsiStr(_ReportName))
                                 {
-                                    lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(ss);
+                                    lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(defaultReportName);
                                 }
                                 else
                                 {
@@ -663,10 +663,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     lookUpEdit_ActiveReport.Properties.DisplayMember = "ReportName";
                                     lookUpEdit_ActiveReport.Properties.ValueMember = "ReportName";
 
-                                    var ss = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
-                                    if (ss != "")
+                                    var defaultReportName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
+                                    if (defaultReportName != "")
                                     {
-                                        lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(ss);
+                                        lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(defaultReportName);
                                     }
                                     else
                                     {
@@ -827,11 +827,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                             lookUpEdit_ActiveReport.Properties.DisplayMember = "ReportName";
                                             lookUpEdit_ActiveReport.Properties.ValueMember = "ReportName";
 
-                                            var ss = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(),
+                                            var defaultReportName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(),
                                                 reportKey + "_RepDefaultName");
-                                            if (ss != "")
+                                            if (defaultReportName != "")
                                             {
-                                                lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(ss);
+                                                lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(defaultReportName);
                                             }
                                             else
                                             {
