@@ -256,10 +256,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                     {
                         // Display text of the hidden columns is used as the key pair. This works
                         // because ReportKey and ReportName are plain strings shown unformatted.
-                        string aa1 = Convert.ToString(gridView1.GetRowCellDisplayText(gridView1.FocusedRowHandle, gridView1.Columns["ReportKey"]));
-                        string bb1 = Convert.ToString(gridView1.GetRowCellDisplayText(gridView1.FocusedRowHandle, gridView1.Columns["ReportName"]));
+                        string selectedReportKey = Convert.ToString(gridView1.GetRowCellDisplayText(gridView1.FocusedRowHandle, gridView1.Columns["ReportKey"]));
+                        string selectedReportName = Convert.ToString(gridView1.GetRowCellDisplayText(gridView1.FocusedRowHandle, gridView1.Columns["ReportName"]));
 
-                        StiUserReportDATA SelectedUserReport = m_StiUserReportDA.GetByReportName(aa1, bb1);
+                        StiUserReportDATA SelectedUserReport = m_StiUserReportDA.GetByReportName(selectedReportKey, selectedReportName);
                         // A null result means another user deleted the row after this grid was
                         // loaded. The grid is refreshed so the stale row goes away.
                         if (SelectedUserReport == null)
@@ -292,7 +292,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             {
                                 try
                                 {
-                                    string fn = System.Windows.Forms.Application.StartupPath + @"\Report\" + bb1;
+                                    string fn = System.Windows.Forms.Application.StartupPath + @"\Report\" + selectedReportName;
                                     System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fn));
                                     report.Save(fn);
                                     SelectedUserReport.StiReportFileStream = File.ReadAllBytes(fn);
@@ -327,11 +327,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                     int selectedRowHandles22 = gridView1.FocusedRowHandle;
                     if (selectedRowHandles22 != int.MinValue && selectedRowHandles22 != DevExpress.XtraGrid.GridControl.AutoFilterRowHandle && gridView1.IsDataRow(selectedRowHandles22))
                     {
-                        string aa1 = Convert.ToString(gridView1.GetRowCellDisplayText(gridView1.FocusedRowHandle, gridView1.Columns["ReportKey"]));
-                        string bb1 = Convert.ToString(gridView1.GetRowCellDisplayText(gridView1.FocusedRowHandle, gridView1.Columns["ReportName"]));
+                        string selectedReportKey = Convert.ToString(gridView1.GetRowCellDisplayText(gridView1.FocusedRowHandle, gridView1.Columns["ReportKey"]));
+                        string selectedReportName = Convert.ToString(gridView1.GetRowCellDisplayText(gridView1.FocusedRowHandle, gridView1.Columns["ReportName"]));
                         // Existence is checked twice, before and after the confirmation box,
                         // because another user may delete the row while the question is open.
-                        if (m_StiUserReportDA.GetByReportName(aa1, bb1) == null)
+                        if (m_StiUserReportDA.GetByReportName(selectedReportKey, selectedReportName) == null)
                         {
                             XtraMessageBox.Show(this, "فایل مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
                             gridView1.ShowLoadingPanel();
@@ -340,7 +340,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         }
                         if (XtraMessageBox.Show(this, "آیا از حذف مطمئن هستید ؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                         {
-                            if (m_StiUserReportDA.GetByReportName(aa1, bb1) == null)
+                            if (m_StiUserReportDA.GetByReportName(selectedReportKey, selectedReportName) == null)
                             {
                                 XtraMessageBox.Show(this, "فایل مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
                                 gridView1.ShowLoadingPanel();
@@ -348,7 +348,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 return;
                             }
 
-                            m_StiUserReportDA.Delete(aa1, bb1);
+                            m_StiUserReportDA.Delete(selectedReportKey, selectedReportName);
                             gridView1.ShowLoadingPanel();
                             RefreshGrid();
 
@@ -367,7 +367,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // If the deleted design was this machine's active one, the selection
                             // falls back to the default row. SafeFarsiStr is applied to both sides
                             // so the names compare in the same normalized form.
-                            if (customStr != "" && this.SafeFarsiStr(customStr) != this.SafeFarsiStr(bb1))
+                            if (customStr != "" && this.SafeFarsiStr(customStr) != this.SafeFarsiStr(selectedReportName))
                                 lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(customStr);
                             else
                                 lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(dts.Tables["stiUserReportDT"].Rows[0]["ReportName"].ToString());
