@@ -73,9 +73,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             lookUpEdit_ActiveReport.Properties.ValueMember = "ReportName";
             // The active layout is stored per computer, keyed by the lower-cased, trimmed host
             // name and "<reportKey>_RepDefaultName". An empty string means nothing was stored.
-            string ss = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
-            if (ss != "")
-                lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(ss);
+            string defaultReportName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
+            if (defaultReportName != "")
+                lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(defaultReportName);
             else
                 lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(dsUserReport.Tables["stiUserReportDT"].Rows[0]["ReportName"].ToString());
         }
@@ -256,9 +256,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     lookUpEdit_ActiveReport.Properties.DataSource = dsUserReport.Tables["stiUserReportDT"];
                                     lookUpEdit_ActiveReport.Properties.DisplayMember = "ReportName";
                                     lookUpEdit_ActiveReport.Properties.ValueMember = "ReportName";
-                                    string ss = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
-                                    if (ss != "")
-                                        lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(ss);
+                                    string defaultReportName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
+                                    if (defaultReportName != "")
+                                        lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(defaultReportName);
                                     else
                                         lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(dsUserReport.Tables["stiUserReportDT"].Rows[0]["ReportName"].ToString());
                                 }
@@ -419,13 +419,13 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     lookUpEdit_ActiveReport.Properties.DataSource = dsUserReport.Tables["stiUserReportDT"];
                                     lookUpEdit_ActiveReport.Properties.DisplayMember = "ReportName";
                                     lookUpEdit_ActiveReport.Properties.ValueMember = "ReportName";
-                                    string ss = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
+                                    string defaultReportName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
                                     // If the deleted layout was the one remembered for this
                                     // computer, the picker falls back to the built-in row. Setting
                                     // EditValue stores that fallback, so the missing name is not
                                     // kept.
-                                    if (ss != "" && SafeFarsiStr(ss) != SafeFarsiStr(myReportName))
-                                        lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(ss);
+                                    if (defaultReportName != "" && SafeFarsiStr(defaultReportName) != SafeFarsiStr(myReportName))
+                                        lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(defaultReportName);
                                     else
                                         lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(dsUserReport.Tables["stiUserReportDT"].Rows[0]["ReportName"].ToString());
                                     // The return skips the break; nothing follows the switch, so
@@ -522,9 +522,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     lookUpEdit_ActiveReport.Properties.DataSource = dsUserReport.Tables["stiUserReportDT"];
                                     lookUpEdit_ActiveReport.Properties.DisplayMember = "ReportName";
                                     lookUpEdit_ActiveReport.Properties.ValueMember = "ReportName";
-                                    string ss = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
-                                    if (ss != "")
-                                        lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(ss);
+                                    string defaultReportName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
+                                    if (defaultReportName != "")
+                                        lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(defaultReportName);
                                     else
                                         lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(dsUserReport.Tables["stiUserReportDT"].Rows[0]["ReportName"].ToString());
                                 }
@@ -619,9 +619,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                             lookUpEdit_ActiveReport.Properties.DataSource = dsUserReport.Tables["stiUserReportDT"];
                                             lookUpEdit_ActiveReport.Properties.DisplayMember = "ReportName";
                                             lookUpEdit_ActiveReport.Properties.ValueMember = "ReportName";
-                                            string ss = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
-                                            if (ss != "")
-                                                lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(ss);
+                                            string defaultReportName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
+                                            if (defaultReportName != "")
+                                                lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(defaultReportName);
                                             else
                                                 lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(dsUserReport.Tables["stiUserReportDT"].Rows[0]["ReportName"].ToString());
                                         }
