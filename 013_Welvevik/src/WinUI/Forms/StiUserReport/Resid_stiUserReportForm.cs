@@ -419,8 +419,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 gridView1.Columns["ReportName"]));
                         // The design is checked before the confirmation prompt and again after it,
                         // because it may be removed while the prompt is open.
-                        var DD = m_StiUserReportDA.GetByReportName(RepKey, RepName);
-                        if (DD == null)
+                        var existingReport = m_StiUserReportDA.GetByReportName(RepKey, RepName);
+                        if (existingReport == null)
                         {
                             XtraMessageBox.Show(this, "فایل مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
                             gridView1.ShowLoadingPanel();
