@@ -480,12 +480,12 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                          stiUserReportDATA1.CreateDate = m_CommonDA.ShamsiToMiladi(ShamsiDate1);
                          stiUserReportDATA1.CreateTime = m_CommonDA.CurrentTimeLong();
                          stiUserReportDATA1.Description = this.Text;
-                         string ss1 = xtraOpenFileDialog1.FileName;
+                         string selectedFileName = xtraOpenFileDialog1.FileName;
                          // The bytes are read before the insert, so the stored copy is the file as
                          // chosen, not as it may be edited afterwards.
                          try
                          {
-                             stiUserReportDATA1.StiReportFileStream = File.ReadAllBytes(ss1);
+                             stiUserReportDATA1.StiReportFileStream = File.ReadAllBytes(selectedFileName);
                          }
                          catch (Exception ex)
                          {
