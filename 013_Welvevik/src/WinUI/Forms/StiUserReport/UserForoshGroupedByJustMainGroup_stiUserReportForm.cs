@@ -125,9 +125,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                     gridControl1.MainView.RestoreLayoutFromXml(SavedGridViewLayoutFileName);
                 }
             }
-            catch (Exception xxx)
+            catch (Exception ex)
             {
-                DevExpress.XtraEditors.XtraMessageBox.Show(this, xxx.Message);
+                DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
             }
         }
 
@@ -215,11 +215,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The report is saved under the Report folder only long enough to read
                             // its bytes, then the file is deleted. The database copy is the only
                             // lasting one.
-                            String fff = Application.StartupPath + "\\Report\\" + RequsetStiReportFileNameForm.myReportFileName;
-                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fff));
-                            stiMainReport.Save(fff);
-                            StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(fff);
-                            File.Delete(fff);
+                            String tempReportFile = Application.StartupPath + "\\Report\\" + RequsetStiReportFileNameForm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tempReportFile));
+                            stiMainReport.Save(tempReportFile);
+                            StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tempReportFile);
+                            File.Delete(tempReportFile);
                             if (m_StiUserReportDA.Insert(StiUserReportDATA) == true)
                             {
                                 gridView1.ShowLoadingPanel();
@@ -253,9 +253,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 }
                             }
                         }
-                        catch (Exception xxx)
+                        catch (Exception ex)
                         {
-                            DevExpress.XtraEditors.XtraMessageBox.Show(xxx.Message);
+                            DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
                         }
                     }
                     break;
@@ -306,11 +306,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 {
                                     // The temporary file uses the template's stored name, so the
                                     // same name is kept when the row is updated.
-                                    String fff = Application.StartupPath + "\\Report\\" + ReportName;
-                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fff));
-                                    stiUserTemplateReport.Save(fff);
-                                    StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(fff);
-                                    File.Delete(fff);
+                                    String tempReportFile = Application.StartupPath + "\\Report\\" + ReportName;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tempReportFile));
+                                    stiUserTemplateReport.Save(tempReportFile);
+                                    StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tempReportFile);
+                                    File.Delete(tempReportFile);
                                     int AffectedRows;
                                     m_StiUserReportDA.Update(StiUserReportDATA, out AffectedRows);
                                     if (AffectedRows != 0)
@@ -318,17 +318,17 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                         DevExpress.XtraEditors.XtraMessageBox.Show(this, "فایل مورد نظر توسط کاربر دیگری تغییر داده شده است " + "\n" + "لطفا فرم را بسته و جهت اصلاح فایل ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                                     }
                                 }
-                                catch (Exception xxx)
+                                catch (Exception ex)
                                 {
-                                    DevExpress.XtraEditors.XtraMessageBox.Show(xxx.Message);
+                                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
                                 }
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
                             }
                         }
-                        catch (Exception xxx)
+                        catch (Exception ex)
                         {
-                            DevExpress.XtraEditors.XtraMessageBox.Show(xxx.Message);
+                            DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
                         }
                     }
                     break;
@@ -402,9 +402,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         {
                             Directory.CreateDirectory(st);
                         }
-                        catch (Exception xxx)
+                        catch (Exception ex)
                         {
-                            DevExpress.XtraEditors.XtraMessageBox.Show(this, xxx.Message);
+                            DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
                         }
                     }
 
@@ -495,9 +495,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(ds.Tables["stiUserReportDT"].Rows[0]["ReportName"].ToString());
                                 }
                             }
-                            catch (Exception xxx)
+                            catch (Exception ex)
                             {
-                                DevExpress.XtraEditors.XtraMessageBox.Show(xxx.Message);
+                                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
                             }
                         }
                     }
@@ -564,10 +564,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     StiUserReportDATA.CreateDate = m_CommonDA.ShamsiToMiladi(Today);
                                     StiUserReportDATA.CreateTime = m_CommonDA.CurrentTimeLong();
                                     StiUserReportDATA.Description = this.Text;
-                                    String fff = Application.StartupPath + "\\Report\\" + RequsetStiReportFileNameForm.myReportFileName;
-                                    stiMainReport.Save(fff);
-                                    StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(fff);
-                                    File.Delete(fff);
+                                    String tempReportFile = Application.StartupPath + "\\Report\\" + RequsetStiReportFileNameForm.myReportFileName;
+                                    stiMainReport.Save(tempReportFile);
+                                    StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tempReportFile);
+                                    File.Delete(tempReportFile);
 
                                     if (m_StiUserReportDA.Insert(StiUserReportDATA) == true)
                                     {
@@ -601,9 +601,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 }
                             }
                         }
-                        catch (Exception xxx)
+                        catch (Exception ex)
                         {
-                            DevExpress.XtraEditors.XtraMessageBox.Show(xxx.Message);
+                            DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
                         }
                     }
                     else
@@ -636,9 +636,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             _RestoreFormClick = true;
                             this.Close();
                         }
-                        catch (Exception xxx)
+                        catch (Exception ex)
                         {
-                            DevExpress.XtraEditors.XtraMessageBox.Show(xxx.Message);
+                            DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
                         }
                     }
 
@@ -661,9 +661,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
                 CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
-            catch (Exception xxx)
+            catch (Exception ex)
             {
-                XtraMessageBox.Show(this, xxx.Message);
+                XtraMessageBox.Show(this, ex.Message);
             }
         }
 
