@@ -490,12 +490,12 @@ namespace Welvevik.WinUI.Forms
                 // The scanned code may belong to a specific product unit. That unit is used only
                 // if its row belongs to the same product; otherwise the product's base unit is
                 // used. The lookup runs again on each pass of the loop.
-                Pro_UOMDATA cc = m_Pro_UOMDA.GetByCode(s1);
-                if (productAnbarData.ProductId != cc.ProductId)
-                    cc = new Pro_UOMDATA();
-                if (cc.Pro_UOMId != 0)
+                Pro_UOMDATA codeUnit = m_Pro_UOMDA.GetByCode(s1);
+                if (productAnbarData.ProductId != codeUnit.ProductId)
+                    codeUnit = new Pro_UOMDATA();
+                if (codeUnit.Pro_UOMId != 0)
                 {
-                    otheruomid = cc.UOMId;
+                    otheruomid = codeUnit.UOMId;
                 }
 
                 // Rows merge only when warehouse, product and unit all match and the existing row
@@ -634,10 +634,10 @@ namespace Welvevik.WinUI.Forms
             {
                 TolidFormulaItemDATA myTolidFormulaItemDATA = new TolidFormulaItemDATA();
 
-                TolidFormulaItemGrid_DapperDATA aa = this.gridView1.GetRow(i) as TolidFormulaItemGrid_DapperDATA;
+                TolidFormulaItemGrid_DapperDATA gridRow = this.gridView1.GetRow(i) as TolidFormulaItemGrid_DapperDATA;
 
                 // A formula cannot list its own main product as a component.
-                if (Convert.ToInt32(this.lookUpEdit_Product.EditValue) == aa.ProductId)
+                if (Convert.ToInt32(this.lookUpEdit_Product.EditValue) == gridRow.ProductId)
                 {
                     XtraMessageBox.Show(this, "کالای مشخص شده در لیست تکراری می باشد ، لذا آنرا باید حذف نمائید ", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -645,7 +645,7 @@ namespace Welvevik.WinUI.Forms
 
                 // Zero and negative quantities are both refused at save time; the message gives
                 // the row number counted from 1.
-                if (aa.Few <= 0)
+                if (gridRow.Few <= 0)
                 {
                     XtraMessageBox.Show(this, "کاربر گرامی : \n\nتعداد در ردیف " + (i + 1).ToString() + " را اصلاح فرمایید", " ", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     return;
@@ -653,19 +653,19 @@ namespace Welvevik.WinUI.Forms
 
                 // Warehouse and product objects are read from the database for each row, not taken
                 // from the grid row.
-                Product_AnbarDATA d = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(aa.AnbarId,aa.ProductId);
-                myTolidFormulaItemDATA.AnbarId = aa.AnbarId;
+                Product_AnbarDATA d = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(gridRow.AnbarId,gridRow.ProductId);
+                myTolidFormulaItemDATA.AnbarId = gridRow.AnbarId;
                 myTolidFormulaItemDATA.TheAnbar = d.TheAnbar;
 
-                myTolidFormulaItemDATA.ProductId = aa.ProductId;
+                myTolidFormulaItemDATA.ProductId = gridRow.ProductId;
                 myTolidFormulaItemDATA.TheProduct = d.TheProduct;
-                myTolidFormulaItemDATA.ProductCode = aa.ProductCode;
-                myTolidFormulaItemDATA.BaseUOMId = aa.BaseUOMId;
-                myTolidFormulaItemDATA.UOMId = aa.UOMId;
-                myTolidFormulaItemDATA.TheUOM = this.m_UOMDA.GetByIdByDapper(aa.UOMId);
-                myTolidFormulaItemDATA.FewInUOM = aa.FewInUOM;
-                myTolidFormulaItemDATA.Few = aa.Few;
-                myTolidFormulaItemDATA.Description = aa.Description;
+                myTolidFormulaItemDATA.ProductCode = gridRow.ProductCode;
+                myTolidFormulaItemDATA.BaseUOMId = gridRow.BaseUOMId;
+                myTolidFormulaItemDATA.UOMId = gridRow.UOMId;
+                myTolidFormulaItemDATA.TheUOM = this.m_UOMDA.GetByIdByDapper(gridRow.UOMId);
+                myTolidFormulaItemDATA.FewInUOM = gridRow.FewInUOM;
+                myTolidFormulaItemDATA.Few = gridRow.Few;
+                myTolidFormulaItemDATA.Description = gridRow.Description;
                 
                 my_TolidFormulaDATA.TheTolidFormulaItem.Add(myTolidFormulaItemDATA);
             }
