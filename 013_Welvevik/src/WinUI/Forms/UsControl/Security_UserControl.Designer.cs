@@ -529,8 +529,8 @@ namespace Welvevik.WinUI.Forms.UsControl
         {
             DevExpress.XtraEditors.XtraMessageBox.Show("لطفا قبل از تعریف کاربر جدید / اصلاح / حذف و یا تعیین سطح دسترسی " + "\n" + "از نرم افزار خود کپی پشتیبان تهیه فرمائید "
             , "هشدار ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            Welvevik.WinUI.List.UserList qq = new Welvevik.WinUI.List.UserList(false);
-            qq.ShowDialog();
+            Welvevik.WinUI.List.UserList userListForm = new Welvevik.WinUI.List.UserList(false);
+            userListForm.ShowDialog();
         }
 
         private void textEdit_RamsSite_EditValueChanged(object sender, EventArgs e)
