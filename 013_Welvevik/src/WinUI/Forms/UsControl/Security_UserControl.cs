@@ -542,7 +542,7 @@ namespace Welvevik.WinUI.Forms.UsControl
 
         private void checkedComboBoxEdit_SmsOfEnterAndExitFromWelvevik_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            string xxx = e.Button.Caption;
+            string buttonCaption = e.Button.Caption;
         }
 
         /// <summary>
