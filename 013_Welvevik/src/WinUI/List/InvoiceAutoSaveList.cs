@@ -455,14 +455,14 @@ namespace Welvevik.WinUI.List
             if (e.Info.Value == null) e.Info.Value = "";
 
             var v = e.Info.Value.ToString();
-            string aa = v;
+            string valueText = v;
             if (e.Column.ColumnType == typeof(decimal))
             {
-                aa = m_CommonDA.FixedMyNumber(v); ;
+                valueText = m_CommonDA.FixedMyNumber(v); ;
             }
             // The caption comes first, then the value: a Sum of 1500 shows as "جمع =  1500" after
             // number formatting.
-            string displayText = String.Format("{0} {1}", str, aa);
+            string displayText = String.Format("{0} {1}", str, valueText);
             e.Info.DisplayText = displayText;
         }
         void GridViewDetail_CustomDrawRowIndicator(object sender, DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventArgs e)
