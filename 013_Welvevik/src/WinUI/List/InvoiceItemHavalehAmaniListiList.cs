@@ -126,14 +126,14 @@ namespace Welvevik.WinUI.List
             // position has been saved yet, and 250 is used instead.
             if (GridviewListStyle == 1)
             {
-                var dd = m_SetupNetDA.GetIdByName(HomePageForm.CurrentUser_Data.UserId, "InvoiceItemHavalehAmaniListiListSplitterPosition");
-                if (dd == 0)
+                var savedSplitterPosition = m_SetupNetDA.GetIdByName(HomePageForm.CurrentUser_Data.UserId, "InvoiceItemHavalehAmaniListiListSplitterPosition");
+                if (savedSplitterPosition == 0)
                 {
                     splitContainerControl1.SplitterPosition = 250;
                 }
                 else
                 {
-                    splitContainerControl1.SplitterPosition = dd;
+                    splitContainerControl1.SplitterPosition = savedSplitterPosition;
                 }
             }
 
