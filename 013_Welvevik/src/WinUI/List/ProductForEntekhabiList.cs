@@ -465,21 +465,21 @@ namespace Welvevik.WinUI.List
             }
             // The print options are read from the shared settings on each click, so a change to
             // those settings takes effect on the next preview.
-            GridViewOptionPrintDATA aa = m_SetupNetDA.GetGridViewOptionPrintDATA();
-            gridView1.OptionsPrint.ExpandAllDetails = aa.GridViewExpandAllDetails;
-            gridView1.OptionsPrint.ExpandAllGroups = aa.GridViewExpandAllGroups;
-            gridView1.OptionsPrint.AllowMultilineHeaders = aa.GridViewAllowMultilineHeaders;
-            gridView1.OptionsPrint.AutoWidth = aa.GridViewAutoWidth;
-            gridView1.OptionsPrint.EnableAppearanceEvenRow = aa.GridViewEnableAppearanceEvenRow;
-            gridView1.OptionsPrint.EnableAppearanceOddRow = aa.GridViewEnableAppearanceOddRow;
-            gridView1.OptionsPrint.PrintDetails = aa.GridViewPrintDetails;
-            gridView1.OptionsPrint.PrintFilterInfo = aa.GridViewPrintFilterInfo;
-            gridView1.OptionsPrint.PrintFooter = aa.GridViewPrintFooter;
-            gridView1.OptionsPrint.PrintGroupFooter = aa.GridViewPrintGroupFooter;
-            gridView1.OptionsPrint.PrintHeader = aa.GridViewPrintHeader;
-            gridView1.OptionsPrint.PrintSelectedRowsOnly = aa.GridViewPrintSelectedRowsOnly;
-            gridView1.OptionsPrint.PrintHorzLines = aa.GridViewPrintHorzLines;
-            gridView1.OptionsPrint.PrintVertLines = aa.GridViewPrintVertLines;
+            GridViewOptionPrintDATA printOptions = m_SetupNetDA.GetGridViewOptionPrintDATA();
+            gridView1.OptionsPrint.ExpandAllDetails = printOptions.GridViewExpandAllDetails;
+            gridView1.OptionsPrint.ExpandAllGroups = printOptions.GridViewExpandAllGroups;
+            gridView1.OptionsPrint.AllowMultilineHeaders = printOptions.GridViewAllowMultilineHeaders;
+            gridView1.OptionsPrint.AutoWidth = printOptions.GridViewAutoWidth;
+            gridView1.OptionsPrint.EnableAppearanceEvenRow = printOptions.GridViewEnableAppearanceEvenRow;
+            gridView1.OptionsPrint.EnableAppearanceOddRow = printOptions.GridViewEnableAppearanceOddRow;
+            gridView1.OptionsPrint.PrintDetails = printOptions.GridViewPrintDetails;
+            gridView1.OptionsPrint.PrintFilterInfo = printOptions.GridViewPrintFilterInfo;
+            gridView1.OptionsPrint.PrintFooter = printOptions.GridViewPrintFooter;
+            gridView1.OptionsPrint.PrintGroupFooter = printOptions.GridViewPrintGroupFooter;
+            gridView1.OptionsPrint.PrintHeader = printOptions.GridViewPrintHeader;
+            gridView1.OptionsPrint.PrintSelectedRowsOnly = printOptions.GridViewPrintSelectedRowsOnly;
+            gridView1.OptionsPrint.PrintHorzLines = printOptions.GridViewPrintHorzLines;
+            gridView1.OptionsPrint.PrintVertLines = printOptions.GridViewPrintVertLines;
             gridView1.ShowRibbonPrintPreview();
         }
 
@@ -520,7 +520,7 @@ namespace Welvevik.WinUI.List
                     XtraMessageBox.Show(this, "کاربر گرامی : \n\nهیچ سطری انتخاب نشده است");
                     return;
                 }
-                int aa = 0;
+                int deletedCount = 0;
                 for (int i = 0; i < selectedRows.Length; i++)
                 {
                     int arowHandle = selectedRows[i];
@@ -564,7 +564,7 @@ namespace Welvevik.WinUI.List
                                 {
                                     continue;
                                 }
-                                aa++;
+                                deletedCount++;
                                 continue;
                             }
                             //موجودی اول دوره صفر نباشه
@@ -588,7 +588,7 @@ namespace Welvevik.WinUI.List
                                 {
                                     continue;
                                 }
-                                aa++;
+                                deletedCount++;
                             }
                             continue;
                         }
@@ -607,15 +607,15 @@ namespace Welvevik.WinUI.List
                     {
                         if (m_Product_AnbarDA.Delete(anbarId, productId))
                         {
-                            aa++;
+                            deletedCount++;
                         }
                     }
                 }
-                // aa counts only successful deletes. Refused, missing and failed rows do not add
+                // deletedCount counts only successful deletes. Refused, missing and failed rows do not add
                 // to it, so the total shown can be less than the number of rows selected.
-                if (aa >0)
+                if (deletedCount >0)
                 {
-                    XtraMessageBox.Show(this, "کاربر گرامی : \n\nبه تعداد " + aa + " ردیف حذف شد");
+                    XtraMessageBox.Show(this, "کاربر گرامی : \n\nبه تعداد " + deletedCount + " ردیف حذف شد");
                 }
                 else
                 {
