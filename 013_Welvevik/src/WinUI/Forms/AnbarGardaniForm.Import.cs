@@ -22,7 +22,7 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void myDelAllRow()
         {
-            bool ss = false;
+            bool deleteAllowed = false;
             if (HomePageForm.CurrentUser_Data.SuperVisor == false &&
                 m_SoftwareSettingDA.GetBoolByName("NotAlowForDelRow") == true)
             {
@@ -37,7 +37,7 @@ namespace Welvevik.WinUI.Forms
                                              "ENCRYPTION_KEY_PLACEHOLDER");
                     if (myInputRamz == _Ramz)
                     {
-                        ss = true;
+                        deleteAllowed = true;
                     }
                     else
                     {
@@ -52,11 +52,11 @@ namespace Welvevik.WinUI.Forms
             }
             else
             {
-                ss = true;
+                deleteAllowed = true;
             }
-            // A cancelled password dialog or a wrong password leaves ss false, and nothing is
+            // A cancelled password dialog or a wrong password leaves deleteAllowed false, and nothing is
             // deleted.
-            if (ss == false) return;
+            if (deleteAllowed == false) return;
             // Even with the password accepted, the rows are deleted only after the user answers
             // Yes.
             if (XtraMessageBox.Show(this,
