@@ -278,19 +278,19 @@ namespace Welvevik.WinUI.Forms
 
                     // Loads only top-level accounts under group 101, that is, entries with empty
                     // Moien_Code and Tafzili_Code.
-                    List<SarfaslSimpleDTO> ss = m_SarfaslDA.FindFinalSarfaslDTOByDapper("WHERE     (Col_Code = 101) AND (Moien_Code = '')  AND (Tafzili_Code = '') ");
+                    List<SarfaslSimpleDTO> cashAccounts = m_SarfaslDA.FindFinalSarfaslDTOByDapper("WHERE     (Col_Code = 101) AND (Moien_Code = '')  AND (Tafzili_Code = '') ");
 
-                    lookUpEdit_Naghd.Properties.DataSource = ss;
+                    lookUpEdit_Naghd.Properties.DataSource = cashAccounts;
                     lookUpEdit_Naghd.Properties.DisplayMember = "SarfaslName";
                     lookUpEdit_Naghd.Properties.ValueMember = "SarfaslId";
 
                     // The first account is selected by default. When it is the only one, the
                     // lookup is disabled so that account is fixed. No shown case enables it again.
-                    if (ss.Count > 0)
+                    if (cashAccounts.Count > 0)
                     {
-                        lookUpEdit_Naghd.EditValue = ss[0].SarfaslId;
+                        lookUpEdit_Naghd.EditValue = cashAccounts[0].SarfaslId;
 
-                        if (ss.Count == 1)
+                        if (cashAccounts.Count == 1)
                             lookUpEdit_Naghd.Enabled = false;
                     }
 
