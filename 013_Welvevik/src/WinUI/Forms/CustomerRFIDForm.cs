@@ -290,18 +290,18 @@ namespace Welvevik.WinUI.Forms
                 // MF_Request fills the three tag-type bytes; all three still zero means no card
                 // was in the field, and the port is just closed.
                 API.MF_Request(0, 0, ref pTagType[0]);
-                string ss = "";
+                string tagType = "";
                 for (int i = 0; i <= 2; i++)
                 {
-                    ss = ss + System.Convert.ToString(pTagType[i]);
+                    tagType = tagType + System.Convert.ToString(pTagType[i]);
                 }
-                if (ss != "000")
+                if (tagType != "000")
                 {
-                    ss = "";
+                    tagType = "";
                     API.MF_Anticoll(0, ref pSnr[0]);
                     API.MF_ControlBuzzer(0, 10);
                     API.MF_ControlLED(0, 1, 0);
-                    string ss1 = "";
+                    string serialHex = "";
                     // Each of the first four serial bytes becomes two uppercase hex digits,
                     // zero-padded so that every byte keeps its position in the string.
                     for (int i = 0; i < 4; i++)
@@ -313,23 +313,23 @@ namespace Welvevik.WinUI.Forms
                             snr1 = "0" + snr1;
 
                         }
-                        ss1 = ss1 + snr1;
+                        serialHex = serialHex + snr1;
                     }
-                    string rrr = "";
+                    string reversedHex = "";
                     // This reverses the byte order two hex digits at a time. For example, bytes 12
                     // 34 56 78 give "12345678", then "78563412", which is 2018915346 in decimal.
-                    for (int i1 = ss1.Length; i1 > 0; i1 = i1 - 2)
+                    for (int i1 = serialHex.Length; i1 > 0; i1 = i1 - 2)
                     {
-                        rrr = rrr + ss1.Substring(i1 - 2, 2);
+                        reversedHex = reversedHex + serialHex.Substring(i1 - 2, 2);
                     }
-                    Int64 rrr1 = System.Convert.ToInt64(rrr, 16);
-                    result = rrr1.ToString();
+                    Int64 serialNumber = System.Convert.ToInt64(reversedHex, 16);
+                    result = serialNumber.ToString();
                     // A "0" is prepended for each leading hex zero, so serials that differ only in
                     // leading zero bytes give different text. For example, bytes 01 02 03 00 give
                     // "00030201", which is 197121, and this becomes "000197121".
-                    for (int i2 = 0; i2 < rrr.Length; i2++)
+                    for (int i2 = 0; i2 < reversedHex.Length; i2++)
                     {
-                        if (rrr.Substring(i2, 1) == "0")
+                        if (reversedHex.Substring(i2, 1) == "0")
                         {
                             result = "0" + result;
                         }
