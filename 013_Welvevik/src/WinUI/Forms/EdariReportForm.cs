@@ -47,15 +47,15 @@ namespace Welvevik.WinUI.Forms
             string m = m_CommonDA.CurrentTimeLong();
             timeEdit_CreateTime.EditValue = m;
 
-            System.Data.DataSet dddd = m_EdariReportBaseDA.FindAllEdariReportBase();
-            lookUpEdit_EdariReportBase.Properties.DataSource = dddd.Tables["EdariReportBase"];
+            System.Data.DataSet reportBases = m_EdariReportBaseDA.FindAllEdariReportBase();
+            lookUpEdit_EdariReportBase.Properties.DataSource = reportBases.Tables["EdariReportBase"];
             lookUpEdit_EdariReportBase.Properties.DisplayMember = "EdariReportBaseName";
             lookUpEdit_EdariReportBase.Properties.ValueMember = "EdariReportBaseId";
-            if (dddd.Tables["EdariReportBase"].Rows.Count > 0)
+            if (reportBases.Tables["EdariReportBase"].Rows.Count > 0)
             {
                 // Choosing the first base fires EditValueChanged, which fills the creator and
                 // subject labels and fetches the next register number for this year.
-                lookUpEdit_EdariReportBase.EditValue = dddd.Tables["EdariReportBase"].Rows[0]["EdariReportBaseId"];
+                lookUpEdit_EdariReportBase.EditValue = reportBases.Tables["EdariReportBase"].Rows[0]["EdariReportBaseId"];
             }
 
             // Runs only when there are no report bases. The labels keep their generic captions and
@@ -67,13 +67,13 @@ namespace Welvevik.WinUI.Forms
                 textEdit_DaftarNumber.EditValue = 1;
             }
 
-            var ddddd = m_CustomerDA.FindAllCustomerByDapper(" WHERE     ( Personel = 1 ) AND (IsActive=1) ");
-            lookUpEdit_Creator.Properties.DataSource = ddddd;
+            var personnel = m_CustomerDA.FindAllCustomerByDapper(" WHERE     ( Personel = 1 ) AND (IsActive=1) ");
+            lookUpEdit_Creator.Properties.DataSource = personnel;
             lookUpEdit_Creator.Properties.DisplayMember = "CustomerName";
             lookUpEdit_Creator.Properties.ValueMember = "CustomerId";
-            if (ddddd.Count > 0)
+            if (personnel.Count > 0)
             {
-                lookUpEdit_Creator.EditValue = ddddd[0].CustomerId;
+                lookUpEdit_Creator.EditValue = personnel[0].CustomerId;
 
             }
 
@@ -91,14 +91,14 @@ namespace Welvevik.WinUI.Forms
             m_CustomerDA = new CustomerDA();
 
             m_EdariReportBaseDA = new EdariReportBaseDA();
-            System.Data.DataSet dddd = m_EdariReportBaseDA.FindAllEdariReportBase();
-            lookUpEdit_EdariReportBase.Properties.DataSource = dddd.Tables["EdariReportBase"];
+            System.Data.DataSet reportBases = m_EdariReportBaseDA.FindAllEdariReportBase();
+            lookUpEdit_EdariReportBase.Properties.DataSource = reportBases.Tables["EdariReportBase"];
             lookUpEdit_EdariReportBase.Properties.DisplayMember = "EdariReportBaseName";
             lookUpEdit_EdariReportBase.Properties.ValueMember = "EdariReportBaseId";
-            dddd = null;
+            reportBases = null;
 
-            var ddddd = m_CustomerDA.FindAllCustomerByDapper(" WHERE     ( Personel = 1 ) AND (IsActive=1) ");
-            lookUpEdit_Creator.Properties.DataSource = ddddd;
+            var personnel = m_CustomerDA.FindAllCustomerByDapper(" WHERE     ( Personel = 1 ) AND (IsActive=1) ");
+            lookUpEdit_Creator.Properties.DataSource = personnel;
             lookUpEdit_Creator.Properties.DisplayMember = "CustomerName";
             lookUpEdit_Creator.Properties.ValueMember = "CustomerId";
 
@@ -172,15 +172,15 @@ namespace Welvevik.WinUI.Forms
         {
             if (lookUpEdit_EdariReportBase.EditValue != null)
             {
-                var aaaaa = m_EdariReportBaseDA.GetById(Convert.ToInt32(lookUpEdit_EdariReportBase.EditValue));
-                labelControl_EdariReportBaseCreatorName.Text = aaaaa.EdariReportBaseCreatorName;
-                labelControl_EdariReportBaseMozoName.Text = aaaaa.EdariReportBaseMozoName;
+                var reportBase = m_EdariReportBaseDA.GetById(Convert.ToInt32(lookUpEdit_EdariReportBase.EditValue));
+                labelControl_EdariReportBaseCreatorName.Text = reportBase.EdariReportBaseCreatorName;
+                labelControl_EdariReportBaseMozoName.Text = reportBase.EdariReportBaseMozoName;
 
                 // The register year is the first four characters of the displayed date text, so
                 // the date format must begin with a four-digit year. Text shorter than four
                 // characters makes Substring throw.
                 string x = dateEdit_CreateDate.Text.Substring(0, 4);
-                textEdit_DaftarNumber.EditValue = m_EdariReportDA.MaxDaftarNumber(aaaaa.EdariReportBaseId, x);
+                textEdit_DaftarNumber.EditValue = m_EdariReportDA.MaxDaftarNumber(reportBase.EdariReportBaseId, x);
             }
             else
             {
@@ -256,16 +256,16 @@ namespace Welvevik.WinUI.Forms
             // returned.
             if (vasetehlist.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                System.Data.DataSet dddd = m_EdariReportBaseDA.FindAllEdariReportBase();
-                lookUpEdit_EdariReportBase.Properties.DataSource = dddd.Tables["EdariReportBase"];
+                System.Data.DataSet reportBases = m_EdariReportBaseDA.FindAllEdariReportBase();
+                lookUpEdit_EdariReportBase.Properties.DataSource = reportBases.Tables["EdariReportBase"];
                 lookUpEdit_EdariReportBase.Properties.DisplayMember = "EdariReportBaseName";
                 lookUpEdit_EdariReportBase.Properties.ValueMember = "EdariReportBaseId";
-                if (dddd.Tables["EdariReportBase"].Rows.Count > 0)
+                if (reportBases.Tables["EdariReportBase"].Rows.Count > 0)
                 {
                     if (vasetehlist.EdariReportBase_Data != null)
                         lookUpEdit_EdariReportBase.EditValue = vasetehlist.EdariReportBase_Data.EdariReportBaseId;
                     else
-                        lookUpEdit_EdariReportBase.EditValue = dddd.Tables["EdariReportBase"].Rows[0]["EdariReportBaseId"];
+                        lookUpEdit_EdariReportBase.EditValue = reportBases.Tables["EdariReportBase"].Rows[0]["EdariReportBaseId"];
                 }
                 else
                 {
@@ -278,13 +278,13 @@ namespace Welvevik.WinUI.Forms
             }
             else
             {
-                System.Data.DataSet dddd = m_EdariReportBaseDA.FindAllEdariReportBase();
-                lookUpEdit_EdariReportBase.Properties.DataSource = dddd.Tables["EdariReportBase"];
+                System.Data.DataSet reportBases = m_EdariReportBaseDA.FindAllEdariReportBase();
+                lookUpEdit_EdariReportBase.Properties.DataSource = reportBases.Tables["EdariReportBase"];
                 lookUpEdit_EdariReportBase.Properties.DisplayMember = "EdariReportBaseName";
                 lookUpEdit_EdariReportBase.Properties.ValueMember = "EdariReportBaseId";
-                if (dddd.Tables["EdariReportBase"].Rows.Count > 0)
+                if (reportBases.Tables["EdariReportBase"].Rows.Count > 0)
                 {
-                    lookUpEdit_EdariReportBase.EditValue = dddd.Tables["EdariReportBase"].Rows[0]["EdariReportBaseId"];
+                    lookUpEdit_EdariReportBase.EditValue = reportBases.Tables["EdariReportBase"].Rows[0]["EdariReportBaseId"];
                 }
                 else
                 {
@@ -317,11 +317,11 @@ namespace Welvevik.WinUI.Forms
             VasetehListForm CashHesabList = new VasetehListForm(true, fullname, myCaptionForm, myCriteria);
             if (CashHesabList.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                var ddddd = m_CustomerDA.FindAllCustomerByDapper(" WHERE     ( Personel = 1 ) AND (IsActive=1) ");
-                lookUpEdit_Creator.Properties.DataSource = ddddd;
+                var personnel = m_CustomerDA.FindAllCustomerByDapper(" WHERE     ( Personel = 1 ) AND (IsActive=1) ");
+                lookUpEdit_Creator.Properties.DataSource = personnel;
                 lookUpEdit_Creator.Properties.DisplayMember = "CustomerName";
                 lookUpEdit_Creator.Properties.ValueMember = "CustomerId";
-                if (ddddd.Count > 0)
+                if (personnel.Count > 0)
                 {
                     // A returned CustomerId above zero is selected. Otherwise the creator lookup
                     // is emptied, and saving is then blocked until a creator is chosen.
@@ -345,13 +345,13 @@ namespace Welvevik.WinUI.Forms
             {
                 // When the dialog is cancelled, the employee list is still reloaded and the first
                 // employee selected.
-                var ddddd = m_CustomerDA.FindAllCustomerByDapper(" WHERE     ( Personel = 1 ) AND (IsActive=1) ");
-                lookUpEdit_Creator.Properties.DataSource = ddddd;
+                var personnel = m_CustomerDA.FindAllCustomerByDapper(" WHERE     ( Personel = 1 ) AND (IsActive=1) ");
+                lookUpEdit_Creator.Properties.DataSource = personnel;
                 lookUpEdit_Creator.Properties.DisplayMember = "CustomerName";
                 lookUpEdit_Creator.Properties.ValueMember = "CustomerId";
-                if (ddddd.Count > 0)
+                if (personnel.Count > 0)
                 {
-                    lookUpEdit_Creator.EditValue = ddddd[0].CustomerId;
+                    lookUpEdit_Creator.EditValue = personnel[0].CustomerId;
 
                 }
                 else
@@ -452,16 +452,16 @@ namespace Welvevik.WinUI.Forms
             string Xshamsi = dateEdit_CreateDate.Text.Substring(0, 4);
             my_EdariReport.CreateDate = m_CommonDA.ShamsiToMiladi(dateEdit_CreateDate.Text);
             my_EdariReport.CreateDay = labelControl_DayName.Text.Trim();
-            System.DateTime dddd = Convert.ToDateTime(timeEdit_CreateTime.EditValue);
+            System.DateTime createTime = Convert.ToDateTime(timeEdit_CreateTime.EditValue);
 
 
            
 
             // Builds a two-digit "HH:mm" string, so 9:05 is stored as "09:05" and not as "9:5".
             // Seconds from the time editor are dropped.
-            string H = (dddd.Hour).ToString();
+            string H = (createTime.Hour).ToString();
             if (H.Length == 1) H = "0" + H;
-            string M = (dddd.Minute).ToString();
+            string M = (createTime.Minute).ToString();
             if (M.Length == 1) M = "0" + M;
 
             my_EdariReport.CreateTime = H + ":" + M;
@@ -586,12 +586,12 @@ namespace Welvevik.WinUI.Forms
         private async void RefreshGrid()
         {
 
-                var aa = await System.Threading.Tasks.Task.Run(() =>
+                var reports = await System.Threading.Tasks.Task.Run(() =>
                 {
                     return this.GetData();
                 });
                 List.EdariReportList.DvDataGridView.HideLoadingPanel();
-                List.EdariReportList.DvGridControl.DataSource = aa.Tables["EdariReportDT"];
+                List.EdariReportList.DvGridControl.DataSource = reports.Tables["EdariReportDT"];
                 List.EdariReportList.DvGridControl.ForceInitialize();
 
         }
@@ -600,8 +600,7 @@ namespace Welvevik.WinUI.Forms
         {
             // Uses the list form's current filter, so the refreshed grid matches what the list was
             // showing.
-            System.Data.DataSet dd = m_EdariReportDA.FindDataSetDTO(List.EdariReportList.myWhereStr);
-            return dd;
+            return m_EdariReportDA.FindDataSetDTO(List.EdariReportList.myWhereStr);
         }
 
         /// <summary>
@@ -647,14 +646,14 @@ namespace Welvevik.WinUI.Forms
 
             my_EdariReport.CreateDate = m_CommonDA.ShamsiToMiladi(dateEdit_CreateDate.Text);
             my_EdariReport.CreateDay = labelControl_DayName.Text.Trim();
-            System.DateTime dddd = Convert.ToDateTime(timeEdit_CreateTime.EditValue);
+            System.DateTime createTime = Convert.ToDateTime(timeEdit_CreateTime.EditValue);
 
 
 
 
-            string H = (dddd.Hour).ToString();
+            string H = (createTime.Hour).ToString();
             if (H.Length == 1) H = "0" + H;
-            string M = (dddd.Minute).ToString();
+            string M = (createTime.Minute).ToString();
             if (M.Length == 1) M = "0" + M;
 
             my_EdariReport.CreateTime = H + ":" + M;
