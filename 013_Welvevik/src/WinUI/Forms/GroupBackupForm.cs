@@ -327,11 +327,11 @@ namespace Welvevik.WinUI.Forms
             }
             // Takes the date digits at fixed places, so MiladiToShamsi must return yyyy?MM?dd,
             // e.g. "1402/07/05" becomes "14020705".
-            string ttttt = datetime.Substring(0, 4) + datetime.Substring(5, 2) + datetime.Substring(8, 2);
+            string dateDigits = datetime.Substring(0, 4) + datetime.Substring(5, 2) + datetime.Substring(8, 2);
 
             // Example name: "AccPlus_14020705_093007_<serial>_ClientBackupFrom_<host>.Bak". The
             // two-digit time parts keep the names in time order when sorted as text.
-            MyefaultCompanyName = MyefaultCompanyName + ttttt + "_" + hh + mm + ss + "_" + HomePageForm.mySerial;
+            MyefaultCompanyName = MyefaultCompanyName + dateDigits + "_" + hh + mm + ss + "_" + HomePageForm.mySerial;
             MyefaultCompanyName = MyefaultCompanyName + "_ClientBackupFrom_" + System.Net.Dns.GetHostName();
 
             mypath = mypath + "\\" + MyefaultCompanyName + ".Bak";
