@@ -745,9 +745,9 @@ namespace Welvevik.WinUI.Forms
                         report.Dictionary.Synchronize();
                         report.Show(true);
                     }
-                    catch (Exception eee)
+                    catch (Exception ex)
                     {
-                        XtraMessageBox.Show(eee.Message);
+                        XtraMessageBox.Show(ex.Message);
                     }
                     //----
 
@@ -769,9 +769,9 @@ namespace Welvevik.WinUI.Forms
                     stiReport_PrintCheck.Dictionary.Synchronize();
                     stiReport_PrintCheck.Show(true);
                 }
-                catch (Exception eee)
+                catch (Exception ex)
                 {
-                    XtraMessageBox.Show(eee.Message);
+                    XtraMessageBox.Show(ex.Message);
                 }
             }
         }
