@@ -242,9 +242,9 @@ namespace Welvevik.WinUI.Forms
                 var bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
                 CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
-            catch (Exception eee)
+            catch (Exception ex)
             {
-                XtraMessageBox.Show(this, eee.Message);
+                XtraMessageBox.Show(this, ex.Message);
             }
         }
 
@@ -423,9 +423,9 @@ namespace Welvevik.WinUI.Forms
                     _RestoreFormClick = true;
                     this.Close();
                 }
-                catch (Exception eee)
+                catch (Exception ex)
                 {
-                    XtraMessageBox.Show(eee.Message);
+                    XtraMessageBox.Show(ex.Message);
                 }
             }
         }
