@@ -475,20 +475,20 @@ namespace Welvevik.WinUI.Forms
             // Clears filters first so DataRowCount and the row handles cover every loaded row, not
             // just the ones left by a find or filter.
             gridView1.ClearColumnsFilter();
-            for (int xx = 0; xx < this.gridView1.DataRowCount; xx++)
+            for (int rowHandle = 0; rowHandle < this.gridView1.DataRowCount; rowHandle++)
             {
                 ProductFromTextfileInvoiceDTO myProduct = new ProductFromTextfileInvoiceDTO();
                 // The warehouse comes from the current selection, not the per-row AnbarId, so
                 // changing the warehouse after loading applies the new one to all rows.
                 myProduct.AnbarId =Convert.ToInt32(lookUpEdit_Anbar.EditValue);
-                myProduct.ProductId =Convert.ToInt32(gridView1.GetRowCellValue(xx, "ProductId"));
-                myProduct.ProductCode =Convert.ToString(gridView1.GetRowCellValue(xx, "ProductCode"));
-                myProduct.ProductName =Convert.ToString(gridView1.GetRowCellValue(xx, "ProductName"));
-                myProduct.Few =Convert.ToDecimal( gridView1.GetRowCellValue(xx, "Few"));
-                myProduct.FewBox =Convert.ToInt32( gridView1.GetRowCellValue(xx, "FewBox"));
-                myProduct.Price =Convert.ToDecimal( gridView1.GetRowCellValue(xx, "Price"));
-                myProduct.UOMId =Convert.ToInt32(gridView1.GetRowCellValue(xx, "UOMId"));
-                myProduct.FewInUOM =Convert.ToDecimal( gridView1.GetRowCellValue(xx, "FewInUOM"));
+                myProduct.ProductId =Convert.ToInt32(gridView1.GetRowCellValue(rowHandle, "ProductId"));
+                myProduct.ProductCode =Convert.ToString(gridView1.GetRowCellValue(rowHandle, "ProductCode"));
+                myProduct.ProductName =Convert.ToString(gridView1.GetRowCellValue(rowHandle, "ProductName"));
+                myProduct.Few =Convert.ToDecimal( gridView1.GetRowCellValue(rowHandle, "Few"));
+                myProduct.FewBox =Convert.ToInt32( gridView1.GetRowCellValue(rowHandle, "FewBox"));
+                myProduct.Price =Convert.ToDecimal( gridView1.GetRowCellValue(rowHandle, "Price"));
+                myProduct.UOMId =Convert.ToInt32(gridView1.GetRowCellValue(rowHandle, "UOMId"));
+                myProduct.FewInUOM =Convert.ToDecimal( gridView1.GetRowCellValue(rowHandle, "FewInUOM"));
 
                 // An unknown product opens the product form prefilled with the code and count, but
                 // only when _Kit does not contain "SubServer" after position 0. If the user
