@@ -86,17 +86,17 @@ namespace Welvevik.WinUI.Forms
         private void InsertProductsInGridXFromSADR_LSGScaleRecieption(int gridView1FocusedRowHandle, IList<SADR_DetailDATA> salesList)
         {
             Product_AnbarDATA p = new Product_AnbarDATA();
-            ProductData ppp = new ProductData();
+            ProductData product = new ProductData();
             for (int i = 0; i < salesList.Count; i++)
             {
-                ppp = m_ProductDA.GetProductByPLUNO(salesList[i].PluNo);
-                if (ppp == null)
+                product = m_ProductDA.GetProductByPLUNO(salesList[i].PluNo);
+                if (product == null)
                 {
                     XtraMessageBox.Show(this, "شماره حافظه " + salesList[i].PluNo.ToString() + " در کامپیوتر یافت نشد");
                     return;
                 }
 
-                p = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(ppp.AnbarId, ppp.ProductId);
+                p = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(product.AnbarId, product.ProductId);
                 if (p == null)
                 {
                     XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -110,7 +110,7 @@ namespace Welvevik.WinUI.Forms
         {
             Product_AnbarDATA p = new Product_AnbarDATA();
 
-            ProductData ppp = new ProductData();
+            ProductData product = new ProductData();
             Pro_UOMDATA pro_uom = new Pro_UOMDATA();
 
 
@@ -159,8 +159,8 @@ namespace Welvevik.WinUI.Forms
                     // The code is looked up as a product code first, then as an alternate product
                     // code, and finally as a unit-of-measure code; only when all three fail is the
                     // batch stopped.
-                    ppp = m_ProductDA.GetSimpleByCode(ItemCode);
-                    if (ppp == null)
+                    product = m_ProductDA.GetSimpleByCode(ItemCode);
+                    if (product == null)
                     {
                         ProductCodeDATA pc = m_ProductCodeDA.GetByCode(ItemCode);
                         if (pc==null  || pc.ProductId==0)
@@ -186,7 +186,7 @@ namespace Welvevik.WinUI.Forms
                         }
                     }
                     else
-                        p = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(ppp.AnbarId, ppp.ProductId);
+                        p = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(product.AnbarId, product.ProductId);
                        
                     if (p == null)
                     {
@@ -204,18 +204,18 @@ namespace Welvevik.WinUI.Forms
         private void InsertProductsInGridXFromRadinRecieption(int gridView1FocusedRowHandle, ReceiptHeaderDATA mylist)
         {
             Product_AnbarDATA p = new Product_AnbarDATA();
-            ProductData ppp = new ProductData();
+            ProductData product = new ProductData();
             for (int i = 0; i < mylist.TheReceiptDetail.Count; i++)
             {
                 int PluNo = mylist.TheReceiptDetail[i].Product_id;
-                ppp = m_ProductDA.GetProductByPLUNO(PluNo);
-                if (ppp == null)
+                product = m_ProductDA.GetProductByPLUNO(PluNo);
+                if (product == null)
                 {
                     XtraMessageBox.Show(this, "شماره حافظه " + PluNo.ToString() + " در کامپیوتر یافت نشد");
                     return;
                 }
 
-                p = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(ppp.AnbarId, ppp.ProductId);
+                p = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(product.AnbarId, product.ProductId);
                 if (p == null)
                 {
                     XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -229,18 +229,18 @@ namespace Welvevik.WinUI.Forms
         private void InsertProductsInGridXFromDIGIMizanNetRecieption(int gridView1FocusedRowHandle, MizanNetTotalDATA mylist)
         {
             Product_AnbarDATA p = new Product_AnbarDATA();
-            ProductData ppp = new ProductData();
+            ProductData product = new ProductData();
             for (int i = 0; i < mylist.TheMizanNetDetail.Count; i++)
             {
                 int PluNo = mylist.TheMizanNetDetail[i].PluNo;
-                ppp = m_ProductDA.GetProductByPLUNO(PluNo);
-                if (ppp == null)
+                product = m_ProductDA.GetProductByPLUNO(PluNo);
+                if (product == null)
                 {
                     XtraMessageBox.Show(this, "شماره حافظه " + PluNo.ToString() + " در کامپیوتر یافت نشد");
                     return;
                 }
 
-                p = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(ppp.AnbarId, ppp.ProductId);
+                p = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(product.AnbarId, product.ProductId);
                 if (p == null)
                 {
                     XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
