@@ -156,8 +156,8 @@ namespace Welvevik.WinUI.Forms
 
 
 
-                    System.Drawing.Font dd = new System.Drawing.Font(fontNameMenuButtons, fontMenuButtons, fontStyleNew);
-                    b.Font = dd;
+                    System.Drawing.Font buttonFont = new System.Drawing.Font(fontNameMenuButtons, fontMenuButtons, fontStyleNew);
+                    b.Font = buttonFont;
                     // The stored colour is a single packed ARGB integer.
                     b.ForeColor = Color.FromArgb(fontColorMenuButtons);
 
