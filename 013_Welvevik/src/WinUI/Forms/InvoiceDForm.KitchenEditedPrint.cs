@@ -24,7 +24,7 @@ namespace Welvevik.WinUI.Forms
         private void RestSpeedInvoiceEditedPrintForKitchen(stiDataSet.KitchenEdited_DataSet NewDS)
         {
 
-            int xx;
+            int rowIndex;
             // The rows are sorted by PlaceId and then KitchenId so that the buffet (1), kitchen
             // (2) and cashier (3) rows each form one unbroken block, and the rows of each kitchen
             // sit together inside block 2. Every loop below stops at the first row outside its
@@ -119,36 +119,36 @@ namespace Welvevik.WinUI.Forms
 
             #region پرینت بوفه
             stiDataSet.KitchenEdited_DataSet New_Kitchen_DataSet_Boff = new stiDataSet.KitchenEdited_DataSet();
-            // After this loop, xx holds the index of the first row that is not a buffet row. The
+            // After this loop, rowIndex holds the index of the first row that is not a buffet row. The
             // kitchen loop starts from there, which only works because the buffet rows are sorted
             // to the front.
-            xx = 0;
+            rowIndex = 0;
 
-            for (xx = 0; xx < NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows.Count; xx++)
+            for (rowIndex = 0; rowIndex < NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows.Count; rowIndex++)
             {
-                if (NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[xx]["PlaceId"].ToString() != "1")
+                if (NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[rowIndex]["PlaceId"].ToString() != "1")
                 {
                     break;
                 }
                 DataRow dr_Kitchen_Edits_Boof = New_Kitchen_DataSet_Boff.Tables["اطلاعات اقلام ویرایش شده"].NewRow();
-                dr_Kitchen_Edits_Boof["TitleId"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[xx]["TitleId"];
-                dr_Kitchen_Edits_Boof["TitleName"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[xx]["TitleName"];
-                dr_Kitchen_Edits_Boof["ProductId"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[xx]["ProductId"];
-                dr_Kitchen_Edits_Boof["ProductName"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[xx]["ProductName"];
-                dr_Kitchen_Edits_Boof["Few"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[xx]["Few"];
-                dr_Kitchen_Edits_Boof["Description"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[xx]["Description"];
-                dr_Kitchen_Edits_Boof["LocationName"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[xx]["LocationName"];
-                dr_Kitchen_Edits_Boof["FewGuest"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[xx]["FewGuest"];
-                dr_Kitchen_Edits_Boof["SpeedInvoiceId"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[xx]["SpeedInvoiceId"];
-                dr_Kitchen_Edits_Boof["StartDate"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[xx]["StartDate"];
-                dr_Kitchen_Edits_Boof["StartTime"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[xx]["StartTime"];
-                dr_Kitchen_Edits_Boof["CustomerName"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[xx]["CustomerName"];
-                dr_Kitchen_Edits_Boof["UserName"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[xx]["UserName"];
-                dr_Kitchen_Edits_Boof["ItemDescription"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[xx]["ItemDescription"];
-                dr_Kitchen_Edits_Boof["DeskNumber"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[xx]["DeskNumber"];
-                dr_Kitchen_Edits_Boof["PlaceId"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[xx]["PlaceId"];
-                dr_Kitchen_Edits_Boof["Outer_Order"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[xx]["Outer_Order"];
-                dr_Kitchen_Edits_Boof["KitchenId"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[xx]["KitchenId"];
+                dr_Kitchen_Edits_Boof["TitleId"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[rowIndex]["TitleId"];
+                dr_Kitchen_Edits_Boof["TitleName"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[rowIndex]["TitleName"];
+                dr_Kitchen_Edits_Boof["ProductId"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[rowIndex]["ProductId"];
+                dr_Kitchen_Edits_Boof["ProductName"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[rowIndex]["ProductName"];
+                dr_Kitchen_Edits_Boof["Few"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[rowIndex]["Few"];
+                dr_Kitchen_Edits_Boof["Description"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[rowIndex]["Description"];
+                dr_Kitchen_Edits_Boof["LocationName"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[rowIndex]["LocationName"];
+                dr_Kitchen_Edits_Boof["FewGuest"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[rowIndex]["FewGuest"];
+                dr_Kitchen_Edits_Boof["SpeedInvoiceId"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[rowIndex]["SpeedInvoiceId"];
+                dr_Kitchen_Edits_Boof["StartDate"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[rowIndex]["StartDate"];
+                dr_Kitchen_Edits_Boof["StartTime"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[rowIndex]["StartTime"];
+                dr_Kitchen_Edits_Boof["CustomerName"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[rowIndex]["CustomerName"];
+                dr_Kitchen_Edits_Boof["UserName"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[rowIndex]["UserName"];
+                dr_Kitchen_Edits_Boof["ItemDescription"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[rowIndex]["ItemDescription"];
+                dr_Kitchen_Edits_Boof["DeskNumber"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[rowIndex]["DeskNumber"];
+                dr_Kitchen_Edits_Boof["PlaceId"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[rowIndex]["PlaceId"];
+                dr_Kitchen_Edits_Boof["Outer_Order"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[rowIndex]["Outer_Order"];
+                dr_Kitchen_Edits_Boof["KitchenId"] = NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[rowIndex]["KitchenId"];
                 New_Kitchen_DataSet_Boff.Tables["اطلاعات اقلام ویرایش شده"].Rows.Add(dr_Kitchen_Edits_Boof);
             }
             // The manager copy is printed in addition to the buffet copies, and only when the
@@ -171,7 +171,7 @@ namespace Welvevik.WinUI.Forms
             // Each pass through this loop prints one kitchen's group. The first row of the group
             // sets KitchenId, and the inner loop over z adds the rows that follow while they are
             // still kitchen rows with the same KitchenId.
-            for (i = xx; i < NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows.Count; i++)
+            for (i = rowIndex; i < NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows.Count; i++)
             {
                 if (NewDS.Tables["اطلاعات اقلام ویرایش شده"].Rows[i]["PlaceId"].ToString() != "2")
                 {
