@@ -85,8 +85,8 @@ namespace Welvevik.WinUI.Forms
                             d1.SellTypeName = "قیمت معمولی";
                             // The base price is the sale price times the number in the chosen
                             // unit, rounded to whole units by formatting with N0 and parsing back.
-                            decimal aa = pd.SalePrice * Convert.ToDecimal(_FewInUOM);
-                            d1.Price = Convert.ToDecimal(string.Format("{0:N0}", aa));
+                            decimal basePrice = pd.SalePrice * Convert.ToDecimal(_FewInUOM);
+                            d1.Price = Convert.ToDecimal(string.Format("{0:N0}", basePrice));
                             List<InvoicePriceColumnDTO> p = m_Pro_SellTypeDA.GetAllSellTypePriceOfProduct(Convert.ToInt32(_ProductId));
                             // The normal price is always the first entry, with sell type 0, ahead
                             // of the product's special sell-type prices.
