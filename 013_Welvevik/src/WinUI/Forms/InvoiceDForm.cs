@@ -98,11 +98,11 @@ namespace Welvevik.WinUI.Forms
             // is used below to pick this computer's card terminals.
             if (m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "ForiService"))
             {
-                int jj3 = m_SoftwareSettingDA.GetIdByName("ForiServiceAdjustmentId");
+                int adjustmentId = m_SoftwareSettingDA.GetIdByName("ForiServiceAdjustmentId");
                 // adjErfa is reused by the service, surcharge and discount blocks. Each block
                 // replaces it before reading it. A null result disables both fields and zeroes the
                 // amount, just as when the computer flag is off.
-                adjErfa = m_AdjustmentDA.GetByIdByDapper(jj3);
+                adjErfa = m_AdjustmentDA.GetByIdByDapper(adjustmentId);
 
                 if (adjErfa != null)
                 {
@@ -138,8 +138,8 @@ namespace Welvevik.WinUI.Forms
 
             if (m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "ForiAfzoodeh"))
             {
-                int jj3 = m_SoftwareSettingDA.GetIdByName("ForiAfzoodehAdjustmentId");
-                adjErfa = m_AdjustmentDA.GetByIdByDapper(jj3);
+                int adjustmentId = m_SoftwareSettingDA.GetIdByName("ForiAfzoodehAdjustmentId");
+                adjErfa = m_AdjustmentDA.GetByIdByDapper(adjustmentId);
 
                 if (adjErfa != null)
                 {
@@ -171,8 +171,8 @@ namespace Welvevik.WinUI.Forms
             if (m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "ForiTakhfif"))
             {
 
-                int jj3 = m_SoftwareSettingDA.GetIdByName("ForiTakhfifAdjustmentId");
-                adjErfa = m_AdjustmentDA.GetByIdByDapper(jj3);
+                int adjustmentId = m_SoftwareSettingDA.GetIdByName("ForiTakhfifAdjustmentId");
+                adjErfa = m_AdjustmentDA.GetByIdByDapper(adjustmentId);
 
                 if (adjErfa != null)
                 {
