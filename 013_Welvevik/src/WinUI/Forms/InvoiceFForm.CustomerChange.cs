@@ -27,9 +27,9 @@ namespace Welvevik.WinUI.Forms
                 //نمایش تعداد فاکتور های طرف حساب فعال در فرم فاکتور 
                 if (FewInvoiceOfCustomerInInvoiceForm)
                 {
-                    string ss = "تعداد فاکتور فروش طرف حساب : ";
-                    string ss1 = m_InvoiceDA.RETFewInvoiceOfCustomer(myInvoiceType, Convert.ToInt32(lookUpEdit_Customer.EditValue)).ToString();
-                    labelControl_FewInvoiceOfCustomerInInvoiceForm.Text = ss + ss1;
+                    string invoiceCountCaption = "تعداد فاکتور فروش طرف حساب : ";
+                    string invoiceCount = m_InvoiceDA.RETFewInvoiceOfCustomer(myInvoiceType, Convert.ToInt32(lookUpEdit_Customer.EditValue)).ToString();
+                    labelControl_FewInvoiceOfCustomerInInvoiceForm.Text = invoiceCountCaption + invoiceCount;
                     labelControl_FewInvoiceOfCustomerInInvoiceForm.Visible = true;
                 }
                 else
@@ -57,17 +57,17 @@ namespace Welvevik.WinUI.Forms
                 this.my_InvoiceDATA.CustomerId = Convert.ToInt32(lookUpEdit_Customer.EditValue);
                 this.my_InvoiceDATA.theCustomer = _customerData;
                 //محاسبه مانده حساب
-                decimal zzz = m_CustomerDA.RetMandehHesab(Convert.ToInt32(lookUpEdit_Customer.EditValue));
-                if (zzz == 0)
+                decimal balance = m_CustomerDA.RetMandehHesab(Convert.ToInt32(lookUpEdit_Customer.EditValue));
+                if (balance == 0)
                     labelControl_CustomerMandehTashkhis.Text = "";
-                if (zzz > 0)
+                if (balance > 0)
                     labelControl_CustomerMandehTashkhis.Text = "بدهکار";
-                if (zzz < 0)
+                if (balance < 0)
                     labelControl_CustomerMandehTashkhis.Text = "بستانکار";
 
                 // Only the size of the balance is shown, so the label above carries the sign. A
                 // balance of -1,500 shows 1,500 as creditor.
-                textEdit_CustomerMandeh.EditValue = Math.Abs(zzz);
+                textEdit_CustomerMandeh.EditValue = Math.Abs(balance);
                 textEdit_CustomerCode.EditValue = _customerData.CustomerCode;
                 textEdit_Address.Text = _customerData.Address;
                 textEdit_OfficeTel.Text = _customerData.OfficeTel;
