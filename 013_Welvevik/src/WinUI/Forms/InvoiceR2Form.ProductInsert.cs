@@ -511,8 +511,8 @@ namespace Welvevik.WinUI.Forms
                                         scaleGeramInt=1000;
                                         break;
                                 }
-                                var dd = (Convert.ToDecimal(ws) / scaleGeramInt);
-                                invoiceRItemGrid_DapperDATA.Few = dd;
+                                var weightFew = (Convert.ToDecimal(ws) / scaleGeramInt);
+                                invoiceRItemGrid_DapperDATA.Few = weightFew;
                                 // کد کالای وزنی
                                 invoiceRItemGrid_DapperDATA.ProductCode = s1.Trim().Substring(ScaleOfflineProductCodeStartIndex, ScaleOfflineProductCodeLength);
                             }
