@@ -63,12 +63,12 @@ namespace Welvevik.WinUI.Forms
 
             if (m_SoftwareSettingDA.GetBoolByName("RenameFewInvoice"))
             {
-                var ss = m_SoftwareSettingDA.GetStringByName("FewInvoiceText");
-                if (ss.Trim() == "")
+                var fewCaption = m_SoftwareSettingDA.GetStringByName("FewInvoiceText");
+                if (fewCaption.Trim() == "")
                 {
-                    ss = "تعداد";
+                    fewCaption = "تعداد";
                 }
-                gridView1.Columns["Few"].Caption = ss;
+                gridView1.Columns["Few"].Caption = fewCaption;
             }
             #endregion
 
@@ -191,12 +191,12 @@ namespace Welvevik.WinUI.Forms
             }
             else
             {
-                var ss = m_SoftwareSettingDA.GetStringByName("FewBoxTitle");
-                if (ss.Trim() == "")
+                var fewBoxCaption = m_SoftwareSettingDA.GetStringByName("FewBoxTitle");
+                if (fewBoxCaption.Trim() == "")
                 {
-                    ss = "تعداد جعبه";
+                    fewBoxCaption = "تعداد جعبه";
                 }
-                gridView1.Columns["FewBox"].Caption = ss;
+                gridView1.Columns["FewBox"].Caption = fewBoxCaption;
             }
             #endregion
 
@@ -281,8 +281,8 @@ namespace Welvevik.WinUI.Forms
         {
             panelControl_CallerId.Visible = false;
 
-            var ss = HomePageForm.TAG_CODE;
-            switch (ss)
+            var tagCode = HomePageForm.TAG_CODE;
+            switch (tagCode)
             {
                 case "22":
                 case "23":
@@ -527,7 +527,7 @@ namespace Welvevik.WinUI.Forms
                     var TelLog = new CallerIdLogDATA();
                     {
                         DateTime dt = DateTime.Now;
-                        var dd = m_CommonDA.MiladiToShamsi(dt);
+                        var todayShamsi = m_CommonDA.MiladiToShamsi(dt);
                         switch (numb)
                         {
                             case 1:
@@ -600,7 +600,7 @@ namespace Welvevik.WinUI.Forms
                             panelControl_CallerId.Visible = true;
 
                             TelLog.LineNumber = numb;
-                            TelLog.CallDate = m_CommonDA.ShamsiToMiladi(dd);
+                            TelLog.CallDate = m_CommonDA.ShamsiToMiladi(todayShamsi);
                             TelLog.CallTime = m_CommonDA.CurrentTimeLong();
                             TelLog.UserId = HomePageForm.CurrentUser_Data.UserId;
                             TelLog.CustomerId = TelCustomer.CustomerId;
@@ -671,7 +671,7 @@ namespace Welvevik.WinUI.Forms
                             panelControl_CallerId.Visible = true;
 
                             TelLog.LineNumber = numb;
-                            TelLog.CallDate = m_CommonDA.ShamsiToMiladi(dd);
+                            TelLog.CallDate = m_CommonDA.ShamsiToMiladi(todayShamsi);
                             TelLog.CallTime = m_CommonDA.CurrentTimeLong();
                             TelLog.UserId = HomePageForm.CurrentUser_Data.UserId;
                             TelLog.CustomerId = 0;
