@@ -221,10 +221,10 @@ namespace Welvevik.WinUI.Forms
 
         private void getTXTFromType_0()
         {
-            InsertBarcodeFromtextFileToInvoiceFORM FFF =
+            InsertBarcodeFromtextFileToInvoiceFORM insertBarcodeForm =
              new InsertBarcodeFromtextFileToInvoiceFORM();
 
-            if (FFF.ShowDialog() == DialogResult.OK)
+            if (insertBarcodeForm.ShowDialog() == DialogResult.OK)
             {
                 if (this.NewMode)
                     RefreshNewModeProductListInRepositoryProductId();
@@ -235,17 +235,17 @@ namespace Welvevik.WinUI.Forms
                 myJustDelAllRow();
 
 
-                for (int i = 0; i < FFF.myList.Count; i++)
+                for (int i = 0; i < insertBarcodeForm.myList.Count; i++)
                 {
-                    int AnbarId = Convert.ToInt32(FFF.myList[i].AnbarId);
-                    int ProductId = Convert.ToInt32(FFF.myList[i].ProductId);
+                    int AnbarId = Convert.ToInt32(insertBarcodeForm.myList[i].AnbarId);
+                    int ProductId = Convert.ToInt32(insertBarcodeForm.myList[i].ProductId);
 
-                    decimal few = Convert.ToDecimal(FFF.myList[i].Few);
-                    int fewbox = Convert.ToInt32(FFF.myList[i].FewBox);
+                    decimal few = Convert.ToDecimal(insertBarcodeForm.myList[i].Few);
+                    int fewbox = Convert.ToInt32(insertBarcodeForm.myList[i].FewBox);
 
-                    decimal price = Convert.ToDecimal(FFF.myList[i].Price);
+                    decimal price = Convert.ToDecimal(insertBarcodeForm.myList[i].Price);
 
-                    int UOMId = Convert.ToInt32(FFF.myList[i].UOMId);
+                    int UOMId = Convert.ToInt32(insertBarcodeForm.myList[i].UOMId);
 
                   
 
@@ -261,7 +261,7 @@ namespace Welvevik.WinUI.Forms
                     {
                         if (SplashForm._Kit.IndexOf("SubServer") <= 0)
                         {
-                            ProductForm frm = new ProductForm(FFF.myList[i].ProductCode, FFF.myList[i].Few, true);
+                            ProductForm frm = new ProductForm(insertBarcodeForm.myList[i].ProductCode, insertBarcodeForm.myList[i].Few, true);
                             frm.ShowDialog();
 
 
