@@ -76,10 +76,10 @@ namespace Welvevik.WinUI.Forms
             // name.
             string _DefaultNamStimulReport = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "InvoiceS_RepDefaultName");
             Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
-            string ss = SafeFarsiStr("طرح پیش فرض");
+            string defaultDesignName = SafeFarsiStr("طرح پیش فرض");
             // An empty name or the built-in default name means the design embedded in the form is
             // used. Any other name loads a stored user design from the database.
-            if (_DefaultNamStimulReport != "" && _DefaultNamStimulReport != ss)
+            if (_DefaultNamStimulReport != "" && _DefaultNamStimulReport != defaultDesignName)
             {
                 StiUserReportDATA datxo = m_StiUserReportDA.GetByReportName("InvoiceS", _DefaultNamStimulReport);
                 // The stored design can be deleted by another user between choosing it and
