@@ -222,11 +222,11 @@ namespace Welvevik.WinUI.Forms
             string h = mytime.Substring(0, 2);
             string m = mytime.Substring(3, 2);
             string s = mytime.Substring(6, 2);
-            string ss = h + m + s;
+            string timeDigits = h + m + s;
             // The barcode is the Shamsi date, then the time without separators, then the invoice
             // id, e.g. year 4 digits + month 2 + day 2 + "093015" + "57". The id has no fixed
             // width, so the total length varies with it.
-            string totalBarcode = year + mont + day + ss + id;
+            string totalBarcode = year + mont + day + timeDigits + id;
             DS.Tables["اطلاعات فاکتور"].Rows[0]["TotalBarcode"] = totalBarcode;
             string kalam = m_KalamDA.GetKalam();
             DS.Tables["اطلاعات فاکتور"].Rows[0]["Kalam"] = kalam;
