@@ -477,20 +477,20 @@ namespace Welvevik.WinUI.Forms
 
 
             decimal MM;
-            decimal AA;
+            decimal avarez;
             MM = 0;
-            AA = 0;
+            avarez = 0;
             // VAT and duty are charged only when immediate tax is on for the form and the product
             // includes them. In every other case both are reset to zero. They are percentages of
             // the amount after discount. Example: 9% on 100000 gives 9000.
             if (SetAvarezMaliatInFori == true && myProductInRowInvoiceFDATA.Include_MaliatAvarez)
             {
                 MM = (myProductInRowInvoiceFDATA.Maliat * s.TotalBeforMaliatAvarez) / 100;
-                AA = (myProductInRowInvoiceFDATA.Avarez * s.TotalBeforMaliatAvarez) / 100;
+                avarez = (myProductInRowInvoiceFDATA.Avarez * s.TotalBeforMaliatAvarez) / 100;
             }
             s.Maliat = MM;
             s.Maliat = Convert.ToDecimal(String.Format("{0:N0}", s.Maliat));
-            s.Avarez = AA;
+            s.Avarez = avarez;
             s.Avarez = Convert.ToDecimal(String.Format("{0:N0}", s.Avarez));
             gridView1.SetRowCellValue(rowHandle, "Maliat", s.Maliat);
             gridView1.SetRowCellValue(rowHandle, "Avarez", s.Avarez);
