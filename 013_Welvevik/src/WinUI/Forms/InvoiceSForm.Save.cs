@@ -710,9 +710,9 @@ namespace Welvevik.WinUI.Forms
                                     {
                                         PrintMyGhabz(my_SpeedInvoiceDATA.GhabzIdList[i]);
                                     }
-                                    catch (Exception ddddd)
+                                    catch (Exception ex)
                                     {
-                                        XtraMessageBox.Show(ddddd.Message);
+                                        XtraMessageBox.Show(ex.Message);
                                     }
                                 }
                             }
