@@ -614,13 +614,13 @@ namespace Welvevik.WinUI.Forms
                     if (InvokeRequired)
                         Invoke((MethodInvoker)(() =>
                         {
-                            AlertInfo aa = new AlertInfo("عملیات موفق", "تراکنش با موفقیت انجام شد");
-                            alertControl_Message.Show(this, aa);
+                            AlertInfo alert = new AlertInfo("عملیات موفق", "تراکنش با موفقیت انجام شد");
+                            alertControl_Message.Show(this, alert);
                         }));
                     else
                     {
-                        AlertInfo aa = new AlertInfo("عملیات موفق", "تراکنش با موفقیت انجام شد");
-                        alertControl_Message.Show(this, aa);
+                        AlertInfo alert = new AlertInfo("عملیات موفق", "تراکنش با موفقیت انجام شد");
+                        alertControl_Message.Show(this, alert);
                     }
 
                     ZakhirehForiClick();
@@ -637,13 +637,13 @@ namespace Welvevik.WinUI.Forms
                 if (InvokeRequired)
                     Invoke((MethodInvoker)(() =>
                     {
-                        AlertInfo aa = new AlertInfo("عملیات ناموفق", posResult.ResponseDescription);
-                        alertControl_Message.Show(this, aa);
+                        AlertInfo alert = new AlertInfo("عملیات ناموفق", posResult.ResponseDescription);
+                        alertControl_Message.Show(this, alert);
                     }));
                 else
                 {
-                    AlertInfo aa = new AlertInfo("عملیات ناموفق", posResult.ResponseDescription);
-                    alertControl_Message.Show(this, aa);
+                    AlertInfo alert = new AlertInfo("عملیات ناموفق", posResult.ResponseDescription);
+                    alertControl_Message.Show(this, alert);
                 }
             }
         }
