@@ -344,26 +344,26 @@ namespace Welvevik.WinUI.Forms
                     XtraMessageBox.Show(this, "کاربر گرامی : " + "\n" +
                                                      "در فاکتور کالای تکراری ثبت شده است  " + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-                    List<int> aa = new List<int>();
+                    List<int> productIds = new List<int>();
                     foreach (InvoiceSKioskItemGrid_DapperDATA item in mylist)
                     {
-                        aa.Add(item.ProductId);
+                        productIds.Add(item.ProductId);
                     }
 
 
-                    List<int> aaa = new List<int>();
-                    foreach (int item in aa)
+                    List<int> repeatedProductIds = new List<int>();
+                    foreach (int item in productIds)
                     {
                         if (mylist.Count(el => el.ProductId == item) > 1)
                         {
-                            aaa.Add(item);
+                            repeatedProductIds.Add(item);
                         }
 
                     }
-                    if (aaa.Count > 0)
+                    if (repeatedProductIds.Count > 0)
                     {
-                        string asd = m_ProductDA.GetProductNameById(aaa[0]);
-                        XtraMessageBox.Show(this, "اولین کالایی که تکرار شده است = " + asd);
+                        string repeatedProductName = m_ProductDA.GetProductNameById(repeatedProductIds[0]);
+                        XtraMessageBox.Show(this, "اولین کالایی که تکرار شده است = " + repeatedProductName);
                     }
 
                     return;
@@ -429,10 +429,8 @@ namespace Welvevik.WinUI.Forms
                 item1.theUOM = m_UOMDA.GetByIdByDapper(dr.UOMId);
                 item1.FewInUOM = dr.FewInUOM;
                 item1.Few = dr.Few;
-                string aaa = "";
-                string aaaa = "";
-                item1.FirstTime = aaa;
-                item1.EndTime = aaaa;
+                item1.FirstTime = "";
+                item1.EndTime = "";
 
                 my_SpeedInvoiceDATA.TotalProduct += item1.Few;
                 item1.Price = dr.Price;
@@ -545,8 +543,7 @@ namespace Welvevik.WinUI.Forms
             Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             int fewPrintId = m_InvoicePrintSettingDA.GetIdByName("PrintEachRowOfInvoiceFewPrint");
-            string asd3 = "PrintEachRowOfInvoiceDirectPrint";
-            bool DirectPrint = m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), asd3);
+            bool DirectPrint = m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "PrintEachRowOfInvoiceDirectPrint");
             var customPrinterName = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultPrintEachRowOfInvoicePrinterName");
             // Falls back to the PC's general default printer when no printer is set for per-row
             // slips.
