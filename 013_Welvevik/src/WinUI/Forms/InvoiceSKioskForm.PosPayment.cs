@@ -1035,19 +1035,19 @@ namespace Welvevik.WinUI.Forms
                                         }
                                     }
                                 }
-                                catch (System.Exception ee3)
+                                catch (System.Exception ex)
                                 {
                                     PullCart_UnVisible();
                                     if (this.InvokeRequired)
                                     {
                                         this.Invoke(new MethodInvoker(delegate ()
                                         {
-                                            Alerter.AlertInfo info = new Alerter.AlertInfo("تراکنش ناموفق", ee3.Message); alertControl_Message.Show(this, info);
+                                            Alerter.AlertInfo info = new Alerter.AlertInfo("تراکنش ناموفق", ex.Message); alertControl_Message.Show(this, info);
                                         }));
                                     }
                                     else
                                     {
-                                        Alerter.AlertInfo info = new Alerter.AlertInfo("تراکنش ناموفق", ee3.Message); alertControl_Message.Show(this, info);
+                                        Alerter.AlertInfo info = new Alerter.AlertInfo("تراکنش ناموفق", ex.Message); alertControl_Message.Show(this, info);
                                     }
                                 }
                             }
