@@ -206,16 +206,16 @@ Where (dbo.SpeedInvoiceItem.SpeedInvoiceId=@SpeedInvoiceId) AND
                     }
                     else
                     {
-                        TimeSpan ss1 = TimeSpan.Parse(FirstTime);
-                        TimeSpan ss2 = TimeSpan.Parse(EndTime);
-                        TimeSpan diff = ss2 - ss1;
+                        TimeSpan firstTimeSpan = TimeSpan.Parse(FirstTime);
+                        TimeSpan endTimeSpan = TimeSpan.Parse(EndTime);
+                        TimeSpan diff = endTimeSpan - firstTimeSpan;
                         // TimeWork is minutes multiplied by quantity. Example: 10:00 to 11:30 with
                         // quantity 2 gives 1.5 × 60 × 2 = 180.
                         string TimeWork = m_CommonDA.FixedMyNumber((60 * QtyInUOM * Convert.ToDecimal(diff.TotalHours)).ToString());
                         // An end time earlier than the start time is taken to fall on the next
                         // day. Both times are rebuilt on today's and tomorrow's dates so the span
                         // comes out positive. Example: 23:00 to 01:00 with quantity 1 gives 120.
-                        if (ss2 < ss1)
+                        if (endTimeSpan < firstTimeSpan)
                         {
                             System.DateTime Now = System.DateTime.Now;
                             System.DateTime tomorrow = Now.AddDays(1);
