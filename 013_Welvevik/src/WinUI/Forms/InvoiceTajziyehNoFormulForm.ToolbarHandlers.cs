@@ -473,23 +473,23 @@ namespace Welvevik.WinUI.Forms
             // the loop cover every grid row.
             gridView1.ClearColumnsFilter();
 
-            for (int iii = 0; iii < gridView1.DataRowCount; iii++)
+            for (int rowHandle = 0; rowHandle < gridView1.DataRowCount; rowHandle++)
             {
                 Invoice_TolidItemDATA tmpItemTolidData = new Invoice_TolidItemDATA();
-                var r = gridView1.GetRow(iii) as Invoice_TolidItemGrid_DapperDATA;
+                var r = gridView1.GetRow(rowHandle) as Invoice_TolidItemGrid_DapperDATA;
 
                 // The first invalid row aborts the save and names the row number shown to the
                 // user. Rows checked so far stay in TheInvoice_TolidItem until the next attempt
                 // clears it.
                 if (r.TotalPrice < 0 || r.Price < 0)
                 {
-                    XtraMessageBox.Show(this, "کاربر گرامی : \n\n" + "مبلغ در ردیف " + (iii + 1).ToString() + " منفی شده است ، لطفا اصلاح فرمایید", " ", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    XtraMessageBox.Show(this, "کاربر گرامی : \n\n" + "مبلغ در ردیف " + (rowHandle + 1).ToString() + " منفی شده است ، لطفا اصلاح فرمایید", " ", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     return;
                 }
 
                 if (r.Few <= 0)
                 {
-                    XtraMessageBox.Show(this, "کاربر گرامی : \n\n" + "تعداد در ردیف " + (iii + 1).ToString() + " را اصلاح فرمایید", " ", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    XtraMessageBox.Show(this, "کاربر گرامی : \n\n" + "تعداد در ردیف " + (rowHandle + 1).ToString() + " را اصلاح فرمایید", " ", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     return;
                 }
 
