@@ -220,9 +220,9 @@ namespace Welvevik.WinUI.Forms
                 // Both sides are rounded to whole units with N0 before comparing, so small
                 // fractions from Few times Price do not raise the warning. For example, 3 × 33.335
                 // = 100.005 and 100 both round to 100 and pass.
-                decimal ccc = (Convert.ToDecimal(string.Format("{0:N0}", (itemGridData.Few * itemGridData.Price))));
-                decimal ddd = (Convert.ToDecimal(string.Format("{0:N0}", (itemGridData.SubTotalPrice))));
-                if (ccc != ddd)
+                decimal computedTotal = (Convert.ToDecimal(string.Format("{0:N0}", (itemGridData.Few * itemGridData.Price))));
+                decimal storedTotal = (Convert.ToDecimal(string.Format("{0:N0}", (itemGridData.SubTotalPrice))));
+                if (computedTotal != storedTotal)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nمبلغ جمع ناخالص در ردیف " + (i + 1).ToString() + " با حاصل ضرب تعداد در قیمت برابر نشده است ، لطفا اصلاح فرمایید", " ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     return;
