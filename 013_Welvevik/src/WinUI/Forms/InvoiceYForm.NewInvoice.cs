@@ -121,11 +121,11 @@ namespace Welvevik.WinUI.Forms
             // The placeholder row with CustomerId 0 goes in at index 0, so choosing "no
             // intermediary" stores 0 as the value instead of leaving the cell empty.
             List<CustomerSimpleDTO> ListOfVaseteh = m_CustomerDA.FindAllCustomerByDapper(@" WHERE     ( Vaseteh = 1 )  AND (IsActive=1)");
-            CustomerSimpleDTO aaa = new CustomerSimpleDTO();
-            aaa.CustomerId = 0;
-            aaa.CustomerCode = "";
-            aaa.CustomerName = "واسطه ندارد";
-            ListOfVaseteh.Insert(0, aaa);
+            CustomerSimpleDTO noVasetehItem = new CustomerSimpleDTO();
+            noVasetehItem.CustomerId = 0;
+            noVasetehItem.CustomerCode = "";
+            noVasetehItem.CustomerName = "واسطه ندارد";
+            ListOfVaseteh.Insert(0, noVasetehItem);
 
 
 
