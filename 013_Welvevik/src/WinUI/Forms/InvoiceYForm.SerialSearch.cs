@@ -48,8 +48,8 @@ namespace Welvevik.WinUI.Forms
                 mProductMenuId = Convert.ToInt32(xtraTabControl_Sarbarg.SelectedTabPage.Name);
             }
 
-            var dd = m_Rest_ProductMenuItemDA.GetByRest_ProductMenuIdANDButtonNoByDapper(mProductMenuId, mName);
-            var a = m_Product_AnbarDA.GetByIdByDapper(dd.Product_AnbarID);
+            var menuItem = m_Rest_ProductMenuItemDA.GetByRest_ProductMenuIdANDButtonNoByDapper(mProductMenuId, mName);
+            var a = m_Product_AnbarDA.GetByIdByDapper(menuItem.Product_AnbarID);
 
 
             if (a == null)
