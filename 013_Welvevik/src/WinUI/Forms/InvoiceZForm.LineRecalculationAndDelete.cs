@@ -447,7 +447,7 @@ namespace Welvevik.WinUI.Forms
             {
                 myInvoiceItem.TheProduct_SerialList = SerialForm.Product_Serial_Data;
 
-                string ss = "";
+                string serialsText = "";
                 // Every chosen serial is reloaded. One inactive serial clears the whole selection
                 // and leaves the cell text unchanged.
                 for (int i = 0; i < myInvoiceItem.TheProduct_SerialList.Count; i++)
@@ -459,16 +459,16 @@ namespace Welvevik.WinUI.Forms
                         XtraMessageBox.Show(this, "کاربر گرامی : \n\nسریال انتخاب شده غیر فعال است" + "\n" + "سریال = " + ps.ProductSerial);
                         return;
                     }
-                    ss = ss + myInvoiceItem.TheProduct_SerialList[i].ProductSerial + " , ";
+                    serialsText = serialsText + myInvoiceItem.TheProduct_SerialList[i].ProductSerial + " , ";
                 }
 
                 // This strips the trailing ", " separator.
-                if (ss.Length > 0) ss = ss.Substring(0, ss.Length - 2);
+                if (serialsText.Length > 0) serialsText = serialsText.Substring(0, serialsText.Length - 2);
 
                 // The text is cut to 500 characters, so long serial lists appear truncated in the
                 // cell.
-                if (ss.Length > 500) ss = ss.Substring(0, 500);
-                txt.EditValue = ss;
+                if (serialsText.Length > 500) serialsText = serialsText.Substring(0, 500);
+                txt.EditValue = serialsText;
             }
         }
 
