@@ -177,9 +177,9 @@ namespace Welvevik.WinUI.Forms
                 // stored 21 passes. Convert.ToDecimal parses the group separators using the
                 // current culture.
                 decimal TP = Convert.ToDecimal(string.Format("{0:N0}", (row.Few * row.Tool * row.Arz * row.Price)));
-                decimal ddd = Convert.ToDecimal(string.Format("{0:N0}", row.TotalPrice));
+                decimal storedTotal = Convert.ToDecimal(string.Format("{0:N0}", row.TotalPrice));
 
-                if (TP != ddd)
+                if (TP != storedTotal)
                 {
                     XtraMessageBox.Show(this, "کاربر گرامی : \n\nمبلغ جمع خالص در ردیف " + (i + 1).ToString() + " با حاصل ضرب تعداد در قیمت برابر نشده است " +
                            " ، لطفا اصلاح فرمایید"
