@@ -308,7 +308,7 @@ namespace Welvevik.WinUI.Forms
         /// <summary>
         /// Builds the whole form. Every component is constructed before any BeginInit or
         /// SuspendLayout call, so the property assignments that follow, and the
-        /// InitializeDefinitionAndInvoiceRibbonButtons to InitializeCompanyPanel calls, can refer to any field. The Part calls run in
+        /// InitializeDefinitionAndInvoiceRibbonButtons to InitializeCompanyPanel calls, can refer to any field. These calls run in
         /// sequence after ImportPakhshCustomerFromExcelFirstDoreh has received only its Caption and
         /// Id (13), so they must stay last and in this order.
         /// </summary>
