@@ -196,6 +196,55 @@ namespace Fragments.Tests
         }
     
 
+        sealed class CopyArguments : ICopyEverythingArguments
+        {
+            public Worksheet SourceWorksheet { get; set; }
+            public WorkbookDataContext SourceDataContext => SourceWorksheet.DataContext;
+            public WorkbookDataContext TargetDataContext { get; set; }
+            public bool IsEqualWorkbook => false;
+            public bool IsTemporarySourceModel => false;
+            public bool IsPlainTextSource => false;
+            public bool IsCopyWorksheetOperation => false;
+            public bool IsSheetWillBeExternalSheet(string name) { return false; }
+        }
+
+        sealed class PlainFormulaPart : IFormulaModificationPart
+        {
+            public PrepareTargetParsedExpressionVisitor Walker { get; set; }
+            public PrepareTargetParsedExpressionVisitor WalkerDefinedName { get; } = new PrepareTargetParsedExpressionVisitor();
+            public bool CutMode => false;
+            public ParsedExpression ModifyFormulaExpressionCore(ParsedExpression copiedExpression, ReplaceThingsPRNVisitor walker) { return copiedExpression; }
+        }
+
+        sealed class SuffixResolver : DevExpress.SyvoRia.Services.IConflictNameResolveService
+        {
+            public string Resolve(string name, bool isConflictWithTable, DocumentModel workbook, IUsedNameSet usedNames) { return name + "_1"; }
+        }
+
+        [Fact]
+        public void DefinedNameCopy_SheetNameMeetingTheTargetSheetsNameOfTheSameTextIsReusedOrRenamed()
+        {
+            Worksheet source = Sheet(out _);
+            Worksheet target = Sheet(out DocumentModel targetWorkbook);
+            targetWorkbook.AddService<DevExpress.SyvoRia.Services.IConflictNameResolveService>(new SuffixResolver());
+            source.CreateDefinedName("Rate", new ParsedExpression { new ParsedThingRefErr() });
+            source.CreateDefinedName("Tax", new ParsedExpression { new ParsedThingRefErr() });
+            target.CreateDefinedName("Rate", new ParsedExpression());
+            target.CreateDefinedName("Tax", new ParsedExpression { new ParsedThingRefErr() });
+            var helper = new DefinedNameCopyHelperForWorksheet(new CopyArguments { SourceWorksheet = source, TargetDataContext = targetWorkbook.DataContext }, target,
+                new PlainFormulaPart(), new DefinedNameValidationState(source, target), new ExternalReferencesHelperForCopy(new ExternalReferencesHelperArgsForCopy()));
+            source.DefinedNames.TryGetItemByName("Rate", out DefinedNameBase rate);
+            source.DefinedNames.TryGetItemByName("Tax", out DefinedNameBase tax);
+
+            // Another formula under the same text is copied under a resolved name; the same formula reuses the target's name.
+            Assert.Equal("Rate_1", helper.ProcessDefinedNameInExpressionsWithConflictResolve(rate, new CellPositionOffset(0, 0)));
+            Assert.Equal("Tax", helper.ProcessDefinedNameInExpressionsWithConflictResolve(tax, new CellPositionOffset(0, 0)));
+            Assert.Equal("Rate_1", helper.ProcessDefinedNameInExpressionsWithConflictResolve(rate, new CellPositionOffset(0, 0)));
+            Assert.Equal(2, target.DefinedNames.Count);
+            Assert.True(targetWorkbook.DefinedNames.TryGetItemByName("Rate_1", out DefinedNameBase copy));
+            Assert.Single(copy.Expression);
+        }
+
         [Fact]
         public void TileExporter_PrintsHeadingsAndOnePageBreakPerPage()
         {

@@ -23,11 +23,18 @@ namespace DevExpress.SyvoRia.Model.CopyOperation {
 				CopyDefinedName(resolvedConflictName, sourceDefinedName, isLocalDefinedName, offset);
 				return RegisterDefinedName(sourceDefinedName, resolvedConflictName);
 			}
-			// A sheet-scoped source name is copied under its own name without checking target
-			// clashes.
+			// A sheet-scoped source name is copied under its own name when the target sheet has no
+			// sheet-scoped name with this text; else the same expression reuses that name and
+			// another is copied under a resolved name.
 			if (isLocalDefinedName) {
-				CopyDefinedName(name, sourceDefinedName, isLocalDefinedName, offset);
-				return RegisterDefinedName(sourceDefinedName, name);
+				DefinedNameBase localTargetName;
+				if (!TargetWorksheet.DefinedNames.TryGetItemByName(name, out localTargetName)) {
+					CopyDefinedName(name, sourceDefinedName, isLocalDefinedName, offset);
+					return RegisterDefinedName(sourceDefinedName, name);
+				}
+				if (CheckIfSourceTargetDefinedNameHasSameExpression(localTargetName, sourceDefinedName, true, isTableNameConflict))
+					return State.RegisterLocalDefinedName(name, name);
+				return State.RegisterLocalDefinedName(name, ResolveDefinedNameConflictAndCreateGlobal(sourceDefinedName, true, offset, isTableNameConflict));
 			}
 			DefinedName localTargetDefinedName = (DefinedName)GetDefinedName(name, TargetWorksheet);
 			DefinedNameBase globalTargetDefinedName = Args.TargetDataContext.GetDefinedNameForWorkbook(name, Args.TargetDataContext.Workbook);
