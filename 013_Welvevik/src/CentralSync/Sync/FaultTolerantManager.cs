@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
@@ -299,7 +300,7 @@ namespace Welvevik.CentralSync.Sync
             }
         }
 
-        public Dictionary<string, bool> _branchesHasError;
+        public ConcurrentDictionary<string, bool> _branchesHasError;
         Dictionary<string, Stopwatch> _brancheStopwatches;
         Stopwatch _globalStopwatch;
         private System.Windows.Forms.Timer _uiTimer;
@@ -311,7 +312,7 @@ namespace Welvevik.CentralSync.Sync
         /// </summary>
         private void SetupTimers()
         {
-            _branchesHasError = new Dictionary<string, bool>();
+            _branchesHasError = new ConcurrentDictionary<string, bool>();
             _brancheStopwatches = new Dictionary<string, Stopwatch>();
             _globalStopwatch = new Stopwatch();
             _uiTimer = new System.Windows.Forms.Timer();
