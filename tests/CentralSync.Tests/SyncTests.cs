@@ -122,16 +122,33 @@ namespace CentralSync.Tests
         }
 
         // the window's branch status column follows the run: a StartSync cancelled as it starts leaves each
-        // of the window's branches queued, touching none of their databases
+        // of the window's branches queued, touching none of their databases. Its connections log in as the program's
+        // CentralSyncLogin setting says (its App.config, here with another password, read in place of the test
+        // runner's .config through Mono's configuration objects). The window is made in this test alone: Mono binds
+        // its window context to the thread that makes the first window, and the run's status comes back through it
         [Fact]
         public void TheWindowsStatusColumnFollowsTheRun()
         {
             XtraMessageBox.Answer = (text, caption, buttons) => DialogResult.OK;
+            string dir = Path.GetDirectoryName(typeof(SyncTests).Assembly.Location);
+            while (!Directory.Exists(Path.Combine(dir, "013_Welvevik", "CentralSync"))) dir = Path.GetDirectoryName(dir);
+            string config = Path.Combine(Path.GetTempPath(), "CentralSync.Tests.exe.config");
+            File.WriteAllText(config, File.ReadAllText(Path.Combine(dir, "013_Welvevik", "CentralSync", "App.config")).Replace("Password=&lt;password&gt;", "Password=sa"));
+            const BindingFlags hidden = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic;
+            var setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", hidden).GetValue(AppDomain.CurrentDomain);
+            var manager = Type.GetType("System.Configuration.ConfigurationManager, System.Configuration, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a");
+            string runnersFile = setup.ConfigurationFile;
+            object runners = manager.GetField("configSystem", hidden).GetValue(null);
+            setup.ConfigurationFile = config;
+            manager.GetField("configSystem", hidden).SetValue(null, Activator.CreateInstance(manager.Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
             var form = new Welvevik.CentralSync.FormMain();
+            setup.ConfigurationFile = runnersFile;
+            manager.GetField("configSystem", hidden).SetValue(null, runners);
             T Get<T>(string name) => (T)typeof(Welvevik.CentralSync.FormMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
             form.Show();
             try
             {
+                Assert.Equal(@"Data Source=.\serverwelvevik;Initial Catalog=CentralVelmeRiaDB;User Id=sa;Password=sa", typeof(InvoiceDataService).GetField("_connectionString", hidden).GetValue(Get<InvoiceDataService>("_dataService")));
                 var start = Get<SimpleButton>("simpleButton_StartSync");
                 start.PerformClick();
                 Get<SimpleButton>("simpleButton_CancelSync").PerformClick();

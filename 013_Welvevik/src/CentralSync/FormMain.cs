@@ -26,6 +26,8 @@ namespace Welvevik.CentralSync
         private DataTable _dtBranches;
         private DevExpress.XtraEditors.Repository.RepositoryItemProgressBar repositoryItemProgressBar;
         private readonly InvoiceDataService _dataService;
+        // the login of every connection below (User Id and Password), the program's CentralSyncLogin setting
+        private readonly string _login = System.Configuration.ConfigurationManager.AppSettings["CentralSyncLogin"];
 
         #endregion
 
@@ -42,7 +44,7 @@ namespace Welvevik.CentralSync
             this.repositoryItemProgressBar.ShowTitle = true;
             this.repositoryItemProgressBar.PercentView = true;
 
-            string centralConn = @"Data Source=.\serverwelvevik;Initial Catalog=CentralVelmeRiaDB;User Id=sa;Password=<password>";
+            string centralConn = @"Data Source=.\serverwelvevik;Initial Catalog=CentralVelmeRiaDB;" + _login;
             _dataService = new InvoiceDataService(centralConn);
 
             Initialize_gridView_Log();
@@ -73,12 +75,12 @@ namespace Welvevik.CentralSync
         {
             var branches = new List<(string connectionString, string branchSerial, string branchName)>
             {
-                (@"Data Source=.\serverwelvevik;Initial Catalog=welvevik9;User Id=sa;Password=<password>", "100948", "شعبه تنکابن"),
-                (@"Data Source=.\serverwelvevik;Initial Catalog=welvevik10;User Id=sa;Password=<password>", "101029", "شعبه نور"),
-                (@"Data Source=.\serverwelvevik;Initial Catalog=welvevik7;User Id=sa;Password=<password>", "101021", "شعبه چالوس")
+                (@"Data Source=.\serverwelvevik;Initial Catalog=welvevik9;" + _login, "100948", "شعبه تنکابن"),
+                (@"Data Source=.\serverwelvevik;Initial Catalog=welvevik10;" + _login, "101029", "شعبه نور"),
+                (@"Data Source=.\serverwelvevik;Initial Catalog=welvevik7;" + _login, "101021", "شعبه چالوس")
             };
 
-            string centralConn = @"Data Source=.\serverwelvevik;Initial Catalog=CentralVelmeRiaDB;User Id=sa;Password=<password>";
+            string centralConn = @"Data Source=.\serverwelvevik;Initial Catalog=CentralVelmeRiaDB;" + _login;
             // maxParallel is 3, the same as the number of branches in the list, so every branch
             // can run at once.
             _manager = new FaultTolerantManager(branches, centralConn, maxParallel: 3);
