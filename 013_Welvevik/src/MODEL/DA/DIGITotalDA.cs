@@ -11,7 +11,8 @@ namespace Welvevik.MODEL.DA
 {
     public class DIGITotalDA
     {
-        private string con = "ServerType=1;User=SYSDBA;Password=masterkey;Dialect=3;";
+        // the cash register's Firebird login (User and Password), the program's CashnetLogin setting
+        private string con = "ServerType=1;" + System.Configuration.ConfigurationManager.AppSettings["CashnetLogin"] + "Dialect=3;";
         public DIGITotalDA()
         {
             SoftwareSettingDA softDA = new SoftwareSettingDA();
