@@ -283,6 +283,51 @@ namespace Welvevik.Tests
         }
 
         [Fact]
+        public void TransferRefusedForAnIdTakenBetweenItsInvoicesHoldsNoStockLockWhileItSaysSo()
+        {
+            Setup("822");
+            int store = Id("insert into Anbar (AnbarName) values (N'انبار مقصد 822')");
+            db.Scalar("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + store + ", " + product + ", 0)");
+            InvoiceData source = Sale(1, 2, 0), dest = Sale(1, 2, 0);
+            source.InvoiceType = 'H'; dest.InvoiceType = 'G';
+            dest.InvoiceItem.First().AnbarId = store;
+            int probe = 8220;
+            Func<int> otherUsersInvoice = () => Id("insert into Invoice (InvoiceNumber, InvoiceType) values (" + probe++ + ", 'Z')");
+            bool? blocked = null;
+            var answer = DevExpress.XtraEditors.XtraMessageBox.Answer;
+            try
+            {
+                // while the message is up, another user moves stock of the destination store
+                DevExpress.XtraEditors.XtraMessageBox.Answer = (text, caption, buttons) =>
+                {
+                    db.Messages.Add(text);
+                    blocked = !System.Threading.Tasks.Task.Run(() => db.Scalar("update Product_Anbar set Exist = Exist where AnbarId = " + store)).Wait(10000);
+                    return System.Windows.Forms.DialogResult.OK;
+                };
+                using (var con = new System.Data.SqlClient.SqlConnection(db.ConStr))
+                {
+                    con.Open();
+                    // the source store's stock row held, the transfer waits after taking its source invoice id
+                    var hold = con.BeginTransaction();
+                    new System.Data.SqlClient.SqlCommand("update Product_Anbar set Exist = Exist where AnbarId = " + anbar, con, hold).ExecuteNonQuery();
+                    int last = otherUsersInvoice();
+                    var transfer = System.Threading.Tasks.Task.Run(() => new InvoiceDA().InsertForHavaleh(source, dest));
+                    // another user's invoices until one comes after the transfer's source id
+                    for (int next; (next = otherUsersInvoice()) == last + 1 && !transfer.IsCompleted && probe < 8300; last = next)
+                        System.Threading.Thread.Sleep(200);
+                    hold.Rollback();
+                    Assert.False(transfer.Result);
+                }
+            }
+            finally
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Answer = answer;
+            }
+            Assert.False(blocked);
+            Assert.Equal(10m, Dec("select Exist from Product_Anbar where AnbarId = " + anbar));
+        }
+
+        [Fact]
         public void TwoEqualSalesOfADayAreBothInTheSeasonalReportOfPartiesWithoutEconomicCode()
         {
             Setup("67");

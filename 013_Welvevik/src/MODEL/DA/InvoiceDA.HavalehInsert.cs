@@ -268,12 +268,12 @@ namespace Welvevik.MODEL.DA
                                     // message asking them to save again.
                                     if ((InvoiceId + 1) != InvoiceIdDest)
                                     {
-                                        XtraMessageBox.Show("بعلت ترافیک کاری ، لطفا دوباره ثبت نمایید");
                                         Result = false;
                                         // Rollback here also discards the stock and serial changes
                                         // already made for both invoices, leaving nothing partial
                                         // in the database.
                                         Trans.Rollback();
+                                        XtraMessageBox.Show("بعلت ترافیک کاری ، لطفا دوباره ثبت نمایید");
                                     }
                                     else
                                     {

@@ -484,9 +484,9 @@ namespace Welvevik.MODEL.DA
                                 // check.
                                 if (InsertedInvoiceId + 1 != InvoiceIdDest)
                                 {
-                                    DevExpress.XtraEditors.XtraMessageBox.Show("بعلت ترافیک کاری ، لطفا دوباره ثبت نمایید");
                                     _ret = false;
                                     transaction.Rollback();
+                                    DevExpress.XtraEditors.XtraMessageBox.Show("بعلت ترافیک کاری ، لطفا دوباره ثبت نمایید");
                                 }
                                 else
                                 {
