@@ -30,6 +30,11 @@ namespace Welvevik.Tests
             // CustomersForm's check: FindDTO puts its ORDER BY straight after the number
             var found = new InvoiceVasetehDA().FindDTO(" Where VasetehId=" + broker);
             Assert.Equal(invoice, Assert.Single(found).InvoiceId);
+
+            // the invoice read with a voucher it has no broker row for: not found, without a message
+            int messages = db.Messages.Count;
+            Assert.Null(new InvoiceVasetehDA().GetByInvoiceId(invoice, 1));
+            Assert.Equal(messages, db.Messages.Count);
         }
 
         [Fact]

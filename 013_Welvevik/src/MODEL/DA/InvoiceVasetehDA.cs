@@ -271,7 +271,10 @@ namespace Welvevik.MODEL.DA
                         using (SqlDataReader reader = theCommand.ExecuteReader())
                         {
 
-                            reader.Read();
+                            if (!reader.Read())
+                            {
+                                return null;
+                            }
 
                             int InvoiceVasetehIdOrdinal, SanadIdOrdinal, VasetehIdOrdinal, Darsad_PorsantOrdinal, PriceOrdinal, Value_PorsantOrdinal, CommentLinePlusOrdinal, HazinehSarfaslCodeOrdinal;
 
