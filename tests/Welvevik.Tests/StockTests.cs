@@ -78,6 +78,23 @@ namespace Welvevik.Tests
         }
 
         [Fact]
+        public void HandheldMenuListsTheProductsOfItsButtons()
+        {
+            int anbar = Id("insert into Anbar (AnbarName) values (N'انبار منو')");
+            int product = Id("insert into Product (ProductName, ProductCode, AnbarId) values (N'چای', 'P-825', " + anbar + ")");
+            int productAnbar = Id("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 0)");
+            int menu = Id("insert into PPC_ProductMenu (TabName, TabOrder, IsActive) values (N'منو 825', 1, 1)");
+            var itemDA = new PPC_ProductMenuItemDA();
+            Assert.False(itemDA.Insert(new PPC_ProductMenuItemDATA { PPC_ProductMenuId = menu, ButtonNo = 1, Product_AnbarID = productAnbar, ProductCode = "P-825", ProductMinName = "چای", IsActive = true }));
+
+            var rows = itemDA.FindAllProduct(menu).Tables["PPC_ProductMenuItem"].Rows;
+            Assert.Equal(1, rows.Count);
+            var listed = rows[0];
+            Assert.Equal(product, Convert.ToInt32(listed["ProductId"]));
+            Assert.Equal("چای", listed["ProductName"]);
+        }
+
+        [Fact]
         public void ProductNameSearchOfAnyWordIgnoresATrailingBlank()
         {
             Product("P-710", "زعفران قائنات", "", "");

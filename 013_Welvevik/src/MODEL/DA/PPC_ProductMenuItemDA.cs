@@ -111,9 +111,10 @@ namespace Welvevik.MODEL.DA
                     myCommand.Connection = myConnection;
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText =
-                      " SELECT     TOP (100) PERCENT dbo.PPC_ProductMenuItem.ProductId, dbo.Product.ProductName " +
+                      " SELECT     TOP (100) PERCENT dbo.Product_Anbar.ProductId, dbo.Product.ProductName " +
                         " FROM         dbo.PPC_ProductMenuItem INNER JOIN " +
-                        "      dbo.Product ON dbo.PPC_ProductMenuItem.ProductId = dbo.Product.ProductId " +
+                        "      dbo.Product_Anbar ON dbo.PPC_ProductMenuItem.Product_AnbarID = dbo.Product_Anbar.Product_AnbarId INNER JOIN " +
+                        "      dbo.Product ON dbo.Product_Anbar.ProductId = dbo.Product.ProductId " +
                         " WHERE     (dbo.PPC_ProductMenuItem.PPC_ProductMenuId = @PPC_ProductMenuId) " +
                         " ORDER BY dbo.PPC_ProductMenuItem.PPC_ProductMenuItemId ";
                     myCommand.Parameters.Clear();
