@@ -202,7 +202,7 @@ namespace Welvevik.MODEL.DA
         #endregion Update
 
         #region Find
-        public IList<MeetingReasonDTO> FindDTO(string Criteria)
+        public IList<MeetingReasonDTO> FindDTO(string Criteria, params SqlParameter[] Parameters)
         {
             IList<MeetingReasonDTO> templist = new List<MeetingReasonDTO>();
             using (var connection = new SqlConnection(_ConSTR))
@@ -215,6 +215,7 @@ namespace Welvevik.MODEL.DA
                                              " FROM   dbo.MeetingReason";
                     theCommand.CommandText += Criteria;
                     theCommand.Parameters.Clear();
+                    theCommand.Parameters.AddRange(Parameters);
                     try
                     {
                         connection.Open();

@@ -2,6 +2,7 @@
 
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraDialogs;
@@ -199,10 +200,9 @@ namespace Welvevik.WinUI.Forms
 
 
             bool myStart = true;
-            // The duplicate check only runs for new reasons. Quotes are doubled so a reason
-            // containing an apostrophe still forms a valid literal, and the comparison is on the
-            // raw editor text, before SafeFarsiStr is applied.
-            if (m_MeetingReasonDA.FindDTO(" where Reason='" + Convert.ToString(textEdit_Reason.EditValue).Replace("'", "''") + "'").Count > 0 &&
+            // The duplicate check only runs for new reasons. The reason is passed as a parameter,
+            // and the comparison is on the raw editor text, before SafeFarsiStr is applied.
+            if (m_MeetingReasonDA.FindDTO(" where Reason=@Reason", new SqlParameter("@Reason", Convert.ToString(textEdit_Reason.EditValue))).Count > 0 &&
                 NewMode)
             {
                 // OK saves the duplicate anyway; Cancel leaves the form and its text untouched.
@@ -307,7 +307,7 @@ namespace Welvevik.WinUI.Forms
 
 
             bool myStart = true;
-            if (m_MeetingReasonDA.FindDTO(" where Reason='" + Convert.ToString(textEdit_Reason.EditValue).Replace("'", "''") + "'").Count >
+            if (m_MeetingReasonDA.FindDTO(" where Reason=@Reason", new SqlParameter("@Reason", Convert.ToString(textEdit_Reason.EditValue))).Count >
                 0 && NewMode)
             {
                 if (XtraMessageBox.Show(
