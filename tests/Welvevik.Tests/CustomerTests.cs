@@ -94,5 +94,19 @@ namespace Welvevik.Tests
             Assert.Null(new CustomerDA().GetByColMoienTafziliBestankaran("401", "9999", "9999"));
             Assert.Equal(before, db.Messages.Count);
         }
+
+        [Fact]
+        public void DailyNoteOfAClerkIsDeletedOnlyWhenItSaysSo()
+        {
+            int clerk = new CustomerDA().InsertByDapper(NewCustomer("C-400"));
+            // a note of the clerk with one attachment, as the daily note form keeps it
+            object note = db.Scalar("insert into UserDailyNote (KarmandId, PublicNote, Sharh, NoteDate, NoteTime, UserId) values (" + clerk + ", 0, N'تماس', getdate(), N'10:00', 1) select scope_identity()");
+            db.Scalar("insert into UserDailyNoteAttachment (UserDailyNoteId, AttachmentIndex) values (" + note + ", 1)");
+
+            bool deleted = new UserDailyNoteDA().Delete(System.Convert.ToInt32(note));
+
+            int left = System.Convert.ToInt32(db.Scalar("select count(*) from UserDailyNote where UserDailyNoteId = " + note));
+            Assert.Equal(left == 0, deleted);
+        }
     }
 }

@@ -603,6 +603,7 @@ namespace Welvevik.MODEL.DA
                                             UserDailyNoteAttachmentDAManager.Delete(UserDailyNoteId, comm1);
 
                                             tr.Commit();
+                                            _Deleted = true;
                                         }
                                         catch (Exception ex)
                                         {
@@ -611,7 +612,6 @@ namespace Welvevik.MODEL.DA
                                                         MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                                         }
                                     }
-                                    _Deleted = true;
                                 }
                             }
                         }
