@@ -107,6 +107,9 @@ namespace Welvevik.Tests
 
             int left = System.Convert.ToInt32(db.Scalar("select count(*) from UserDailyNote where UserDailyNoteId = " + note));
             Assert.Equal(left == 0, deleted);
+            // the attachment goes with it
+            Assert.True(deleted, string.Join("\n", db.Messages));
+            Assert.Equal(0, System.Convert.ToInt32(db.Scalar("select count(*) from UserDailyNoteAttachment where UserDailyNoteId = " + note)));
         }
     }
 }

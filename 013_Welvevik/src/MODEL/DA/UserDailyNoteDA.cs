@@ -598,9 +598,10 @@ namespace Welvevik.MODEL.DA
                                         comm1.Transaction = tr;
                                         try
                                         {
-                                            comm1.ExecuteNonQuery();
-
                                             UserDailyNoteAttachmentDAManager.Delete(UserDailyNoteId, comm1);
+
+                                            comm1.CommandText = "Delete From UserDailyNote where UserDailyNoteId=@UserDailyNoteId";
+                                            comm1.ExecuteNonQuery();
 
                                             tr.Commit();
                                             _Deleted = true;
