@@ -245,7 +245,7 @@ namespace Welvevik.MODEL.DA
         /// <param name="Criteria"> شرط پرس و جو</param>
         /// <param name="mybranchConnectionString"></param> 
         /// <returns></returns>
-        public DataSet FindDataSetDTO(string Criteria, string mybranchConnectionString)
+        public DataSet FindDataSetDTO(string Criteria, string mybranchConnectionString, long DiscountCodeItemId)
         {
 
             DataSet myds = new DataSet();
@@ -267,6 +267,7 @@ namespace Welvevik.MODEL.DA
                     theCommand.CommandText += Criteria;
 
                     theCommand.Parameters.Clear();
+                    theCommand.Parameters.AddWithValue("@DiscountCodeItemId", DiscountCodeItemId);
 
 
                     using (System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter())
@@ -299,6 +300,7 @@ namespace Welvevik.MODEL.DA
                     theCommand.CommandText += Criteria;
 
                     theCommand.Parameters.Clear();
+                    theCommand.Parameters.AddWithValue("@DiscountCodeItemId", DiscountCodeItemId);
 
 
                     using (System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter())
@@ -331,7 +333,7 @@ namespace Welvevik.MODEL.DA
         /// <param name="Criteria"> شرط پرس و جو</param>
         /// <param name="mybranchConnectionString"></param>
         /// <returns></returns>
-        public DataSet FindListiDataSetDTO(string Criteria, string mybranchConnectionString)
+        public DataSet FindListiDataSetDTO(string Criteria, string mybranchConnectionString, long DiscountCodeItemId)
         {
 
             DataSet myds = new DataSet();
@@ -359,6 +361,7 @@ namespace Welvevik.MODEL.DA
                     theCommand.CommandText += Criteria;
 
                     theCommand.Parameters.Clear();
+                    theCommand.Parameters.AddWithValue("@DiscountCodeItemId", DiscountCodeItemId);
 
 
                     using (System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter())

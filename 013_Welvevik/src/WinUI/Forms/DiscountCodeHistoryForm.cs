@@ -28,6 +28,7 @@ namespace Welvevik.WinUI.Forms
         private CommonDA m_CommonDA;
         private SoftwareSettingDA m_SoftwareSettingDA;
         private string branchConnectionString;
+        private long discountCodeItemId;
         private GridView gridViewDetail;
         private int myGridIndicatorWidth;
         private bool listiShown;
@@ -65,6 +66,7 @@ namespace Welvevik.WinUI.Forms
             m_CommonDA = new CommonDA();
             m_SoftwareSettingDA = new SoftwareSettingDA();
             branchConnectionString = _branchConnectionString;
+            discountCodeItemId = DiscountCodeItemData.DiscountCodeItemId;
             this.Text = "تاریخچه مصرف کد تخفیف " + DiscountCodeItemData.DiscountCode;
             myGridIndicatorWidth = m_SoftwareSettingDA.GetIdByName("myGridIndicatorWidth");
         }
@@ -555,13 +557,13 @@ namespace Welvevik.WinUI.Forms
 
         private DataSet GetData()
         {
-            // Both loads go to the branch connection string given to the constructor.
-            return m_DiscountCodeFinalDA.FindDataSetDTO("", branchConnectionString);
+            // Both loads go to the branch connection string given to the constructor, and read only the given code's bills.
+            return m_DiscountCodeFinalDA.FindDataSetDTO(" WHERE (dbo.DiscountCodeFinal.DiscountCodeItemId = @DiscountCodeItemId) ", branchConnectionString, discountCodeItemId);
         }
         
         private DataSet GetListiData()
         {
-            return m_DiscountCodeFinalDA.FindListiDataSetDTO("", branchConnectionString);
+            return m_DiscountCodeFinalDA.FindListiDataSetDTO(" WHERE (dbo.DiscountCodeFinal.DiscountCodeItemId = @DiscountCodeItemId) ", branchConnectionString, discountCodeItemId);
         }
 
         private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)
