@@ -38,7 +38,8 @@ namespace Welvevik.Sales.Tests
         /// <summary>
         /// menu job: a pro-forma made through InvoicePForm, opened by New's pro-forma item on its list, is saved with its item
         /// (an empty one is refused first); with the adjustment step on, a charge entered there is added to
-        /// the saved total after the payment form; Edit opens a saved one with its item, saved again as it is
+        /// the saved total after the payment form; Edit opens a saved one with its item, saved again as it is; a received consignment's
+        /// line put in the product's other unit takes that unit's discount into its totals
         /// </summary>
         [Fact]
         public void PreInvoiceIsSavedFromItsList()
@@ -112,6 +113,29 @@ namespace Welvevik.Sales.Tests
             });
             Assert.True(db.Messages.Contains("عملیات اصلاح با موفقیت انجام شد "), string.Join("\n", db.Messages));
             Assert.Equal(2, Convert.ToInt32(Scalar("select count(*) from PreInvoiceItem")));
+
+            // a received consignment's line (InvoiceBForm, New's third item) put in the product's other unit takes that unit's discount into its totals
+            int pack = Id("insert into UOM (UOMName) values (N'بسته')");
+            db.Sql("insert into Pro_UOM (ProductId, ProductCode, SalePrice, PercentDiscount, ConvertionFactor, UOMId) values (" + product + ", 'P-1B', 3000, 10, 1, " + pack + ")");
+            decimal subTotal = 0, discount = 0, beforeTax = 0;
+            Press<InvoiceBForm>(list, "barSubItem_New3", form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                TypeCode(form, "P-1");
+                var view = Get<GridView>(form, "gridView1");
+                view.FocusedRowHandle = 0;
+                form.GetType().GetMethod("repositoryItemLookUpEdit_UOMName_EditValueChanged", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { new LookUpEdit { EditValue = pack }, EventArgs.Empty });
+                subTotal = Convert.ToDecimal(view.GetRowCellValue(0, "SubTotalPrice"));
+                discount = Convert.ToDecimal(view.GetRowCellValue(0, "DiscountValue"));
+                beforeTax = Convert.ToDecimal(view.GetRowCellValue(0, "TotalBeforMaliatAvarez"));
+                db.Answer = DialogResult.Yes;
+                form.Close();
+                db.Answer = DialogResult.OK;
+            });
+            Assert.True(subTotal > 0, string.Join("\n", db.Messages));
+            Assert.Equal(subTotal / 10, discount);
+            Assert.Equal(subTotal - discount, beforeTax);
             list.Close();
         }
 

@@ -720,6 +720,9 @@ namespace Welvevik.WinUI.Forms
                     ocol_AnbarId = "ProductCode";
                     this.gridView1.SetRowCellValue(this.gridView1.FocusedRowHandle, this.gridView1.Columns[ocol_AnbarId], pro_UOM1.ProductCode);
 
+                    ocol_AnbarId = "DiscountPercent";
+                    this.gridView1.SetRowCellValue(this.gridView1.FocusedRowHandle, this.gridView1.Columns[ocol_AnbarId], pro_UOM1.PercentDiscount);
+
                     if (myCustomer.SellTypeId != 1)
                     {
                         ocol_AnbarId = "Price";
@@ -738,10 +741,6 @@ namespace Welvevik.WinUI.Forms
                         CallPriceChanged(this.gridView1.FocusedRowHandle, pro_UOM1.SalePrice);
                     }
 
-
-
-                    ocol_AnbarId = "DiscountPercent";
-                    this.gridView1.SetRowCellValue(this.gridView1.FocusedRowHandle, this.gridView1.Columns[ocol_AnbarId], pro_UOM1.PercentDiscount);
                 }
                 else
                 {
