@@ -254,6 +254,31 @@ namespace Welvevik.Accounting.Tests
                     + id + ", 1, '" + DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") + "', 0, 0, " + id + ", 1, N'سند افتتاحیه', 0, 0, 0, 0, '08:00:00'); set identity_insert Sanad off end");
         }
 
+        /// <summary>
+        /// the trial balances open over posted lines their last-entry lookups cannot read: the column accounts' list fills
+        /// with an account posted only on a detail account opened without its sub-account row (as a party's account is
+        /// opened under a column other than 103 and 401)
+        /// </summary>
+        [Fact]
+        public void TrialBalancesOpenOverLinesTheirLastEntryLookupsCannotRead()
+        {
+            OpeningVouchers();
+            db.Sql("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'مرور کل', '408', '408', '', ''), (N'مرور طرف حساب', '40800010001', '408', '0001', '0001')");
+            int sanad = db.Number("insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, StatusId, Comment) values (908, 0, getdate(), 1, N'مرور حسابها') select scope_identity()");
+            db.Sql("insert into SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes) values (" + sanad + ", '408', '0001', '0001', 50, 0)");
+            try
+            {
+                var kol = Open(new MorooreHesabhaKolList(false));
+                var codes = Rows(kol, "SarfaslCode");
+                kol.Close();
+                Assert.Contains("408", codes);
+            }
+            finally
+            {
+                db.Sql("delete from SanadDetail where SanadId = " + sanad + "\ndelete from Sanad where SanadId = " + sanad + "\ndelete from Sarfasl where Col_Code = '408'");
+            }
+        }
+
         [Fact]
         public void OpeningCashBalanceIsKeptInItsAccountThenCorrectedIntoTheOpeningVoucher()
         {

@@ -151,15 +151,15 @@ namespace Welvevik.WinUI.Forms
                 return GetData();
             });
 
-            MororeHesabHa_DataSet myData = await task;
-            // The table name has to match the one the data access layer builds; a different name
-            // gives a null source and an empty grid.
-            gridControl1.DataSource = myData.Tables["اطلاعات حسابها"];
-            gridControl1.ForceInitialize();
-
-            gridView1.HideLoadingPanel();
             try
             {
+                MororeHesabHa_DataSet myData = await task;
+                // The table name has to match the one the data access layer builds; a different name
+                // gives a null source and an empty grid.
+                gridControl1.DataSource = myData.Tables["اطلاعات حسابها"];
+                gridControl1.ForceInitialize();
+
+                gridView1.HideLoadingPanel();
                 // A saved layout takes precedence over the defaults. Without one, the five
                 // last-entry columns start hidden.
                 if (File.Exists(SavedGridViewLayoutFileName))
@@ -199,6 +199,7 @@ namespace Welvevik.WinUI.Forms
             }
             catch (Exception ex)
             {
+                gridView1.HideLoadingPanel();
                 XtraMessageBox.Show(this, ex.Message);
             }
         }
@@ -237,8 +238,12 @@ namespace Welvevik.WinUI.Forms
                     MororeHesabHaRiz_DataSet dataListRiz = m_SarfaslDA.MororeHesabHaRizListDaraSetDtos(myWhereStr);
                     // The last row of the document lines is taken as the latest posted entry, so
                     // this relies on the list coming back in date order. With no posted lines
-                    // myIndex is 0, and indexing with -1 throws.
+                    // myIndex is 0 and the last-entry columns are left as the query returned them.
                     int myIndex = dataListRiz.Tables["اطلاعات اسناد"].Rows.Count;
+                    if (myIndex == 0)
+                    {
+                        continue;
+                    }
                     dataList.Tables["اطلاعات حسابها"].Rows[i]["LastMoravedehDate"] = Convert.ToDateTime(dataListRiz.Tables["اطلاعات اسناد"].Rows[myIndex - 1]["SanadDate"]);
                     dataList.Tables["اطلاعات حسابها"].Rows[i]["LastMoravedehSanadId"] = Convert.ToInt32(dataListRiz.Tables["اطلاعات اسناد"].Rows[myIndex - 1]["SanadId"]);
                     dataList.Tables["اطلاعات حسابها"].Rows[i]["LastMoravedehSanadNumber"] = Convert.ToString(dataListRiz.Tables["اطلاعات اسناد"].Rows[myIndex - 1]["SanadNumber"]);
