@@ -257,25 +257,38 @@ namespace Welvevik.Accounting.Tests
         /// <summary>
         /// the trial balances open over posted lines their last-entry lookups cannot read: the column accounts' list fills
         /// with an account posted only on a detail account opened without its sub-account row (as a party's account is
-        /// opened under a column other than 103 and 401)
+        /// opened under a column other than 103 and 401); the sub-accounts' list, over a code shorter than it reads, says
+        /// so and lets its window go
         /// </summary>
         [Fact]
         public void TrialBalancesOpenOverLinesTheirLastEntryLookupsCannotRead()
         {
             OpeningVouchers();
-            db.Sql("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'مرور کل', '408', '408', '', ''), (N'مرور طرف حساب', '40800010001', '408', '0001', '0001')");
+            db.Sql("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'مرور کل', '408', '408', '', ''), (N'مرور طرف حساب', '40800010001', '408', '0001', '0001'), (N'مرور معین', '40901', '409', '01', ''), (N'مرور تفصیلی', '409011', '409', '01', '1')");
             int sanad = db.Number("insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, StatusId, Comment) values (908, 0, getdate(), 1, N'مرور حسابها') select scope_identity()");
-            db.Sql("insert into SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes) values (" + sanad + ", '408', '0001', '0001', 50, 0)");
+            db.Sql("insert into SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes) values (" + sanad + ", '408', '0001', '0001', 50, 0), (" + sanad + ", '409', '01', '1', 0, 50)");
             try
             {
                 var kol = Open(new MorooreHesabhaKolList(false));
                 var codes = Rows(kol, "SarfaslCode");
                 kol.Close();
                 Assert.Contains("408", codes);
+                foreach (Form list in new Form[]
+                {
+                    new MorooreHesabhaMoienList(false, DateTime.Today, DateTime.Today, "409", "مرور", false),
+                })
+                {
+                    db.Messages.Clear();
+                    list.Show();
+                    for (var until = DateTime.Now.AddSeconds(20); DevExpress.XtraSplashScreen.SplashScreenManager.IsSplashFormVisible && DateTime.Now < until;) Application.DoEvents();
+                    list.Close();
+                    Assert.False(DevExpress.XtraSplashScreen.SplashScreenManager.IsSplashFormVisible, list.Name + "'s wait window stays");
+                    Assert.Single(db.Messages);
+                }
             }
             finally
             {
-                db.Sql("delete from SanadDetail where SanadId = " + sanad + "\ndelete from Sanad where SanadId = " + sanad + "\ndelete from Sarfasl where Col_Code = '408'");
+                db.Sql("delete from SanadDetail where SanadId = " + sanad + "\ndelete from Sanad where SanadId = " + sanad + "\ndelete from Sarfasl where Col_Code in ('408', '409')");
             }
         }
 

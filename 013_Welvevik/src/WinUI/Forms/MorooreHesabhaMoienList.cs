@@ -168,24 +168,24 @@ namespace Welvevik.WinUI.Forms
 
 
 
-            // GetData runs off the UI thread, and it writes to dataList and myWhereStr, so those
-            // fields must not be read by UI code until the await resumes.
-            MororeHesabHa_DataSet a = await Task.Run(() =>
-            {
-                var _Result = this.GetData();
-
-                return _Result;
-            });
-
-            gridControl1.DataSource = a.Tables["اطلاعات حسابها"];
-
-
-
-            // ForceInitialize creates the grid columns from the new data source before the saved
-            // layout or the column settings below touch them.
-            gridControl1.ForceInitialize();
             try
             {
+                // GetData runs off the UI thread, and it writes to dataList and myWhereStr, so those
+                // fields must not be read by UI code until the await resumes.
+                MororeHesabHa_DataSet a = await Task.Run(() =>
+                {
+                    var _Result = this.GetData();
+
+                    return _Result;
+                });
+
+                gridControl1.DataSource = a.Tables["اطلاعات حسابها"];
+
+
+
+                // ForceInitialize creates the grid columns from the new data source before the saved
+                // layout or the column settings below touch them.
+                gridControl1.ForceInitialize();
                 if (File.Exists(SavedGridViewLayoutFileName))
                 {
                     gridControl1.MainView.RestoreLayoutFromXml(SavedGridViewLayoutFileName);
