@@ -257,8 +257,8 @@ namespace Welvevik.Accounting.Tests
         /// <summary>
         /// the trial balances open over posted lines their last-entry lookups cannot read: the column accounts' list fills
         /// with an account posted only on a detail account opened without its sub-account row (as a party's account is
-        /// opened under a column other than 103 and 401); the sub-accounts' list, over a code shorter than it reads, says
-        /// so and lets its window go
+        /// opened under a column other than 103 and 401); the sub and detail lists, over codes shorter than they read, say
+        /// so and let their window go
         /// </summary>
         [Fact]
         public void TrialBalancesOpenOverLinesTheirLastEntryLookupsCannotRead()
@@ -276,6 +276,7 @@ namespace Welvevik.Accounting.Tests
                 foreach (Form list in new Form[]
                 {
                     new MorooreHesabhaMoienList(false, DateTime.Today, DateTime.Today, "409", "مرور", false),
+                    new MorooreHesabhaTafziliList(false, DateTime.Today, DateTime.Today, "409", "01", "مرور", "مرور معین", false),
                 })
                 {
                     db.Messages.Clear();

@@ -151,15 +151,15 @@ namespace Welvevik.WinUI.Forms
         {
             SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true, SplashFormStartPosition.Default, new Point(0, 0), ParentFormState.Locked);
 
-            // GetData runs on a worker thread, so it must not touch controls. Everything from the
-            // next line on runs back on the UI thread after the await.
-            var dataset = await System.Threading.Tasks.Task.Run<MororeHesabHa_DataSet>(() => { return GetData(); });
-            // The table name must match the one GetData fills and the column names used below, or
-            // the grid binds nothing.
-            gridControl1.DataSource = dataset.Tables["اطلاعات حسابها"];
-            gridControl1.ForceInitialize();
             try
             {
+                // GetData runs on a worker thread, so it must not touch controls. Everything from the
+                // next line on runs back on the UI thread after the await.
+                var dataset = await System.Threading.Tasks.Task.Run<MororeHesabHa_DataSet>(() => { return GetData(); });
+                // The table name must match the one GetData fills and the column names used below, or
+                // the grid binds nothing.
+                gridControl1.DataSource = dataset.Tables["اطلاعات حسابها"];
+                gridControl1.ForceInitialize();
                 if (File.Exists(SavedGridViewLayoutFileName))
                     gridControl1.MainView.RestoreLayoutFromXml(SavedGridViewLayoutFileName);
                 else
