@@ -35,6 +35,15 @@ namespace Welvevik.Production.Tests
             finally { db.Sql("update BankAccounts set Pos_Connected = 1 where AccountNumber = 'SC-1'"); }
         }
 
+        /// <summary> in a company whose chart holds no cash heading an order made without a cash deposit opens for editing with its rows </summary>
+        [Fact]
+        public void AnOrderEditsWithNoCashHeading()
+        {
+            db.Sql("update Sarfasl set Col_Code = '991' where SarfaslCode = '101'");
+            try { Edited("se"); }
+            finally { db.Sql("update Sarfasl set Col_Code = '101' where SarfaslCode = '101'"); }
+        }
+
         /// <summary> an order of a product made of the raw materials <paramref name="code"/>-1 and -2, made through New, opened with Edit and saved </summary>
         void Edited(string code)
         {

@@ -136,18 +136,18 @@ namespace Welvevik.WinUI.Forms
             lookUpEdit_Cash.Properties.DisplayMember = "SarfaslName";
             lookUpEdit_Cash.Properties.ValueMember = "SarfaslId";
             // With fewer than two cash boxes there is nothing to choose, so the editor is hidden
-            // while still holding a value. An empty list still reaches the index below.
+            // while still holding the value set below.
             if (myListCashSarfaslDapper.Count < 2)
             {
                 lookUpEdit_Cash.Visible = false;
             }
-            // A stored cash box wins. Otherwise the first cash heading returned by the query is
-            // the default.
+            // A stored cash box wins. Otherwise the first cash heading returned by the query, if
+            // there is one, is the default.
             if (_mySefareshChapData.CaschId > 0)
             {
                 lookUpEdit_Cash.EditValue = _mySefareshChapData.CaschId;
             }
-            else
+            else if (myListCashSarfaslDapper.Count > 0)
             {
                 lookUpEdit_Cash.EditValue = Convert.ToInt32(myListCashSarfaslDapper[0].SarfaslId);
             }
