@@ -86,5 +86,47 @@ namespace Welvevik.Lists.Tests
         {
             NewEditDelete<HavalehCommentForm>(Open(new HavalehCommentsList(true)), "HavalehComment", "textEdit_HavalehComment", "تحویل فوری", "تحویل فردا");
         }
+
+        /// <summary> the previous year's received cheques: the edit form moved to the next row by its navigator saves into that row </summary>
+        [Fact]
+        public void OpeningChequeFormSavesTheRowItsNavigatorMovedTo()
+        {
+            int customer = db.Customer("NV-1");
+            db.Sql("insert into Banks (BankName) values (N'سپه')");
+            int bank = db.Number("select max(BankId) from Banks");
+            var list = Open(new EditFirstDorehCheckInList(new Welvevik.MODEL.DA.CheckDA().FindFirstDorehCheckInDTO()));
+            // the list's dates shown in the Persian calendar, as the program's Windows shows them: the form reads them back from that text
+            var common = new Welvevik.MODEL.DA.CommonDA();
+            Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView1").CustomColumnDisplayText += (s, e) =>
+            {
+                if (e.Value is System.DateTime date) e.DisplayText = common.MiladiToShamsi(date);
+            };
+            Press<EditFirstDorehCheckInForm>(list, "barButtonItem_New", form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_CustomerSource").EditValue = customer;
+                Get<LookUpEdit>(form, "lookUpEdit_BankName").EditValue = bank;
+                Get<TextEdit>(form, "textEdit_AccountNumber").EditValue = "9009";
+                Get<TextEdit>(form, "textEdit_CheckNumber").EditValue = "555001";
+                Get<TextEdit>(form, "textEdit_Price").EditValue = 1000000m;
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                Get<TextEdit>(form, "textEdit_CheckNumber").EditValue = "555002";
+                Get<TextEdit>(form, "textEdit_Price").EditValue = 2000000m;
+                Get<SimpleButton>(form, "simpleButton_Enseraf").PerformClick();
+            });
+            Assert.Equal(new[] { "555001", "555002" }, Column(list, "CheckNumber").Where(n => n.StartsWith("5550")));
+
+            Focus(list, "CheckNumber", "555001");
+            string moved = null;
+            Press<EditFirstDorehCheckInForm>(list, "barButtonItem_Edit", form =>
+            {
+                Get<DevExpress.XtraBars.BarButtonItem>(form, "barButtonItem_Next").PerformClick();
+                moved = Get<TextEdit>(form, "textEdit_CheckNumber").Text;
+                Get<TextEdit>(form, "textEdit_CheckNumber").EditValue = "555003";
+                Get<SimpleButton>(form, "simpleButton_Enseraf").PerformClick();
+            });
+            Assert.True(moved == "555002", moved + "\n" + string.Join("\n", db.Messages));
+            Assert.Equal(new[] { "555001", "555003" }, Column(list, "CheckNumber").Where(n => n.StartsWith("5550")));
+            list.Close();
+        }
     }
 }

@@ -16,8 +16,8 @@ namespace Welvevik.WinUI.Forms
     public partial class EditFirstDorehCheckInForm : MyNavigatedBasedForm
     {
         /// <summary>
-        /// This is set only by the edit-mode constructor. The update branch of both save handlers
-        /// reads its RowId and CheckId.
+        /// The row the form shows: set by FillForm, from the edit-mode constructor and the
+        /// navigation buttons. The update branch of both save handlers reads its RowId and CheckId.
         /// </summary>
         CheckHeadDashboardDTO _myCheckDto;
         bool ForceEnterSahebCheckName;
@@ -132,11 +132,12 @@ namespace Welvevik.WinUI.Forms
         }
 
         /// <summary>
-        /// This fills only the input controls; NewMode and _myCheckDto are left unchanged by this
-        /// method.
+        /// This fills the input controls and keeps the row as _myCheckDto, so a save updates the
+        /// row shown; NewMode is left unchanged by this method.
         /// </summary>
         void FillForm(CheckHeadDashboardDTO myCheckDto)
         {
+            _myCheckDto = myCheckDto;
             textEdit_BackNumber.EditValue = myCheckDto.BackNumber;
             lookUpEdit_CustomerSource.EditValue = myCheckDto.CustomerId;
             dateEdit_SodoorDate.EditValue = myCheckDto.SodoorDate;
