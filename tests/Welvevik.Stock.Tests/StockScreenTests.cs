@@ -119,5 +119,31 @@ namespace Welvevik.Stock.Tests
             // the form keeps the code it proposes; a name already used is refused when answered Cancel
             db.SavedRound<ProductMainGroupForm>(list, "ProductMainGroupName", "textEdit_ProductMainGroupName", "لبنیات", "نوشیدنی", "نوشیدنی سرد");
         }
+
+        /// <summary> products read from a barcode reader's text file into the list edit and saved keep their broker share </summary>
+        [Fact]
+        public void ProductsReadFromATextFileKeepTheirBrokerShareWhenSaved()
+        {
+            var w = Warehouse("انبار لیستی");
+            int product = Product(w.anbar, w.sub, w.uom, "LT-1", "نخود", 4);
+            db.Sql("update Product set PurchasePrice = 4000, SalePrice = 5000, PercentDiscount = 0, PluNo = 0, VasetehPercent = 7.5 where ProductId = " + product);
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllLines(file, new[] { "LT-1,1" });
+            var form = new ProductListiEditForm();
+            form.Show();
+            Dialog<GetProductFromTextFileForm>(() => Get<SimpleButton>(form, "simpleButton_ReadFromExcelFile").PerformClick(), read =>
+            {
+                typeof(GetProductFromTextFileForm).GetMethod("ReadFile", Hidden).Invoke(read, new object[] { file });
+                Get<SimpleButton>(read, "simpleButton_Taeed").PerformClick();
+            });
+            Assert.Equal(new[] { "LT-1" }, Rows(Get<GridView>(form, "gridView1"), "ProductCode"));
+            db.Answer = DialogResult.Yes;
+            Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            db.Answer = DialogResult.OK;
+            form.Close();
+            System.IO.File.Delete(file);
+            Assert.Equal(7.5m, Convert.ToDecimal(Scalar("select VasetehPercent from Product where ProductId = " + product)));
+            Assert.Equal(5000m, Convert.ToDecimal(Scalar("select SalePrice from Product where ProductId = " + product)));
+        }
     }
 }

@@ -578,6 +578,7 @@ namespace Welvevik.WinUI.Forms
             myTable.Columns.Add(new DataColumn("AfterDiscountSalePrice", typeof(decimal)));
             myTable.Columns.Add(new DataColumn("Model", typeof(string)));
             myTable.Columns.Add(new DataColumn("PluNo", typeof(int)));
+            myTable.Columns.Add(new DataColumn("VasetehPercent", typeof(decimal)));
             gridControl1.DataSource = myTable;
 
             gridControl1.ForceInitialize();
@@ -609,6 +610,7 @@ namespace Welvevik.WinUI.Forms
                 }
                 gridView1.SetRowCellValue(rowHandle, "Model", myData.Model);
                 gridView1.SetRowCellValue(rowHandle, "PluNo", myData.PluNo);
+                gridView1.SetRowCellValue(rowHandle, "VasetehPercent", myData.VasetehPercent);
             }
             try
             {
