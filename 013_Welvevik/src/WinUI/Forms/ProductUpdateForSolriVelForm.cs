@@ -307,8 +307,9 @@ namespace Welvevik.WinUI.Forms
 
                         // Network connection is asynchronous. Products are sent only after
                         // FindScale_ReceiveHandler confirms an active scale and raises
-                        // LanSolriVelReady. Each OK click adds another subscriber, so a later
-                        // ready event fires every earlier captured list as well.
+                        // LanSolriVelReady. An earlier OK's subscriber is dropped first, so the
+                        // ready event sends only this click's list.
+                        LanSolriVelReady = null;
                         LanSolriVelReady += (s, ev) =>
                         {
                             if (SolriVelVerified)
