@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -134,6 +135,51 @@ namespace Welvevik.Sales.Tests
             finally { SplashForm._Kit = ""; form.Close(); }
             Assert.Contains("کد یافت نشد", notFound);
             Assert.Equal(0, lines);
+        }
+
+        /// <summary>
+        /// job: a Y sale invoice takes a scale's receipt: each line of an LSG receipt, and of a DIGI (MizanNet) one,
+        /// whose memory number names a product with a warehouse row comes into the grid with the scale's weight
+        /// </summary>
+        [Fact]
+        public void ScaleReceiptLinesComeIntoTheYSaleInvoice()
+        {
+            int uom = Id("insert into UOM (UOMName) values (N'کیلو')");
+            int anbar = Id("insert into Anbar (AnbarName) values (N'انبار ترازو')");
+            int main = Id("insert into ProductMainGroup (ProductMainGroupName) values (N'لبنیات')");
+            int sub = Id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'پنیر', " + main + ")");
+            int cheese = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, ProductSubGroupId, SalePrice, IsActive, Model, PluNo, WeightUnit, Tarazoee) values (N'پنیر فله', 'Y-1', " + uom + ", " + anbar + ", " + sub + ", 2000, 1, '', 7301, 0, 1)");
+            db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + cheese + ", 10)");
+            int customer = Id("insert into Customer (CustomerCode, FullName, Kharid, Foroosh, IsActive, SellTypeId, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) values ('C-Y1', N'خریدار ترازو', 1, 1, 1, 1, '103', '95', '0001', '103', '95', '0001')");
+
+            decimal[] few = null;
+            int[] products = null;
+            var form = new InvoiceYForm(false, false);
+            try
+            {
+                form.Show();
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                db.Messages.Clear();
+                form.GetType().GetMethod("InsertProductsInGridXFromSADR_LSGScaleRecieption", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { 0, new System.Collections.Generic.List<SADR_DetailDATA> { new SADR_DetailDATA { PluNo = 7301, Weight = 1.25m, Uprice = 2000 } } });
+                var total = new MizanNetTotalDATA();
+                total.TheMizanNetDetail.Add(new MizanNetDetailDATA { PluNo = 7301, Weight = 500, QTY = "0", Uprice = 2000 });
+                form.GetType().GetMethod("InsertProductsInGridXFromDIGIMizanNetRecieption", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { 0, total });
+                var rows = Get<GridView>(form, "gridView1");
+                few = new decimal[rows.DataRowCount];
+                products = new int[rows.DataRowCount];
+                for (int i = 0; i < rows.DataRowCount; i++)
+                {
+                    few[i] = Convert.ToDecimal(rows.GetRowCellValue(i, "Few"));
+                    products[i] = Convert.ToInt32(rows.GetRowCellValue(i, "ProductId"));
+                }
+            }
+            finally { form.Close(); }
+            Assert.True(few.Length > 0, string.Join("\n", db.Messages));
+            Assert.All(products, p => Assert.Equal(cheese, p));
+            // the two receipts' weights, on one line or two as the form's merge setting has it
+            Assert.Equal(1.75m, few.Sum());
         }
     }
 }

@@ -13,8 +13,8 @@ namespace Welvevik.WinUI.Forms
     public partial class InvoiceYForm : MySimpleBasedSizableForm
     {
         /// <summary>
-        /// Each sale is looked up by memory number and then by its warehouse row. The first failure
-        /// shows a message and ends the loop.
+        /// Each sale is looked up by memory number and then by its warehouse row, and goes into the
+        /// grid. The first failure shows a message and ends the loop.
         /// </summary>
         void InsertProductsInGridXFromSADR_LSGScaleRecieption(int gridView1FocusedRowHandle, IList<SADR_DetailDATA> salesList)
         {
@@ -47,7 +47,14 @@ namespace Welvevik.WinUI.Forms
                             System.Windows.Forms.MessageBoxDefaultButton.Button1);
                     return;
                 }
+
+                // A kilogram product takes the scale's weight, any other its count. The line takes
+                // the form's own price, or the scale's price when SetPriceFromLSGScale is set.
+                insertProductIntoGridview(myProduct_Anbar, myProduct_Anbar.TheProduct.UOMId, 1, myProduct_Anbar.TheProduct.ProductCode, true, true,
+                                            myProduct_Anbar.TheProduct.WeightUnit == 0 ? salesList[i].Weight : salesList[i].QTY, false, 0,
+                                            m_SoftwareSettingDA.GetBoolByName("SetPriceFromLSGScale"), salesList[i].Uprice, null);
             }
+            SelectActiveRowAndColumn();
         }
         void InsertProductsInGridXFromDIBALRecieption(int gridView1FocusedRowHandle, IList<DibalScaleSalesDATA> myList)
         {
@@ -698,8 +705,8 @@ namespace Welvevik.WinUI.Forms
             for (int i = 0; i < mylist.TheMizanNetDetail.Count; i++)
             {
 
-                // Each detail is looked up by its memory number and warehouse row. The first line
-                // that fails stops the loop with a message.
+                // Each detail is looked up by its memory number and warehouse row, and goes into the
+                // grid. The first line that fails stops the loop with a message.
                 int pluIds = mylist.TheMizanNetDetail[i].PluNo;
                 myProduct = m_ProductDA.GetProductByPLUNO(pluIds);
 
@@ -724,7 +731,13 @@ namespace Welvevik.WinUI.Forms
 
                 }
 
+                // A positive weight is in grams (500 gives 0.5), otherwise the count is taken. The
+                // line takes the form's own price, or the scale's price when SetPriceFromDigiScale is set.
+                insertProductIntoGridview(myProduct_Anbar, myProduct_Anbar.TheProduct.UOMId, 1, myProduct_Anbar.TheProduct.ProductCode, true, true,
+                                            mylist.TheMizanNetDetail[i].Weight > 0 ? mylist.TheMizanNetDetail[i].Weight / 1000 : Convert.ToDecimal(mylist.TheMizanNetDetail[i].QTY), false, 0,
+                                            m_SoftwareSettingDA.GetBoolByName("SetPriceFromDigiScale"), mylist.TheMizanNetDetail[i].Uprice, null);
             }
+            SelectActiveRowAndColumn();
         }
     }
 }
