@@ -36,7 +36,14 @@ namespace Welvevik.WinUI.Forms
                     XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     return;
                 }
+
+                // A kilogram product takes the scale's weight, any other its count. The line takes
+                // the form's own price, or the scale's price when SetPriceFromLSGScale is set.
+                insertProductIntoGridview(myProductAnbarData, myProductAnbarData.TheProduct.UOMId, 1, myProductAnbarData.TheProduct.ProductCode, true, true,
+                                            myProductAnbarData.TheProduct.WeightUnit == 0 ? salesList[i].Weight : salesList[i].QTY, false, 0,
+                                            m_SoftwareSettingDA.GetBoolByName("SetPriceFromLSGScale"), salesList[i].Uprice, null);
             }
+            SelectActiveRowAndColumn();
         }
 
         private void InsertProductsInGridXFromDIBALRecieption(int gridView1FocusedRowHandle, IList<Welvevik.MODEL.DATA.DibalScaleSalesDATA> myList)
@@ -177,7 +184,14 @@ namespace Welvevik.WinUI.Forms
                     XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     return;
                 }
+
+                // A positive weight is in grams (500 gives 0.5), otherwise the count is taken. The
+                // line takes the form's own price, or the scale's price when SetPriceFromDigiScale is set.
+                insertProductIntoGridview(myProductAnbarData, myProductAnbarData.TheProduct.UOMId, 1, myProductAnbarData.TheProduct.ProductCode, true, true,
+                                            mylist.TheMizanNetDetail[i].Weight > 0 ? mylist.TheMizanNetDetail[i].Weight / 1000 : Convert.ToDecimal(mylist.TheMizanNetDetail[i].QTY), false, 0,
+                                            m_SoftwareSettingDA.GetBoolByName("SetPriceFromDigiScale"), mylist.TheMizanNetDetail[i].Uprice, null);
             }
+            SelectActiveRowAndColumn();
         }
 
         /// <summary>
