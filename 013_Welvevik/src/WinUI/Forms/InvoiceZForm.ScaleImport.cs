@@ -35,7 +35,14 @@ namespace Welvevik.WinUI.Forms
                     int num2 = (int)XtraMessageBox.Show((IWin32Window)this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     return;
                 }
+
+                // A kilogram product takes the scale's weight, any other its count. The line takes
+                // the form's own price, or the scale's price when SetPriceFromLSGScale is set.
+                insertProductIntoGridview(anbarData, anbarData.TheProduct.UOMId, 1, anbarData.TheProduct.ProductCode, true, true,
+                                            anbarData.TheProduct.WeightUnit == 0 ? salesList[index].Weight : salesList[index].QTY, false, 0,
+                                            m_SoftwareSettingDA.GetBoolByName("SetPriceFromLSGScale"), salesList[index].Uprice, null);
             }
+            SelectActiveRowAndColumn();
         }
 
         private void InsertProductsInGridXFromDIBALRecieption(
@@ -170,7 +177,14 @@ namespace Welvevik.WinUI.Forms
                     int num2 = (int)XtraMessageBox.Show((IWin32Window)this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     return;
                 }
+
+                // A positive weight is in grams (500 gives 0.5), otherwise the count is taken. The
+                // line takes the form's own price, or the scale's price when SetPriceFromDigiScale is set.
+                insertProductIntoGridview(anbarData, anbarData.TheProduct.UOMId, 1, anbarData.TheProduct.ProductCode, true, true,
+                                            mylist.TheMizanNetDetail[index].Weight > 0 ? mylist.TheMizanNetDetail[index].Weight / 1000 : Convert.ToDecimal(mylist.TheMizanNetDetail[index].QTY), false, 0,
+                                            m_SoftwareSettingDA.GetBoolByName("SetPriceFromDigiScale"), mylist.TheMizanNetDetail[index].Uprice, null);
             }
+            SelectActiveRowAndColumn();
         }
         /// <summary>
         /// Totals the quantity, in base units, already saved for this product and warehouse on the
