@@ -103,7 +103,13 @@ namespace Welvevik.WinUI.Forms
                     return;
                 }
 
+                // A kilogram product takes the scale's weight, any other its count. The line takes
+                // the form's own price, or the scale's price when SetPriceFromLSGScale is set.
+                insertProductIntoGridview(p, p.TheProduct.UOMId, 1, p.TheProduct.ProductCode, true, true,
+                                            p.TheProduct.WeightUnit == 0 ? salesList[i].Weight : salesList[i].QTY, false, 0,
+                                            m_SoftwareSettingDA.GetBoolByName("SetPriceFromLSGScale"), salesList[i].Uprice);
             }
+            SelectActiveRowAndColumn();
         }
 
         private void InsertProductsInGridXFromDIBALRecieption(int gridView1FocusedRowHandle,IList<DibalScaleSalesDATA> myList)
@@ -247,7 +253,13 @@ namespace Welvevik.WinUI.Forms
                     return;
                 }
 
+                // A positive weight is in grams (500 gives 0.5), otherwise the count is taken. The
+                // line takes the form's own price, or the scale's price when SetPriceFromDigiScale is set.
+                insertProductIntoGridview(p, p.TheProduct.UOMId, 1, p.TheProduct.ProductCode, true, true,
+                                            mylist.TheMizanNetDetail[i].Weight > 0 ? mylist.TheMizanNetDetail[i].Weight / 1000 : Convert.ToDecimal(mylist.TheMizanNetDetail[i].QTY), false, 0,
+                                            m_SoftwareSettingDA.GetBoolByName("SetPriceFromDigiScale"), mylist.TheMizanNetDetail[i].Uprice);
             }
+            SelectActiveRowAndColumn();
         }
 
         private void gridView1_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e)
