@@ -121,7 +121,13 @@ namespace Welvevik.WinUI.Forms
                 }
 
 
+                // A kilogram product takes the scale's weight, any other its count. The line takes
+                // the form's own price, or the scale's price when SetPriceFromLSGScale is set.
+                insertProductIntoGridview(myProduct_AnbarData, myProduct_AnbarData.TheProduct.UOMId, 1, myProduct_AnbarData.TheProduct.ProductCode, true, true,
+                                            myProduct_AnbarData.TheProduct.WeightUnit == 0 ? salesList[i].Weight : salesList[i].QTY, false, 0,
+                                            m_SoftwareSettingDA.GetBoolByName("SetPriceFromLSGScale"), salesList[i].Uprice);
             }
+            SelectActiveRowAndColumn();
         }
         private void InsertProductsInGridXFromDIBALRecieption(int gridView1FocusedRowHandle, IList<DibalScaleSalesDATA> myList)
         {
@@ -259,7 +265,13 @@ namespace Welvevik.WinUI.Forms
                 }
 
 
+                // A positive weight is in grams (500 gives 0.5), otherwise the count is taken. The
+                // line takes the form's own price, or the scale's price when SetPriceFromDigiScale is set.
+                insertProductIntoGridview(myProduct_AnbarData, myProduct_AnbarData.TheProduct.UOMId, 1, myProduct_AnbarData.TheProduct.ProductCode, true, true,
+                                            mylist.TheMizanNetDetail[i].Weight > 0 ? mylist.TheMizanNetDetail[i].Weight / 1000 : Convert.ToDecimal(mylist.TheMizanNetDetail[i].QTY), false, 0,
+                                            m_SoftwareSettingDA.GetBoolByName("SetPriceFromDigiScale"), mylist.TheMizanNetDetail[i].Uprice);
             }
+            SelectActiveRowAndColumn();
         }
 
      
