@@ -42,8 +42,15 @@ namespace Welvevik.WinUI.Forms
                     XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
+
+                // A kilogram product takes the scale's weight, any other its count. The line takes
+                // the form's own price, or the scale's price when SetPriceFromLSGScale is set.
+                insertProductIntoGridview(pa, pa.TheProduct.UOMId, 1, pa.TheProduct.ProductCode, true, true,
+                                            pa.TheProduct.WeightUnit == 0 ? salesList[i].Weight : salesList[i].QTY, false, 0,
+                                            m_SoftwareSettingDA.GetBoolByName("SetPriceFromLSGScale"), salesList[i].Uprice, 0, null);
             }
 
+            SelectActiveRowAndColumn();
         }
 
         /// <summary>
@@ -180,8 +187,15 @@ namespace Welvevik.WinUI.Forms
                     XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
+
+                // A positive weight is in grams (500 gives 0.5), otherwise the count is taken. The
+                // line takes the form's own price, or the scale's price when SetPriceFromDigiScale is set.
+                insertProductIntoGridview(pa, pa.TheProduct.UOMId, 1, pa.TheProduct.ProductCode, true, true,
+                                            mylist.TheMizanNetDetail[i].Weight > 0 ? mylist.TheMizanNetDetail[i].Weight / 1000 : Convert.ToDecimal(mylist.TheMizanNetDetail[i].QTY), false, 0,
+                                            m_SoftwareSettingDA.GetBoolByName("SetPriceFromDigiScale"), mylist.TheMizanNetDetail[i].Uprice, 0, null);
             }
 
+            SelectActiveRowAndColumn();
         }
     }
 }
