@@ -100,7 +100,14 @@ namespace Welvevik.WinUI.Forms
                     XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     return;
                 }
+
+                // A kilogram product takes the scale's weight, any other its count. The line takes
+                // the form's own price, or the scale's price when SetPriceFromLSGScale is set.
+                insertProductIntoGridview(retData, retData.TheProduct.UOMId, 1, retData.TheProduct.ProductCode, true, true,
+                                            retData.TheProduct.WeightUnit == 0 ? salesList[i].Weight : salesList[i].QTY, false, 0,
+                                            m_SoftwareSettingDA.GetBoolByName("SetPriceFromLSGScale"), salesList[i].Uprice);
             }           
+            SelectActiveRowAndColumn();
         }
 
         void InsertProductsInGridXFromDIBALRecieption(int gridView1FocusedRowHandle, IList<DibalScaleSalesDATA> myList)
@@ -241,7 +248,14 @@ namespace Welvevik.WinUI.Forms
                     XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     return;
                 }
+
+                // A positive weight is in grams (500 gives 0.5), otherwise the count is taken. The
+                // line takes the form's own price, or the scale's price when SetPriceFromDigiScale is set.
+                insertProductIntoGridview(retData, retData.TheProduct.UOMId, 1, retData.TheProduct.ProductCode, true, true,
+                                            mylist.TheMizanNetDetail[i].Weight > 0 ? mylist.TheMizanNetDetail[i].Weight / 1000 : Convert.ToDecimal(mylist.TheMizanNetDetail[i].QTY), false, 0,
+                                            m_SoftwareSettingDA.GetBoolByName("SetPriceFromDigiScale"), mylist.TheMizanNetDetail[i].Uprice);
             }
+            SelectActiveRowAndColumn();
         }
 
 
