@@ -55,8 +55,15 @@ namespace Welvevik.WinUI.Forms
                     XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     return;
                 }
+
+                // A kilogram product takes the scale's weight, any other its count. The line takes
+                // the form's own price, or the scale's price when SetPriceFromLSGScale is set.
+                insertProductIntoGridview(product_AnbarDATA, product_AnbarDATA.TheProduct.UOMId, 1, product_AnbarDATA.TheProduct.ProductCode, true, true,
+                                            product_AnbarDATA.TheProduct.WeightUnit == 0 ? salesList[i].Weight : salesList[i].QTY, false, 0,
+                                            m_SoftwareSettingDA.GetBoolByName("SetPriceFromLSGScale"), salesList[i].Uprice, null);
             }
 
+            SelectActiveRowAndColumn();
         }
         private void InsertProductsInGridXFromDIBALRecieption(int gridView1FocusedRowHandle, IList<DibalScaleSalesDATA> myList)
         {
@@ -187,8 +194,15 @@ namespace Welvevik.WinUI.Forms
                     XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     return;
                 }
+
+                // A positive weight is in grams (500 gives 0.5), otherwise the count is taken. The
+                // line takes the form's own price, or the scale's price when SetPriceFromDigiScale is set.
+                insertProductIntoGridview(product_AnbarDATA, product_AnbarDATA.TheProduct.UOMId, 1, product_AnbarDATA.TheProduct.ProductCode, true, true,
+                                            mylist.TheMizanNetDetail[i].Weight > 0 ? mylist.TheMizanNetDetail[i].Weight / 1000 : Convert.ToDecimal(mylist.TheMizanNetDetail[i].QTY), false, 0,
+                                            m_SoftwareSettingDA.GetBoolByName("SetPriceFromDigiScale"), mylist.TheMizanNetDetail[i].Uprice, null);
             }
 
+            SelectActiveRowAndColumn();
         }
         /// <summary>
         /// The total covers only rows that match both warehouse and product. It returns 0 when the
