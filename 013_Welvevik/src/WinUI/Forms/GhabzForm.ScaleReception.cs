@@ -48,7 +48,14 @@ namespace Welvevik.WinUI.Forms
                     XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     return;
                 }
+
+                // A kilogram product takes the scale's weight, any other its count. The line takes
+                // the form's own price, or the scale's price when SetPriceFromLSGScale is set.
+                insertProductIntoGridview(tmpProduct_AnbarDATA, tmpProduct_AnbarDATA.TheProduct.UOMId, 1, tmpProduct_AnbarDATA.TheProduct.ProductCode, true, true,
+                                            tmpProduct_AnbarDATA.TheProduct.WeightUnit == 0 ? salesList[i].Weight : salesList[i].QTY, false, 0,
+                                            m_SoftwareSettingDA.GetBoolByName("SetPriceFromLSGScale"), salesList[i].Uprice);
             }
+            SelectActiveRowAndColumn();
         }
 
         // DIBAL
@@ -549,7 +556,14 @@ namespace Welvevik.WinUI.Forms
                     XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     return;
                 }
+
+                // A positive weight is in grams (500 gives 0.5), otherwise the count is taken. The
+                // line takes the form's own price, or the scale's price when SetPriceFromDigiScale is set.
+                insertProductIntoGridview(tmpProduct_AnbarDATA, tmpProduct_AnbarDATA.TheProduct.UOMId, 1, tmpProduct_AnbarDATA.TheProduct.ProductCode, true, true,
+                                            mylist.TheMizanNetDetail[i].Weight > 0 ? mylist.TheMizanNetDetail[i].Weight / 1000 : Convert.ToDecimal(mylist.TheMizanNetDetail[i].QTY), false, 0,
+                                            m_SoftwareSettingDA.GetBoolByName("SetPriceFromDigiScale"), mylist.TheMizanNetDetail[i].Uprice);
             }
+            SelectActiveRowAndColumn();
         }
         #endregion
 
