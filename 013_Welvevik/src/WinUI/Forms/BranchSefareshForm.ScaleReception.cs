@@ -96,8 +96,15 @@ namespace Welvevik.WinUI.Forms
                     DevExpress.XtraEditors.XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
+
+                // A positive weight is in grams (500 gives 0.5), otherwise the count is taken. The
+                // line takes the form's own price, or the scale's price when SetPriceFromDigiScale is set.
+                insertProductIntoGridview(_Product_AnbarDATA, _Product_AnbarDATA.TheProduct.UOMId, 1, _Product_AnbarDATA.TheProduct.ProductCode, true, true,
+                                            mylist.TheMizanNetDetail[tempSell].Weight > 0 ? mylist.TheMizanNetDetail[tempSell].Weight / 1000 : Convert.ToDecimal(mylist.TheMizanNetDetail[tempSell].QTY), false, 0,
+                                            m_SoftwareSettingDA.GetBoolByName("SetPriceFromDigiScale"), mylist.TheMizanNetDetail[tempSell].Uprice);
             }
 
+            SelectActiveRowAndColumn();
         }
 
         /// <summary>
@@ -253,7 +260,13 @@ namespace Welvevik.WinUI.Forms
                         return;
                     }
 
+                    // A kilogram product takes the scale's weight, any other its count. The line takes
+                    // the form's own price, or the scale's price when SetPriceFromLSGScale is set.
+                    insertProductIntoGridview(_Product_AnbarDATA, _Product_AnbarDATA.TheProduct.UOMId, 1, _Product_AnbarDATA.TheProduct.ProductCode, true, true,
+                                                _Product_AnbarDATA.TheProduct.WeightUnit == 0 ? salesList[tempSell].Weight : salesList[tempSell].QTY, false, 0,
+                                                m_SoftwareSettingDA.GetBoolByName("SetPriceFromLSGScale"), salesList[tempSell].Uprice);
                 }
+                SelectActiveRowAndColumn();
             }
         }
 
