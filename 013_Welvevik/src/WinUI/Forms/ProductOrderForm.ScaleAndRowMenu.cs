@@ -77,7 +77,14 @@ namespace Welvevik.WinUI.Forms
                     int num = (int)DevExpress.XtraEditors.XtraMessageBox.Show((IWin32Window)this, "کد یافت نشد", "اخطار", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                     break;
                 }
+
+                // A kilogram product takes the scale's weight, any other its count. The line takes
+                // the form's own price, or the scale's price when SetPriceFromLSGScale is set.
+                insertProductIntoGridview(anbarIdProductIdByDapper, anbarIdProductIdByDapper.TheProduct.UOMId, 1, anbarIdProductIdByDapper.TheProduct.ProductCode, true, true,
+                                            anbarIdProductIdByDapper.TheProduct.WeightUnit == 0 ? salesList[index].Weight : salesList[index].QTY, false, 0,
+                                            m_SoftwareSettingDA.GetBoolByName("SetPriceFromLSGScale"), salesList[index].Uprice);
             }
+            SelectActiveRowAndColumn();
         }
         private void InsertProductsInGridXFromDIBALRecieption(int gridView1FocusedRowHandle, IList<Welvevik.MODEL.DATA.DibalScaleSalesDATA> myList)
         {
@@ -205,7 +212,14 @@ namespace Welvevik.WinUI.Forms
                     int num = (int)DevExpress.XtraEditors.XtraMessageBox.Show((IWin32Window)this, "کد یافت نشد", "اخطار", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                     break;
                 }
+
+                // A positive weight is in grams (500 gives 0.5), otherwise the count is taken. The
+                // line takes the form's own price, or the scale's price when SetPriceFromDigiScale is set.
+                insertProductIntoGridview(anbarIdProductIdByDapper, anbarIdProductIdByDapper.TheProduct.UOMId, 1, anbarIdProductIdByDapper.TheProduct.ProductCode, true, true,
+                                            mylist.TheMizanNetDetail[index].Weight > 0 ? mylist.TheMizanNetDetail[index].Weight / 1000 : Convert.ToDecimal(mylist.TheMizanNetDetail[index].QTY), false, 0,
+                                            m_SoftwareSettingDA.GetBoolByName("SetPriceFromDigiScale"), mylist.TheMizanNetDetail[index].Uprice);
             }
+            SelectActiveRowAndColumn();
         }
         private void barButtonItem_EstelamPriceF_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
