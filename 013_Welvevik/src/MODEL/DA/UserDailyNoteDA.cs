@@ -598,11 +598,13 @@ namespace Welvevik.MODEL.DA
                                         comm1.Transaction = tr;
                                         try
                                         {
-                                            comm1.ExecuteNonQuery();
-
                                             UserDailyNoteAttachmentDAManager.Delete(UserDailyNoteId, comm1);
 
+                                            comm1.CommandText = "Delete From UserDailyNote where UserDailyNoteId=@UserDailyNoteId";
+                                            comm1.ExecuteNonQuery();
+
                                             tr.Commit();
+                                            _Deleted = true;
                                         }
                                         catch (Exception ex)
                                         {
@@ -611,7 +613,6 @@ namespace Welvevik.MODEL.DA
                                                         MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                                         }
                                     }
-                                    _Deleted = true;
                                 }
                             }
                         }
