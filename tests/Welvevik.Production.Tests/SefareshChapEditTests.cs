@@ -39,9 +39,11 @@ namespace Welvevik.Production.Tests
         [Fact]
         public void AnOrderEditsWithNoCashHeading()
         {
-            db.Sql("update Sarfasl set Col_Code = '991' where SarfaslCode = '101'");
+            // the voucher lines other tests posted on the cash heading are held on the bank heading meanwhile
+            string lines = string.Join(", ", db.Texts("select SanadDetailId from SanadDetail where Col_Code = '101' and Moien_Code = '' and Tafzili_Code = ''").Concat(new[] { "0" }));
+            db.Sql("update SanadDetail set Col_Code = '102' where SanadDetailId in (" + lines + ")\nupdate Sarfasl set Col_Code = '991' where SarfaslCode = '101'");
             try { Edited("se"); }
-            finally { db.Sql("update Sarfasl set Col_Code = '101' where SarfaslCode = '101'"); }
+            finally { db.Sql("update Sarfasl set Col_Code = '101' where SarfaslCode = '101'\nupdate SanadDetail set Col_Code = '101' where SanadDetailId in (" + lines + ")"); }
         }
 
         /// <summary> an order of a product made of the raw materials <paramref name="code"/>-1 and -2, made through New, opened with Edit and saved </summary>
