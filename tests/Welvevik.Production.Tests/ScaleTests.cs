@@ -145,19 +145,43 @@ namespace Welvevik.Production.Tests
         public void MahakProductFormSendsTheSelectedProducts()
         {
             Products();
+            Action<SelectSolriVelForm> pick = select =>
+            {
+                Get<ComboBoxEdit>(select, "comboBoxEdit_SystemIp").SelectedIndex = 0;
+                Get<SimpleButton>(select, "simpleButton_Taeed").PerformClick();
+            };
             using (var scale = new ScaleStandIn())
             {
                 SendAll<ProductUpdateForSolriVelForm, SelectSolriVelForm>("barButtonItem_SolriVel", "barButtonItem_ProductUpdateForSolriVel", () =>
                 {
                     scale.Connect(Ip, 5000);
                     Wait(() => scale.Names.Count == 2);
-                }, select =>
-                {
-                    Get<ComboBoxEdit>(select, "comboBoxEdit_SystemIp").SelectedIndex = 0;
-                    Get<SimpleButton>(select, "simpleButton_Taeed").PerformClick();
-                });
+                }, pick);
                 Assert.Equal("نان", scale.Names[1]);
                 Assert.Equal(45000, scale.Prices[2]);
+            }
+            // a second OK in the same form, before any scale answered the first, sends only its own products
+            using (var scale = new ScaleStandIn())
+            {
+                var list = Menu("barButtonItem_SolriVel");
+                string second = null;
+                Dialog<ProductUpdateForSolriVelForm>(Get<BarButtonItem>(list, "barButtonItem_ProductUpdateForSolriVel").PerformClick, form =>
+                {
+                    var view = Get<GridView>(form, "gridView1");
+                    Wait(() => view.DataRowCount > 1);
+                    foreach (int row in new[] { 0, 1 })
+                    {
+                        view.ClearSelection();
+                        view.SelectRow(row);
+                        Dialog(() => Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick(), pick);
+                    }
+                    second = Convert.ToString(view.GetRowCellValue(1, "ProductName"));
+                    scale.Connect(Ip, 5000);
+                    Wait(() => scale.Names.ContainsValue(second));
+                    if (form.Visible) form.Close();
+                });
+                list.Close();
+                Assert.Equal(new[] { second }, scale.Names.Values);
             }
         }
 
