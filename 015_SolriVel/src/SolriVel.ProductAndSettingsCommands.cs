@@ -882,7 +882,7 @@ namespace SolriVel
 
         private void _PCCmd_SetShopName_Ack(byte[] Byte_Ack, int HostScaleId)
         {
-            byte[] ackSuccessfully = new byte[] { 88, 0x7f, 5, 0x29, 170 };//127 ,41, 170
+            byte[] ackSuccessfully = new byte[] { 88, 0xf4, 5, 0x12, 170 };//244 ,18, 170
             SetValidationAnswer(Byte_Ack, ackSuccessfully, HostScaleId, "_PCCmd_SetShopName_Ack", "SetShopName");
         }
 
