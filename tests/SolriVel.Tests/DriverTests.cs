@@ -99,6 +99,16 @@ namespace SolriVelTests
         }
 
         [Fact]
+        public void SetShopName_ScaleAcknowledges()
+        {
+            using (Link l = new Link())
+            {
+                Assert.True(l.Driver._SetShopName("shop"));
+                Assert.Equal(true, l.Driver.Answer[0]);
+            }
+        }
+
+        [Fact]
         public void Program_NetworkScaleJoinsNewSolriVel_AndCloses()
         {
             TcpListener probe = new TcpListener(System.Net.IPAddress.Loopback, 0);
