@@ -179,6 +179,7 @@ namespace DevExpress.SyvoRia.Printing {
 			return null;
 		}
 		void ExportPageContent(ChartsheetLayout layout) {
+			this.converter = layout.Converter;
 			// Chart sheets have no panes, so drawings cover the whole client area from the origin.
 			ExportDrawingBoxes(layout, null, new Point(), new Rectangle(new Point(), layout.PageInfo.ClientBounds.Size));
 		}
@@ -487,8 +488,8 @@ namespace DevExpress.SyvoRia.Printing {
 		public TransformationBrick DrawContainer(RectangleF bounds, bool noClip) {
 			TransformationBrick transBrick = new TransformationBrick();
 			transBrick.NoClip = noClip;
-			// This uses the converter of the most recent worksheet page, which ExportPageContent
-			// sets.
+			// This uses the converter of the most recent worksheet or chart sheet page, which
+			// ExportPageContent sets.
 			transBrick.Rect = converter.Convert(bounds);
 			transBrick.IsHitTestAllowed = false;
 			this.printingSystem.Graph.DrawBrick(transBrick);

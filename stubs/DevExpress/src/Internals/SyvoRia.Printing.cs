@@ -624,6 +624,7 @@ namespace DevExpress.SyvoRia.TileLayout
         public ChartsheetLayout(InternalSheetBase sheet) { this.sheet = sheet; }
         readonly InternalSheetBase sheet;
         public override InternalSheetBase Sheet => sheet;
+        public IConverter Converter { get; set; } = new ScaleConverter();
     }
 
     /// <summary>The printed layout of a document: one layout per sheet (none for sheets not printed).</summary>
