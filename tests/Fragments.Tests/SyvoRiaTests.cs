@@ -282,5 +282,20 @@ namespace Fragments.Tests
             workbook.OperationCancelled = true;
             Assert.Throws<System.OperationCanceledException>(() => exporter.Export(document));
         }
+
+        [Fact]
+        public void TileExporter_PrintsAChartSheetThatIsTheFirstPrintedSheet()
+        {
+            Sheet(out DocumentModel workbook);
+            var layout = new DevExpress.SyvoRia.TileLayout.ChartsheetLayout(new Chartsheet { Workbook = workbook });
+            layout.PageInfo.ClientBounds = new System.Drawing.Rectangle(50, 40, 900, 600);
+            layout.PageInfo.Size = new System.Drawing.Size(1000, 700);
+            layout.Pages.Add(new DevExpress.SyvoRia.TileLayout.Page());
+            var ps = new DevExpress.XtraPrinting.PrintingSystemBase();
+            var exporter = new DevExpress.SyvoRia.Printing.PrintingTileDocumentExporter(workbook, ps);
+
+            exporter.Export(new DevExpress.SyvoRia.TileLayout.DocumentLayout { SheetLayouts = new DevExpress.SyvoRia.TileLayout.ISheetLayout[] { null, layout } });
+            Assert.Equal(new System.Drawing.RectangleF(0, 0, 900, 600), ps.Document.Bands[0].Bricks[0].Rect);
+        }
     }
 }

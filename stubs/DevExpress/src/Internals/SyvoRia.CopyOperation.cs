@@ -251,10 +251,9 @@ namespace DevExpress.SyvoRia.Model
         DocumentModel Workbook { get; }
     }
 
-    public class Chartsheet : ISheetBase
+    public class Chartsheet : InternalSheetBase, ISheetBase
     {
-        public string Name { get; set; }
-        public DocumentModel Workbook { get; set; }
+        public override SheetType SheetType => SheetType.ChartSheet;
         public Chart InnerChart { get; } = new Chart();
     }
 
