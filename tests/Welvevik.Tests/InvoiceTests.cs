@@ -190,6 +190,17 @@ namespace Welvevik.Tests
             Assert.Equal(0, Convert.ToInt32(db.Scalar("select count(*) from InvoiceEditedDest where InvoiceEditedDestId = " + dest)));
         }
 
+        /// <summary> an edited invoice's before and after copies, as the edit saves them, are found by their top lists </summary>
+        [Fact]
+        public void EditedCopiesAreFoundByTheirTopLists()
+        {
+            string copy = " (StatusId, UserId, InvoiceType, InvoiceNumber, EditedDate, EditedTime, EditedByUser) values (1, 1, 'F', 56, getdate(), N'10:56', 1)";
+            int source = Id("insert into InvoiceEditedSource" + copy), dest = Id("insert into InvoiceEditedDest" + copy);
+            Func<System.Data.DataSet, int> rows = ds => ds.Tables.Count == 0 ? -1 : ds.Tables[0].Rows.Count;
+            Assert.Equal(new[] { 1, 1 }, new[] { rows(new InvoiceEditedSourceDA().FindDataSetTopInvoiceDTO(" where dbo.InvoiceEditedSource.InvoiceEditedSourceId = " + source)),
+                rows(new InvoiceEditedDestDA().FindDataSetTopInvoiceDTO(" where dbo.InvoiceEditedDest.InvoiceEditedDestId = " + dest)) });
+        }
+
         [Fact]
         public void CostCentreReturnEditedToNoCostLeavesNoOldVoucherLines()
         {
