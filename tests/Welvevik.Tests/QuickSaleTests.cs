@@ -93,5 +93,32 @@ namespace Welvevik.Tests
 
             Assert.Equal(3000m, new SpeedInvoiceDA().SumNaghdBarghashtiOfUserId(cashier, "", ""));
         }
+
+        /// <summary> a quick sale saved into another company's database lands there, not in this one </summary>
+        [Fact]
+        public void QuickSaleSavedInAnotherDatabaseLandsThere()
+        {
+            string master = Database.Server + "Initial Catalog=master;Pooling=false;", target = Database.Name + "_target", targetConStr = Database.Server + "Initial Catalog=" + target + ";";
+            Database.Run(master, "IF DB_ID('" + target + "') IS NOT NULL DROP DATABASE [" + target + "]\nGO\nCREATE DATABASE [" + target + "]");
+            foreach (string file in new[] { "02_tables.sql", "05_procedures.sql" })
+                Database.Run(targetConStr, System.IO.File.ReadAllText(System.IO.Path.Combine(Database.FindSchema(), file)));
+            int customer = Id("insert into Customer (CustomerCode, FullName) values ('C-57', N'مشتری شعبه')");
+            var sale = new SpeedInvoiceDATA
+            {
+                CustomerId = customer, UserId = 1, StatusId = 1, InvoiceType = 'S', StartDate = DateTime.Today, StartTime = "12:57:00",
+                FNaghd = 1000, SubTotalPrice = 1000, TotalPrice = 1000, TotalProduct = 1
+            };
+
+            Assert.True(new SpeedInvoiceDA().SabtSpeedInvoiceInOtherDatabase(targetConStr, sale, false) > 0, string.Join("\n", db.Messages));
+
+            using (var con = new System.Data.SqlClient.SqlConnection(targetConStr))
+            using (var cmd = new System.Data.SqlClient.SqlCommand("select count(*) from SpeedInvoice where StartTime = '12:57:00'", con))
+            {
+                con.Open();
+                Assert.Equal(new[] { 1, 0 }, new[] { Convert.ToInt32(cmd.ExecuteScalar()), Convert.ToInt32(db.Scalar("select count(*) from SpeedInvoice where StartTime = '12:57:00'")) });
+            }
+            System.Data.SqlClient.SqlConnection.ClearAllPools();
+            Database.Run(master, "DROP DATABASE [" + target + "]");
+        }
     }
 }

@@ -156,7 +156,7 @@ WHERE     (dbo.SpeedInvoice.StatusId = 1) AND
 
         public int SabtSpeedInvoiceInOtherDatabase(string connectionString ,SpeedInvoiceDATA SpeedInvoice_Data, bool withMessage)
         {
-            return Insert(SpeedInvoice_Data);
+            return new SpeedInvoiceDA { _ConSTR = connectionString }.Insert(SpeedInvoice_Data);
         }
 
         public bool IsValidSpeedInvoiceId(string connectionString, int SpeedInvoiceId, bool withMessage)
