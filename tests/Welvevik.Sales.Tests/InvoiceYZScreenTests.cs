@@ -139,7 +139,8 @@ namespace Welvevik.Sales.Tests
 
         /// <summary>
         /// job: a Y sale invoice takes a scale's receipt: each line of an LSG receipt, and of a DIGI (MizanNet) one,
-        /// whose memory number names a product with a warehouse row comes into the grid with the scale's weight
+        /// whose memory number names a product with a warehouse row comes into the grid with the scale's weight;
+        /// so does a Dibal receipt's line whose item code names it
         /// </summary>
         [Fact]
         public void ScaleReceiptLinesComeIntoTheYSaleInvoice()
@@ -148,7 +149,7 @@ namespace Welvevik.Sales.Tests
             int anbar = Id("insert into Anbar (AnbarName) values (N'انبار ترازو')");
             int main = Id("insert into ProductMainGroup (ProductMainGroupName) values (N'لبنیات')");
             int sub = Id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'پنیر', " + main + ")");
-            int cheese = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, ProductSubGroupId, SalePrice, IsActive, Model, PluNo, WeightUnit, Tarazoee) values (N'پنیر فله', 'Y-1', " + uom + ", " + anbar + ", " + sub + ", 2000, 1, '', 7301, 0, 1)");
+            int cheese = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, ProductSubGroupId, SalePrice, IsActive, Model, PluNo, WeightUnit, Tarazoee) values (N'پنیر فله', '07301', " + uom + ", " + anbar + ", " + sub + ", 2000, 1, '', 7301, 0, 1)");
             db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + cheese + ", 10)");
             int customer = Id("insert into Customer (CustomerCode, FullName, Kharid, Foroosh, IsActive, SellTypeId, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) values ('C-Y1', N'خریدار ترازو', 1, 1, 1, 1, '103', '95', '0001', '103', '95', '0001')");
 
@@ -166,6 +167,8 @@ namespace Welvevik.Sales.Tests
                 total.TheMizanNetDetail.Add(new MizanNetDetailDATA { PluNo = 7301, Weight = 500, QTY = "0", Uprice = 2000 });
                 form.GetType().GetMethod("InsertProductsInGridXFromDIGIMizanNetRecieption", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(form, new object[] { 0, total });
+                form.GetType().GetMethod("InsertProductsInGridXFromDIBALRecieption", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { 0, new System.Collections.Generic.List<DibalScaleSalesDATA> { new DibalScaleSalesDATA { ItemCode = 7301, Type = 'S', Amount = "500", UnitPrice = 2000 } } });
                 var rows = Get<GridView>(form, "gridView1");
                 few = new decimal[rows.DataRowCount];
                 products = new int[rows.DataRowCount];
@@ -178,8 +181,8 @@ namespace Welvevik.Sales.Tests
             finally { form.Close(); }
             Assert.True(few.Length > 0, string.Join("\n", db.Messages));
             Assert.All(products, p => Assert.Equal(cheese, p));
-            // the two receipts' weights, on one line or two as the form's merge setting has it
-            Assert.Equal(1.75m, few.Sum());
+            // the three receipts' weights, on one line or more as the form's merge setting has it
+            Assert.Equal(2.25m, few.Sum());
         }
     }
 }

@@ -160,8 +160,15 @@ namespace Welvevik.WinUI.Forms
                                 System.Windows.Forms.MessageBoxDefaultButton.Button1);
                         return;
                     }
+
+                    // ItemType 0 gives an amount in grams (1250 gives 1.25), any other a count. The
+                    // line takes the form's own price, or the scale's price when SetPriceFromDibalScale is set.
+                    insertProductIntoGridview(myProduct_Anbar, myProduct_Anbar.TheProduct.UOMId, 1, myProduct_Anbar.TheProduct.ProductCode, true, true,
+                                                myList[i].ItemType == 0 ? Convert.ToDecimal(myList[i].Amount) / 1000 : Convert.ToDecimal(myList[i].Amount), false, 0,
+                                                m_SoftwareSettingDA.GetBoolByName("SetPriceFromDibalScale"), myList[i].UnitPrice, null);
                 }
             }
+            SelectActiveRowAndColumn();
         }
         void InsertToGridxFromRADINOffline(string myProductcode)
         {
