@@ -179,6 +179,32 @@ namespace Welvevik.Sales.Tests
             Assert.NotEmpty(shown);
         }
 
+        /// <summary> the record refresh (EndUpdateData) of a return with one line shows that line in the first mirrored item fields and leaves the second empty </summary>
+        [Fact]
+        public void RefreshOfAOneLineReturnShowsItsLine()
+        {
+            Exception thrown = null;
+            object first = null, second = "";
+            db.Answer = DialogResult.Yes;
+            Dialog<InvoiceWForm>(() => new InvoiceWForm().ShowDialog(), form =>
+            {
+                try
+                {
+                    var invoice = (InvoiceWFactor)form.GetType().GetField("invoice", Hidden).GetValue(form);
+                    invoice.InvoiceProduct.Add(new InvoiceWFactorProduct { ProductAnbar_Data = new Welvevik.MODEL.DATA.Product_AnbarDATA { TheProduct = new Welvevik.MODEL.DATA.ProductData { ProductName = "شکر" } }, Count = 2 });
+                    form.EndUpdateData();
+                    first = Get<TextEdit>(form, "seNameKala1").EditValue;
+                    second = Get<TextEdit>(form, "seNameKala2").EditValue;
+                }
+                catch (Exception ex) { thrown = ex; }
+                finally { form.Close(); }
+            });
+            db.Answer = DialogResult.OK;
+            Assert.Null(thrown);
+            Assert.Equal("شکر", first);
+            Assert.Null(second);
+        }
+
         /// <summary> the header spans the form above the financial panel: the party code box and its caption are inside it, the party name's caption clear of the code's button;
         /// the financial panel's buttons are in view as the form opens (the topmost control at each one's middle is the button), the two its layout hides are not shown </summary>
         [Fact]

@@ -1,6 +1,7 @@
 namespace Welvevik.WinUI.Forms {
     using Welvevik.MODEL.DATA;
     using System;
+    using System.Linq;
     using System.Windows.Forms;
 
     public partial class InvoiceWForm : MySimpleBasedSizableForm {
@@ -73,19 +74,19 @@ namespace Welvevik.WinUI.Forms {
                 this.frmWait = false;
             }
             
-            // Requires at least two line items, because items 0 and 1 are mirrored into fixed
-            // fields.
-            this.seNameKala1.EditValue = this.invoice.InvoiceProduct[0].ProductAnbar_Data.TheProduct.ProductName;
-            this.seCodeKala1.EditValue = this.invoice.InvoiceProduct[0].ProductAnbar_Data.TheProduct.Code;
-            this.seAmount1.EditValue = this.invoice.InvoiceProduct[0].Count;
-            this.seOff1.EditValue = this.invoice.InvoiceProduct[0].DiscountPercent;
-            this.sePriceSell1.EditValue = this.invoice.InvoiceProduct[0].PriceA;
+            // Items 0 and 1 are mirrored into fixed fields; an item the invoice lacks leaves its
+            // fields empty.
+            this.seNameKala1.EditValue = this.invoice.InvoiceProduct.ElementAtOrDefault(0)?.ProductAnbar_Data.TheProduct.ProductName;
+            this.seCodeKala1.EditValue = this.invoice.InvoiceProduct.ElementAtOrDefault(0)?.ProductAnbar_Data.TheProduct.Code;
+            this.seAmount1.EditValue = this.invoice.InvoiceProduct.ElementAtOrDefault(0)?.Count;
+            this.seOff1.EditValue = this.invoice.InvoiceProduct.ElementAtOrDefault(0)?.DiscountPercent;
+            this.sePriceSell1.EditValue = this.invoice.InvoiceProduct.ElementAtOrDefault(0)?.PriceA;
 
-            this.seNameKala2.EditValue = this.invoice.InvoiceProduct[1].ProductAnbar_Data.TheProduct.ProductName;
-            this.seCodeKala2.EditValue = this.invoice.InvoiceProduct[1].ProductAnbar_Data.TheProduct.Code;
-            this.seAmount2.EditValue = this.invoice.InvoiceProduct[1].Count;
-            this.seOff2.EditValue = this.invoice.InvoiceProduct[1].DiscountPercent;
-            this.sePriceSell2.EditValue = this.invoice.InvoiceProduct[1].PriceA;
+            this.seNameKala2.EditValue = this.invoice.InvoiceProduct.ElementAtOrDefault(1)?.ProductAnbar_Data.TheProduct.ProductName;
+            this.seCodeKala2.EditValue = this.invoice.InvoiceProduct.ElementAtOrDefault(1)?.ProductAnbar_Data.TheProduct.Code;
+            this.seAmount2.EditValue = this.invoice.InvoiceProduct.ElementAtOrDefault(1)?.Count;
+            this.seOff2.EditValue = this.invoice.InvoiceProduct.ElementAtOrDefault(1)?.DiscountPercent;
+            this.sePriceSell2.EditValue = this.invoice.InvoiceProduct.ElementAtOrDefault(1)?.PriceA;
 
 
             this.SetProductDatasource();
