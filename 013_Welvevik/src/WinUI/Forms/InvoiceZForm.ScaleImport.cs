@@ -124,8 +124,15 @@ namespace Welvevik.WinUI.Forms
                         int num3 = (int)XtraMessageBox.Show((IWin32Window)this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                         return;
                     }
+
+                    // ItemType 0 gives an amount in grams (1250 gives 1.25), any other a count. The
+                    // line takes the form's own price, or the scale's price when SetPriceFromDibalScale is set.
+                    insertProductIntoGridview(anbarData, anbarData.TheProduct.UOMId, 1, anbarData.TheProduct.ProductCode, true, true,
+                                                myList[index].ItemType == 0 ? Convert.ToDecimal(myList[index].Amount) / 1000 : Convert.ToDecimal(myList[index].Amount), false, 0,
+                                                m_SoftwareSettingDA.GetBoolByName("SetPriceFromDibalScale"), myList[index].UnitPrice, null);
                 }
             }
+            SelectActiveRowAndColumn();
         }
         /// <summary>
         /// Same two-step check as the other scale readers, but keyed on the receipt detail's
