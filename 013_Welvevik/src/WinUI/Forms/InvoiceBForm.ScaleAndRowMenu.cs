@@ -214,11 +214,18 @@ namespace Welvevik.WinUI.Forms
                             DevExpress.XtraEditors.XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                             return;
                         }
+
+                        // ItemType 0 gives an amount in grams (1250 gives 1.25), any other a count. The
+                        // line takes the form's own price, or the scale's price when SetPriceFromDibalScale is set.
+                        insertProductIntoGridview(myProduct_AnbarData, myProduct_AnbarData.TheProduct.UOMId, 1, myProduct_AnbarData.TheProduct.ProductCode, true, true,
+                                                    myList[i].ItemType == 0 ? Convert.ToDecimal(myList[i].Amount) / 1000 : Convert.ToDecimal(myList[i].Amount), false, 0,
+                                                    m_SoftwareSettingDA.GetBoolByName("SetPriceFromDibalScale"), myList[i].UnitPrice);
                     }
 
                 }
 
             }
+            SelectActiveRowAndColumn();
         }
 
         private void InsertProductsInGridXFromRadinRecieption(int gridView1FocusedRowHandle, ReceiptHeaderDATA mylist)
