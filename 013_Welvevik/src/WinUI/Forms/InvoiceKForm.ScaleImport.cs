@@ -54,8 +54,8 @@ namespace Welvevik.WinUI.Forms
         }
 
         /// <summary>
-        /// Checks Dibal scale sales by item code. A code can match a product code, an alternate
-        /// product code or a unit-of-measure code, and is tried in that order.
+        /// Checks Dibal scale sales by item code and adds each to the grid. A code can match a
+        /// product code, an alternate product code or a unit-of-measure code, and is tried in that order.
         /// </summary>
         private void InsertProductsInGridXFromDIBALRecieption(int gridView1FocusedRowHandle, IList<DibalScaleSalesDATA> myList)
         {
@@ -130,8 +130,16 @@ namespace Welvevik.WinUI.Forms
                     {
                         XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning); return;
                     }
+
+                    // ItemType 0 gives an amount in grams (1250 gives 1.25), any other a count. The
+                    // line takes the form's own price, or the scale's price when SetPriceFromDibalScale is set.
+                    insertProductIntoGridview(pa, pa.TheProduct.UOMId, 1, pa.TheProduct.ProductCode, true, true,
+                                                myList[i].ItemType == 0 ? Convert.ToDecimal(myList[i].Amount) / 1000 : Convert.ToDecimal(myList[i].Amount), false, 0,
+                                                m_SoftwareSettingDA.GetBoolByName("SetPriceFromDibalScale"), myList[i].UnitPrice, 0, null);
                 }
             }
+
+            SelectActiveRowAndColumn();
         }
 
         /// <summary>
