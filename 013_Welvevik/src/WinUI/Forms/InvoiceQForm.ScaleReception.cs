@@ -140,10 +140,16 @@ namespace Welvevik.WinUI.Forms
                         return;
                     }
 
+                    // ItemType 0 gives an amount in grams (1250 gives 1.25), any other a count. The
+                    // line takes the form's own price, or the scale's price when SetPriceFromDibalScale is set.
+                    insertProductIntoGridview(product_AnbarDATA, product_AnbarDATA.TheProduct.UOMId, 1, product_AnbarDATA.TheProduct.ProductCode, true, true,
+                                                myList[i].ItemType == 0 ? Convert.ToDecimal(myList[i].Amount) / 1000 : Convert.ToDecimal(myList[i].Amount), false, 0,
+                                                m_SoftwareSettingDA.GetBoolByName("SetPriceFromDibalScale"), myList[i].UnitPrice, null);
                 }
 
             }
 
+            SelectActiveRowAndColumn();
         }
         /// <summary>
         /// Receipt lines carry the PLU number in Product_id, so it is looked up the same way as the
