@@ -140,9 +140,16 @@ namespace Welvevik.WinUI.Forms
                             XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                             return;
                         }
+
+                        // ItemType 0 gives an amount in grams (1250 gives 1.25), any other a count. The
+                        // line takes the form's own price, or the scale's price when SetPriceFromDibalScale is set.
+                        insertProductIntoGridview(tmpProduct_AnbarDATA, tmpProduct_AnbarDATA.TheProduct.UOMId, 1, tmpProduct_AnbarDATA.TheProduct.ProductCode, true, true,
+                                                    myList[i].ItemType == 0 ? Convert.ToDecimal(myList[i].Amount) / 1000 : Convert.ToDecimal(myList[i].Amount), false, 0,
+                                                    m_SoftwareSettingDA.GetBoolByName("SetPriceFromDibalScale"), myList[i].UnitPrice);
                     }
                 }
             }
+            SelectActiveRowAndColumn();
         }
 
         // تغییر RADIN OFFLINE
