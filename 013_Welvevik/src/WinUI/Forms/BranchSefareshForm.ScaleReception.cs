@@ -228,9 +228,15 @@ namespace Welvevik.WinUI.Forms
                         return;
                     }
 
+                    // ItemType 0 gives an amount in grams (1250 gives 1.25), any other a count. The
+                    // line takes the form's own price, or the scale's price when SetPriceFromDibalScale is set.
+                    insertProductIntoGridview(_Product_AnbarDATA, _Product_AnbarDATA.TheProduct.UOMId, 1, _Product_AnbarDATA.TheProduct.ProductCode, true, true,
+                                                myList[tempSell].ItemType == 0 ? Convert.ToDecimal(myList[tempSell].Amount) / 1000 : Convert.ToDecimal(myList[tempSell].Amount), false, 0,
+                                                m_SoftwareSettingDA.GetBoolByName("SetPriceFromDibalScale"), myList[tempSell].UnitPrice);
                 }
             }
 
+            SelectActiveRowAndColumn();
         }
 
         /// <summary>
