@@ -153,8 +153,15 @@ namespace Welvevik.WinUI.Forms
                         int num = (int)DevExpress.XtraEditors.XtraMessageBox.Show((IWin32Window)this, "کد یافت نشد", "اخطار", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                         break;
                     }
+
+                    // ItemType 0 gives an amount in grams (1250 gives 1.25), any other a count. The
+                    // line takes the form's own price, or the scale's price when SetPriceFromDibalScale is set.
+                    insertProductIntoGridview(anbarIdProductIdByDapper, anbarIdProductIdByDapper.TheProduct.UOMId, 1, anbarIdProductIdByDapper.TheProduct.ProductCode, true, true,
+                                                myList[index].ItemType == 0 ? Convert.ToDecimal(myList[index].Amount) / 1000 : Convert.ToDecimal(myList[index].Amount), false, 0,
+                                                m_SoftwareSettingDA.GetBoolByName("SetPriceFromDibalScale"), myList[index].UnitPrice);
                 }
             }
+            SelectActiveRowAndColumn();
         }
         /// <summary>
         /// The receipt's Product_id is looked up as a PLU number, the same way as the other scale
