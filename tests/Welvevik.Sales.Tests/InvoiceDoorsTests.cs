@@ -290,6 +290,56 @@ namespace Welvevik.Sales.Tests
             new InvoiceDA().Delete(id, false);
         }
 
+        /// <summary>
+        /// a price over the invoices' limit typed into a line of the second restaurant form and refused by No at the
+        /// limit's question (asked once) leaves the line's price as it was and sets the open cell back to it
+        /// </summary>
+        [Fact]
+        public void RestaurantLineRefusesAPriceOverTheLimitAtNo()
+        {
+            Party();
+            db.Sql("if not exists (select * from RestShift) insert into RestShift (ShiftName) values (N'ناهار')\n" +
+                "if not exists (select * from MyPcDefault where Name = N'DontShowSearchProduct') insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + System.Net.Dns.GetHostName().Trim().ToLower() + "', N'DontShowSearchProduct', 1)\n" +
+                "delete from Setup1 where Name in ('MaxPriceInvoiceCheck', 'MaxPriceInvoice')\ninsert into Setup1 (Name, BooleanValue) values ('MaxPriceInvoiceCheck', 1)\ninsert into Setup1 (Name, DecimalValue) values ('MaxPriceInvoice', 2000)");
+            var list = Open(new RestInvoiceList(false));
+            var answer = XtraMessageBox.Answer;
+            int asked = 0;
+            decimal price = 0;
+            object cell = null;
+            db.Answer = DialogResult.Yes;
+            try
+            {
+                Click<InvoiceR2Form>(list, "فاکتور جدید در فرم دوم رستوران", form =>
+                {
+                    var view = Get<GridView>(form, "gridView1");
+                    view.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+                    var code = new TextEdit { EditValue = "DR-1" };
+                    form.GetType().GetMethod("RepositoryItemTextEdit_ProductCode_KeyPress", Hidden).Invoke(form, new object[] { code, new KeyPressEventArgs('1') });
+                    form.GetType().GetMethod("RepositoryItemTextEdit_ProductCode_KeyDown", Hidden).Invoke(form, new object[] { code, new KeyEventArgs(Keys.Return) });
+                    Pump(300);
+                    view.FocusedRowHandle = 0;
+                    // No at the limit's question, Yes at any question after it
+                    XtraMessageBox.Answer = (text, caption, buttons) => text.Contains("حد مجاز") && asked++ == 0 ? DialogResult.No : DialogResult.Yes;
+                    var editor = new LookUpEdit { EditValue = "5000" };
+                    form.GetType().GetMethod("RepositoryItemLookUpEdit_Price_EditValueChanged", Hidden).Invoke(form, new object[] { editor, EventArgs.Empty });
+                    XtraMessageBox.Answer = answer;
+                    price = Convert.ToDecimal(view.GetRowCellValue(0, "Price"));
+                    cell = editor.EditValue;
+                    form.Close();
+                });
+            }
+            finally
+            {
+                XtraMessageBox.Answer = answer;
+                db.Answer = DialogResult.OK;
+                list.Close();
+                db.Sql("delete from Setup1 where Name in ('MaxPriceInvoiceCheck', 'MaxPriceInvoice')\ndelete from InvoiceItemAutoSave\ndelete from InvoiceAutoSave");
+            }
+            Assert.Equal(1, asked);
+            Assert.Equal(1000m, price);
+            Assert.Equal(1000m, Convert.ToDecimal(cell));
+        }
+
         [Fact]
         public void SaleOpenedInTheSecondQuickSaleFormKeepsItsDraft()
         {

@@ -360,12 +360,11 @@ namespace Welvevik.WinUI.Forms
             if (m_SoftwareSettingDA.GetBoolByName("MaxPriceInvoiceCheck") == true && Price > m_SoftwareSettingDA.GetDecimalByName("MaxPriceInvoice"))
             {
                 DialogResult myresult;
-                // Same as the quantity check: only Yes ends the loop, so the over-limit price is
-                // always kept.
-                do
-                {
-                    myresult = DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : " + "\n\n" + " قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  " + "\n\n" + "آیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-                } while (myresult != DialogResult.Yes);
+                // Same as the quantity check: answering No refuses the price and leaves the row as
+                // it was.
+                myresult = DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : " + "\n\n" + " قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  " + "\n\n" + "آیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                if (myresult != DialogResult.Yes)
+                    return;
             }
 
             
