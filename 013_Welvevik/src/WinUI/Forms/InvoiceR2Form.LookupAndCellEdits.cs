@@ -604,6 +604,10 @@ namespace Welvevik.WinUI.Forms
 			}
 			decimal myvalue = Convert.ToDecimal(lookUpEdit.EditValue);
             CallPriceChanged(gridView1.FocusedRowHandle, myvalue);
+            // A price refused at the limit's question is taken back out of the open cell, so the
+            // grid does not post it beside the row's old totals.
+            if (gridView1.GetRow(gridView1.FocusedRowHandle) is InvoiceRItemGrid_DapperDATA _row && _row.Price != myvalue)
+                lookUpEdit.EditValue = _row.Price;
 		}
 	}
 }
