@@ -26,6 +26,49 @@ namespace Welvevik.Production.Tests
             Edited("sc");
         }
 
+        /// <summary> a quantity over the invoices' limit given to an order's row (the + key's quantity) and refused by No at the limit's question (asked once) leaves the row's quantity as it was </summary>
+        [Fact]
+        public void AnOrderRowRefusesAQuantityOverTheLimitAtNo()
+        {
+            int anbar = db.Number("insert into Anbar (AnbarName) values (N'انبار چاپ') select scope_identity()");
+            int sub = db.Number("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'کاغذ چاپ', " + db.Number("insert into ProductMainGroup (ProductMainGroupName) values (N'مواد چاپ') select scope_identity()") + ") select scope_identity()");
+            db.Sql("if not exists (select * from MyPcDefault where Name = N'DontShowSearchProduct') insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + Dns.GetHostName().Trim().ToLower() + "', N'DontShowSearchProduct', 1)\n" +
+                   "insert into UOM (UOMName) values (N'برگ چاپ')\n" +
+                   "insert into Product (ProductName, ProductCode, Model, Description, SalePrice, UOMId, AnbarId, ProductSubGroupId, AvePurchasePrice, IsActive) values (N'چاپ sf-1', 'sf-1', N'', N'', 0, (select max(UOMId) from UOM), " + anbar + ", " + sub + ", 100, 1)\n" +
+                   "insert into Product_Anbar (AnbarId, ProductId, Exist) select " + anbar + ", ProductId, 10 from Product where ProductCode = 'sf-1'\n" +
+                   "delete from Setup1 where Name in ('MaxFewInvoiceCheck', 'MaxFewInvoice')\ninsert into Setup1 (Name, BooleanValue) values ('MaxFewInvoiceCheck', 1)\ninsert into Setup1 (Name, DecimalValue) values ('MaxFewInvoice', 5)");
+            var list = Open(new SefareshChapList(true));
+            var answer = XtraMessageBox.Answer;
+            int asked = 0;
+            decimal before = 0, few = 0;
+            db.Answer = DialogResult.Yes;
+            try
+            {
+                Press<SefareshChapForm>(list, "barButtonItem_New", form =>
+                {
+                    Get<LookUpEdit>(form, "lookUpEdit_Anbar").EditValue = anbar;
+                    form.GetType().GetMethod("repositoryItemTextEdit_ProductCode_KeyDown", Hidden).Invoke(form, new object[] { new TextEdit { EditValue = "sf-1" }, new KeyEventArgs(Keys.Return) });
+                    var view = Get<GridView>(form, "gridView1");
+                    before = System.Convert.ToDecimal(view.GetRowCellValue(0, "Few"));
+                    // No at the limit's question, Yes at any question after it
+                    XtraMessageBox.Answer = (text, caption, buttons) => text.Contains("حد مجاز") && asked++ == 0 ? DialogResult.No : DialogResult.Yes;
+                    form.GetType().GetMethod("CallFewChanged", Hidden, null, new[] { typeof(int), typeof(decimal) }, null).Invoke(form, new object[] { 0, 10m });
+                    XtraMessageBox.Answer = answer;
+                    few = System.Convert.ToDecimal(view.GetRowCellValue(0, "Few"));
+                    form.Close();
+                });
+            }
+            finally
+            {
+                XtraMessageBox.Answer = answer;
+                db.Answer = DialogResult.OK;
+                list.Close();
+                db.Sql("delete from Setup1 where Name in ('MaxFewInvoiceCheck', 'MaxFewInvoice')");
+            }
+            Assert.Equal(1, asked);
+            Assert.Equal(before, few);
+        }
+
         /// <summary> in a company with no card-terminal bank account an order without a card deposit opens for editing with its rows </summary>
         [Fact]
         public void AnOrderEditsWithNoCardTerminalAccount()

@@ -680,14 +680,12 @@ namespace Welvevik.WinUI.Forms
                 decimal _MyMax = m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice");
                 if (_Few > _MyMax)
                 {
-                    // The warning repeats until the user answers Yes, so a quantity above the
-                    // limit can only be kept, never refused here. The row is updated after the
-                    // loop ends.
-                    do
-                    {
-                    } while (XtraMessageBox.Show(this, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟",
+                    // The warning is asked once. Answering No refuses the quantity and leaves the
+                    // row as it was.
+                    if (XtraMessageBox.Show(this, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟",
                                  " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) !=
-                             DialogResult.Yes);
+                             DialogResult.Yes)
+                        return;
                 }
             }
 
