@@ -604,13 +604,19 @@ namespace Welvevik.WinUI.Forms
         {
             decimal NewFew = myvalue;
             // The maximum-quantity check runs only when it is switched on. A quantity above the
-            // limit is warned about but still accepted, because the prompt repeats until the user
-            // answers Yes.
+            // limit is asked about once, and No refuses it and leaves the row as it was.
             if (m_SoftwareSettingDA.GetBoolByName("MaxFewInvoiceCheck"))
             {
                 if (NewFew > m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"))
                 {
-                    do { } while (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes) ;
+                    if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                    {
+                        // The open quantity cell goes back to the row's quantity, so the grid does
+                        // not post the refused value.
+                        if (gridView1.ActiveEditor != null && gridView1.FocusedColumn != null && gridView1.FocusedColumn.FieldName == "Few")
+                            gridView1.ActiveEditor.EditValue = gridView1.GetFocusedRowCellValue("Few");
+                        return;
+                    }
 
                 }
             }
