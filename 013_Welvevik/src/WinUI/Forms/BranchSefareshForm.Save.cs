@@ -326,12 +326,12 @@ namespace Welvevik.WinUI.Forms
             decimal mFew = myvalue;
             if (m_SoftwareSettingDA.GetBoolByName("MaxFewInvoiceCheck") == true && mFew > m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"))
             {
-                // When the quantity is over the MaxFewInvoice limit, the question is asked again
-                // until Yes is chosen. The value is therefore always kept.
-                while (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\n" +
+                // When the quantity is over the MaxFewInvoice limit, the question is asked once.
+                // Answering No refuses the quantity and leaves the row as it was.
+                if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\n" +
                                                       " تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\n" +
                                                       "آیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != System.Windows.Forms.DialogResult.Yes)
-                { }
+                    return;
             }
             BranchSefareshItemGrid_DapperDATA my_BranchSefareshItemGrid_DapperDATA = gridView1.GetRow(rowHandle) as BranchSefareshItemGrid_DapperDATA;
             // Returns quietly when the handle is not a data row, such as the auto-filter row.
@@ -447,6 +447,10 @@ namespace Welvevik.WinUI.Forms
             decimal mValue;
             if (!decimal.TryParse(Convert.ToString(mTextEdit_Few.EditValue), out mValue)) return;
             CallFewChanged(rowHandle, mValue);
+            // A quantity refused at the limit's question is taken back out of the open cell, so the
+            // grid does not post it beside the row's old totals.
+            if (gridView1.GetRow(rowHandle) is BranchSefareshItemGrid_DapperDATA _row && _row.Few != mValue)
+                mTextEdit_Few.EditValue = _row.Few;
 
         }
 
