@@ -103,12 +103,19 @@ namespace Welvevik.WinUI.Forms
             //بررسی حداکثر تعداد کالا در فاکتور 
             if (m_SoftwareSettingDA.GetBoolByName("MaxFewInvoiceCheck") && _value > m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"))
             {
-                // This loop only ends on Yes, so the over-limit warning cannot be declined. The
-                // value is applied either way.
-                while (XtraMessageBox.Show(this, "کاربر گرامی : \n\n" +
+                // The question is asked once. Answering No refuses the quantity and leaves the row
+                // as it was.
+                if (XtraMessageBox.Show(this, "کاربر گرامی : \n\n" +
                             " تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\n" + "آیا ادامه می دهید؟", " ",
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2)
-                            != DialogResult.Yes) ;
+                            != DialogResult.Yes)
+                {
+                    // The open quantity cell goes back to the row's quantity, so the grid does not
+                    // post the refused value.
+                    if (gridView1.GetRow(rowHandle) is InvoiceRItemGrid_DapperDATA _oldRow && gridView1.ActiveEditor != null && rowHandle == gridView1.FocusedRowHandle && gridView1.FocusedColumn != null && gridView1.FocusedColumn.FieldName == "Few")
+                        gridView1.ActiveEditor.EditValue = _oldRow.Few;
+                    return;
+                }
             }
 
 
@@ -406,12 +413,19 @@ namespace Welvevik.WinUI.Forms
             //بررسی حداکثر تعداد قیمت در فاکتور
             if (m_SoftwareSettingDA.GetBoolByName("MaxPriceInvoiceCheck") && _value > m_SoftwareSettingDA.GetDecimalByName("MaxPriceInvoice"))
             {
-                // As in CallFewChanged, the loop repeats until Yes is chosen, so an over-limit
-                // price is still applied.
-                while (XtraMessageBox.Show(this, "کاربر گرامی : \n\n" +
+                // As in CallFewChanged, the question is asked once, and No refuses the price and
+                // leaves the row as it was.
+                if (XtraMessageBox.Show(this, "کاربر گرامی : \n\n" +
                             " قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\n" + "آیا ادامه می دهید؟", " ",
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2)
-                            != DialogResult.Yes) ;
+                            != DialogResult.Yes)
+                {
+                    // The open price cell goes back to the row's price, so the grid does not post
+                    // the refused value.
+                    if (gridView1.GetRow(rowHandle) is InvoiceRItemGrid_DapperDATA _oldRow && gridView1.ActiveEditor != null && rowHandle == gridView1.FocusedRowHandle && gridView1.FocusedColumn != null && gridView1.FocusedColumn.FieldName == "Price")
+                        gridView1.ActiveEditor.EditValue = _oldRow.Price;
+                    return;
+                }
             }
 
             InvoiceRItemGrid_DapperDATA _MyTableRow = gridView1.GetRow(rowHandle) as InvoiceRItemGrid_DapperDATA;
