@@ -538,7 +538,16 @@ namespace Welvevik.WinUI.Forms.Kiosk.Forms
 
             if (m_SoftwareSettingDA.GetBoolByName("MaxFewInvoiceCheck") && few > m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"))
             {
-                while(DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes ) { };
+                // The question is asked once. Answering No refuses the quantity and leaves the row
+                // as it was.
+                if(DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes )
+                {
+                    // The open quantity cell goes back to the row's quantity, so the grid does not
+                    // post the refused value.
+                    if (gridView1.GetRow(rowHandle) is InvoiceSKioskItemGrid_DapperDATA _oldRow && gridView1.ActiveEditor != null && rowHandle == gridView1.FocusedRowHandle && gridView1.FocusedColumn != null && gridView1.FocusedColumn.FieldName == "Few")
+                        gridView1.ActiveEditor.EditValue = _oldRow.Few;
+                    return;
+                }
 
             }
 
