@@ -302,6 +302,10 @@ namespace Welvevik.WinUI.Forms
 
             int rowHandle = gridView1.FocusedRowHandle;
             CallPriceChanged(rowHandle, myvalue);
+            // A price refused at the limit's question is taken back out of the open cell, so the
+            // grid does not post it beside the row's old totals.
+            if (gridView1.GetRow(rowHandle) is BranchSefareshItemGrid_DapperDATA _row && _row.Price != myvalue)
+                myTextEdit.EditValue = _row.Price;
         }
         void CallPriceChanged(int rowHandle, decimal myvalue)
         {
@@ -312,15 +316,13 @@ namespace Welvevik.WinUI.Forms
             if (m_SoftwareSettingDA.GetBoolByName("MaxPriceInvoiceCheck"))
                 if (myPriceKol > m_SoftwareSettingDA.GetDecimalByName("MaxPriceInvoice"))
                 {
-                    // The loop keeps asking until the user picks Yes. Picking No only shows the
-                    // question again, so the price is always accepted in the end and the warning
-                    // is only a confirmation.
-                    do
-                    {
-                    } while (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\n قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ",
+                    // The question is asked once. Picking No refuses the price and leaves the row
+                    // as it was.
+                    if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\n قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ",
                      System.Windows.Forms.MessageBoxButtons.YesNo,
                      System.Windows.Forms.MessageBoxIcon.Question,
-                     System.Windows.Forms.MessageBoxDefaultButton.Button2) != System.Windows.Forms.DialogResult.Yes);
+                     System.Windows.Forms.MessageBoxDefaultButton.Button2) != System.Windows.Forms.DialogResult.Yes)
+                        return;
                 }
             BranchSefareshItemGrid_DapperDATA myRow = gridView1.GetRow(rowHandle) as BranchSefareshItemGrid_DapperDATA;
             myRow.Price = myPriceKol;
