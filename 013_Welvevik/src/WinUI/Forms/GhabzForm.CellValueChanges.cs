@@ -161,12 +161,10 @@ namespace  Welvevik.WinUI.Forms
             decimal Price = myvalue;
             if (m_SoftwareSettingDA.GetBoolByName("MaxPriceInvoiceCheck") && Price > m_SoftwareSettingDA.GetDecimalByName("MaxPriceInvoice"))
             {
-                // The loop has an empty body and re-asks until the user answers Yes. Answering No
-                // does not cancel the entry; it only shows the question again.
-                do
-                {
-                }
-                while (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\n قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes);
+                // The question is asked once. Answering No refuses the price and leaves the row as
+                // it was.
+                if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\n قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                    return;
             }
 
             Welvevik.MODEL.DapperDATA.GhabzItemGrid_DapperDATA MyGhabzItem = gridView1.GetRow(rowHandle) as Welvevik.MODEL.DapperDATA.GhabzItemGrid_DapperDATA;
@@ -238,6 +236,10 @@ namespace  Welvevik.WinUI.Forms
             decimal myPrice;
             if (!decimal.TryParse(System.Convert.ToString(Price.EditValue), out myPrice)) return;
             CallPriceChanged(gridView1.FocusedRowHandle, myPrice);
+            // A price refused at the limit's question is taken back out of the open cell, so the
+            // grid does not post it beside the row's old totals.
+            if (gridView1.GetRow(gridView1.FocusedRowHandle) is Welvevik.MODEL.DapperDATA.GhabzItemGrid_DapperDATA _row && _row.Price != myPrice)
+                Price.EditValue = _row.Price;
         }                
         private void repositoryItemTextEdit_ProductFanniCode_KeyPress(object sender, KeyPressEventArgs e)
         {
