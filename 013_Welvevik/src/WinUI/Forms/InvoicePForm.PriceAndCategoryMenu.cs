@@ -130,11 +130,16 @@ namespace Welvevik.WinUI.Forms
             {
                 if (NewPrice > m_SoftwareSettingDA.GetDecimalByName("MaxPriceInvoice"))
                 {
-                    // The dialog is shown again each time it is answered with anything other than
-                    // Yes, so the only way past an over-limit price is to confirm it; No is the
-                    // default button.
-                    do
-                    { } while (XtraMessageBox.Show(this, "کاربر گرامی : " + "\n\n " + "قیمت کالا را بیشتر از حد مجاز وارد نموده اید. " + " \n\n" + "آیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes);
+                    // The dialog is asked once; No, the default button, refuses the price and
+                    // leaves the row as it was.
+                    if (XtraMessageBox.Show(this, "کاربر گرامی : " + "\n\n " + "قیمت کالا را بیشتر از حد مجاز وارد نموده اید. " + " \n\n" + "آیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                    {
+                        // The open price cell goes back to the row's price, so the grid does not
+                        // post the refused value.
+                        if (gridView1.GetRow(rowHandle) is InvoicePItemGrid_DapperDATA _oldRow && gridView1.ActiveEditor != null && rowHandle == gridView1.FocusedRowHandle && gridView1.FocusedColumn != null && gridView1.FocusedColumn.FieldName == "Price")
+                            gridView1.ActiveEditor.EditValue = _oldRow.Price;
+                        return;
+                    }
                 }
             }
             InvoicePItemGrid_DapperDATA selRow = gridView1.GetRow(rowHandle) as InvoicePItemGrid_DapperDATA;
