@@ -183,10 +183,15 @@ namespace Welvevik.WinUI.Forms
             {
                 if (Price > m_SoftwareSettingDA.GetDecimalByName("MaxPriceInvoice"))
                 {
-                    // As with quantity, the only way out is Yes. An over-limit price is always
-                    // kept after the warning.
-                    while (XtraMessageBox.Show(this, "کاربر گرامی : \n\n قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                    // As with quantity, the question is asked once. Answering No refuses the price
+                    // and leaves the row as it was.
+                    if (XtraMessageBox.Show(this, "کاربر گرامی : \n\n قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
                     {
+                        // The open price cell goes back to the row's price, so the grid does not
+                        // post the refused value.
+                        if (gridView1.GetRow(rowHandle) is Welvevik.MODEL.DapperDATA.InvoiceQItemGrid_DapperDATA _oldRow && gridView1.ActiveEditor != null && rowHandle == gridView1.FocusedRowHandle && gridView1.FocusedColumn != null && gridView1.FocusedColumn.FieldName == "Price")
+                            gridView1.ActiveEditor.EditValue = _oldRow.Price;
+                        return;
                     }
                 }
             }
