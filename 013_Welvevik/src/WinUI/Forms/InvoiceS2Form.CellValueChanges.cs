@@ -287,11 +287,16 @@ namespace Welvevik.WinUI.Forms
                 if (PRIIMYDD > m_SoftwareSettingDA.GetDecimalByName("MaxPriceInvoice"))
                 {
 
-                    // This dialog repeats until Yes is chosen. An over-limit price therefore
-                    // always ends up accepted, and the price is never capped.
-                    do
+                    // This dialog is asked once. Answering No refuses the over-limit price and
+                    // leaves the row as it was.
+                    if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\n قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
                     {
-                    } while (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\n قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes);
+                        // The open price cell goes back to the row's price, so the grid does not
+                        // post the refused value.
+                        if (gridView1.GetRow(rowHandle) is InvoiceSItemGrid_DapperDATA _oldRow && gridView1.ActiveEditor != null && rowHandle == gridView1.FocusedRowHandle && gridView1.FocusedColumn != null && gridView1.FocusedColumn.FieldName == "Price")
+                            gridView1.ActiveEditor.EditValue = _oldRow.Price;
+                        return;
+                    }
                 }
             }
 
