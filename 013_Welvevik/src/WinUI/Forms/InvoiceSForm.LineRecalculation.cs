@@ -324,10 +324,17 @@ namespace Welvevik.WinUI.Forms
 
             if (m_SoftwareSettingDA.GetBoolByName("MaxPriceInvoiceCheck"))
             {
-                // The loop only ends on Yes, so the warning cannot be used to reject an over-limit
-                // price; it can only be acknowledged.
+                // The question is asked once. Answering No refuses the over-limit price and leaves
+                // the row as it was.
                 if (outvalue > m_SoftwareSettingDA.GetDecimalByName("MaxPriceInvoice"))
-                    while (XtraMessageBox.Show(this, "کاربر گرامی : \n\n قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes) { }
+                    if (XtraMessageBox.Show(this, "کاربر گرامی : \n\n قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                    {
+                        // The open price cell goes back to the row's price, so the grid does not
+                        // post the refused value.
+                        if (gridView1.GetRow(rowHandle) is InvoiceSItemGrid_DapperDATA _oldRow && gridView1.ActiveEditor != null && rowHandle == gridView1.FocusedRowHandle && gridView1.FocusedColumn != null && gridView1.FocusedColumn.FieldName == "Price")
+                            gridView1.ActiveEditor.EditValue = _oldRow.Price;
+                        return;
+                    }
             }
 
             InvoiceSItemGrid_DapperDATA curRow =
