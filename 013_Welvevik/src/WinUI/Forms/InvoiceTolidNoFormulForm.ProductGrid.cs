@@ -314,13 +314,20 @@ namespace Welvevik.WinUI.Forms
             {
                 if (myNewPrice > m_SoftwareSettingDA.GetDecimalByName("MaxPriceInvoice"))
                 {
-                    // The prompt repeats until the user answers Yes, so a price over the limit is
-                    // always kept; the check only warns.
-                    while (DevExpress.XtraEditors.XtraMessageBox.Show(this,
+                    // The prompt is asked once. Answering No refuses the price and leaves the row
+                    // as it was.
+                    if (DevExpress.XtraEditors.XtraMessageBox.Show(this,
                            "کاربر گرامی : \n\n" +
                            " قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\n" +
                            "آیا ادامه می دهید؟", " ",
-                           MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes) ;
+                           MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                    {
+                        // The open price cell goes back to the row's price, so the grid does not
+                        // post the refused value.
+                        if (gridView1.GetRow(rowHandle) is Invoice_TolidItemGrid_DapperDATA _oldRow && gridView1.ActiveEditor != null && rowHandle == gridView1.FocusedRowHandle && gridView1.FocusedColumn != null && gridView1.FocusedColumn.FieldName == "Price")
+                            gridView1.ActiveEditor.EditValue = _oldRow.Price;
+                        return;
+                    }
                 }
             }
             Invoice_TolidItemGrid_DapperDATA selectedRow = gridView1.GetRow(rowHandle) as Invoice_TolidItemGrid_DapperDATA;
