@@ -350,6 +350,10 @@ namespace Welvevik.Reports.Tests
             Get<LookUpEdit>(form, "lookUpEdit_Product").EditValue = null;
             Get<SimpleButton>(form, "simpleButton_ShowListi").PerformClick();
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is ProductFewBoxKardex_previewReportResultForm);
+
+            // the direct-print choice is kept under the report's own key
+            Get<CheckEdit>(form, "checkEdit_DirectPrint").Checked = true;
+            Assert.Equal(1, db.Number("select count(*) from MyPcDefault where Name = 'ProductFewBoxKardexDirectPrint' and BooleanValue = 1"));
             form.Close();
         }
 

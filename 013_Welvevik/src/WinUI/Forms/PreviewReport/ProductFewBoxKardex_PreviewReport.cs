@@ -53,6 +53,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             m_MyPcDefaultDA = new MyPcDefaultDA();
             this.Text = "  نمایش کاردکس کالا";
             showInMdiParentForm = ShowInMdiParentForm;
+            myDirectPrintKey = "ProductFewBoxKardexDirectPrint";
+            mydefaultPrinterName = "DefaultProductFewBoxKardexPrinterName";
+            myFewPrintKey = "ProductFewBoxKardexFewPrint";
 
 
             DataSet myds = new DataSet();
