@@ -157,6 +157,24 @@ namespace Welvevik.Accounting.Tests
             finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
         }
 
+        /// <summary> a day clicked in the calendar's month view redraws the month and disposes the panels it replaced </summary>
+        [Fact]
+        public void ADayClickedInTheMonthViewDisposesThePanelsItReplaces()
+        {
+            using (var form = new Form())
+            {
+                var month = new Welvevik.WinUI.Forms.UsControl.EventViewer_Year_UserControl(DateTime.Today);
+                form.Controls.Add(month);
+                form.Show();
+                var detail = Get<PanelControl>(month, "panelControl_Detail");
+                int shown = detail.Controls.Count;
+                var day = detail.Controls.OfType<Welvevik.WinUI.Forms.UsControl.PanelForYadavar_USControl>().First();
+                Get<SimpleButton>(day, "simpleButton_Event").PerformClick();
+                Assert.True(day.IsDisposed);
+                Assert.Equal(shown, detail.Controls.Count);
+            }
+        }
+
         /// <summary> undoing one of two cheques deposited to different accounts keeps the other's line on its own account </summary>
         [Fact]
         public void UndoingOneDepositedChequeKeepsTheOtherOnItsOwnAccount()

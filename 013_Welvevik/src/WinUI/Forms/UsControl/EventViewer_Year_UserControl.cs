@@ -74,6 +74,10 @@ namespace Welvevik.WinUI.Forms.UsControl
 
             string[] weekname = new string[7] { "شنبه", "یکشنبه", "دوشنبه", "سه شنبه", "چهارشنبه", "پنج شنبه", "جمعه" };
 
+            // The previous month's headers and day panels are disposed, so each redraw releases
+            // their window handles.
+            while (this.panelControl_Detail.Controls.Count > 0)
+                this.panelControl_Detail.Controls[0].Dispose();
             this.panelControl_Detail.Controls.Clear();
             System.Drawing.Font font = new System.Drawing.Font("Tahoma", 14, System.Drawing.FontStyle.Bold);
             for (int i = 0; i < 7; i++)
