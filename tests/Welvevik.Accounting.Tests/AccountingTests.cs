@@ -246,6 +246,38 @@ namespace Welvevik.Accounting.Tests
             Assert.Equal(0, Convert.ToInt32(Scalar("select VosoolSanadId from [Check] where CheckNumber = '777002'")));
         }
 
+        /// <summary> a ticked cheque printed from the collection screen shows its own account, branch and cheque numbers </summary>
+        [Fact]
+        public void TheTickedChequeIsPrintedWithItsOwnNumbers()
+        {
+            OpeningVoucher(Sarfasl("1010001"), Sarfasl("506"));
+            int customer = db.Customer("VC-3");
+            db.Sql("insert into Banks (BankName) values (N'صادرات')");
+            ReceivedCheque("777004", DateTime.Today, customer, Convert.ToInt32(Scalar("select max(BankId) from Banks")));
+            var form = Open(new VosoolCheckForm(false));
+            Get<RadioGroup>(form, "radioGroup_CheckType").SelectedIndex = 1;
+            Focus(form, "CheckNumber", "777004");
+            var view = Get<GridView>(form, "gridView1");
+            view.SetRowCellValue(view.FocusedRowHandle, "Selected", true);
+            var rows = new System.Collections.Generic.List<string>();
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var preview in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Namespace == "Stimulsoft.Report").ToList())
+                {
+                    rows.AddRange(preview.Controls.OfType<TabControl>().SelectMany(t => t.TabPages.Cast<TabPage>()).SelectMany(p => p.Controls.OfType<DataGridView>())
+                        .SelectMany(g => ((System.Data.DataTable)g.DataSource).Rows.Cast<System.Data.DataRow>()).Select(r => string.Join(",", r.ItemArray)));
+                    preview.Close();
+                }
+            };
+            timer.Start();
+            try { Get<DevExpress.XtraBars.BarButtonItem>(form, "barButtonItem_PrintCheck").PerformClick(); Pump(1000); }
+            finally { timer.Dispose(); }
+            form.Close();
+            // account number, bank, branch name, branch number, cheque id, cheque number
+            Assert.True(rows.Any(r => r.StartsWith("2002,1,صادرات,مرکزی,10,") && r.Contains(",777004,")), string.Join("\n", rows.Concat(db.Messages)));
+        }
+
         /// <summary> opening vouchers 1 (debits) and 2 (credits), which the opening-balance screens rewrite </summary>
         void OpeningVouchers()
         {

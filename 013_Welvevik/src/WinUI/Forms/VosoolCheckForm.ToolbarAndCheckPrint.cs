@@ -376,10 +376,10 @@ namespace Welvevik.WinUI.Forms
 						row["SodoorDate"] = checkDATA.SodoorDate;
 						row["SarresidDate"] = checkDATA.SarresidDate;
 						row["BankName"] = checkDATA.theBank.BankName;
-						row["AccountNumber"] = checkDATA.CheckId;
-						row["BranchName"] = checkDATA.CheckId;
-						row["BranchNumber"] = checkDATA.CheckId;
-						row["CheckNumber"] = checkDATA.CheckId;
+						row["AccountNumber"] = checkDATA.AccountNumber;
+						row["BranchName"] = checkDATA.BranchName;
+						row["BranchNumber"] = checkDATA.BranchNumber;
+						row["CheckNumber"] = checkDATA.CheckNumber;
 						row["Price"] = checkDATA.Price;
 						row["Comment"] = checkDATA.Comment;
 						string text2 = m_CommonDA.GetFigures(checkDATA.Price.ToString());
