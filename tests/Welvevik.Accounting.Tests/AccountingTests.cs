@@ -325,6 +325,22 @@ namespace Welvevik.Accounting.Tests
             }
         }
 
+        /// <summary>
+        /// the column accounts' trial balance refreshed while a load still runs: the second load's worker, starting after the
+        /// first went through the accounts, reads the accounts' filter and fills the list
+        /// </summary>
+        [Fact]
+        public void TheColumnAccountsTrialBalanceRefreshedWhileItLoadsKeepsItsFilter()
+        {
+            var kol = Open(new MorooreHesabhaKolList(false));
+            Rows(kol, "SarfaslCode");
+            db.Messages.Clear();
+            var second = (System.Data.DataSet)typeof(MorooreHesabhaKolList).GetMethod("GetData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(kol, null);
+            kol.Close();
+            Assert.True(db.Messages.Count == 0, string.Join("\n", db.Messages));
+            Assert.NotEmpty(second.Tables["اطلاعات حسابها"].Rows);
+        }
+
         [Fact]
         public void OpeningCashBalanceIsKeptInItsAccountThenCorrectedIntoTheOpeningVoucher()
         {

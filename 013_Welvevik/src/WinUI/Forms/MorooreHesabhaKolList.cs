@@ -231,11 +231,11 @@ namespace Welvevik.WinUI.Forms
                 }
                 else
                 {
-                    // This overwrites myWhereStr, the filter the form just used, so the next
-                    // refresh must rebuild it before use; RefreshButtonClick always does. Note the
+                    // The document-line filter is kept in a local, so a refresh started while
+                    // this load runs still reads its own account filter from myWhereStr. Note the
                     // space before the closing quote in the Col_Code literal.
-                    myWhereStr = " where  (dbo.SanadDetail.Col_Code ='" + mySafeCol_Code + " ') AND  (dbo.SanadDetail.Moien_Code = '') AND (dbo.SanadDetail.Tafzili_Code = '') AND  (dbo.Sanad.StatusId = 1) ";
-                    MororeHesabHaRiz_DataSet dataListRiz = m_SarfaslDA.MororeHesabHaRizListDaraSetDtos(myWhereStr);
+                    string myRizWhereStr = " where  (dbo.SanadDetail.Col_Code ='" + mySafeCol_Code + " ') AND  (dbo.SanadDetail.Moien_Code = '') AND (dbo.SanadDetail.Tafzili_Code = '') AND  (dbo.Sanad.StatusId = 1) ";
+                    MororeHesabHaRiz_DataSet dataListRiz = m_SarfaslDA.MororeHesabHaRizListDaraSetDtos(myRizWhereStr);
                     // The last row of the document lines is taken as the latest posted entry, so
                     // this relies on the list coming back in date order. With no posted lines
                     // myIndex is 0 and the last-entry columns are left as the query returned them.
