@@ -45,6 +45,9 @@ namespace Welvevik.Stock.Tests
 
                 var view = Get<GridView>(form, "gridView1");
                 TypeCode(form, "C-1");
+                // the mobile-device load opened and cancelled: the typed row stays
+                Dialog<AnbargardaniFromAndroidForm>(() => Get<DevExpress.XtraBars.BarButtonItem>(form, "barButtonItem_LoadFromAndroidAnbargardani").PerformClick(), android => android.Close());
+                Assert.Equal(1, view.DataRowCount);
                 view.SetRowCellValue(0, "Shomaresh", -1m);
                 Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
                 Assert.Contains(db.Messages, m => m.Contains("نمی تواند منفی باشد"));

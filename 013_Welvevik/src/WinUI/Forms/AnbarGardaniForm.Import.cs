@@ -554,13 +554,13 @@ namespace Welvevik.WinUI.Forms
             // load, so rows are only added to an unsorted, ungrouped view.
             if (bpGridView.SortedColumns.Count > 0) return;
             if (bpGridView.GroupedColumns.Count > 0) return;
-            // The grid is emptied here, before the mobile-device dialog opens, so the rows are
-            // gone even if that dialog is cancelled or returns no id list.
-            myJustDelAllRow();
             AnbargardaniFromAndroidForm bpAnbargardaniFromAndroidForm = new AnbargardaniFromAndroidForm(true);
             if (bpAnbargardaniFromAndroidForm.ShowDialog() == DialogResult.OK)
             {
                 if (bpAnbargardaniFromAndroidForm.AnbargardaniFromAndroidIdList == null) return;
+                // The grid is emptied only once the mobile-device dialog has returned an id list,
+                // so a cancelled dialog leaves the current rows as they are.
+                myJustDelAllRow();
 
                 List<AnbargardaniItemGrid_DapperDATA> AnbargardaniItemGridByDapper_List =
                     (gridControl1.DataSource as IEnumerable<AnbargardaniItemGrid_DapperDATA>).ToList();
