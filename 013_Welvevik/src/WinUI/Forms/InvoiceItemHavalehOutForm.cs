@@ -1274,9 +1274,11 @@ namespace Welvevik.WinUI.Forms
             // also resets any flag left from an earlier failed attempt.
             _ERROR = false;
             var theGridView = gridView1;
-            // Column filters are cleared so DataRowCount and GetRow(i) below cover every row, not
-            // just the visible ones.
+            // Column filters and the find panel's text are cleared so DataRowCount and GetRow(i)
+            // below cover every row, not just the visible ones.
             theGridView.ClearColumnsFilter();
+            theGridView.ApplyFindFilter(string.Empty);
+            theGridView.FindFilterText = string.Empty;
             if (theGridView.DataRowCount == 0)
             {
                 _ERROR = true;
