@@ -446,6 +446,8 @@ namespace Welvevik.WinUI.Forms
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
             gridView1.ClearColumnsFilter();
+            gridView1.ApplyFindFilter(string.Empty);
+            gridView1.FindFilterText = string.Empty;
 
             if (gridView1.DataRowCount == 0)
             {
