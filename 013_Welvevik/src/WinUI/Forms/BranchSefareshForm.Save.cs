@@ -26,6 +26,8 @@ namespace Welvevik.WinUI.Forms
 
             _Error = false;
             gridView1.ClearColumnsFilter();
+            gridView1.ApplyFindFilter(string.Empty);
+            gridView1.FindFilterText = string.Empty;
             if (gridView1.DataRowCount == 0)
             {
                 _Error = true;
