@@ -25,6 +25,8 @@ namespace Welvevik.WinUI.Forms
             // Filters are cleared first so DataRowCount and the row loops see every row, not only
             // the visible ones.
             this.gridView1.ClearColumnsFilter();
+            this.gridView1.ApplyFindFilter(string.Empty);
+            this.gridView1.FindFilterText = string.Empty;
             if (this.gridView1.DataRowCount == 0)
             {
                 this._Error = true;
