@@ -646,6 +646,8 @@ namespace Welvevik.WinUI.Forms {
             // Clears column filters so DataRowCount and GetRow cover every row, not only the ones
             // still visible. Otherwise filtered-out products would be left off the invoice.
             this.gridView1.ClearColumnsFilter();
+            this.gridView1.ApplyFindFilter(string.Empty);
+            this.gridView1.FindFilterText = string.Empty;
 
             if (this.gridView1.DataRowCount == 0) {
                 XtraMessageBox.Show(this,"کاربر گرامی ، سطری در فاکتور ثبت نشده است");
