@@ -47,6 +47,8 @@ namespace Welvevik.WinUI.Forms
             // grid. Otherwise rows hidden by a column filter would be left out of both the checks
             // and the saved documents.
             gridView1.ClearColumnsFilter();
+            gridView1.ApplyFindFilter(string.Empty);
+            gridView1.FindFilterText = string.Empty;
             if (gridView1.DataRowCount == 0)
             {
                 XtraMessageBox.Show(this, "کالایی جهت انبارگردانی ثبت نشده است");
