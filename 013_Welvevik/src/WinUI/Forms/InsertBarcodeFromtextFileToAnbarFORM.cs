@@ -260,6 +260,8 @@ namespace Welvevik.WinUI.Forms
             myList = new List<ProductFromTextfileBarcodeDTO>();
 
             gridView1.ClearColumnsFilter();
+            gridView1.ApplyFindFilter(string.Empty);
+            gridView1.FindFilterText = string.Empty;
 
             for (int k = 0; k < gridView1.DataRowCount; k++)
             {
