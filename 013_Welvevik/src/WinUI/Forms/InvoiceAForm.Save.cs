@@ -22,6 +22,8 @@ namespace Welvevik.WinUI.Forms
             // Clears the grid filter first, because DataRowCount and GetRow(i) only cover visible
             // rows; a filter left on would save and print only the filtered rows.
             gridView1.ClearColumnsFilter();
+            gridView1.ApplyFindFilter(string.Empty);
+            gridView1.FindFilterText = string.Empty;
             #endregion
 
             #region  تعداد سطر فاکتور
