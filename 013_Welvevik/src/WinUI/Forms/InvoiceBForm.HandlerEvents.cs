@@ -33,6 +33,8 @@ namespace Welvevik.WinUI.Forms
             // the visible ones. Otherwise filtered-out rows would be left out of both the checks
             // and the saved items.
             gridView1.ClearColumnsFilter();
+            gridView1.ApplyFindFilter(string.Empty);
+            gridView1.FindFilterText = string.Empty;
             if (gridView1.DataRowCount == 0)
             {
                 XtraMessageBox.Show(this, "کاربر گرامی ، سطری در فاکتور ثبت نشده است");
