@@ -674,6 +674,8 @@ namespace Welvevik.WinUI.Forms
         {
             // every row counts, not only the filtered ones
             gridView1.ClearColumnsFilter();
+            gridView1.ApplyFindFilter(string.Empty);
+            gridView1.FindFilterText = string.Empty;
             if (gridView1.DataRowCount == 0)
             {
                 XtraMessageBox.Show(this, "کاربر گرامی ، سطری در فاکتور ثبت نشده است");
