@@ -28,6 +28,8 @@ namespace Welvevik.WinUI.Forms
             // Column filters are cleared first, because DataRowCount and GetRow(i) only see rows
             // that pass the filter. A filtered grid would otherwise save only the visible rows.
             gridView1.ClearColumnsFilter();
+            gridView1.ApplyFindFilter(string.Empty);
+            gridView1.FindFilterText = string.Empty;
             if (this.gridView1.DataRowCount == 0)
             {
                 XtraMessageBox.Show(this, "کاربر گرامی ، سطری در فاکتور ثبت نشده است");
