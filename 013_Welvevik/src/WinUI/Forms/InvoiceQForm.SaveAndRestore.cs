@@ -43,6 +43,8 @@ namespace Welvevik.WinUI.Forms
             // pass the filter. Without this, filtered-out rows would be neither validated nor
             // saved.
             gridView1.ClearColumnsFilter();
+            gridView1.ApplyFindFilter(string.Empty);
+            gridView1.FindFilterText = string.Empty;
             if (gridView1.DataRowCount == 0)
             {
                 XtraMessageBox.Show(this, "کاربر گرامی ، سطری در فاکتور ثبت نشده است");
