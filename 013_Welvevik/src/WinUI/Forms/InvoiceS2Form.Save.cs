@@ -33,6 +33,8 @@ namespace Welvevik.WinUI.Forms
             // Filters are cleared first because DataRowCount and GetRow below only see visible
             // rows. A filtered grid would drop items from the invoice and its totals.
             gridView1.ClearColumnsFilter();
+            gridView1.ApplyFindFilter(string.Empty);
+            gridView1.FindFilterText = string.Empty;
             if (gridView1.DataRowCount == 0)
             {
                 return;
