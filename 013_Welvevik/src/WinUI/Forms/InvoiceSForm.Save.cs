@@ -40,6 +40,8 @@ namespace Welvevik.WinUI.Forms
             // Filters are cleared first so that DataRowCount and GetRow(i) cover every row of the
             // invoice, not just the rows that are currently visible.
             gridView1.ClearColumnsFilter();
+            gridView1.ApplyFindFilter(string.Empty);
+            gridView1.FindFilterText = string.Empty;
             if (gridView1.DataRowCount == 0)
             {
                 XtraMessageBox.Show(this, "کاربر گرامی :\n\nفاکتور خالی است .");
