@@ -86,6 +86,8 @@ namespace Welvevik.WinUI.Forms
             // The column filter is cleared first so DataRowCount and GetRow cover every row.
             // Without this, filtered-out items would be left out of the invoice.
             gridView1.ClearColumnsFilter();
+            gridView1.ApplyFindFilter(string.Empty);
+            gridView1.FindFilterText = string.Empty;
             for (int i = 0; i < gridView1.DataRowCount; i++)
             {
                 Invoice_TolidItemDATA newItem = new Invoice_TolidItemDATA();
