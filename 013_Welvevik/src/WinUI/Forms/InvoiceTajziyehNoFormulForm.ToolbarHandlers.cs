@@ -472,6 +472,8 @@ namespace Welvevik.WinUI.Forms
             // DataRowCount and GetRow only see rows that pass the active filter. Clearing it makes
             // the loop cover every grid row.
             gridView1.ClearColumnsFilter();
+            gridView1.ApplyFindFilter(string.Empty);
+            gridView1.FindFilterText = string.Empty;
 
             for (int rowHandle = 0; rowHandle < gridView1.DataRowCount; rowHandle++)
             {
