@@ -83,6 +83,8 @@ namespace Welvevik.WinUI.Forms
             // Column filters are cleared so that DataRowCount covers every row. Otherwise
             // filtered-out material rows would be left out of the saved voucher.
             gridView1.ClearColumnsFilter();
+            gridView1.ApplyFindFilter(string.Empty);
+            gridView1.FindFilterText = string.Empty;
             for (int i = 0; i < gridView1.DataRowCount; i++)
             {
                 Invoice_TolidItemDATA my_Invoice_TolidItemDATA = new Invoice_TolidItemDATA();
