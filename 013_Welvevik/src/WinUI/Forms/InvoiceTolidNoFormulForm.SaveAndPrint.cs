@@ -249,6 +249,8 @@ namespace Welvevik.WinUI.Forms
             // validation return partway through the loop leaves it only partly filled.
             my_Invoice_TolidDATA.TheInvoice_TolidItem.Clear();
             gridView1.ClearColumnsFilter();
+            gridView1.ApplyFindFilter(string.Empty);
+            gridView1.FindFilterText = string.Empty;
             for (int j = 0; j < gridView1.DataRowCount; j++)
             {
                 Invoice_TolidItemDATA my_Invoice_TolidItem = new Invoice_TolidItemDATA();
