@@ -181,6 +181,8 @@ namespace Welvevik.WinUI.Forms
             // Filters are cleared first because DataRowCount and GetRow(i) only see visible rows.
             // A filtered grid would save only part of the invoice.
             gridView1.ClearColumnsFilter();
+            gridView1.ApplyFindFilter(string.Empty);
+            gridView1.FindFilterText = string.Empty;
             if (gridView1.DataRowCount == 0)
                 return;
             // Totals are zeroed before the loop adds to them. A save that failed part-way would
