@@ -24,6 +24,8 @@ namespace Welvevik.WinUI.Forms
             // Clears the grid's column filters first, so that DataRowCount and GetRow walk every
             // row of the invoice and not just the visible ones.
             gridView1.ClearColumnsFilter();
+            gridView1.ApplyFindFilter(string.Empty);
+            gridView1.FindFilterText = string.Empty;
             if (gridView1.DataRowCount == 0)
             {
                 XtraMessageBox.Show(this, "کاربر گرامی ، سطری در فاکتور ثبت نشده است");
