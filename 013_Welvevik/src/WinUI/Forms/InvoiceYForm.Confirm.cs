@@ -33,6 +33,8 @@ namespace Welvevik.WinUI.Forms
             // so a filtered grid would let hidden rows skip validation and be left out of the
             // saved invoice.
             gridView1.ClearColumnsFilter();
+            gridView1.ApplyFindFilter(string.Empty);
+            gridView1.FindFilterText = string.Empty;
 
 
             if (gridView1.DataRowCount == 0)
