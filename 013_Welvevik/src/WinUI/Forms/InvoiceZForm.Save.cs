@@ -28,6 +28,8 @@ namespace Welvevik.WinUI.Forms
             // rows. A filtered-out row would otherwise skip validation and be left out of the
             // saved invoice.
             gridView1.ClearColumnsFilter();
+            gridView1.ApplyFindFilter(string.Empty);
+            gridView1.FindFilterText = string.Empty;
 
             if (gridView1.DataRowCount == 0)
             {
