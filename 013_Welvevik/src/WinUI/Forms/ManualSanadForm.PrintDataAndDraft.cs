@@ -295,6 +295,8 @@ namespace Welvevik.WinUI.Forms
             // Filters are cleared first so DataRowCount and the loop below see every row, not just
             // the ones that pass the current filter.
             gridView1.ClearColumnsFilter();
+            gridView1.ApplyFindFilter(string.Empty);
+            gridView1.FindFilterText = string.Empty;
 
             if (gridView1.DataRowCount == 0)
             {
