@@ -35,6 +35,8 @@ namespace Welvevik.WinUI.Forms
 			// Filters are cleared first so DataRowCount and GetRow cover every row of the voucher,
 			// not just the visible ones.
 			gridView1.ClearColumnsFilter();
+			gridView1.ApplyFindFilter(string.Empty);
+			gridView1.FindFilterText = string.Empty;
 			if (gridView1.DataRowCount == 0)
 			{
 				XtraMessageBox.Show(this, "هیچ سطری ثبت نشده است");
