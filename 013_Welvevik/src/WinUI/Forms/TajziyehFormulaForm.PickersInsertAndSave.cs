@@ -562,6 +562,8 @@ namespace Welvevik.WinUI.Forms
             // Clearing filters makes DataRowCount and the row-index loops below cover every row,
             // not only the visible ones.
             this.gridView1.ClearColumnsFilter();
+            this.gridView1.ApplyFindFilter(string.Empty);
+            this.gridView1.FindFilterText = string.Empty;
             if (this.gridView1.DataRowCount == 0)
             {
                 XtraMessageBox.Show(this, "کاربر گرامی ، سطری در فرمول ثبت نشده است");
