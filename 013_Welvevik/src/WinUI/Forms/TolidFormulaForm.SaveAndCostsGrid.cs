@@ -37,6 +37,8 @@ namespace Welvevik.WinUI.Forms
             // rows. Otherwise rows hidden by the auto-filter would skip the checks and be left out
             // of the save.
             gridView1.ClearColumnsFilter(); 
+            gridView1.ApplyFindFilter(string.Empty);
+            gridView1.FindFilterText = string.Empty;
             if (gridView1.DataRowCount ==0)
             {
                 XtraMessageBox.Show(this, "کاربر گرامی ، سطری در فرمول ثبت نشده است");
