@@ -316,13 +316,18 @@ namespace Welvevik.WinUI.Forms
             if (m_SoftwareSettingDA.GetBoolByName("MaxPriceInvoiceCheck"))
                 if (myPriceKol > m_SoftwareSettingDA.GetDecimalByName("MaxPriceInvoice"))
                 {
-                    // The question is asked once. Picking No refuses the price and leaves the row
+                    // The question repeats until Yes for a price the program already wrote into the
+                    // row (the whole column's change, a unit's price); only a price typed into the
+                    // open price cell, not yet in the row, is refused by No, which leaves the row
                     // as it was.
-                    if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\n قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ",
+                    while (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\n قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ",
                      System.Windows.Forms.MessageBoxButtons.YesNo,
                      System.Windows.Forms.MessageBoxIcon.Question,
                      System.Windows.Forms.MessageBoxDefaultButton.Button2) != System.Windows.Forms.DialogResult.Yes)
-                        return;
+                    {
+                        if (gridView1.GetRow(rowHandle) is BranchSefareshItemGrid_DapperDATA _oldRow && _oldRow.Price != myPriceKol)
+                            return;
+                    }
                 }
             BranchSefareshItemGrid_DapperDATA myRow = gridView1.GetRow(rowHandle) as BranchSefareshItemGrid_DapperDATA;
             myRow.Price = myPriceKol;
