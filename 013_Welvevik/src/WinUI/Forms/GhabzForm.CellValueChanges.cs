@@ -161,10 +161,14 @@ namespace  Welvevik.WinUI.Forms
             decimal Price = myvalue;
             if (m_SoftwareSettingDA.GetBoolByName("MaxPriceInvoiceCheck") && Price > m_SoftwareSettingDA.GetDecimalByName("MaxPriceInvoice"))
             {
-                // The question is asked once. Answering No refuses the price and leaves the row as
-                // it was.
-                if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\n قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
-                    return;
+                // The question repeats until Yes for a price the program already wrote into the row
+                // (the whole column's change, a unit's price); only a price typed into the open
+                // price cell, not yet in the row, is refused by No, which leaves the row as it was.
+                while (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\n قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                {
+                    if (gridView1.GetRow(rowHandle) is Welvevik.MODEL.DapperDATA.GhabzItemGrid_DapperDATA _oldRow && _oldRow.Price != Price)
+                        return;
+                }
             }
 
             Welvevik.MODEL.DapperDATA.GhabzItemGrid_DapperDATA MyGhabzItem = gridView1.GetRow(rowHandle) as Welvevik.MODEL.DapperDATA.GhabzItemGrid_DapperDATA;
