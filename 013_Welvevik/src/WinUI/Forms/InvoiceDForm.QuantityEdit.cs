@@ -404,10 +404,14 @@ namespace Welvevik.WinUI.Forms
         	
         	if(m_SoftwareSettingDA.GetBoolByName("MaxFewInvoiceCheck") && myNewValue>m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"))
 			{
-				// The question is asked once. Answering No refuses the quantity and leaves the row
-				// as it was.
-				if(XtraMessageBox.Show(this, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
-					return;
+				// The question repeats until Yes for a quantity the program already wrote into the
+				// row (a row's + or - key); only a quantity typed into the open quantity cell, not yet
+				// in the row, is refused by No, which leaves the row as it was.
+				while(XtraMessageBox.Show(this, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+				{
+					if (gridView1.GetRow(rowHandle) is InvoiceDItemGrid_DapperDATA _oldRow && _oldRow.Few != myNewValue)
+						return;
+				}
 			} 
             InvoiceDItemGrid_DapperDATA theData = this.gridView1.GetRow(rowHandle) as InvoiceDItemGrid_DapperDATA;
             if (theData == null) return;
