@@ -303,8 +303,8 @@ namespace Welvevik.Sales.Tests
                 "delete from Setup1 where Name in ('MaxPriceInvoiceCheck', 'MaxPriceInvoice')\ninsert into Setup1 (Name, BooleanValue) values ('MaxPriceInvoiceCheck', 1)\ninsert into Setup1 (Name, DecimalValue) values ('MaxPriceInvoice', 2000)");
             var list = Open(new RestInvoiceList(false));
             var answer = XtraMessageBox.Answer;
-            int asked = 0;
-            decimal price = 0;
+            int asked = 0, again = 0;
+            decimal price = 0, few = 0, subtotal = 0;
             object cell = null;
             db.Answer = DialogResult.Yes;
             try
@@ -325,6 +325,13 @@ namespace Welvevik.Sales.Tests
                     XtraMessageBox.Answer = answer;
                     price = Convert.ToDecimal(view.GetRowCellValue(0, "Price"));
                     cell = editor.EditValue;
+                    // a price the program writes first (as the whole price column's change does): No asks again, Yes recalculates the line
+                    XtraMessageBox.Answer = (text, caption, buttons) => text.Contains("حد مجاز") && again++ == 0 ? DialogResult.No : DialogResult.Yes;
+                    view.SetRowCellValue(0, "Price", 3000m);
+                    form.GetType().GetMethod("CallPriceChanged", Hidden).Invoke(form, new object[] { 0, 3000m });
+                    XtraMessageBox.Answer = answer;
+                    few = Convert.ToDecimal(view.GetRowCellValue(0, "Few"));
+                    subtotal = Convert.ToDecimal(view.GetRowCellValue(0, "SubTotalPrice"));
                     form.Close();
                 });
             }
@@ -338,6 +345,8 @@ namespace Welvevik.Sales.Tests
             Assert.Equal(1, asked);
             Assert.Equal(1000m, price);
             Assert.Equal(1000m, Convert.ToDecimal(cell));
+            Assert.Equal(2, again);
+            Assert.Equal(few * 3000m, subtotal);
         }
 
         [Fact]

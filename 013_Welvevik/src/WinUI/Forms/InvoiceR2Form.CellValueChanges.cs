@@ -360,11 +360,15 @@ namespace Welvevik.WinUI.Forms
             if (m_SoftwareSettingDA.GetBoolByName("MaxPriceInvoiceCheck") == true && Price > m_SoftwareSettingDA.GetDecimalByName("MaxPriceInvoice"))
             {
                 DialogResult myresult;
-                // Same as the quantity check: answering No refuses the price and leaves the row as
-                // it was.
-                myresult = DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : " + "\n\n" + " قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  " + "\n\n" + "آیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-                if (myresult != DialogResult.Yes)
-                    return;
+                // The question repeats until Yes for a price the program already wrote into the row
+                // (the whole column's change, a unit's price); only a price typed into the open
+                // price cell, not yet in the row, is refused by No, which leaves the row as it was.
+                do
+                {
+                    myresult = DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : " + "\n\n" + " قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  " + "\n\n" + "آیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                    if (myresult != DialogResult.Yes && gridView1.GetRow(rowHandle) is InvoiceRItemGrid_DapperDATA _oldRow && _oldRow.Price != Price)
+                        return;
+                } while (myresult != DialogResult.Yes);
             }
 
             
