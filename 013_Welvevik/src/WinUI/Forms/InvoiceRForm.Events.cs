@@ -103,9 +103,10 @@ namespace Welvevik.WinUI.Forms
             //بررسی حداکثر تعداد کالا در فاکتور 
             if (m_SoftwareSettingDA.GetBoolByName("MaxFewInvoiceCheck") && _value > m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"))
             {
-                // The question is asked once. Answering No refuses the quantity and leaves the row
-                // as it was.
-                if (XtraMessageBox.Show(this, "کاربر گرامی : \n\n" +
+                // The question repeats until Yes for a quantity the program wrote (a row's + or -
+                // button); only a quantity typed into the open quantity cell is refused by No,
+                // which leaves the row as it was.
+                while (XtraMessageBox.Show(this, "کاربر گرامی : \n\n" +
                             " تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\n" + "آیا ادامه می دهید؟", " ",
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2)
                             != DialogResult.Yes)
@@ -113,8 +114,10 @@ namespace Welvevik.WinUI.Forms
                     // The open quantity cell goes back to the row's quantity, so the grid does not
                     // post the refused value.
                     if (gridView1.GetRow(rowHandle) is InvoiceRItemGrid_DapperDATA _oldRow && gridView1.ActiveEditor != null && rowHandle == gridView1.FocusedRowHandle && gridView1.FocusedColumn != null && gridView1.FocusedColumn.FieldName == "Few")
+                    {
                         gridView1.ActiveEditor.EditValue = _oldRow.Few;
-                    return;
+                        return;
+                    }
                 }
             }
 
@@ -413,9 +416,10 @@ namespace Welvevik.WinUI.Forms
             //بررسی حداکثر تعداد قیمت در فاکتور
             if (m_SoftwareSettingDA.GetBoolByName("MaxPriceInvoiceCheck") && _value > m_SoftwareSettingDA.GetDecimalByName("MaxPriceInvoice"))
             {
-                // As in CallFewChanged, the question is asked once, and No refuses the price and
-                // leaves the row as it was.
-                if (XtraMessageBox.Show(this, "کاربر گرامی : \n\n" +
+                // As in CallFewChanged, the question repeats until Yes for a price the program
+                // wrote (the whole column's change, a unit's price); only a price typed into the
+                // open price cell is refused by No, which leaves the row as it was.
+                while (XtraMessageBox.Show(this, "کاربر گرامی : \n\n" +
                             " قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\n" + "آیا ادامه می دهید؟", " ",
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2)
                             != DialogResult.Yes)
@@ -423,8 +427,10 @@ namespace Welvevik.WinUI.Forms
                     // The open price cell goes back to the row's price, so the grid does not post
                     // the refused value.
                     if (gridView1.GetRow(rowHandle) is InvoiceRItemGrid_DapperDATA _oldRow && gridView1.ActiveEditor != null && rowHandle == gridView1.FocusedRowHandle && gridView1.FocusedColumn != null && gridView1.FocusedColumn.FieldName == "Price")
+                    {
                         gridView1.ActiveEditor.EditValue = _oldRow.Price;
-                    return;
+                        return;
+                    }
                 }
             }
 
