@@ -314,9 +314,10 @@ namespace Welvevik.WinUI.Forms
             {
                 if (myNewPrice > m_SoftwareSettingDA.GetDecimalByName("MaxPriceInvoice"))
                 {
-                    // The prompt is asked once. Answering No refuses the price and leaves the row
-                    // as it was.
-                    if (DevExpress.XtraEditors.XtraMessageBox.Show(this,
+                    // The prompt repeats until Yes for a price the program wrote (a unit's price);
+                    // only a price typed into the open price cell is refused by No, which leaves
+                    // the row as it was.
+                    while (DevExpress.XtraEditors.XtraMessageBox.Show(this,
                            "کاربر گرامی : \n\n" +
                            " قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\n" +
                            "آیا ادامه می دهید؟", " ",
@@ -325,8 +326,10 @@ namespace Welvevik.WinUI.Forms
                         // The open price cell goes back to the row's price, so the grid does not
                         // post the refused value.
                         if (gridView1.GetRow(rowHandle) is Invoice_TolidItemGrid_DapperDATA _oldRow && gridView1.ActiveEditor != null && rowHandle == gridView1.FocusedRowHandle && gridView1.FocusedColumn != null && gridView1.FocusedColumn.FieldName == "Price")
+                        {
                             gridView1.ActiveEditor.EditValue = _oldRow.Price;
-                        return;
+                            return;
+                        }
                     }
                 }
             }
