@@ -183,15 +183,18 @@ namespace Welvevik.WinUI.Forms
             {
                 if (newFew > m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"))
                 {
-                    // The question is asked once. No refuses the quantity and leaves the row as it
-                    // was.
-                    if (XtraMessageBox.Show(this, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                    // The question repeats until Yes for a quantity the program wrote (a row's + or
+                    // - button); only a quantity typed into the open quantity cell is refused by
+                    // No, which leaves the row as it was.
+                    while (XtraMessageBox.Show(this, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
                     {
                         // The open quantity cell goes back to the row's quantity, so the grid does
                         // not post the refused value.
                         if (gridView1.GetRow(rowHandle) is InvoiceWItemGrid_DapperDATA _oldRow && gridView1.ActiveEditor != null && rowHandle == gridView1.FocusedRowHandle && gridView1.FocusedColumn != null && gridView1.FocusedColumn.FieldName == "Few")
+                        {
                             gridView1.ActiveEditor.EditValue = _oldRow.Few;
-                        return;
+                            return;
+                        }
                     }
                 }
             }
