@@ -72,14 +72,17 @@ namespace Welvevik.WinUI.Forms
         private void CallPriceChanged(int rowHandle, decimal myvalue)
         {
             decimal newValue = myvalue;
-            // The warning is shown only when the MaxPriceInvoiceCheck setting is on and the
-            // entered price is strictly above MaxPriceInvoice. The price is applied after the
-            // dialog returns Yes; No refuses it and leaves the row as it was.
+            // The warning is shown only when the MaxPriceInvoiceCheck setting is on and the entered
+            // price is strictly above MaxPriceInvoice. The price is applied after the dialog
+            // returns Yes; No refuses a price typed into the open price cell, not yet in the row,
+            // and leaves the row as it was; for a price the program already wrote into the row
+            // (the whole column's change, a unit's price) the question repeats until Yes.
             if (m_SoftwareSettingDA.GetBoolByName("MaxPriceInvoiceCheck") && newValue > m_SoftwareSettingDA.GetDecimalByName("MaxPriceInvoice"))
             {
-                if (XtraMessageBox.Show(this, "کاربر گرامی : \n\n" + "قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                while (XtraMessageBox.Show(this, "کاربر گرامی : \n\n" + "قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
                 {
-                    return;
+                    if (gridView1.GetRow(rowHandle) is Welvevik.MODEL.DapperDATA.InvoiceXItemGrid_DapperDATA _oldRow && _oldRow.Price != newValue)
+                        return;
                 }
             }
 
