@@ -249,21 +249,26 @@ namespace Welvevik.WinUI.Forms
             decimal Price = myvalue;
 
             // The price limit applies only when the MaxPriceInvoiceCheck setting is on. The
-            // question is asked once; No refuses the typed price and leaves the row as it was.
+            // question repeats until Yes for a price the program wrote (the whole column's change,
+            // a unit's price); only a price typed into the open price cell is refused by No, which
+            // leaves the row as it was.
             if (m_SoftwareSettingDA.GetBoolByName("MaxPriceInvoiceCheck"))
             {
                 if (Price > m_SoftwareSettingDA.GetDecimalByName("MaxPriceInvoice"))
                 {
                     DialogResult result;
-                    result = DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\n قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-                    if (result != DialogResult.Yes)
+                    do
                     {
+                        result = DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\n قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
                         // The open price cell goes back to the row's price, so the grid does not
                         // post the refused value.
-                        if (gridView1.GetRow(rowHandle) is InvoiceYItemGrid_DapperDATA _oldRow && gridView1.ActiveEditor != null && rowHandle == gridView1.FocusedRowHandle && gridView1.FocusedColumn != null && gridView1.FocusedColumn.FieldName == "Price")
+                        if (result != DialogResult.Yes && gridView1.GetRow(rowHandle) is InvoiceYItemGrid_DapperDATA _oldRow && gridView1.ActiveEditor != null && rowHandle == gridView1.FocusedRowHandle && gridView1.FocusedColumn != null && gridView1.FocusedColumn.FieldName == "Price")
+                        {
                             gridView1.ActiveEditor.EditValue = _oldRow.Price;
-                        return;
+                            return;
+                        }
                     }
+                    while (result != DialogResult.Yes);
                 }
             }
 
