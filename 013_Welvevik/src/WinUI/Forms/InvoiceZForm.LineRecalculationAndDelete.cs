@@ -261,16 +261,19 @@ namespace Welvevik.WinUI.Forms
 
                 if (Price > maxprice)
                 {
-                    // Same rule as for quantity: the dialog is asked once, and No refuses the
-                    // over-limit price and leaves the row as it was.
-                    if (XtraMessageBox.Show(this, "کاربر گرامی : \n\n قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟"
+                    // The dialog repeats until Yes for a price the program wrote (the whole
+                    // column's change, a unit's price); only a price typed into the open price cell
+                    // is refused by No, which leaves the row as it was.
+                    while (XtraMessageBox.Show(this, "کاربر گرامی : \n\n قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟"
                        , " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
                     {
                         // The open price cell goes back to the row's price, so the grid does not
                         // post the refused value.
                         if (gridView1.GetRow(rowHandle) is InvoiceZItemGrid_DapperDATA _oldRow && gridView1.ActiveEditor != null && rowHandle == gridView1.FocusedRowHandle && gridView1.FocusedColumn != null && gridView1.FocusedColumn.FieldName == "Price")
+                        {
                             gridView1.ActiveEditor.EditValue = _oldRow.Price;
-                        return;
+                            return;
+                        }
                     }
                 }
 
