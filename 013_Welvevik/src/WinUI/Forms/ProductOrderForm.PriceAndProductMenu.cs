@@ -79,15 +79,18 @@ namespace Welvevik.WinUI.Forms
             
             if (m_SoftwareSettingDA.GetBoolByName("MaxPriceInvoiceCheck") == true && mytempvalue > m_SoftwareSettingDA.GetDecimalByName("MaxPriceInvoice"))
             {
-                // The prompt is asked once. Answering No refuses the price and leaves the row as it
-                // was.
-                if (XtraMessageBox.Show(this, "کاربر گرامی : \n\n " + "قیمت کالا را بیشتر از حد مجاز وارد نموده اید." + "  " + "\n\n" + "آیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != System.Windows.Forms.DialogResult.Yes)
+                // The prompt repeats until Yes for a price the program wrote (the whole column's
+                // change, a unit's price); only a price typed into the open price cell is refused
+                // by No, which leaves the row as it was.
+                while (XtraMessageBox.Show(this, "کاربر گرامی : \n\n " + "قیمت کالا را بیشتر از حد مجاز وارد نموده اید." + "  " + "\n\n" + "آیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != System.Windows.Forms.DialogResult.Yes)
                 {
                     // The open price cell goes back to the row's price, so the grid does not post
                     // the refused value.
                     if (gridView1.GetRow(rowHandle) is ProductOrderItemGrid_DapperDATA _oldRow && gridView1.ActiveEditor != null && rowHandle == gridView1.FocusedRowHandle && gridView1.FocusedColumn != null && gridView1.FocusedColumn.FieldName == "Price")
+                    {
                         gridView1.ActiveEditor.EditValue = _oldRow.Price;
-                    return;
+                        return;
+                    }
                 }
             }
 
