@@ -452,14 +452,18 @@ namespace Welvevik.WinUI.Forms
             {
                 if (few > m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"))
                 {
-                    if ((XtraMessageBox.Show(this, "کاربر گرامی : " + "\n\n" + " تعداد کالا را بیشتر از حد مجاز وارد نموده اید. " + "  " + "\n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes))
+                    // The question repeats until Yes for a quantity the program wrote (a row's + or -
+                    // button); only a quantity typed into the open quantity cell is refused by No.
+                    while ((XtraMessageBox.Show(this, "کاربر گرامی : " + "\n\n" + " تعداد کالا را بیشتر از حد مجاز وارد نموده اید. " + "  " + "\n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes))
                     {
                         // The open quantity cell goes back to the row's quantity, so the grid does
                         // not post the refused value.
                         InvoiceSItemGrid_DapperDATA _oldRow = gridView1.GetRow(rowHandle) as InvoiceSItemGrid_DapperDATA;
                         if (_oldRow != null && gridView1.ActiveEditor != null && rowHandle == gridView1.FocusedRowHandle && gridView1.FocusedColumn != null && gridView1.FocusedColumn.FieldName == "Few")
+                        {
                             gridView1.ActiveEditor.EditValue = _oldRow.Few;
-                        return;
+                            return;
+                        }
                     }
                 }
             }
