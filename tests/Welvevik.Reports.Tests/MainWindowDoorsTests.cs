@@ -191,6 +191,33 @@ namespace Welvevik.Reports.Tests
             Assert.Equal(2, items.Count(r => r.Contains(",بهرام نیک,") && r.Contains(",500.000000,")));
         }
 
+        /// <summary> the contracts report filtered on the document number from 10 up shows the contract of document 10, not that of document 9 </summary>
+        [Fact]
+        public void ContractsFilteredOnTheDocumentNumberFromTenUpLeaveOutDocumentNine()
+        {
+            Func<string, int> id = sql => db.Number(sql + " select scope_identity()");
+            string today = DateTime.Today.ToString("yyyy/MM/dd");
+            foreach (int number in new[] { 9, 10 })
+            {
+                int party = db.Customer("MD-S" + number);
+                db.Sql("update Customer set FirstName = N'سند', LastName = N'ش" + number + "' where CustomerId = " + party);
+                int contract = id("insert into Ghest (CustomerId, SanadId, IsOut, GhestDate, Price, Descriptoin, UserId, Nerkh) values (" + party + ", " +
+                    id("insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, StatusId, UserId, SanadType, SanadTime) values (" + number + ", 0, '" + today + "', N'سود حاصل از اقساط', 1, 1, 0, '12:00:00')") + ", 0, '" + today + "', 400, N'اقساط', 1, 0)");
+                db.Sql("insert into GhestItem (GhestId, Price, Vosool, LandevanSanadId, TakhirSanadId, PriceJarimeh, GhestDate, GhestNO) values (" + contract + ", 500, 0, 0, 0, 0, '" + today + "', 1)");
+            }
+            var home = new HomePageForm();
+            var form = Door(home, "barButtonItem_GhestTitr_PreviewReport");
+            var row = ((DataTable)Get<GridControl>(form, "gridControl_Where").DataSource).Rows.Add();
+            row["gridColumn_ItemShart"] = "df2.SanadNumber";
+            row["gridColumn_NoeShart"] = ">=";
+            row["gridColumn_MeghdareShart"] = "10"; // what the number dialog's 10 posts
+            var contracts = Opened(Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick);
+            form.Close();
+            home.Dispose();
+            Assert.Contains(contracts, r => r.Contains(",سند ش10,"));
+            Assert.DoesNotContain(contracts, r => r.Contains(",سند ش9,"));
+        }
+
         /// <summary> releasing a party's heading (two parties of its own) moves its voucher lines, invoices and instalments to the other party </summary>
         [Fact]
         public void ReleasingAPartysHeadingMovesItsRecordsToTheOtherParty()

@@ -662,7 +662,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             // is the parameter.
                             if (Convert.ToString(MeghdareShartStr).Trim() == "")
                             {
-                                myWhere = myWhere + " AND (" + Convert.ToString(ItemShart) + " " + Convert.ToString(NoeShart) + " " + myParamName + ") ";
+                                // The document number is text such as "12/3", so >= and <= compare
+                                // it as the number 12.3, not letter by letter ("9" >= "10").
+                                string myItemShart = Convert.ToString(ItemShart);
+                                if (myItemShart == "df2.SanadNumber" && (Convert.ToString(NoeShart) == ">=" || Convert.ToString(NoeShart) == "<="))
+                                    myItemShart = "CAST(REPLACE(df2.SanadNumber, '/', '.') AS decimal(18, 5))";
+                                myWhere = myWhere + " AND (" + myItemShart + " " + Convert.ToString(NoeShart) + " " + myParamName + ") ";
                                 myParameters.Add(new SqlParameter(myParamName, Convert.ToString(MeghdareShart)));
                             }
                             else
