@@ -54,6 +54,38 @@ namespace Welvevik.Purchase.Tests
             Assert.Contains(db.Messages, m => m.Contains("بانک اطلاعاتی"));
         }
 
+        /// <summary> a bon received on a sale counts in the paid sum: 800 in cash and 200 in bon settle a sale of 1000 (issue 105, find 77) </summary>
+        [Fact]
+        public void BonReceivedOnASaleCountsInThePaidSum()
+        {
+            Scalar("if not exists (select * from Sarfasl where Col_Code = '101' and Moien_Code = '' and Tafzili_Code = '') insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'صندوق', '101', '101', '', '')");
+            int buyer = db.Customer("S-77");
+            var sale = new InvoiceData
+            {
+                CustomerId = buyer, theCustomer = new CustomerDA().GetByIdByDapper(buyer), UserId = 1, StatusId = 1, InvoiceType = 'F', InvoiceNumber = 77,
+                InvoiceDate = DateTime.Today, TasviehDate = DateTime.Today, TimeUser = "10:00:00", SubTotalPrice = 1000, TotalPrice = 1000, TotalProduct = 1
+            };
+            decimal total = -1, mandeh = -1;
+            string kit = SplashForm._Kit;
+            // the edition with bons, which shows the bon field
+            SplashForm._Kit = "bon";
+            try
+            {
+                var mali = new InvoiceMaliForm(sale, true, false, false);
+                Dialog<InvoiceMaliForm>(() => mali.ShowDialog(), form =>
+                {
+                    Get<TextEdit>(form, "textEdit_Naghd").EditValue = 800m;
+                    Get<TextEdit>(form, "textEdit_Bon").EditValue = 200m;
+                    total = Convert.ToDecimal(Get<TextEdit>(form, "textEdit_Total").EditValue);
+                    mandeh = Convert.ToDecimal(Get<TextEdit>(form, "textEdit_Mandeh").EditValue);
+                    form.Close();
+                });
+            }
+            finally { SplashForm._Kit = kit; }
+            Assert.Equal(1000m, total);
+            Assert.Equal(0m, mandeh);
+        }
+
         [Fact]
         public void PurchasePaidPartlyInCashAndPartlyOnCreditIsSavedWithItsStockAndDebt()
         {

@@ -575,6 +575,7 @@ namespace Welvevik.WinUI.Forms
                 Convert.ToDecimal(textEdit_Check.EditValue) +
                 Convert.ToDecimal(textEdit_KharjeCheck.EditValue) +
                 Convert.ToDecimal(textEdit_Nesieh.EditValue) +
+                Convert.ToDecimal(textEdit_Bon.EditValue) +
                 Convert.ToDecimal(textEdit_Discount.EditValue) +
                 Convert.ToDecimal(textEdit_SumTakhfifSatri.EditValue) - 
                 Convert.ToDecimal(textEdit_GerdShodeh.EditValue);
@@ -587,6 +588,7 @@ namespace Welvevik.WinUI.Forms
                 Convert.ToDecimal(textEdit_Check.EditValue) +
                 Convert.ToDecimal(textEdit_KharjeCheck.EditValue) +
                 Convert.ToDecimal(textEdit_Nesieh.EditValue) +
+                Convert.ToDecimal(textEdit_Bon.EditValue) +
                 Convert.ToDecimal(textEdit_BonBes.EditValue) +
                 Convert.ToDecimal(textEdit_Discount.EditValue) +
                 Convert.ToDecimal(textEdit_SumTakhfifSatri.EditValue) -
