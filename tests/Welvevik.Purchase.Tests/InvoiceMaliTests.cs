@@ -86,6 +86,30 @@ namespace Welvevik.Purchase.Tests
             Assert.Equal(0m, mandeh);
         }
 
+        /// <summary> a sale paid 800 in cash and 200 in bon opens again with nothing on credit and nothing left (issue 105, find 77, same fault) </summary>
+        [Fact]
+        public void SaleWithABonOpensAgainWithNothingOnCredit()
+        {
+            Scalar("if not exists (select * from Sarfasl where Col_Code = '101' and Moien_Code = '' and Tafzili_Code = '') insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'صندوق', '101', '101', '', '')");
+            int buyer = db.Customer("S-78");
+            var sale = new InvoiceData
+            {
+                CustomerId = buyer, theCustomer = new CustomerDA().GetByIdByDapper(buyer), UserId = 1, StatusId = 1, InvoiceType = 'F', InvoiceNumber = 78,
+                InvoiceDate = DateTime.Today, TasviehDate = DateTime.Today, TimeUser = "10:00:00", SubTotalPrice = 1000, TotalPrice = 1000, TotalProduct = 1,
+                FNaghd = 800, Bon = 200
+            };
+            decimal nesieh = -1, mandeh = -1;
+            var mali = new InvoiceMaliForm(sale, false, false, false);
+            Dialog<InvoiceMaliForm>(() => mali.ShowDialog(), form =>
+            {
+                nesieh = Convert.ToDecimal(Get<TextEdit>(form, "textEdit_Nesieh").EditValue);
+                mandeh = Convert.ToDecimal(Get<TextEdit>(form, "textEdit_Mandeh").EditValue);
+                form.Close();
+            });
+            Assert.Equal(0m, nesieh);
+            Assert.Equal(0m, mandeh);
+        }
+
         [Fact]
         public void PurchasePaidPartlyInCashAndPartlyOnCreditIsSavedWithItsStockAndDebt()
         {
