@@ -249,16 +249,20 @@ namespace Welvevik.WinUI.Forms.UsControl
             // meanwhile has read this call's reply for it. DoEvents keeps the window painting, so
             // other handlers, including the live-weight timer, can run and call SendMessage again
             // while this call is still waiting.
+            DateTime giveUpAt = DateTime.UtcNow.AddSeconds(10);
             while (keptReply == null && HomePageForm.WorkingSocket.Available == 0)
             {
                 System.Windows.Forms.Application.DoEvents();
                 System.Threading.Thread.Sleep(10);
 
-                // This check is the only way out of the wait when no reply comes. If the
-                // ScaleConnector process has stopped, an exception is thrown instead of
-                // looping for ever; SendMessage catches it.
+                // These checks are the ways out of the wait when no reply comes. If the
+                // ScaleConnector process has stopped, or the scale has not answered for 10
+                // seconds, an exception is thrown instead of looping for ever; SendMessage
+                // catches it.
                 if (System.Diagnostics.Process.GetProcessesByName("ScaleConnector").Length == 0)
                     throw new Exception("ScaleConnector is closed");
+                if (DateTime.UtcNow > giveUpAt)
+                    throw new Exception("The scale did not answer");
             }
             if (keptReply != null)
             {
