@@ -211,6 +211,33 @@ namespace Welvevik.Screens.Tests
             }
         }
 
+        /// <summary> a product's profit percents emptied (taken as 0) let the focus leave their boxes without an error, each shown as 0 </summary>
+        [Fact]
+        public void EmptiedProfitPercentsLeaveTheirBoxes()
+        {
+            var list = Open(new ProductsList(false, 'I', "ProductName", ""));
+            var shown = new System.Collections.Generic.List<string>();
+            System.Exception thrown = null;
+            Press<ProductForm>(list, "barButtonItem_New", form =>
+            {
+                string[] boxes = { "textEdit_TolidKonandehSoodPercent", "textEdit_KhordehForoshiSoodPercent", "textEdit_MasrafkonandehPrice" };
+                for (int i = 0; i < 2; i++)
+                {
+                    var box = Get<TextEdit>(form, boxes[i]);
+                    for (System.Windows.Forms.Control c = box; c != null; c = c.Parent) if (c is DevExpress.XtraTab.XtraTabPage page) ((DevExpress.XtraTab.XtraTabControl)page.Parent).SelectedTabPage = page;
+                    box.Select();
+                    box.EditValue = null;
+                    try { Get<TextEdit>(form, boxes[i + 1]).Select(); Pump(100); }
+                    catch (System.Exception e) { thrown = thrown ?? e; }
+                    shown.Add(System.Convert.ToString(box.EditValue));
+                }
+                form.Close();
+            });
+            list.Close();
+            Assert.Null(thrown);
+            Assert.Equal(new[] { "0", "0" }, shown);
+        }
+
         /// <summary> a product's picture saved by the form's OK and by its other save button (Enseraf's, which closes it) is the image's bytes alone, nothing after it </summary>
         [Fact]
         public void ProductPictureIsSavedAsTheImageAlone()

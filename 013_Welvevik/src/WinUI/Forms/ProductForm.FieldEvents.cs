@@ -200,7 +200,7 @@ namespace Welvevik.WinUI.Forms
         }
         private void textEdit_TolidKonandehSoodPercent_Validated(object sender, EventArgs e)
         {
-            textEdit_TolidKonandehSoodPercent.EditValue = m_CommonDA.FixedMyNumber_Dot(textEdit_TolidKonandehSoodPercent.EditValue.ToString());
+            textEdit_TolidKonandehSoodPercent.EditValue = m_CommonDA.FixedMyNumber_Dot((textEdit_TolidKonandehSoodPercent.EditValue ?? 0).ToString());
         }
         private void textEdit_KhordehForoshiSoodPercent_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -221,7 +221,7 @@ namespace Welvevik.WinUI.Forms
         }
         private void textEdit_KhordehForoshiSoodPercent_Validated(object sender, EventArgs e)
         {
-            textEdit_KhordehForoshiSoodPercent.EditValue = m_CommonDA.FixedMyNumber_Dot(textEdit_KhordehForoshiSoodPercent.EditValue.ToString());
+            textEdit_KhordehForoshiSoodPercent.EditValue = m_CommonDA.FixedMyNumber_Dot((textEdit_KhordehForoshiSoodPercent.EditValue ?? 0).ToString());
         }
         private void textEdit_TolidKonandehSoodPercent_KeyDown(object sender, KeyEventArgs e)
         {
