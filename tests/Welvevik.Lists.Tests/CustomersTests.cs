@@ -79,6 +79,37 @@ namespace Welvevik.Lists.Tests
             list.Close();
         }
 
+        /// <summary> a new party given only a creditor detail code while no creditor group exists to hold it: its save-and-close is refused, not thrown, and nothing is saved </summary>
+        [Fact]
+        public void ACreditorDetailCodeWithNoGroupIsRefused()
+        {
+            db.Sql("if not exists (select * from SellType) insert into SellType (SellTypeName) values (N'قیمت یک')");
+            db.Sql("delete from Setup1 where Name in ('UseBedBesForCustomer', 'UseMoeinTafziliBes')\n" +
+                   "insert into Setup1 (Name, BooleanValue) values ('UseBedBesForCustomer', 1)\ninsert into Setup1 (Name, IntegerValue) values ('UseMoeinTafziliBes', 1)");
+            try
+            {
+                var list = Open(new CustomersList(false, true));
+                db.Messages.Clear();
+                Exception thrown = null;
+                Press<CustomersForm>(list, "barButtonItem_New", form =>
+                {
+                    Get<TextEdit>(form, "textEdit_FirstName").EditValue = "مینا";
+                    Get<TextEdit>(form, "textEdit_LastName").EditValue = "صادقی";
+                    Get<TextEdit>(form, "textEdit_CustomerCode").EditValue = "1201";
+                    Get<CheckEdit>(form, "checkEdit_BedCode").Checked = false;
+                    Get<CheckEdit>(form, "checkEdit_BesCode").Checked = true;
+                    Get<TextEdit>(form, "textEdit_TafziliCodeBes").EditValue = "0001";
+                    try { Get<SimpleButton>(form, "simpleButton_Enseraf").PerformClick(); }
+                    catch (Exception e) { thrown = e; form.Close(); }
+                }, form => form.Close());
+                list.Close();
+                Assert.Null(thrown);
+                Assert.Contains("هیچ کدی برای این طرف حساب ، انتخاب نکرده اید ", db.Messages);
+                Assert.Equal(0, db.Number("select count(*) from Customer where CustomerCode = '1201'"));
+            }
+            finally { db.Sql("delete from Setup1 where Name in ('UseBedBesForCustomer', 'UseMoeinTafziliBes')"); }
+        }
+
         [Fact]
         public void APartyEditedBackToTheFirstNationalityIsSavedSo()
         {

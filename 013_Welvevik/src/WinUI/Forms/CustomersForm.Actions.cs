@@ -177,6 +177,11 @@ namespace Welvevik.WinUI.Forms
                     XtraMessageBox.Show(this, "کد تفضیلی نباید 0000 باشد ");
                     _Error = true; return;
                 }
+                if ((checkEdit_BedCode.Checked == true) && (UseMoeinTafziliBed == 1) && (Convert.ToString(textEdit_MoienCodeBed.EditValue).Trim().Length < 4))
+                {
+                    XtraMessageBox.Show(this, "هیچ کدی برای این طرف حساب ، انتخاب نکرده اید ");
+                    _Error = true; return;
+                }
 
 
                 if ((checkEdit_BesCode.Checked == true) && (UseMoeinTafziliBes == 0) && (Convert.ToString(textEdit_MoienCodeBes.EditValue).Trim() == ""))
@@ -205,6 +210,11 @@ namespace Welvevik.WinUI.Forms
                 if ((checkEdit_BesCode.Checked == true) && (UseMoeinTafziliBes == 1) && (Convert.ToString(textEdit_TafziliCodeBes.EditValue).Trim() == "0000"))
                 {
                     XtraMessageBox.Show(this, "کد تفضیلی نباید 0000 باشد ");
+                    _Error = true; return;
+                }
+                if ((checkEdit_BesCode.Checked == true) && (UseMoeinTafziliBes == 1) && (Convert.ToString(textEdit_MoienCodeBes.EditValue).Trim().Length < 4))
+                {
+                    XtraMessageBox.Show(this, "هیچ کدی برای این طرف حساب ، انتخاب نکرده اید ");
                     _Error = true; return;
                 }
 
@@ -706,10 +716,9 @@ namespace Welvevik.WinUI.Forms
                                 if (UseMoeinTafziliBed == 1)
                                 {
                                     // Substring(3) assumes the Moien text has at least 3
-                                    // characters and throws otherwise. The validation above only
-                                    // requires length 4 or more when UseMoeinTafziliBed is 0. This
-                                    // branch runs when it is 1, so it relies on the editor holding
-                                    // a prefixed value.
+                                    // characters and throws otherwise. The validation above
+                                    // refuses a Moien text shorter than 4 for this side too, so
+                                    // the editor holds the prefixed value here.
                                     Cust_Data.Moien_Code_Bed = Convert.ToString(textEdit_MoienCodeBed.EditValue).Substring(3);
                                     Cust_Data.Tafzili_Code_Bed = Convert.ToString(textEdit_TafziliCodeBed.EditValue);
                                 }
