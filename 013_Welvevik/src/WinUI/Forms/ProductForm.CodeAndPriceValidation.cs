@@ -400,7 +400,7 @@ namespace Welvevik.WinUI.Forms
         private void textEdit_DarsadOfKharid_Validated(object sender, EventArgs e)
         {
             // This runs only after validation passed, so the value already converts to a number.
-            this.textEdit_DarsadOfKharid.EditValue = m_CommonDA.FixedMyNumber_Dot(this.textEdit_DarsadOfKharid.EditValue.ToString());
+            this.textEdit_DarsadOfKharid.EditValue = m_CommonDA.FixedMyNumber_Dot((this.textEdit_DarsadOfKharid.EditValue ?? 0).ToString());
         }
 
         private void textEdit_LastPurcachsePrice_Validating(object sender, CancelEventArgs e)
@@ -711,7 +711,7 @@ namespace Welvevik.WinUI.Forms
 
         private void textEdit_PercentDiscount_Validated(object sender, EventArgs e)
         {
-            this.textEdit_PercentDiscount.EditValue = m_CommonDA.FixedMyNumber_Dot(this.textEdit_PercentDiscount.EditValue.ToString());
+            this.textEdit_PercentDiscount.EditValue = m_CommonDA.FixedMyNumber_Dot((this.textEdit_PercentDiscount.EditValue ?? 0).ToString());
         }
 
         private void textEdit_SahmVaseteh_Validating(object sender, CancelEventArgs e)
@@ -731,7 +731,7 @@ namespace Welvevik.WinUI.Forms
 
         private void textEdit_SahmVaseteh_Validated(object sender, EventArgs e)
         {
-            this.textEdit_SahmVaseteh.EditValue = m_CommonDA.FixedMyNumber_Dot(this.textEdit_SahmVaseteh.EditValue.ToString());
+            this.textEdit_SahmVaseteh.EditValue = m_CommonDA.FixedMyNumber_Dot((this.textEdit_SahmVaseteh.EditValue ?? 0).ToString());
         }
 
         private void textEdit_Maliat_Validating(object sender, CancelEventArgs e)
@@ -752,7 +752,7 @@ namespace Welvevik.WinUI.Forms
 
         private void textEdit_Maliat_Validated(object sender, EventArgs e)
         {
-            this.textEdit_Maliat.EditValue = m_CommonDA.FixedMyNumber_Dot(this.textEdit_Maliat.EditValue.ToString());
+            this.textEdit_Maliat.EditValue = m_CommonDA.FixedMyNumber_Dot((this.textEdit_Maliat.EditValue ?? 0).ToString());
         }
 
         private void textEdit_Avarez_Validating(object sender, CancelEventArgs e)
@@ -772,7 +772,7 @@ namespace Welvevik.WinUI.Forms
 
         private void textEdit_Avarez_Validated(object sender, EventArgs e)
         {
-            this.textEdit_Avarez.EditValue = m_CommonDA.FixedMyNumber_Dot(this.textEdit_Avarez.EditValue.ToString());
+            this.textEdit_Avarez.EditValue = m_CommonDA.FixedMyNumber_Dot((this.textEdit_Avarez.EditValue ?? 0).ToString());
         }
 
         private void simpleButton_CalcPercentDiscount_Click(object sender, EventArgs e)
