@@ -219,6 +219,13 @@ namespace Welvevik.WinUI.Forms
                     return;
                 }
 
+                if (checkEdit_BedCode.Checked == true && UseMoeinTafziliBed == 1 && Convert.ToString(textEdit_MoienCodeBed.EditValue).Trim().Length < 4)
+                {
+                    XtraMessageBox.Show(this, "هیچ کدی برای این طرف حساب ، انتخاب نکرده اید ");
+                    _Error = true;
+                    return;
+                }
+
                 if (checkEdit_BesCode.Checked == true && UseMoeinTafziliBes == 0 && Convert.ToString(textEdit_MoienCodeBes.EditValue).Trim() == "")
                 {
                     XtraMessageBox.Show(this, "هیچ کدی برای این طرف حساب ، انتخاب نکرده اید ");
@@ -250,6 +257,13 @@ namespace Welvevik.WinUI.Forms
                 if (checkEdit_BesCode.Checked == true && UseMoeinTafziliBes == 1 && Convert.ToString(textEdit_TafziliCodeBes.EditValue).Trim() == "0000")
                 {
                     XtraMessageBox.Show(this, "کد تفضیلی نباید 0000 باشد ");
+                    _Error = true;
+                    return;
+                }
+
+                if (checkEdit_BesCode.Checked == true && UseMoeinTafziliBes == 1 && Convert.ToString(textEdit_MoienCodeBes.EditValue).Trim().Length < 4)
+                {
+                    XtraMessageBox.Show(this, "هیچ کدی برای این طرف حساب ، انتخاب نکرده اید ");
                     _Error = true;
                     return;
                 }
@@ -748,8 +762,8 @@ namespace Welvevik.WinUI.Forms
                                 if (UseMoeinTafziliBed == 1)
                                 {
                                     // Substring(3) drops the 3-digit col-code prefix that the
-                                    // editor shows. For example, 1030104 is stored as 0104. It
-                                    // throws if the value is shorter than 3 characters.
+                                    // editor shows. For example, 1030104 is stored as 0104. A
+                                    // value shorter than 4 characters is refused above.
                                     Cust_Data.Moien_Code_Bed = Convert.ToString(textEdit_MoienCodeBed.EditValue).Substring(3);
                                     Cust_Data.Tafzili_Code_Bed = Convert.ToString(textEdit_TafziliCodeBed.EditValue);
                                 }
