@@ -65,6 +65,41 @@ namespace Welvevik.Screens3.Tests
             }
         }
 
+        // issue 105: a page of the quick sales loaded with no branch checked reports all branches, and its pie keeps a slice
+        // for each of them (its Top-N count is not the zero of the empty selection)
+        [Fact]
+        public void QuickSalesOfAllBranchesGiveThePieASlicePerBranch()
+        {
+            string central = Central(), today = "'" + DateTime.Today.ToString("yyyy/MM/dd") + "'";
+            global::Welvevik.Tests.Database.Run(central, "insert into OldSpeedInvoiceOfBranchOffline (BranchSerial, BranchName, OldSpeedInvoiceId, InvoiceType, StartDate, StartTime, TotalPrice) values " +
+                "(N'9071', N'شعبه هفت', 3, N'S', " + today + ", N'09:30:00', 7000), (N'9072', N'شعبه هشت', 5, N'S', " + today + ", N'18:45:00', 3000)");
+            db.Sql("delete from Branches where BranchSerial in (N'9071', N'9072')\n" +
+                   "insert into Branches (BranchSerial, BranchName, IsActive) values (N'9071', N'شعبه هفت', 1), (N'9072', N'شعبه هشت', 1)");
+
+            var home = new HomePageForm();
+            var form = Open(home);
+            try
+            {
+                Get<ComboBoxEdit>(form, "comboBoxEdit_InvoiceType").SelectedIndex = 1;
+                var columns = Get<CheckedComboBoxEdit>(form, "checkedComboBoxEdit_SelectedReportColumns");
+                for (var until = DateTime.Now.AddSeconds(20); !columns.Properties.Items.Cast<CheckedListBoxItem>().Any(i => (string)i.Value == "StartTime") && DateTime.Now < until; ) Application.DoEvents();
+                foreach (CheckedListBoxItem item in columns.Properties.Items)
+                    item.CheckState = (string)item.Value == "BranchName" || (string)item.Value == "TotalPrice" ? CheckState.Checked : CheckState.Unchecked;
+                var grid = Get<DevExpress.XtraGrid.GridControl>(form, "gridControl1");
+                var viewer = Get<DevExpress.DashboardWin.DashboardViewer>(form, "dashboardViewer1");
+                grid.EmbeddedNavigator.Press(grid.EmbeddedNavigator.Buttons.First);
+                for (var until = DateTime.Now.AddSeconds(20); viewer.Dashboard?.Title.Text != "نمودار بایگانی فروش فوری شعب" && DateTime.Now < until; ) Application.DoEvents();
+                var pie = Assert.Single(viewer.Dashboard.Items.OfType<DevExpress.DashboardCommon.PieDashboardItem>());
+                var branches = ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => r["BranchName"]).Distinct().Count();
+                Assert.True(branches >= 2 && pie.Arguments[0].TopNOptions.Count >= branches, "Top-N " + pie.Arguments[0].TopNOptions.Count + " for " + branches + " branches");
+            }
+            finally
+            {
+                form.Close();
+                home.Dispose();
+            }
+        }
+
         // «دریافت اطلاعات از شعب» of the quick sales: two branches' archived quick sales, with the Shamsi date
         // the archive writes, are copied to the centre and marked taken, and a branch whose database is missing is reported failed
         [Fact]

@@ -122,10 +122,10 @@ namespace Welvevik.WinUI.Forms
                 Measure valueMeasure = new Measure("TotalPrice");
                 pieItem.Arguments.Add(argDimention);
                 argDimention.TopNOptions.Enabled = true;
-                // The Top-N count equals the number of selected branches, so the pie keeps one
-                // slice per selected branch ranked by TotalPrice rather than folding branches
-                // away.
-                argDimention.TopNOptions.Count = mySelectedBranchList.Count;
+                // The Top-N count equals the number of selected branches, or of all branches in
+                // the picker when none is selected (all are reported), so the pie keeps one slice
+                // per branch ranked by TotalPrice rather than folding branches away.
+                argDimention.TopNOptions.Count = mySelectedBranchList.Count > 0 ? mySelectedBranchList.Count : checkedComboBoxEdit_Branches.Properties.Items.Count;
                 argDimention.TopNOptions.Measure = valueMeasure;
                 pieItem.Values.Add(valueMeasure);
 
