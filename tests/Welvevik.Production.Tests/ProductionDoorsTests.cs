@@ -150,5 +150,37 @@ namespace Welvevik.Production.Tests
             Assert.Equal(750000m, Convert.ToDecimal(customerReceipt["Mandeh"]));
             Assert.Equal(1, Convert.ToInt32(Scalar("select Status from SefareshCake where SefareshCakeId = " + cake.order)));
         }
+
+        /// <summary> issue 105: with the courier's fee taken from the customer's region, the courier box ticked after a rejected
+        /// order (scanned once delivered) cleared the order shown leaves the fee as it was instead of throwing </summary>
+        [Fact]
+        public void CourierTickedAfterARejectedOrderKeepsTheFee()
+        {
+            var cake = CakeOrder("RJ");
+            int driver = db.Customer("RJ-D");
+            db.Sql("update Customer set Vaseteh = 1 where CustomerId = " + driver + "\ndelete from Setup1 where Name = 'HazinehPeikType'\ninsert into Setup1 (Name, IntegerValue) values ('HazinehPeikType', 1)");
+            var delivery = new CakeTahvilForm();
+            try
+            {
+                delivery.Show();
+                Modals(() => Get<SimpleButton>(delivery, "simpleButton_SefareshList").PerformClick(), list =>
+                {
+                    Loaded(list);
+                    Focus(list, "SefareshCakeNumber", cake.number.ToString());
+                    Confirm(list);
+                });
+                db.Sql("update SefareshCake set Status = 1 where SefareshCakeId = " + cake.order);
+                Get<TextEdit>(delivery, "textEdit_SefareshBarcode").EditValue = "CAKE00" + cake.order;
+                delivery.GetType().GetMethod("textEdit_SefareshBarcode_KeyDown", Hidden).Invoke(delivery, new object[] { null, new KeyEventArgs(Keys.Return) });
+                var fee = Get<TextEdit>(delivery, "textEdit_Kerayeh").EditValue;
+                Get<CheckEdit>(delivery, "checkEdit_Peik").Checked = true;
+                Assert.Equal(fee, Get<TextEdit>(delivery, "textEdit_Kerayeh").EditValue);
+            }
+            finally
+            {
+                db.Sql("delete from Setup1 where Name = 'HazinehPeikType'");
+                delivery.Close();
+            }
+        }
     }
 }

@@ -400,9 +400,9 @@ namespace Welvevik.WinUI.Forms
                         default: break;
                         case 0: textEdit_Kerayeh.EditValue = m_SoftwareSettingDA.GetDecimalByName("HazinehPeik"); break;
 
-                        // Reads CustomerId from my_SefareshCakeData, so an order must already be
-                        // loaded when the box is ticked.
-                        case 1: textEdit_Kerayeh.EditValue = m_CustomerDA.GetHazinehPeikInRegionByCustomerId(my_SefareshCakeData.CustomerId); break;
+                        // Reads CustomerId from my_SefareshCakeData; with no order loaded (e.g.
+                        // after a rejected one) the fee is left unchanged.
+                        case 1: if (my_SefareshCakeData != null) textEdit_Kerayeh.EditValue = m_CustomerDA.GetHazinehPeikInRegionByCustomerId(my_SefareshCakeData.CustomerId); break;
 
                         case 2:
                             if (lookUpEdit_Peik.EditValue != null)
