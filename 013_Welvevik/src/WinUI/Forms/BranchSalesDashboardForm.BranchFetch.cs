@@ -466,10 +466,11 @@ namespace Welvevik.WinUI.Forms
                 DevExpress.DashboardCommon.Dimension argumentPie = new DevExpress.DashboardCommon.Dimension("BranchName");
                 DevExpress.DashboardCommon.Measure measurePie = new DevExpress.DashboardCommon.Measure("TotalPrice");
                 pieChartDashboardItem.Arguments.Add(argumentPie);
-                // TopN count equals the number of selected branches, so every selected branch can
-                // have its own slice, ranked by TotalPrice.
+                // TopN count equals the number of selected branches, or of all branches in the
+                // picker when none is selected (all are reported), so every branch can have its
+                // own slice, ranked by TotalPrice.
                 argumentPie.TopNOptions.Enabled = true;
-                argumentPie.TopNOptions.Count = mySelectedBranchList.Count;
+                argumentPie.TopNOptions.Count = mySelectedBranchList.Count > 0 ? mySelectedBranchList.Count : checkedComboBoxEdit_Branches.Properties.Items.Count;
                 argumentPie.TopNOptions.Measure = measurePie;
                 pieChartDashboardItem.Values.Add(measurePie);
 
