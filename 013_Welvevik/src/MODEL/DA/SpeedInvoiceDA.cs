@@ -85,7 +85,7 @@ namespace Welvevik.MODEL.DA
           
             return Sum;
         }
-        public decimal SumNaghdOfAllUser(char _InvoiceType)
+        public decimal SumNaghdOfAllUser(char _InvoiceType, string _MiladiFromDate = "", string _MiladiToDate = "")
         {
             decimal Sum;
             Sum = 0;
@@ -97,8 +97,17 @@ namespace Welvevik.MODEL.DA
                     myCommand.Connection = myCon;
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText = " SELECT  SUM(FNaghd) AS mySum  FROM         SpeedInvoice  WHERE    (StatusId=1) AND (InvoiceType=@InvoiceType )";
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        myCommand.CommandText += " AND (dbo.SpeedInvoice.StartDate>=@FromDate) AND (dbo.SpeedInvoice.StartDate<=@ToDate)";
+                    }
                     myCommand.Parameters.Clear();                 
                     myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        myCommand.Parameters.AddWithValue("@FromDate", _MiladiFromDate ?? "");
+                        myCommand.Parameters.AddWithValue("@ToDate", _MiladiToDate ?? "");
+                    }
 
 
                     try
@@ -361,7 +370,7 @@ namespace Welvevik.MODEL.DA
 
             return Sum;
         }
-        public decimal SumNesiehOfAllUser(char _InvoiceType)
+        public decimal SumNesiehOfAllUser(char _InvoiceType, string _MiladiFromDate = "", string _MiladiToDate = "")
         {
             decimal Sum;
             Sum = 0;
@@ -373,10 +382,19 @@ namespace Welvevik.MODEL.DA
                     myCommand.Connection = myCon;
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText = " SELECT  SUM(Fnesieh) AS mySum  FROM         SpeedInvoice  WHERE   (StatusId=1) AND (InvoiceType=@InvoiceType )";
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        myCommand.CommandText += " AND (dbo.SpeedInvoice.StartDate>=@FromDate) AND (dbo.SpeedInvoice.StartDate<=@ToDate)";
+                    }
       
 
                     myCommand.Parameters.Clear();                  
                     myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        myCommand.Parameters.AddWithValue("@FromDate", _MiladiFromDate ?? "");
+                        myCommand.Parameters.AddWithValue("@ToDate", _MiladiToDate ?? "");
+                    }
 
 
                     try
@@ -488,7 +506,7 @@ namespace Welvevik.MODEL.DA
 
             return Sum;
         }
-        public decimal SumCartOfAllUser(char _InvoiceType)
+        public decimal SumCartOfAllUser(char _InvoiceType, string _MiladiFromDate = "", string _MiladiToDate = "")
         {
             decimal Sum;
             Sum = 0;
@@ -500,8 +518,17 @@ namespace Welvevik.MODEL.DA
                     myCommand.Connection = myCon;
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText = " SELECT  SUM(ISNULL(Fcart, 0)) AS mySum  FROM         SpeedInvoice  WHERE    (StatusId=1) AND (InvoiceType=@InvoiceType )";
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        myCommand.CommandText += " AND (dbo.SpeedInvoice.StartDate>=@FromDate) AND (dbo.SpeedInvoice.StartDate<=@ToDate)";
+                    }
                     myCommand.Parameters.Clear();
                     myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        myCommand.Parameters.AddWithValue("@FromDate", _MiladiFromDate ?? "");
+                        myCommand.Parameters.AddWithValue("@ToDate", _MiladiToDate ?? "");
+                    }
 
 
                     try
@@ -624,7 +651,7 @@ namespace Welvevik.MODEL.DA
 
             return Sum;
         }
-        public decimal SumKosoratOfAllUser(char _InvoiceType)
+        public decimal SumKosoratOfAllUser(char _InvoiceType, string _MiladiFromDate = "", string _MiladiToDate = "")
         {
             decimal Sum;
             Sum = 0;
@@ -636,8 +663,17 @@ namespace Welvevik.MODEL.DA
                     myCommand.Connection = myCon;
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText = " SELECT  SUM(TotalDiscount) AS mySum  FROM         dbo.SpeedInvoice  WHERE   (StatusId=1) AND (InvoiceType=@InvoiceType )";
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        myCommand.CommandText += " AND (dbo.SpeedInvoice.StartDate>=@FromDate) AND (dbo.SpeedInvoice.StartDate<=@ToDate)";
+                    }
                     myCommand.Parameters.Clear();
                     myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        myCommand.Parameters.AddWithValue("@FromDate", _MiladiFromDate ?? "");
+                        myCommand.Parameters.AddWithValue("@ToDate", _MiladiToDate ?? "");
+                    }
 
 
                     try
@@ -662,7 +698,7 @@ namespace Welvevik.MODEL.DA
 
             return Sum;
         }
-        public decimal SumGerdShodehOfAllUser(char _InvoiceType)
+        public decimal SumGerdShodehOfAllUser(char _InvoiceType, string _MiladiFromDate = "", string _MiladiToDate = "")
         {
             decimal Sum;
             Sum = 0;
@@ -674,8 +710,17 @@ namespace Welvevik.MODEL.DA
                     myCommand.Connection = myCon;
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText = " SELECT  SUM(GerdShodeh) AS mySum  FROM         dbo.SpeedInvoice  WHERE   (StatusId=1) AND (InvoiceType=@InvoiceType )";
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        myCommand.CommandText += " AND (dbo.SpeedInvoice.StartDate>=@FromDate) AND (dbo.SpeedInvoice.StartDate<=@ToDate)";
+                    }
                     myCommand.Parameters.Clear();
                     myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        myCommand.Parameters.AddWithValue("@FromDate", _MiladiFromDate ?? "");
+                        myCommand.Parameters.AddWithValue("@ToDate", _MiladiToDate ?? "");
+                    }
 
 
                     try
@@ -749,7 +794,7 @@ namespace Welvevik.MODEL.DA
 
             return Sum;
         }
-        public decimal SumChargeOfAllUser(char _InvoiceType)
+        public decimal SumChargeOfAllUser(char _InvoiceType, string _MiladiFromDate = "", string _MiladiToDate = "")
         {
             decimal Sum;
             Sum = 0;
@@ -761,8 +806,17 @@ namespace Welvevik.MODEL.DA
                     myCommand.Connection = myCon;
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText = " SELECT  SUM(TotalCharge) AS mySum  FROM         dbo.SpeedInvoice  WHERE     (StatusId=1) AND (InvoiceType=@InvoiceType )";
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        myCommand.CommandText += " AND (dbo.SpeedInvoice.StartDate>=@FromDate) AND (dbo.SpeedInvoice.StartDate<=@ToDate)";
+                    }
                     myCommand.Parameters.Clear();
                     myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        myCommand.Parameters.AddWithValue("@FromDate", _MiladiFromDate ?? "");
+                        myCommand.Parameters.AddWithValue("@ToDate", _MiladiToDate ?? "");
+                    }
 
 
                     try
