@@ -10,9 +10,10 @@ namespace Welvevik.MODEL.DA
     public partial class SpeedInvoiceDA
     {
         /// <summary>
-        /// Totals FNaghd over every final (StatusId=1) invoice of type 'W', with no filter on user or shift.
+        /// Totals FNaghd over every final (StatusId=1) invoice of type 'W', with no filter on user or shift;
+        /// given both dates, only those whose StartDate lies between them.
         /// </summary>
-        public decimal SumNaghdBarghashtiOfAllUser()
+        public decimal SumNaghdBarghashtiOfAllUser(string _MiladiFromDate = "", string _MiladiToDate = "")
         {
             decimal sumNaghdBarghashti = 0;
             using (SqlConnection theConnection = new SqlConnection(_ConSTR))
@@ -22,8 +23,17 @@ namespace Welvevik.MODEL.DA
                     theCommand.Connection = theConnection;
                     theCommand.CommandType = System.Data.CommandType.Text;
                     theCommand.CommandText = " SELECT  SUM(FNaghd) AS mySum  FROM         dbo.SpeedInvoice  WHERE     (StatusId=1) AND (InvoiceType='W' ) ";
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        theCommand.CommandText += " AND (dbo.SpeedInvoice.StartDate>=@FromDate) AND (dbo.SpeedInvoice.StartDate<=@ToDate)";
+                    }
 
                     theCommand.Parameters.Clear();
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        theCommand.Parameters.AddWithValue("@FromDate", _MiladiFromDate ?? "");
+                        theCommand.Parameters.AddWithValue("@ToDate", _MiladiToDate ?? "");
+                    }
                     try
                     {
                         theConnection.Open();
