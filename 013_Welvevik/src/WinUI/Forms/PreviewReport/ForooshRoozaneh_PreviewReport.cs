@@ -397,15 +397,15 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             }
             else
             {
-                _AllEzafat = m_SpeedInvoiceDA.SumChargeOfAllUser(myInvoiceType);
-                _AllKosorat = m_SpeedInvoiceDA.SumKosoratOfAllUser(myInvoiceType);
+                _AllEzafat = m_SpeedInvoiceDA.SumChargeOfAllUser(myInvoiceType, _MiladiFromDate, _MiladiFromDate);
+                _AllKosorat = m_SpeedInvoiceDA.SumKosoratOfAllUser(myInvoiceType, _MiladiFromDate, _MiladiFromDate);
 
-                _FinalAllBargashti = m_SpeedInvoiceDA.SumNaghdBarghashtiOfAllUser();
-                _FinalAllNaghd = m_SpeedInvoiceDA.SumNaghdOfAllUser(myInvoiceType) - _FinalAllBargashti;
+                _FinalAllBargashti = m_SpeedInvoiceDA.SumNaghdBarghashtiOfAllUser(_MiladiFromDate, _MiladiFromDate);
+                _FinalAllNaghd = m_SpeedInvoiceDA.SumNaghdOfAllUser(myInvoiceType, _MiladiFromDate, _MiladiFromDate) - _FinalAllBargashti;
 
-                _AllNesieh = m_SpeedInvoiceDA.SumNesiehOfAllUser(myInvoiceType);
-                _AllPos = m_SpeedInvoiceDA.SumCartOfAllUser(myInvoiceType);
-                _AllGerdShodeh = m_SpeedInvoiceDA.SumGerdShodehOfAllUser(myInvoiceType);
+                _AllNesieh = m_SpeedInvoiceDA.SumNesiehOfAllUser(myInvoiceType, _MiladiFromDate, _MiladiFromDate);
+                _AllPos = m_SpeedInvoiceDA.SumCartOfAllUser(myInvoiceType, _MiladiFromDate, _MiladiFromDate);
+                _AllGerdShodeh = m_SpeedInvoiceDA.SumGerdShodehOfAllUser(myInvoiceType, _MiladiFromDate, _MiladiFromDate);
 
                 var myUserNameList = m_SpeedInvoiceDA.FindAllUserName(myInvoiceType);
 
