@@ -223,12 +223,24 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             stiReport_ProductOrderF.ReportName = Text;
             try
             {
+                if (checkEdit_DirectPrint.Checked)
+                {
+                    stiReport_ProductOrderF.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
+                }
+
                 stiReport_ProductOrderF.Compile();
 
                 stiReport_ProductOrderF.RegData("جدول اطلاعات سفارش", myds);
                 stiReport_ProductOrderF.Render();
                 stiReport_ProductOrderF.Dictionary.Synchronize();
-                stiReport_ProductOrderF.Show(true);
+                if (checkEdit_DirectPrint.Checked)
+                {
+                    stiReport_ProductOrderF.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
+                }
+                else
+                {
+                    stiReport_ProductOrderF.Show(true);
+                }
             }
             catch (Exception ex)
             {
