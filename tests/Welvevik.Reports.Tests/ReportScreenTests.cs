@@ -657,5 +657,48 @@ namespace Welvevik.Reports.Tests
             finally { Application.ThreadException -= caught; form.Close(); }
             Assert.Null(thrown);
         }
+
+        /// <summary> the daily sales of all cashiers on a day (as the till approval of a day opens it) take the cash of that day only, as its item lines do </summary>
+        [Fact]
+        public void DailySalesOfAllCashiersOnADayTakeThatDaysCashOnly()
+        {
+            var (anbar, product) = Product("FR81", 0);
+            foreach (var (date, cash) in new[] { (DateTime.Today, 3000), (DateTime.Today.AddDays(-1), 7000) })
+            {
+                int invoice = db.Number("insert into SpeedInvoice (UserId, StatusId, StartDate, StartTime, InvoiceType, TotalProduct, SubTotalPrice, TotalPrice, FNaghd) values (1, 1, '" + date.ToString("yyyy/MM/dd") + "', '10:00:00', 'S', 1, " + cash + ", " + cash + ", " + cash + ") select scope_identity()");
+                db.Sql("insert into SpeedInvoiceItem (SpeedInvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, DiscountValue, SubTotalPrice, TotalPrice) select " + invoice + ", " + anbar + ", " + product + ", 'FR81', UOMId, UOMId, 1, 1, " + cash + ", 0, " + cash + ", " + cash + " from Product where ProductId = " + product);
+            }
+            var form = new ForooshRoozaneh_PreviewReport(0, 'S', DateTime.Today.ToString("yyyy/MM/dd"));
+            form.Show();
+            Get<CheckEdit>(form, "checkEdit_DirectPrint").Checked = false;
+            string[] rows = Shown(form, "simpleButton_Taeed");
+            form.Close();
+            // the totals' row: Bargashti, Ezafat, GerdShodeh, Kosorat, Naghd, ...
+            string totals = rows.FirstOrDefault(r => r.Contains(",admin"));
+            Assert.True(totals != null && Convert.ToDecimal(totals.Split(',')[4]) == 3000m, string.Join("\n", rows.Concat(db.Messages)));
+        }
+
+        /// <summary> an order printed with direct print ticked goes to the chosen printer instead of the preview </summary>
+        [Fact]
+        public void ProductOrderWithDirectPrintGoesToTheChosenPrinter()
+        {
+            var form = new ProductOrder_PreviewReport(new ProductOrderDATA { OrderType = 'F', OrderNumber = 87, OrderDate = DateTime.Today, OrderTime = "10:00:00", Description = "" });
+            form.Show();
+            bool printed = false, previewed = false;
+            var report = Get<Stimulsoft.Report.StiReport>(form, "stiReport_ProductOrderF");
+            report.Printing += (s, e) => printed = true;
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Namespace == "Stimulsoft.Report").ToList().ForEach(f => { previewed = true; f.Close(); });
+            try
+            {
+                Get<CheckEdit>(form, "checkEdit_DirectPrint").Checked = true;
+                Get<TextEdit>(form, "textEdit_PrinterName").EditValue = "چاپگر سفارش";
+                timer.Start();
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            }
+            finally { timer.Dispose(); form.Close(); db.Sql("delete from MyPcDefault where Name = N'ProductOrderDirectPrint'"); }
+            Assert.True(printed && !previewed, string.Join("\n", db.Messages));
+            Assert.Equal("چاپگر سفارش", report.PrinterSettings.PrinterName);
+        }
     }
 }
