@@ -209,6 +209,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 StiReport stiProductOrder_ReportView = new StiReport();
                 stiProductOrder_ReportView.Load(myStiUserReportDATA.StiReportFileStream);
                 stiProductOrder_ReportView.ReportName = Text;
+                if (checkEdit_DirectPrint.Checked)
+                {
+                    stiProductOrder_ReportView.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
+                }
                 stiProductOrder_ReportView.Compile();
                 // The data must be registered under the same name as the report data sources
                 // declared in the designer file, or the layout's bindings find no data. It is
@@ -216,7 +220,14 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 stiProductOrder_ReportView.RegData("جدول اطلاعات سفارش", myds);
                 stiProductOrder_ReportView.Render();
                 stiProductOrder_ReportView.Dictionary.Synchronize();
-                stiProductOrder_ReportView.Show(true);
+                if (checkEdit_DirectPrint.Checked)
+                {
+                    stiProductOrder_ReportView.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
+                }
+                else
+                {
+                    stiProductOrder_ReportView.Show(true);
+                }
                 return;
             }
 
@@ -271,25 +282,48 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 StiReport stiProductOrder_ReportView = new StiReport();
                 stiProductOrder_ReportView.Load(myStiUserReportDATA.StiReportFileStream);
                 stiProductOrder_ReportView.ReportName = Text;
+                if (checkEdit_DirectPrint.Checked)
+                {
+                    stiProductOrder_ReportView.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
+                }
                 stiProductOrder_ReportView.Compile();
                 stiProductOrder_ReportView.RegData("جدول اطلاعات سفارش", myds);
                 stiProductOrder_ReportView.Render();
                 stiProductOrder_ReportView.Dictionary.Synchronize();
-                stiProductOrder_ReportView.Show(true);
+                if (checkEdit_DirectPrint.Checked)
+                {
+                    stiProductOrder_ReportView.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
+                }
+                else
+                {
+                    stiProductOrder_ReportView.Show(true);
+                }
                 return;
             }
 
             stiReport_ProductOrderK.ReportName = Text;
             try
             {
-                // Any failure while compiling or rendering the built-in layout shows the message
-                // and closes the dialog.
+                // Any failure while compiling, rendering or printing the built-in layout shows the
+                // message and closes the dialog.
+                if (checkEdit_DirectPrint.Checked)
+                {
+                    stiReport_ProductOrderK.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
+                }
+
                 stiReport_ProductOrderK.Compile();
 
                 stiReport_ProductOrderK.RegData("جدول اطلاعات سفارش", myds);
                 stiReport_ProductOrderK.Render();
                 stiReport_ProductOrderK.Dictionary.Synchronize();
-                stiReport_ProductOrderK.Show(true);
+                if (checkEdit_DirectPrint.Checked)
+                {
+                    stiReport_ProductOrderK.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
+                }
+                else
+                {
+                    stiReport_ProductOrderK.Show(true);
+                }
             }
             catch (Exception ex)
             {
