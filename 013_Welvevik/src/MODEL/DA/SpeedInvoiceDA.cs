@@ -132,7 +132,7 @@ namespace Welvevik.MODEL.DA
 
             return Sum;
         }
-        public List<string> FindAllUserName(char InvoiceType)
+        public List<string> FindAllUserName(char InvoiceType, string _MiladiFromDate = "", string _MiladiToDate = "")
         {            
             var FarsaList = new List<string>();
             try
@@ -144,12 +144,17 @@ namespace Welvevik.MODEL.DA
                     + "INNER JOIN  dbo.Users "
                     + "ON dbo.SpeedInvoice.UserId = dbo.Users.UserId "
                     + " WHERE (dbo.SpeedInvoice.StatusId = 1) AND (dbo.SpeedInvoice.InvoiceType = @InvoiceType) ";
-
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        query += " AND (dbo.SpeedInvoice.StartDate>=@FromDate) AND (dbo.SpeedInvoice.StartDate<=@ToDate)";
+                    }
 
                     FarsaList = cnn.Query<string>(query,
                         new
                         {
-                            InvoiceType = InvoiceType
+                            InvoiceType = InvoiceType,
+                            FromDate = _MiladiFromDate ?? "",
+                            ToDate = _MiladiToDate ?? ""
                         },
                         null, true, null, CommandType.Text).ToList();
 
