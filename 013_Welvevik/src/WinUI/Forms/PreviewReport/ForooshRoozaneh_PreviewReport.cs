@@ -407,7 +407,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 _AllPos = m_SpeedInvoiceDA.SumCartOfAllUser(myInvoiceType, _MiladiFromDate, _MiladiFromDate);
                 _AllGerdShodeh = m_SpeedInvoiceDA.SumGerdShodehOfAllUser(myInvoiceType, _MiladiFromDate, _MiladiFromDate);
 
-                var myUserNameList = m_SpeedInvoiceDA.FindAllUserName(myInvoiceType);
+                var myUserNameList = m_SpeedInvoiceDA.FindAllUserName(myInvoiceType, _MiladiFromDate, _MiladiFromDate);
 
                 var InvoiceUsernameSb = new StringBuilder("");
                 // Each name is followed by the " ، " separator, including the last one.
