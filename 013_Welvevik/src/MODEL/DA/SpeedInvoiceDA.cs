@@ -424,7 +424,7 @@ namespace Welvevik.MODEL.DA
 
             return Sum;
         }
-        public decimal SumBonOfAllUser(char _InvoiceType)
+        public decimal SumBonOfAllUser(char _InvoiceType, string _MiladiFromDate = "", string _MiladiToDate = "")
         {
             decimal Sum;
             Sum = 0;
@@ -436,8 +436,17 @@ namespace Welvevik.MODEL.DA
                     myCommand.Connection = myCon;
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText = " SELECT  SUM(Bon- BonBes) AS mySum  FROM         SpeedInvoice  WHERE   (StatusId=1) AND (InvoiceType=@InvoiceType )";
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        myCommand.CommandText += " AND (dbo.SpeedInvoice.StartDate>=@FromDate) AND (dbo.SpeedInvoice.StartDate<=@ToDate)";
+                    }
                     myCommand.Parameters.Clear();
                     myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        myCommand.Parameters.AddWithValue("@FromDate", _MiladiFromDate ?? "");
+                        myCommand.Parameters.AddWithValue("@ToDate", _MiladiToDate ?? "");
+                    }
 
 
                     try
@@ -895,7 +904,7 @@ namespace Welvevik.MODEL.DA
 
             return Sum;
         }
-        public decimal SumSubTotalPriceOfAllUser(char _InvoiceType)
+        public decimal SumSubTotalPriceOfAllUser(char _InvoiceType, string _MiladiFromDate = "", string _MiladiToDate = "")
         {
             decimal Sum;
             Sum = 0;
@@ -907,8 +916,17 @@ namespace Welvevik.MODEL.DA
                     myCommand.Connection = myCon;
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText = " SELECT  SUM(SubTotalPrice) AS mySum  FROM         dbo.SpeedInvoice  WHERE     (StatusId=1) AND (InvoiceType=@InvoiceType )";
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        myCommand.CommandText += " AND (dbo.SpeedInvoice.StartDate>=@FromDate) AND (dbo.SpeedInvoice.StartDate<=@ToDate)";
+                    }
                     myCommand.Parameters.Clear();
                     myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        myCommand.Parameters.AddWithValue("@FromDate", _MiladiFromDate ?? "");
+                        myCommand.Parameters.AddWithValue("@ToDate", _MiladiToDate ?? "");
+                    }
 
 
                     try
