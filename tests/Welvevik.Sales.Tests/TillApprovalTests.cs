@@ -153,5 +153,31 @@ namespace Welvevik.Sales.Tests
             // the two runs' four bars less the three sold
             Assert.Equal(1m, Convert.ToDecimal(Scalar("select Exist from Product_Anbar where ProductId = " + bar)));
         }
+
+        /// <summary>
+        /// the till approval opened for a day (as TaeedSeparateByDateForm opens it) with all users chosen shows that day's
+        /// total only, as the approval of all users on that day takes that day's quick sales only
+        /// </summary>
+        [Fact]
+        public void TillApprovalOfAllUsersOnADayTotalsThatDayOnly()
+        {
+            string day = DateTime.Today.AddDays(-2000).ToString("yyyy/MM/dd"), dayBefore = DateTime.Today.AddDays(-2001).ToString("yyyy/MM/dd");
+            int cashier = Id("insert into Users (UserName, UserPassword, SuperVisor, IsActive) values (N'صندوقدار 95', N'', 0, 1)");
+            foreach (var (date, price) in new[] { (day, 3000), (dayBefore, 5000) })
+                Scalar("insert into SpeedInvoice (UserId, StatusId, StartDate, StartTime, InvoiceType, TotalProduct, SubTotalPrice, TotalPrice, FNaghd) values (" + cashier + ", 1, '" + date + "', '10:00:00', 'S', 1, " + price + ", " + price + ", " + price + ")");
+            decimal dayTotal = Convert.ToDecimal(Scalar("select sum(SubTotalPrice) from SpeedInvoice where StatusId = 1 and InvoiceType = 'S' and StartDate = '" + day + "'"));
+            decimal shown = -1;
+            try
+            {
+                Dialog<TaeedeSandoghForm>(() => new TaeedeSandoghForm('S', 0, day).ShowDialog(), form =>
+                {
+                    Get<LookUpEdit>(form, "lookUpEdit_User").EditValue = 0;
+                    shown = Convert.ToDecimal(Get<TextEdit>(form, "textEdit_TotalPrice").EditValue);
+                    form.Close();
+                });
+            }
+            finally { Scalar("delete from SpeedInvoice where UserId = " + cashier); }
+            Assert.Equal(dayTotal, shown);
+        }
     }
 }

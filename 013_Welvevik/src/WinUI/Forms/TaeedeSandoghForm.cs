@@ -174,22 +174,23 @@ namespace Welvevik.WinUI.Forms
             }
             else
             {
-                // All-user sums take only the invoice type, with no user or date filter.
-                textEdit_SubTotalPrice.EditValue = m_SpeedInvoiceDA.SumSubTotalPriceOfAllUser(MyInvoiceType);
-                textEdit_Ezafat.EditValue = m_SpeedInvoiceDA.SumChargeOfAllUser(MyInvoiceType);
-                textEdit_Kosorat.EditValue = m_SpeedInvoiceDA.SumKosoratOfAllUser(MyInvoiceType);
-                textEdit_GerdShodeh.EditValue = m_SpeedInvoiceDA.SumGerdShodehOfAllUser(MyInvoiceType);
+                // All-user sums take the invoice type and the same single day as the per-user sums,
+                // with no user filter. With an empty date, the range bounds are empty strings.
+                textEdit_SubTotalPrice.EditValue = m_SpeedInvoiceDA.SumSubTotalPriceOfAllUser(MyInvoiceType, _MiladiFromDate, _MiladiFromDate);
+                textEdit_Ezafat.EditValue = m_SpeedInvoiceDA.SumChargeOfAllUser(MyInvoiceType, _MiladiFromDate, _MiladiFromDate);
+                textEdit_Kosorat.EditValue = m_SpeedInvoiceDA.SumKosoratOfAllUser(MyInvoiceType, _MiladiFromDate, _MiladiFromDate);
+                textEdit_GerdShodeh.EditValue = m_SpeedInvoiceDA.SumGerdShodehOfAllUser(MyInvoiceType, _MiladiFromDate, _MiladiFromDate);
                 textEdit_TotalPrice.EditValue = Convert.ToDecimal(textEdit_SubTotalPrice.EditValue) + Convert.ToDecimal(textEdit_Ezafat.EditValue) - Convert.ToDecimal(textEdit_Kosorat.EditValue) + Convert.ToDecimal(textEdit_GerdShodeh.EditValue);
 
-                textEdit_Bargashti.EditValue = m_SpeedInvoiceDA.SumNaghdBarghashtiOfAllUser();
+                textEdit_Bargashti.EditValue = m_SpeedInvoiceDA.SumNaghdBarghashtiOfAllUser(_MiladiFromDate, _MiladiFromDate);
                 textEdit_KhaleseSandogh.EditValue = Convert.ToDecimal(textEdit_TotalPrice.EditValue) - Convert.ToDecimal(textEdit_Bargashti.EditValue);
 
 
-                textEdit_Naghd.EditValue = m_SpeedInvoiceDA.SumNaghdOfAllUser(MyInvoiceType) - Convert.ToDecimal(textEdit_Bargashti.EditValue);
-                textEdit_Nesiyeh.EditValue = m_SpeedInvoiceDA.SumNesiehOfAllUser(MyInvoiceType);
+                textEdit_Naghd.EditValue = m_SpeedInvoiceDA.SumNaghdOfAllUser(MyInvoiceType, _MiladiFromDate, _MiladiFromDate) - Convert.ToDecimal(textEdit_Bargashti.EditValue);
+                textEdit_Nesiyeh.EditValue = m_SpeedInvoiceDA.SumNesiehOfAllUser(MyInvoiceType, _MiladiFromDate, _MiladiFromDate);
 
-                textEdit_Bon.EditValue = m_SpeedInvoiceDA.SumBonOfAllUser(MyInvoiceType);
-                textEdit_Pos.EditValue = m_SpeedInvoiceDA.SumCartOfAllUser(MyInvoiceType);
+                textEdit_Bon.EditValue = m_SpeedInvoiceDA.SumBonOfAllUser(MyInvoiceType, _MiladiFromDate, _MiladiFromDate);
+                textEdit_Pos.EditValue = m_SpeedInvoiceDA.SumCartOfAllUser(MyInvoiceType, _MiladiFromDate, _MiladiFromDate);
             }
 
 
@@ -1410,21 +1411,21 @@ namespace Welvevik.WinUI.Forms
                 // The all-users selection always unlocks the cash-box picker.
                 lookUpEdit_Cash.Enabled = true;
 
-                textEdit_SubTotalPrice.EditValue = m_SpeedInvoiceDA.SumSubTotalPriceOfAllUser(MyInvoiceType);
-                textEdit_Ezafat.EditValue = m_SpeedInvoiceDA.SumChargeOfAllUser(MyInvoiceType);
-                textEdit_Kosorat.EditValue = m_SpeedInvoiceDA.SumKosoratOfAllUser(MyInvoiceType);
-                textEdit_GerdShodeh.EditValue = m_SpeedInvoiceDA.SumGerdShodehOfAllUser(MyInvoiceType);
+                textEdit_SubTotalPrice.EditValue = m_SpeedInvoiceDA.SumSubTotalPriceOfAllUser(MyInvoiceType, _MiladiFromDate, _MiladiFromDate);
+                textEdit_Ezafat.EditValue = m_SpeedInvoiceDA.SumChargeOfAllUser(MyInvoiceType, _MiladiFromDate, _MiladiFromDate);
+                textEdit_Kosorat.EditValue = m_SpeedInvoiceDA.SumKosoratOfAllUser(MyInvoiceType, _MiladiFromDate, _MiladiFromDate);
+                textEdit_GerdShodeh.EditValue = m_SpeedInvoiceDA.SumGerdShodehOfAllUser(MyInvoiceType, _MiladiFromDate, _MiladiFromDate);
                 textEdit_TotalPrice.EditValue = Convert.ToDecimal(textEdit_SubTotalPrice.EditValue) + Convert.ToDecimal(textEdit_Ezafat.EditValue) - Convert.ToDecimal(textEdit_Kosorat.EditValue) + Convert.ToDecimal(textEdit_GerdShodeh.EditValue);
 
-                textEdit_Bargashti.EditValue = m_SpeedInvoiceDA.SumNaghdBarghashtiOfAllUser();
+                textEdit_Bargashti.EditValue = m_SpeedInvoiceDA.SumNaghdBarghashtiOfAllUser(_MiladiFromDate, _MiladiFromDate);
                 textEdit_KhaleseSandogh.EditValue = Convert.ToDecimal(textEdit_TotalPrice.EditValue) - Convert.ToDecimal(textEdit_Bargashti.EditValue);
 
 
-                textEdit_Naghd.EditValue = m_SpeedInvoiceDA.SumNaghdOfAllUser(MyInvoiceType) - Convert.ToDecimal(textEdit_Bargashti.EditValue);
-                textEdit_Nesiyeh.EditValue = m_SpeedInvoiceDA.SumNesiehOfAllUser(MyInvoiceType);
+                textEdit_Naghd.EditValue = m_SpeedInvoiceDA.SumNaghdOfAllUser(MyInvoiceType, _MiladiFromDate, _MiladiFromDate) - Convert.ToDecimal(textEdit_Bargashti.EditValue);
+                textEdit_Nesiyeh.EditValue = m_SpeedInvoiceDA.SumNesiehOfAllUser(MyInvoiceType, _MiladiFromDate, _MiladiFromDate);
 
-                textEdit_Bon.EditValue = m_SpeedInvoiceDA.SumBonOfAllUser(MyInvoiceType);
-                textEdit_Pos.EditValue = m_SpeedInvoiceDA.SumCartOfAllUser(MyInvoiceType);
+                textEdit_Bon.EditValue = m_SpeedInvoiceDA.SumBonOfAllUser(MyInvoiceType, _MiladiFromDate, _MiladiFromDate);
+                textEdit_Pos.EditValue = m_SpeedInvoiceDA.SumCartOfAllUser(MyInvoiceType, _MiladiFromDate, _MiladiFromDate);
             }
 
 
