@@ -201,6 +201,17 @@ namespace Welvevik.Tests
                 rows(new InvoiceEditedDestDA().FindDataSetTopInvoiceDTO(" where dbo.InvoiceEditedDest.InvoiceEditedDestId = " + dest)) });
         }
 
+        /// <summary> a scale's receipt with a line the program cannot read says so, not silently empty </summary>
+        [Fact]
+        public void ScaleReceiptWithAnUnreadableLineSaysSo()
+        {
+            int header = Id("insert into ReceiptHeader (Serial_no, Receipt_no, Workstation_number, BeforeScaned) values (8401, 84, 3, 0)");
+            db.Scalar("insert into ReceiptDetail (HeaderRowID, Item_no, Product_id, Name, Price, Weight_quantity, Unit) values (" + header + ", 1, 5, N'قند', NULL, 2, N'Q')");
+            int before = db.Messages.Count;
+            var receipt = new ReceiptHeaderDA().GetByReceipt_no_Serial_no(8401, 84, 3);
+            Assert.True(receipt.TheReceiptDetail.Count > 0 || db.Messages.Count > before, "the receipt's unread line was dropped without a word");
+        }
+
         [Fact]
         public void CostCentreReturnEditedToNoCostLeavesNoOldVoucherLines()
         {

@@ -101,7 +101,7 @@ namespace Welvevik.MODEL.DA
                                         TheReceiptHeaderDATA.TheReceiptDetail.Add(TheReceiptDetailDATA);
                                     }
                                 }
-                                catch (Exception ex1) { TheReceiptHeaderDATA.TheReceiptDetail.Clear(); }
+                                catch (Exception ex1) { TheReceiptHeaderDATA.TheReceiptDetail.Clear(); XtraMessageBox.Show(ex1.Message); }
                             }
                         }
                     }
