@@ -201,6 +201,15 @@ namespace Welvevik.Tests
                 rows(new InvoiceEditedDestDA().FindDataSetTopInvoiceDTO(" where dbo.InvoiceEditedDest.InvoiceEditedDestId = " + dest)) });
         }
 
+        /// <summary> the edited sales of one user are listed, their lines' query failing on the user's column shown, not a crash </summary>
+        [Fact]
+        public void EditedSalesOfOneUserAreListed()
+        {
+            int source = Id("insert into InvoiceEditedSource (StatusId, UserId, InvoiceType, InvoiceNumber, EditedDate, EditedTime, EditedByUser) values (1, 1, 'F', 95, getdate(), N'10:56', 1)");
+            var listed = new InvoiceEditedSourceDA().FindDataSetDTO(" where dbo.Users.UserId = 1 and dbo.InvoiceEditedSource.InvoiceEditedSourceId = " + source);
+            Assert.Equal(1, listed.Tables["InvoiceEditedSourceDT"].Rows.Count);
+        }
+
         /// <summary> a scale's receipt with a line the program cannot read says so, not silently empty </summary>
         [Fact]
         public void ScaleReceiptWithAnUnreadableLineSaysSo()

@@ -318,6 +318,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message);
+                        return ds;
                     }
                 }
                 #endregion
@@ -343,6 +344,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message);
+                        return ds;
                     }
                 }
                 #endregion
