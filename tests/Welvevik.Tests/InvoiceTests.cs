@@ -201,6 +201,15 @@ namespace Welvevik.Tests
                 rows(new InvoiceEditedDestDA().FindDataSetTopInvoiceDTO(" where dbo.InvoiceEditedDest.InvoiceEditedDestId = " + dest)) });
         }
 
+        /// <summary> a sales invoice's before-copy without lines is listed with its profit, not a crash </summary>
+        [Fact]
+        public void EditedSaleWithoutLinesIsListedWithItsProfit()
+        {
+            int source = Id("insert into InvoiceEditedSource (StatusId, UserId, InvoiceType, InvoiceNumber, TotalCharge, TotalDiscount, EditedDate, EditedTime, EditedByUser) values (1, 1, 'F', 96, 300, 100, getdate(), N'10:56', 1)");
+            var listed = new InvoiceEditedSourceDA().FindDataSetDTO(" where dbo.InvoiceEditedSource.InvoiceEditedSourceId = " + source);
+            Assert.Equal(200m, Convert.ToDecimal(listed.Tables["InvoiceEditedSourceDT"].Rows[0]["SoodByPurchasePrice"]));
+        }
+
         /// <summary> the edited sales of one user are listed, their lines' query failing on the user's column shown, not a crash </summary>
         [Fact]
         public void EditedSalesOfOneUserAreListed()

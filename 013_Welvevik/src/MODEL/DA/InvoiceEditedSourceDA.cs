@@ -388,8 +388,10 @@ namespace Welvevik.MODEL.DA
                     decimal TotalCharge = Convert.ToDecimal(ds.Tables["InvoiceEditedSourceDT"].Rows[i]["TotalCharge"]);
                     decimal TotalDiscount = Convert.ToDecimal(ds.Tables["InvoiceEditedSourceDT"].Rows[i]["TotalDiscount"]);
 
-                    decimal SoodByPurchasePrice1 = Convert.ToDecimal(ds.Tables["InvoiceEditedSourceItemDT"].Compute("SUM(SoodByPurchasePrice)", "InvoiceEditedSourceId=" + InvoiceEditedSourceId));
-                    decimal SoodByAvePurchasePrice2 = Convert.ToDecimal(ds.Tables["InvoiceEditedSourceItemDT"].Compute("SUM(SoodByAvePurchasePrice)", "InvoiceEditedSourceId=" + InvoiceEditedSourceId));
+                    object _PurchaseSum = ds.Tables["InvoiceEditedSourceItemDT"].Compute("SUM(SoodByPurchasePrice)", "InvoiceEditedSourceId=" + InvoiceEditedSourceId);
+                    decimal SoodByPurchasePrice1 = _PurchaseSum == DBNull.Value ? 0m : Convert.ToDecimal(_PurchaseSum);
+                    object _AvePurchaseSum = ds.Tables["InvoiceEditedSourceItemDT"].Compute("SUM(SoodByAvePurchasePrice)", "InvoiceEditedSourceId=" + InvoiceEditedSourceId);
+                    decimal SoodByAvePurchasePrice2 = _AvePurchaseSum == DBNull.Value ? 0m : Convert.ToDecimal(_AvePurchaseSum);
 
                     ds.Tables["InvoiceEditedSourceDT"].Rows[i]["SoodByPurchasePrice"] = SoodByPurchasePrice1 + TotalCharge - TotalDiscount;
                     ds.Tables["InvoiceEditedSourceDT"].Rows[i]["SoodByAvePurchasePrice"] = SoodByAvePurchasePrice2 + TotalCharge - TotalDiscount;
