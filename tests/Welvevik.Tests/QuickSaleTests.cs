@@ -94,6 +94,44 @@ namespace Welvevik.Tests
             Assert.Equal(3000m, new SpeedInvoiceDA().SumNaghdBarghashtiOfUserId(cashier, "", ""));
         }
 
+        /// <summary> a courier's archived quick sale is summed in the sales summary filtered by that courier </summary>
+        [Fact]
+        public void ArchivedQuickSaleOfACourierIsInTheCouriersSalesSummary()
+        {
+            int uom = Id("insert into UOM (UOMName) values (N'عدد')");
+            int anbar = Id("insert into Anbar (AnbarName) values (N'فروشگاه 89')");
+            int product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice) values (N'قند', 'P-89', " + uom + ", " + anbar + ", 1000)");
+            db.Scalar("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 10)");
+            int customer = Id("insert into Customer (CustomerCode, FullName) values ('C-89', N'مشتری پیک')");
+            int courier = Id("insert into Customer (CustomerCode, FullName) values ('V-89', N'پیک')");
+            var sale = new SpeedInvoiceDATA
+            {
+                CustomerId = customer, InvoiceVasetehId = courier, UserId = 1, StatusId = 1, InvoiceType = 'S',
+                StartDate = DateTime.Today, StartTime = "13:09:00", FNaghd = 2000, SubTotalPrice = 2000, TotalPrice = 2000, TotalProduct = 2
+            };
+            sale.theSpeedInvoiceItem.Add(new SpeedInvoiceItemDATA
+            {
+                ProductId = product, AnbarId = anbar, UOMId = uom, BaseUOMId = uom, ProductCode = "P-89",
+                Few = 2, FewInUOM = 1, Price = 1000, SubTotalPrice = 2000, TotalPrice = 2000
+            });
+            var speedInvoiceDA = new SpeedInvoiceDA();
+            int id = speedInvoiceDA.Insert(sale);
+            Assert.True(id > 0, string.Join("\n", db.Messages));
+            // archived as the till approval's invoice does (InvoiceDA.ArchiveQuickSales)
+            using (var con = new System.Data.SqlClient.SqlConnection(db.ConStr))
+            using (var cmd = new System.Data.SqlClient.SqlCommand { Connection = con })
+            {
+                con.Open();
+                cmd.Transaction = con.BeginTransaction();
+                new OldSpeedInvoiceDA().Insert(speedInvoiceDA.ConvertSpeedInvoiceDataToOldSpeedInvioceData(id, cmd), cmd);
+                cmd.Transaction.Commit();
+            }
+
+            var summary = new OldSpeedInvoiceDA().KholaseFYWithDetail(DateTime.Today, DateTime.Today, 0, courier, new System.Collections.Generic.List<int>());
+            // its first row the sales' (فروش), the second the returns'
+            Assert.Equal(2000m, Convert.ToDecimal(summary.Tables["اطلاعات فاکتور"].Rows[0]["SumTotalPrice"]));
+        }
+
         /// <summary> a quick sale saved into another company's database lands there, not in this one </summary>
         [Fact]
         public void QuickSaleSavedInAnotherDatabaseLandsThere()

@@ -1118,9 +1118,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                                             " isnull(SUM(dbo.OldSpeedInvoiceItem.DiscountValue) ,0) AS SumTakhfifSatri,  isnull(SUM(dbo.OldSpeedInvoiceItem.Maliat),0)  AS SumMaliati, " +
                                             " isnull(SUM(dbo.OldSpeedInvoiceItem.Avarez) ,0) AS SumAvarez,  isnull(SUM(dbo.OldSpeedInvoiceItem.TotalPrice),0)  AS SumTotalPrice, 0 as TakhfifKolli,0 as EzafatKolli , 0 as KhalesKolli  " +
                             "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceItem ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceItem.OldSpeedInvoiceId " +
-                            " INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND  " +
-                            "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND  " +
-                            "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
+                            " INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.OldSpeedInvoiceId " +
                             " WHERE     (dbo.OldSpeedInvoice.InvoiceType = 'S' OR  dbo.OldSpeedInvoice.InvoiceType = 'D') " +
                             " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") +
                             "') AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "')" + WhereSPOfCustomer +
@@ -1133,9 +1131,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                                 "isnull(SUM(dbo.OldSpeedInvoiceItem.TotalPrice) ,0) AS SumTotalPrice, 0 as TakhfifKolli,0 as EzafatKolli , 0 as KhalesKolli " +
                             "FROM         dbo.OldSpeedInvoice INNER JOIN " +
                             "dbo.OldSpeedInvoiceItem ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceItem.OldSpeedInvoiceId " +
-                            " INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND  " +
-                            "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND  " +
-                            "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
+                            " INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.OldSpeedInvoiceId " +
                             " WHERE     (dbo.OldSpeedInvoice.InvoiceType = 'W' ) " +
                             " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") +
                             "') AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "')" + WhereSPOfCustomer;
