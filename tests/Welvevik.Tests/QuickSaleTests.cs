@@ -129,7 +129,8 @@ namespace Welvevik.Tests
 
             var summary = new OldSpeedInvoiceDA().KholaseFYWithDetail(DateTime.Today, DateTime.Today, 0, courier, new System.Collections.Generic.List<int>());
             // its first row the sales' (فروش), the second the returns'
-            Assert.Equal(2000m, Convert.ToDecimal(summary.Tables["اطلاعات فاکتور"].Rows[0]["SumTotalPrice"]));
+            var sales = summary.Tables["اطلاعات فاکتور"].Rows[0];
+            Assert.Equal(new[] { 2000m, 1m, 2000m }, new[] { Convert.ToDecimal(sales["SumTotalPrice"]), Convert.ToDecimal(sales["SumFew"]), Convert.ToDecimal(sales["SumFNaghd"]) });
         }
 
         /// <summary> a quick sale saved into another company's database lands there, not in this one </summary>

@@ -1177,9 +1177,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                     else
                         theCommand1.CommandText =
                          "SELECT  COUNT(dbo.OldSpeedInvoice.SpeedInvoiceId) AS ForoshSumFew  " +
-                         "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND  " +
-                        "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND  " +
-                        "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
+                         "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.OldSpeedInvoiceId " +
                          "WHERE     (InvoiceType = 'S' OR  InvoiceType = 'D') " +
                         "AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") +
                         "') AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "')" + WhereSPOfCustomer;
@@ -1219,9 +1217,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                     else
                         theCommand1.CommandText =
                          "SELECT   COUNT(dbo.OldSpeedInvoice.SpeedInvoiceId) AS BargashtazForoshSumFew  " +
-                         "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND  " +
-                        "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND  " +
-                        "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
+                         "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.OldSpeedInvoiceId " +
                          "WHERE     (InvoiceType = 'W' ) " +
                         " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") + "') " +
                         " AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "')" + WhereSPOfCustomer;
@@ -1270,9 +1266,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                     else
                         theCommand1.CommandText =
                            "SELECT     ISNULL(SUM(TotalDiscount), 0) AS TotalDiscount  " +
-                           "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND  " +
-                            "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND  " +
-                            "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
+                           "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.OldSpeedInvoiceId " +
                            " WHERE     (dbo.OldSpeedInvoice.InvoiceType = 'S' OR  dbo.OldSpeedInvoice.InvoiceType = 'D')  " +
                           "AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") +
                           "') AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "')" + WhereSPOfCustomer;
@@ -1313,9 +1307,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                     else
                         theCommand1.CommandText =
                               "SELECT     ISNULL(SUM(TotalCharge), 0) AS TotalCharge  " +
-                              "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND  " +
-                               "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND  " +
-                               "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
+                              "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.OldSpeedInvoiceId " +
                               "WHERE     (dbo.OldSpeedInvoice.InvoiceType = 'S' OR  dbo.OldSpeedInvoice.InvoiceType = 'D')  " +
                                            "AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") +
                                            "') AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "')" + WhereSPOfCustomer;
@@ -1355,9 +1347,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                     else
                         theCommand1.CommandText =
                            "SELECT     ISNULL(SUM(TotalDiscount), 0) AS TotalDiscount  " +
-                           "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND  " +
-                            "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND  " +
-                            "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
+                           "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.OldSpeedInvoiceId " +
                            "WHERE     (dbo.OldSpeedInvoice.InvoiceType = 'W' ) " +
                          "AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") +
                          "') AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "')" + WhereSPOfCustomer;
@@ -1398,9 +1388,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                     else
                         theCommand1.CommandText =
                               "SELECT     ISNULL(SUM(TotalCharge), 0) AS TotalCharge  " +
-                              "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND  " +
-                               "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND  " +
-                               "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
+                              "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.OldSpeedInvoiceId " +
                               "WHERE     (dbo.OldSpeedInvoice.InvoiceType = 'W' ) " +
                            "AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") +
                           "') AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "')" + WhereSPOfCustomer;
@@ -1449,9 +1437,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                             "SELECT     TOP (100) PERCENT COUNT(DISTINCT dbo.OldSpeedInvoiceItem.OldSpeedInvoiceId) AS SumFewInvoiceFWithRowDiscount  " +
                             "FROM         dbo.OldSpeedInvoice INNER JOIN " +
                             "dbo.OldSpeedInvoiceItem ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceItem.OldSpeedInvoiceId " +
-                            " INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND  " +
-                            "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND  " +
-                            "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
+                            " INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.OldSpeedInvoiceId " +
                           "WHERE  (dbo.OldSpeedInvoice.InvoiceType = 'S' OR dbo.OldSpeedInvoice.InvoiceType = 'D' ) " +
                            "AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") +
                           "') AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") +
@@ -1497,9 +1483,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                              "SELECT     TOP (100) PERCENT COUNT(DISTINCT dbo.OldSpeedInvoiceItem.OldSpeedInvoiceId) AS SumFewInvoiceYWithRowDiscount  " +
                              "FROM         dbo.OldSpeedInvoice INNER JOIN " +
                              "dbo.OldSpeedInvoiceItem ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceItem.OldSpeedInvoiceId  " +
-                             "INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND  " +
-                               "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND  " +
-                               "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
+                             "INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.OldSpeedInvoiceId " +
                              "WHERE  (dbo.OldSpeedInvoice.InvoiceType = 'W'  ) " +
                           "AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") +
                           "') AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") +
@@ -1548,9 +1532,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                         theCommand1.CommandText =
                       "SELECT     COUNT(SpeedInvoiceId) AS SumFewInvoiceFWithTotalDiscount  " +
                       "FROM         (SELECT     dbo.OldSpeedInvoice.SpeedInvoiceId, dbo.OldSpeedInvoice.StartDate, dbo.OldSpeedInvoice.StartTime   " +
-                      "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND  " +
-                        "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND  " +
-                        "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
+                      "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.OldSpeedInvoiceId " +
                       "WHERE     (InvoiceType = 'S' OR InvoiceType = 'D') AND  (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") +
                       "') AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "')  AND (TotalDiscount > 0)" + WhereSPOfCustomer +
                       "  GROUP BY dbo.OldSpeedInvoice.SpeedInvoiceId, dbo.OldSpeedInvoice.StartDate, dbo.OldSpeedInvoice.StartTime) AS derivedtbl_1 ";
@@ -1593,9 +1575,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                         theCommand1.CommandText =
                          "SELECT     COUNT(SpeedInvoiceId) AS SumFewInvoiceYWithTotalDiscount  " +
                          "FROM         (SELECT     dbo.OldSpeedInvoice.SpeedInvoiceId, dbo.OldSpeedInvoice.StartDate, dbo.OldSpeedInvoice.StartTime   " +
-                         "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND  " +
-                        "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND  " +
-                        "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
+                         "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.OldSpeedInvoiceId " +
                          "WHERE     (InvoiceType = 'W') AND  (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") +
                          "') AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "')  AND (TotalDiscount > 0)" + WhereSPOfCustomer +
                          "  GROUP BY dbo.OldSpeedInvoice.SpeedInvoiceId, dbo.OldSpeedInvoice.StartDate, dbo.OldSpeedInvoice.StartTime) AS derivedtbl_1 ";
@@ -1645,9 +1625,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                         theCommand1.CommandText =
                             "SELECT     ISNULL(SUM(FNaghd), 0) AS SumFNaghd, ISNULL(SUM(Fcart), 0) AS SumFcart,  0 AS SumFCheck, " +
                                           "ISNULL(SUM(FNesieh), 0) AS SumFNesieh  " +
-                            "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND  " +
-                              "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND  " +
-                              "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
+                            "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.OldSpeedInvoiceId " +
                             "WHERE  (dbo.OldSpeedInvoice.InvoiceType = 'S' OR dbo.OldSpeedInvoice.InvoiceType = 'D' ) " +
                              "AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") +
                           "') AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "')" + WhereSPOfCustomer;
@@ -1704,9 +1682,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                         theCommand1.CommandText =
                            "SELECT     ISNULL(SUM(FNaghd), 0) AS SumYNaghd, ISNULL(SUM(Fcart), 0) AS SumYcart,  0 AS SumYCheck, " +
                            "ISNULL(SUM(FNesieh), 0) AS SumYNesieh  " +
-                            "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND  " +
-                              "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND  " +
-                              "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
+                            "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.OldSpeedInvoiceId " +
                             "WHERE  (dbo.OldSpeedInvoice.InvoiceType = 'W' ) " +
                              "AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") +
                           "') AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "')" + WhereSPOfCustomer;
@@ -1758,9 +1734,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                     else
                         theCommand1.CommandText =
                              " SELECT     ISNULL(SUM(GerdShodeh), 0) AS SumFGerdShodeh " +
-                            "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND  " +
-                              "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND  " +
-                              "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
+                            "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.OldSpeedInvoiceId " +
                             "WHERE  (dbo.OldSpeedInvoice.InvoiceType = 'S' OR dbo.OldSpeedInvoice.InvoiceType = 'D' ) " +
                              "AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") +
                           "') AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "')" + WhereSPOfCustomer;
@@ -1802,9 +1776,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                     else
                         theCommand1.CommandText =
                              " SELECT     ISNULL(SUM(GerdShodeh), 0) AS SumYGerdShodeh " +
-                              "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND  " +
-                              "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND  " +
-                              "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
+                              "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.OldSpeedInvoiceId " +
                             "WHERE  (dbo.OldSpeedInvoice.InvoiceType = 'W' ) " +
                            "AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") +
                           "') AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "')" + WhereSPOfCustomer;
