@@ -94,6 +94,23 @@ namespace Welvevik.Tests
             Assert.Equal(3000m, new SpeedInvoiceDA().SumNaghdBarghashtiOfUserId(cashier, "", ""));
         }
 
+        /// <summary> saves the quick sale and archives it as the till approval's invoice does (InvoiceDA.ArchiveQuickSales) </summary>
+        long Archive(SpeedInvoiceDATA sale)
+        {
+            var speedInvoiceDA = new SpeedInvoiceDA();
+            int id = speedInvoiceDA.Insert(sale);
+            Assert.True(id > 0, string.Join("\n", db.Messages));
+            using (var con = new System.Data.SqlClient.SqlConnection(db.ConStr))
+            using (var cmd = new System.Data.SqlClient.SqlCommand { Connection = con })
+            {
+                con.Open();
+                cmd.Transaction = con.BeginTransaction();
+                long oldId = new OldSpeedInvoiceDA().Insert(speedInvoiceDA.ConvertSpeedInvoiceDataToOldSpeedInvioceData(id, cmd), cmd);
+                cmd.Transaction.Commit();
+                return oldId;
+            }
+        }
+
         /// <summary> a courier's archived quick sale is summed in the sales summary filtered by that courier </summary>
         [Fact]
         public void ArchivedQuickSaleOfACourierIsInTheCouriersSalesSummary()
@@ -114,23 +131,27 @@ namespace Welvevik.Tests
                 ProductId = product, AnbarId = anbar, UOMId = uom, BaseUOMId = uom, ProductCode = "P-89",
                 Few = 2, FewInUOM = 1, Price = 1000, SubTotalPrice = 2000, TotalPrice = 2000
             });
-            var speedInvoiceDA = new SpeedInvoiceDA();
-            int id = speedInvoiceDA.Insert(sale);
-            Assert.True(id > 0, string.Join("\n", db.Messages));
-            // archived as the till approval's invoice does (InvoiceDA.ArchiveQuickSales)
-            using (var con = new System.Data.SqlClient.SqlConnection(db.ConStr))
-            using (var cmd = new System.Data.SqlClient.SqlCommand { Connection = con })
-            {
-                con.Open();
-                cmd.Transaction = con.BeginTransaction();
-                new OldSpeedInvoiceDA().Insert(speedInvoiceDA.ConvertSpeedInvoiceDataToOldSpeedInvioceData(id, cmd), cmd);
-                cmd.Transaction.Commit();
-            }
+            Archive(sale);
 
             var summary = new OldSpeedInvoiceDA().KholaseFYWithDetail(DateTime.Today, DateTime.Today, 0, courier, new System.Collections.Generic.List<int>());
             // its first row the sales' (فروش), the second the returns'
             var sales = summary.Tables["اطلاعات فاکتور"].Rows[0];
             Assert.Equal(new[] { 2000m, 1m, 2000m }, new[] { Convert.ToDecimal(sales["SumTotalPrice"]), Convert.ToDecimal(sales["SumFew"]), Convert.ToDecimal(sales["SumFNaghd"]) });
+        }
+
+        /// <summary> an archived quick sale without a courier is read back as a quick sale </summary>
+        [Fact]
+        public void ArchivedQuickSaleWithoutACourierIsReadBackAsAQuickSale()
+        {
+            int customer = Id("insert into Customer (CustomerCode, FullName) values ('C-90', N'مشتری بایگانی')");
+            long oldId = Archive(new SpeedInvoiceDATA
+            {
+                CustomerId = customer, UserId = 1, StatusId = 1, InvoiceType = 'S', StartDate = DateTime.Today, StartTime = "13:10:00",
+                FNaghd = 1000, SubTotalPrice = 1000, TotalPrice = 1000, TotalProduct = 1
+            });
+            var oldSpeedInvoiceDA = new OldSpeedInvoiceDA();
+            SpeedInvoiceDATA read = oldSpeedInvoiceDA.ConvertOldSpeedInvoiceToSpeedInvoice(oldSpeedInvoiceDA.GetByIdByDapper(oldId));
+            Assert.Equal(new[] { customer, 1000 }, new[] { read.CustomerId, (int)read.TotalPrice });
         }
 
         /// <summary> a quick sale saved into another company's database lands there, not in this one </summary>

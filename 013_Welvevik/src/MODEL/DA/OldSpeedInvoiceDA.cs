@@ -1954,7 +1954,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
             }
 
             //make Vaseteh
-            if (myOldData.TheOldSpeedInvoiceVaseteh.OldSpeedInvoiceId > 0)
+            if (myOldData.TheOldSpeedInvoiceVaseteh != null && myOldData.TheOldSpeedInvoiceVaseteh.OldSpeedInvoiceId > 0)
             {
                 // make speed invoice Vaseteh
                 SpeedInvoiceVasetehDATA theInvoiceVASTData = new SpeedInvoiceVasetehDATA();
