@@ -210,6 +210,15 @@ namespace Welvevik.Tests
             Assert.Equal(200m, Convert.ToDecimal(listed.Tables["InvoiceEditedSourceDT"].Rows[0]["SoodByPurchasePrice"]));
         }
 
+        /// <summary> a deleted sales invoice without lines is listed with its profit, not a crash </summary>
+        [Fact]
+        public void DeletedSaleWithoutLinesIsListedWithItsProfit()
+        {
+            int deleted = Id("insert into InvoiceDeleted (StatusId, UserId, InvoiceType, InvoiceNumber, TotalCharge, TotalDiscount, DeletedDate, DeletedTime, DelByUser) values (1, 1, 'F', 96, 300, 100, getdate(), N'10:56', 1)");
+            var listed = new InvoiceDeletedDA().FindDataSetDTO(" where dbo.InvoiceDeleted.InvoiceDeletedId = " + deleted);
+            Assert.Equal(200m, Convert.ToDecimal(listed.Tables["InvoiceDeletedDT"].Rows[0]["SoodByPurchasePrice"]));
+        }
+
         /// <summary> the edited sales of one user are listed, their lines' query failing on the user's column shown, not a crash </summary>
         [Fact]
         public void EditedSalesOfOneUserAreListed()

@@ -599,9 +599,11 @@ dbo.InvoiceDeletedItem ON dbo.InvoiceDeletedItem.InvoiceDeletedItemId=
                     decimal TotalCharge = Convert.ToDecimal(TheDataSetER.Tables["InvoiceDeletedDT"].Rows[i]["TotalCharge"]);
                     decimal TotalDiscount = Convert.ToDecimal(TheDataSetER.Tables["InvoiceDeletedDT"].Rows[i]["TotalDiscount"]);
 
-                    decimal SoodByPurchasePrice = Convert.ToDecimal(TheDataSetER.Tables["InvoiceDeletedItemDT"].Compute("SUM(SoodByPurchasePrice)", "InvoiceDeletedId=" + InvoiceDeletedId));
+                    object _PurchaseSum = TheDataSetER.Tables["InvoiceDeletedItemDT"].Compute("SUM(SoodByPurchasePrice)", "InvoiceDeletedId=" + InvoiceDeletedId);
+                    decimal SoodByPurchasePrice = _PurchaseSum == DBNull.Value ? 0m : Convert.ToDecimal(_PurchaseSum);
 
-                    decimal SoodByAvePurchasePrice = Convert.ToDecimal(TheDataSetER.Tables["InvoiceDeletedItemDT"].Compute("SUM(SoodByAvePurchasePrice)", "InvoiceDeletedId=" + InvoiceDeletedId));
+                    object _AvePurchaseSum = TheDataSetER.Tables["InvoiceDeletedItemDT"].Compute("SUM(SoodByAvePurchasePrice)", "InvoiceDeletedId=" + InvoiceDeletedId);
+                    decimal SoodByAvePurchasePrice = _AvePurchaseSum == DBNull.Value ? 0m : Convert.ToDecimal(_AvePurchaseSum);
 
                     TheDataSetER.Tables["InvoiceDeletedDT"].Rows[i]["SoodByPurchasePrice"] = SoodByPurchasePrice + TotalCharge - TotalDiscount;
                     TheDataSetER.Tables["InvoiceDeletedDT"].Rows[i]["SoodByAvePurchasePrice"] = SoodByAvePurchasePrice + TotalCharge - TotalDiscount;
