@@ -493,8 +493,10 @@ namespace Welvevik.MODEL.DA
                     decimal charge = Convert.ToDecimal(theDataSet.Tables["InvoiceEditedDestDT"].Rows[i]["TotalCharge"]);
                     decimal Discount = Convert.ToDecimal(theDataSet.Tables["InvoiceEditedDestDT"].Rows[i]["TotalDiscount"]);
 
-                    decimal tempSoodPurchasePrice = Convert.ToDecimal(theDataSet.Tables["InvoiceEditedDestItemDT"].Compute("SUM(SoodByPurchasePrice)", "InvoiceEditedDestId=" + tempId));
-                    decimal tempSoodPurchasePriceAve = Convert.ToDecimal(theDataSet.Tables["InvoiceEditedDestItemDT"].Compute("SUM(SoodByAvePurchasePrice)", "InvoiceEditedDestId=" + tempId));
+                    object _PurchaseSum = theDataSet.Tables["InvoiceEditedDestItemDT"].Compute("SUM(SoodByPurchasePrice)", "InvoiceEditedDestId=" + tempId);
+                    decimal tempSoodPurchasePrice = _PurchaseSum == DBNull.Value ? 0m : Convert.ToDecimal(_PurchaseSum);
+                    object _AvePurchaseSum = theDataSet.Tables["InvoiceEditedDestItemDT"].Compute("SUM(SoodByAvePurchasePrice)", "InvoiceEditedDestId=" + tempId);
+                    decimal tempSoodPurchasePriceAve = _AvePurchaseSum == DBNull.Value ? 0m : Convert.ToDecimal(_AvePurchaseSum);
 
 
 
