@@ -352,8 +352,10 @@ namespace Welvevik.MODEL.DA
                     Int32 _SpeedInvoiceId = Convert.ToInt32(RC.Tables["SpeedInvoiceDT"].Rows[i]["SpeedInvoiceId"]);
                     decimal Charge = Convert.ToDecimal(RC.Tables["SpeedInvoiceDT"].Rows[i]["TotalCharge"]);
                     decimal TotalDiscount = Convert.ToDecimal(RC.Tables["SpeedInvoiceDT"].Rows[i]["TotalDiscount"]);
-                    decimal TempSoodByPurchasePrice = Convert.ToDecimal(RC.Tables["SpeedInvoiceItemDT"].Compute("SUM(SoodByPurchasePrice)", "SpeedInvoiceId=" + _SpeedInvoiceId));
-                    decimal TempSoodByAvePurchasePrice = Convert.ToDecimal(RC.Tables["SpeedInvoiceItemDT"].Compute("SUM(SoodByAvePurchasePrice)", "SpeedInvoiceId=" + _SpeedInvoiceId));
+                    object _PurchaseSum = RC.Tables["SpeedInvoiceItemDT"].Compute("SUM(SoodByPurchasePrice)", "SpeedInvoiceId=" + _SpeedInvoiceId);
+                    decimal TempSoodByPurchasePrice = _PurchaseSum == DBNull.Value ? 0m : Convert.ToDecimal(_PurchaseSum);
+                    object _AvePurchaseSum = RC.Tables["SpeedInvoiceItemDT"].Compute("SUM(SoodByAvePurchasePrice)", "SpeedInvoiceId=" + _SpeedInvoiceId);
+                    decimal TempSoodByAvePurchasePrice = _AvePurchaseSum == DBNull.Value ? 0m : Convert.ToDecimal(_AvePurchaseSum);
                     RC.Tables["SpeedInvoiceDT"].Rows[i]["SoodByPurchasePrice"] = TempSoodByPurchasePrice + Charge - TotalDiscount;
                     RC.Tables["SpeedInvoiceDT"].Rows[i]["SoodByAvePurchasePrice"] = TempSoodByAvePurchasePrice + Charge - TotalDiscount;
                 }
