@@ -84,8 +84,10 @@ namespace Welvevik.MODEL.DA
                     int SpeedInvoiceId = Convert.ToInt32(MyDataSet.Tables["SpeedInvoiceDT"].Rows[i]["SpeedInvoiceId"]);
                     decimal TotalCharge = Convert.ToDecimal(MyDataSet.Tables["SpeedInvoiceDT"].Rows[i]["TotalCharge"]);
                     decimal TotalDiscount = Convert.ToDecimal(MyDataSet.Tables["SpeedInvoiceDT"].Rows[i]["TotalDiscount"]);
-                    decimal Sood1 = Convert.ToDecimal(MyDataSet.Tables["SpeedInvoiceItemDT"].Compute("SUM(SoodByPurchasePrice)", "SpeedInvoiceId=" + SpeedInvoiceId));
-                    decimal Sood2 = Convert.ToDecimal(MyDataSet.Tables["SpeedInvoiceItemDT"].Compute("SUM(SoodByAvePurchasePrice)", "SpeedInvoiceId=" + SpeedInvoiceId));
+                    object _PurchaseSum = MyDataSet.Tables["SpeedInvoiceItemDT"].Compute("SUM(SoodByPurchasePrice)", "SpeedInvoiceId=" + SpeedInvoiceId);
+                    decimal Sood1 = _PurchaseSum == DBNull.Value ? 0m : Convert.ToDecimal(_PurchaseSum);
+                    object _AvePurchaseSum = MyDataSet.Tables["SpeedInvoiceItemDT"].Compute("SUM(SoodByAvePurchasePrice)", "SpeedInvoiceId=" + SpeedInvoiceId);
+                    decimal Sood2 = _AvePurchaseSum == DBNull.Value ? 0m : Convert.ToDecimal(_AvePurchaseSum);
                     MyDataSet.Tables["SpeedInvoiceDT"].Rows[i]["SoodByPurchasePrice"] = Sood1 + TotalCharge - TotalDiscount;
                     MyDataSet.Tables["SpeedInvoiceDT"].Rows[i]["SoodByAvePurchasePrice"] = Sood2 + TotalCharge - TotalDiscount;
                 }
