@@ -436,6 +436,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message);
+                        return theDataSet;
                     }
 
                 }
