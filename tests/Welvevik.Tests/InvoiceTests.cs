@@ -201,6 +201,44 @@ namespace Welvevik.Tests
                 rows(new InvoiceEditedDestDA().FindDataSetTopInvoiceDTO(" where dbo.InvoiceEditedDest.InvoiceEditedDestId = " + dest)) });
         }
 
+        /// <summary> a sales invoice's before-copy without lines is listed with its profit, not a crash </summary>
+        [Fact]
+        public void EditedSaleWithoutLinesIsListedWithItsProfit()
+        {
+            int source = Id("insert into InvoiceEditedSource (StatusId, UserId, InvoiceType, InvoiceNumber, TotalCharge, TotalDiscount, EditedDate, EditedTime, EditedByUser) values (1, 1, 'F', 96, 300, 100, getdate(), N'10:56', 1)");
+            var listed = new InvoiceEditedSourceDA().FindDataSetDTO(" where dbo.InvoiceEditedSource.InvoiceEditedSourceId = " + source);
+            Assert.Equal(200m, Convert.ToDecimal(listed.Tables["InvoiceEditedSourceDT"].Rows[0]["SoodByPurchasePrice"]));
+        }
+
+        /// <summary> a deleted sales invoice without lines is listed with its profit, not a crash </summary>
+        [Fact]
+        public void DeletedSaleWithoutLinesIsListedWithItsProfit()
+        {
+            int deleted = Id("insert into InvoiceDeleted (StatusId, UserId, InvoiceType, InvoiceNumber, TotalCharge, TotalDiscount, DeletedDate, DeletedTime, DelByUser) values (1, 1, 'F', 96, 300, 100, getdate(), N'10:56', 1)");
+            var listed = new InvoiceDeletedDA().FindDataSetDTO(" where dbo.InvoiceDeleted.InvoiceDeletedId = " + deleted);
+            Assert.Equal(200m, Convert.ToDecimal(listed.Tables["InvoiceDeletedDT"].Rows[0]["SoodByPurchasePrice"]));
+        }
+
+        /// <summary> the edited sales of one user are listed, their lines' query failing on the user's column shown, not a crash </summary>
+        [Fact]
+        public void EditedSalesOfOneUserAreListed()
+        {
+            int source = Id("insert into InvoiceEditedSource (StatusId, UserId, InvoiceType, InvoiceNumber, EditedDate, EditedTime, EditedByUser) values (1, 1, 'F', 95, getdate(), N'10:56', 1)");
+            var listed = new InvoiceEditedSourceDA().FindDataSetDTO(" where dbo.Users.UserId = 1 and dbo.InvoiceEditedSource.InvoiceEditedSourceId = " + source);
+            Assert.Equal(1, listed.Tables["InvoiceEditedSourceDT"].Rows.Count);
+        }
+
+        /// <summary> a scale's receipt with a line the program cannot read says so, not silently empty </summary>
+        [Fact]
+        public void ScaleReceiptWithAnUnreadableLineSaysSo()
+        {
+            int header = Id("insert into ReceiptHeader (Serial_no, Receipt_no, Workstation_number, BeforeScaned) values (8401, 84, 3, 0)");
+            db.Scalar("insert into ReceiptDetail (HeaderRowID, Item_no, Product_id, Name, Price, Weight_quantity, Unit) values (" + header + ", 1, 5, N'قند', NULL, 2, N'Q')");
+            int before = db.Messages.Count;
+            var receipt = new ReceiptHeaderDA().GetByReceipt_no_Serial_no(8401, 84, 3);
+            Assert.True(receipt.TheReceiptDetail.Count > 0 || db.Messages.Count > before, "the receipt's unread line was dropped without a word");
+        }
+
         [Fact]
         public void CostCentreReturnEditedToNoCostLeavesNoOldVoucherLines()
         {

@@ -94,6 +94,66 @@ namespace Welvevik.Tests
             Assert.Equal(3000m, new SpeedInvoiceDA().SumNaghdBarghashtiOfUserId(cashier, "", ""));
         }
 
+        /// <summary> saves the quick sale and archives it as the till approval's invoice does (InvoiceDA.ArchiveQuickSales) </summary>
+        long Archive(SpeedInvoiceDATA sale)
+        {
+            var speedInvoiceDA = new SpeedInvoiceDA();
+            int id = speedInvoiceDA.Insert(sale);
+            Assert.True(id > 0, string.Join("\n", db.Messages));
+            using (var con = new System.Data.SqlClient.SqlConnection(db.ConStr))
+            using (var cmd = new System.Data.SqlClient.SqlCommand { Connection = con })
+            {
+                con.Open();
+                cmd.Transaction = con.BeginTransaction();
+                long oldId = new OldSpeedInvoiceDA().Insert(speedInvoiceDA.ConvertSpeedInvoiceDataToOldSpeedInvioceData(id, cmd), cmd);
+                cmd.Transaction.Commit();
+                return oldId;
+            }
+        }
+
+        /// <summary> a courier's archived quick sale is summed in the sales summary filtered by that courier </summary>
+        [Fact]
+        public void ArchivedQuickSaleOfACourierIsInTheCouriersSalesSummary()
+        {
+            int uom = Id("insert into UOM (UOMName) values (N'عدد')");
+            int anbar = Id("insert into Anbar (AnbarName) values (N'فروشگاه 89')");
+            int product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice) values (N'قند', 'P-89', " + uom + ", " + anbar + ", 1000)");
+            db.Scalar("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 10)");
+            int customer = Id("insert into Customer (CustomerCode, FullName) values ('C-89', N'مشتری پیک')");
+            int courier = Id("insert into Customer (CustomerCode, FullName) values ('V-89', N'پیک')");
+            var sale = new SpeedInvoiceDATA
+            {
+                CustomerId = customer, InvoiceVasetehId = courier, UserId = 1, StatusId = 1, InvoiceType = 'S',
+                StartDate = DateTime.Today, StartTime = "13:09:00", FNaghd = 2000, SubTotalPrice = 2000, TotalPrice = 2000, TotalProduct = 2
+            };
+            sale.theSpeedInvoiceItem.Add(new SpeedInvoiceItemDATA
+            {
+                ProductId = product, AnbarId = anbar, UOMId = uom, BaseUOMId = uom, ProductCode = "P-89",
+                Few = 2, FewInUOM = 1, Price = 1000, SubTotalPrice = 2000, TotalPrice = 2000
+            });
+            Archive(sale);
+
+            var summary = new OldSpeedInvoiceDA().KholaseFYWithDetail(DateTime.Today, DateTime.Today, 0, courier, new System.Collections.Generic.List<int>());
+            // its first row the sales' (فروش), the second the returns'
+            var sales = summary.Tables["اطلاعات فاکتور"].Rows[0];
+            Assert.Equal(new[] { 2000m, 1m, 2000m }, new[] { Convert.ToDecimal(sales["SumTotalPrice"]), Convert.ToDecimal(sales["SumFew"]), Convert.ToDecimal(sales["SumFNaghd"]) });
+        }
+
+        /// <summary> an archived quick sale without a courier is read back as a quick sale </summary>
+        [Fact]
+        public void ArchivedQuickSaleWithoutACourierIsReadBackAsAQuickSale()
+        {
+            int customer = Id("insert into Customer (CustomerCode, FullName) values ('C-90', N'مشتری بایگانی')");
+            long oldId = Archive(new SpeedInvoiceDATA
+            {
+                CustomerId = customer, UserId = 1, StatusId = 1, InvoiceType = 'S', StartDate = DateTime.Today, StartTime = "13:10:00",
+                FNaghd = 1000, SubTotalPrice = 1000, TotalPrice = 1000, TotalProduct = 1
+            });
+            var oldSpeedInvoiceDA = new OldSpeedInvoiceDA();
+            SpeedInvoiceDATA read = oldSpeedInvoiceDA.ConvertOldSpeedInvoiceToSpeedInvoice(oldSpeedInvoiceDA.GetByIdByDapper(oldId));
+            Assert.Equal(new[] { customer, 1000 }, new[] { read.CustomerId, (int)read.TotalPrice });
+        }
+
         /// <summary> a quick sale saved into another company's database lands there, not in this one </summary>
         [Fact]
         public void QuickSaleSavedInAnotherDatabaseLandsThere()

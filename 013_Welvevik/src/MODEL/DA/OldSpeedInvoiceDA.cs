@@ -1118,9 +1118,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                                             " isnull(SUM(dbo.OldSpeedInvoiceItem.DiscountValue) ,0) AS SumTakhfifSatri,  isnull(SUM(dbo.OldSpeedInvoiceItem.Maliat),0)  AS SumMaliati, " +
                                             " isnull(SUM(dbo.OldSpeedInvoiceItem.Avarez) ,0) AS SumAvarez,  isnull(SUM(dbo.OldSpeedInvoiceItem.TotalPrice),0)  AS SumTotalPrice, 0 as TakhfifKolli,0 as EzafatKolli , 0 as KhalesKolli  " +
                             "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceItem ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceItem.OldSpeedInvoiceId " +
-                            " INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND  " +
-                            "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND  " +
-                            "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
+                            " INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.OldSpeedInvoiceId " +
                             " WHERE     (dbo.OldSpeedInvoice.InvoiceType = 'S' OR  dbo.OldSpeedInvoice.InvoiceType = 'D') " +
                             " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") +
                             "') AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "')" + WhereSPOfCustomer +
@@ -1133,9 +1131,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                                 "isnull(SUM(dbo.OldSpeedInvoiceItem.TotalPrice) ,0) AS SumTotalPrice, 0 as TakhfifKolli,0 as EzafatKolli , 0 as KhalesKolli " +
                             "FROM         dbo.OldSpeedInvoice INNER JOIN " +
                             "dbo.OldSpeedInvoiceItem ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceItem.OldSpeedInvoiceId " +
-                            " INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND  " +
-                            "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND  " +
-                            "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
+                            " INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.OldSpeedInvoiceId " +
                             " WHERE     (dbo.OldSpeedInvoice.InvoiceType = 'W' ) " +
                             " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") +
                             "') AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "')" + WhereSPOfCustomer;
@@ -1181,9 +1177,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                     else
                         theCommand1.CommandText =
                          "SELECT  COUNT(dbo.OldSpeedInvoice.SpeedInvoiceId) AS ForoshSumFew  " +
-                         "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND  " +
-                        "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND  " +
-                        "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
+                         "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.OldSpeedInvoiceId " +
                          "WHERE     (InvoiceType = 'S' OR  InvoiceType = 'D') " +
                         "AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") +
                         "') AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "')" + WhereSPOfCustomer;
@@ -1223,9 +1217,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                     else
                         theCommand1.CommandText =
                          "SELECT   COUNT(dbo.OldSpeedInvoice.SpeedInvoiceId) AS BargashtazForoshSumFew  " +
-                         "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND  " +
-                        "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND  " +
-                        "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
+                         "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.OldSpeedInvoiceId " +
                          "WHERE     (InvoiceType = 'W' ) " +
                         " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") + "') " +
                         " AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "')" + WhereSPOfCustomer;
@@ -1274,9 +1266,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                     else
                         theCommand1.CommandText =
                            "SELECT     ISNULL(SUM(TotalDiscount), 0) AS TotalDiscount  " +
-                           "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND  " +
-                            "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND  " +
-                            "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
+                           "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.OldSpeedInvoiceId " +
                            " WHERE     (dbo.OldSpeedInvoice.InvoiceType = 'S' OR  dbo.OldSpeedInvoice.InvoiceType = 'D')  " +
                           "AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") +
                           "') AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "')" + WhereSPOfCustomer;
@@ -1317,9 +1307,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                     else
                         theCommand1.CommandText =
                               "SELECT     ISNULL(SUM(TotalCharge), 0) AS TotalCharge  " +
-                              "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND  " +
-                               "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND  " +
-                               "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
+                              "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.OldSpeedInvoiceId " +
                               "WHERE     (dbo.OldSpeedInvoice.InvoiceType = 'S' OR  dbo.OldSpeedInvoice.InvoiceType = 'D')  " +
                                            "AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") +
                                            "') AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "')" + WhereSPOfCustomer;
@@ -1359,9 +1347,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                     else
                         theCommand1.CommandText =
                            "SELECT     ISNULL(SUM(TotalDiscount), 0) AS TotalDiscount  " +
-                           "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND  " +
-                            "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND  " +
-                            "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
+                           "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.OldSpeedInvoiceId " +
                            "WHERE     (dbo.OldSpeedInvoice.InvoiceType = 'W' ) " +
                          "AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") +
                          "') AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "')" + WhereSPOfCustomer;
@@ -1402,9 +1388,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                     else
                         theCommand1.CommandText =
                               "SELECT     ISNULL(SUM(TotalCharge), 0) AS TotalCharge  " +
-                              "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND  " +
-                               "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND  " +
-                               "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
+                              "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.OldSpeedInvoiceId " +
                               "WHERE     (dbo.OldSpeedInvoice.InvoiceType = 'W' ) " +
                            "AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") +
                           "') AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "')" + WhereSPOfCustomer;
@@ -1453,9 +1437,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                             "SELECT     TOP (100) PERCENT COUNT(DISTINCT dbo.OldSpeedInvoiceItem.OldSpeedInvoiceId) AS SumFewInvoiceFWithRowDiscount  " +
                             "FROM         dbo.OldSpeedInvoice INNER JOIN " +
                             "dbo.OldSpeedInvoiceItem ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceItem.OldSpeedInvoiceId " +
-                            " INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND  " +
-                            "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND  " +
-                            "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
+                            " INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.OldSpeedInvoiceId " +
                           "WHERE  (dbo.OldSpeedInvoice.InvoiceType = 'S' OR dbo.OldSpeedInvoice.InvoiceType = 'D' ) " +
                            "AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") +
                           "') AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") +
@@ -1501,9 +1483,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                              "SELECT     TOP (100) PERCENT COUNT(DISTINCT dbo.OldSpeedInvoiceItem.OldSpeedInvoiceId) AS SumFewInvoiceYWithRowDiscount  " +
                              "FROM         dbo.OldSpeedInvoice INNER JOIN " +
                              "dbo.OldSpeedInvoiceItem ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceItem.OldSpeedInvoiceId  " +
-                             "INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND  " +
-                               "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND  " +
-                               "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
+                             "INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.OldSpeedInvoiceId " +
                              "WHERE  (dbo.OldSpeedInvoice.InvoiceType = 'W'  ) " +
                           "AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") +
                           "') AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") +
@@ -1552,9 +1532,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                         theCommand1.CommandText =
                       "SELECT     COUNT(SpeedInvoiceId) AS SumFewInvoiceFWithTotalDiscount  " +
                       "FROM         (SELECT     dbo.OldSpeedInvoice.SpeedInvoiceId, dbo.OldSpeedInvoice.StartDate, dbo.OldSpeedInvoice.StartTime   " +
-                      "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND  " +
-                        "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND  " +
-                        "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
+                      "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.OldSpeedInvoiceId " +
                       "WHERE     (InvoiceType = 'S' OR InvoiceType = 'D') AND  (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") +
                       "') AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "')  AND (TotalDiscount > 0)" + WhereSPOfCustomer +
                       "  GROUP BY dbo.OldSpeedInvoice.SpeedInvoiceId, dbo.OldSpeedInvoice.StartDate, dbo.OldSpeedInvoice.StartTime) AS derivedtbl_1 ";
@@ -1597,9 +1575,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                         theCommand1.CommandText =
                          "SELECT     COUNT(SpeedInvoiceId) AS SumFewInvoiceYWithTotalDiscount  " +
                          "FROM         (SELECT     dbo.OldSpeedInvoice.SpeedInvoiceId, dbo.OldSpeedInvoice.StartDate, dbo.OldSpeedInvoice.StartTime   " +
-                         "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND  " +
-                        "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND  " +
-                        "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
+                         "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.OldSpeedInvoiceId " +
                          "WHERE     (InvoiceType = 'W') AND  (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") +
                          "') AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "')  AND (TotalDiscount > 0)" + WhereSPOfCustomer +
                          "  GROUP BY dbo.OldSpeedInvoice.SpeedInvoiceId, dbo.OldSpeedInvoice.StartDate, dbo.OldSpeedInvoice.StartTime) AS derivedtbl_1 ";
@@ -1649,9 +1625,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                         theCommand1.CommandText =
                             "SELECT     ISNULL(SUM(FNaghd), 0) AS SumFNaghd, ISNULL(SUM(Fcart), 0) AS SumFcart,  0 AS SumFCheck, " +
                                           "ISNULL(SUM(FNesieh), 0) AS SumFNesieh  " +
-                            "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND  " +
-                              "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND  " +
-                              "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
+                            "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.OldSpeedInvoiceId " +
                             "WHERE  (dbo.OldSpeedInvoice.InvoiceType = 'S' OR dbo.OldSpeedInvoice.InvoiceType = 'D' ) " +
                              "AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") +
                           "') AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "')" + WhereSPOfCustomer;
@@ -1708,9 +1682,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                         theCommand1.CommandText =
                            "SELECT     ISNULL(SUM(FNaghd), 0) AS SumYNaghd, ISNULL(SUM(Fcart), 0) AS SumYcart,  0 AS SumYCheck, " +
                            "ISNULL(SUM(FNesieh), 0) AS SumYNesieh  " +
-                            "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND  " +
-                              "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND  " +
-                              "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
+                            "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.OldSpeedInvoiceId " +
                             "WHERE  (dbo.OldSpeedInvoice.InvoiceType = 'W' ) " +
                              "AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") +
                           "') AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "')" + WhereSPOfCustomer;
@@ -1762,9 +1734,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                     else
                         theCommand1.CommandText =
                              " SELECT     ISNULL(SUM(GerdShodeh), 0) AS SumFGerdShodeh " +
-                            "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND  " +
-                              "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND  " +
-                              "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
+                            "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.OldSpeedInvoiceId " +
                             "WHERE  (dbo.OldSpeedInvoice.InvoiceType = 'S' OR dbo.OldSpeedInvoice.InvoiceType = 'D' ) " +
                              "AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") +
                           "') AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "')" + WhereSPOfCustomer;
@@ -1806,9 +1776,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                     else
                         theCommand1.CommandText =
                              " SELECT     ISNULL(SUM(GerdShodeh), 0) AS SumYGerdShodeh " +
-                              "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND  " +
-                              "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND  " +
-                              "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
+                              "FROM         dbo.OldSpeedInvoice INNER JOIN  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.OldSpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.OldSpeedInvoiceId " +
                             "WHERE  (dbo.OldSpeedInvoice.InvoiceType = 'W' ) " +
                            "AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") +
                           "') AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "')" + WhereSPOfCustomer;
@@ -1986,7 +1954,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
             }
 
             //make Vaseteh
-            if (myOldData.TheOldSpeedInvoiceVaseteh.OldSpeedInvoiceId > 0)
+            if (myOldData.TheOldSpeedInvoiceVaseteh != null && myOldData.TheOldSpeedInvoiceVaseteh.OldSpeedInvoiceId > 0)
             {
                 // make speed invoice Vaseteh
                 SpeedInvoiceVasetehDATA theInvoiceVASTData = new SpeedInvoiceVasetehDATA();

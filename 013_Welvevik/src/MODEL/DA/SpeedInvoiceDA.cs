@@ -85,7 +85,7 @@ namespace Welvevik.MODEL.DA
           
             return Sum;
         }
-        public decimal SumNaghdOfAllUser(char _InvoiceType)
+        public decimal SumNaghdOfAllUser(char _InvoiceType, string _MiladiFromDate = "", string _MiladiToDate = "")
         {
             decimal Sum;
             Sum = 0;
@@ -97,8 +97,17 @@ namespace Welvevik.MODEL.DA
                     myCommand.Connection = myCon;
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText = " SELECT  SUM(FNaghd) AS mySum  FROM         SpeedInvoice  WHERE    (StatusId=1) AND (InvoiceType=@InvoiceType )";
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        myCommand.CommandText += " AND (dbo.SpeedInvoice.StartDate>=@FromDate) AND (dbo.SpeedInvoice.StartDate<=@ToDate)";
+                    }
                     myCommand.Parameters.Clear();                 
                     myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        myCommand.Parameters.AddWithValue("@FromDate", _MiladiFromDate ?? "");
+                        myCommand.Parameters.AddWithValue("@ToDate", _MiladiToDate ?? "");
+                    }
 
 
                     try
@@ -123,7 +132,7 @@ namespace Welvevik.MODEL.DA
 
             return Sum;
         }
-        public List<string> FindAllUserName(char InvoiceType)
+        public List<string> FindAllUserName(char InvoiceType, string _MiladiFromDate = "", string _MiladiToDate = "")
         {            
             var FarsaList = new List<string>();
             try
@@ -135,12 +144,17 @@ namespace Welvevik.MODEL.DA
                     + "INNER JOIN  dbo.Users "
                     + "ON dbo.SpeedInvoice.UserId = dbo.Users.UserId "
                     + " WHERE (dbo.SpeedInvoice.StatusId = 1) AND (dbo.SpeedInvoice.InvoiceType = @InvoiceType) ";
-
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        query += " AND (dbo.SpeedInvoice.StartDate>=@FromDate) AND (dbo.SpeedInvoice.StartDate<=@ToDate)";
+                    }
 
                     FarsaList = cnn.Query<string>(query,
                         new
                         {
-                            InvoiceType = InvoiceType
+                            InvoiceType = InvoiceType,
+                            FromDate = _MiladiFromDate ?? "",
+                            ToDate = _MiladiToDate ?? ""
                         },
                         null, true, null, CommandType.Text).ToList();
 
@@ -361,7 +375,7 @@ namespace Welvevik.MODEL.DA
 
             return Sum;
         }
-        public decimal SumNesiehOfAllUser(char _InvoiceType)
+        public decimal SumNesiehOfAllUser(char _InvoiceType, string _MiladiFromDate = "", string _MiladiToDate = "")
         {
             decimal Sum;
             Sum = 0;
@@ -373,10 +387,19 @@ namespace Welvevik.MODEL.DA
                     myCommand.Connection = myCon;
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText = " SELECT  SUM(Fnesieh) AS mySum  FROM         SpeedInvoice  WHERE   (StatusId=1) AND (InvoiceType=@InvoiceType )";
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        myCommand.CommandText += " AND (dbo.SpeedInvoice.StartDate>=@FromDate) AND (dbo.SpeedInvoice.StartDate<=@ToDate)";
+                    }
       
 
                     myCommand.Parameters.Clear();                  
                     myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        myCommand.Parameters.AddWithValue("@FromDate", _MiladiFromDate ?? "");
+                        myCommand.Parameters.AddWithValue("@ToDate", _MiladiToDate ?? "");
+                    }
 
 
                     try
@@ -401,7 +424,7 @@ namespace Welvevik.MODEL.DA
 
             return Sum;
         }
-        public decimal SumBonOfAllUser(char _InvoiceType)
+        public decimal SumBonOfAllUser(char _InvoiceType, string _MiladiFromDate = "", string _MiladiToDate = "")
         {
             decimal Sum;
             Sum = 0;
@@ -413,8 +436,17 @@ namespace Welvevik.MODEL.DA
                     myCommand.Connection = myCon;
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText = " SELECT  SUM(Bon- BonBes) AS mySum  FROM         SpeedInvoice  WHERE   (StatusId=1) AND (InvoiceType=@InvoiceType )";
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        myCommand.CommandText += " AND (dbo.SpeedInvoice.StartDate>=@FromDate) AND (dbo.SpeedInvoice.StartDate<=@ToDate)";
+                    }
                     myCommand.Parameters.Clear();
                     myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        myCommand.Parameters.AddWithValue("@FromDate", _MiladiFromDate ?? "");
+                        myCommand.Parameters.AddWithValue("@ToDate", _MiladiToDate ?? "");
+                    }
 
 
                     try
@@ -488,7 +520,7 @@ namespace Welvevik.MODEL.DA
 
             return Sum;
         }
-        public decimal SumCartOfAllUser(char _InvoiceType)
+        public decimal SumCartOfAllUser(char _InvoiceType, string _MiladiFromDate = "", string _MiladiToDate = "")
         {
             decimal Sum;
             Sum = 0;
@@ -500,8 +532,17 @@ namespace Welvevik.MODEL.DA
                     myCommand.Connection = myCon;
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText = " SELECT  SUM(ISNULL(Fcart, 0)) AS mySum  FROM         SpeedInvoice  WHERE    (StatusId=1) AND (InvoiceType=@InvoiceType )";
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        myCommand.CommandText += " AND (dbo.SpeedInvoice.StartDate>=@FromDate) AND (dbo.SpeedInvoice.StartDate<=@ToDate)";
+                    }
                     myCommand.Parameters.Clear();
                     myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        myCommand.Parameters.AddWithValue("@FromDate", _MiladiFromDate ?? "");
+                        myCommand.Parameters.AddWithValue("@ToDate", _MiladiToDate ?? "");
+                    }
 
 
                     try
@@ -624,7 +665,7 @@ namespace Welvevik.MODEL.DA
 
             return Sum;
         }
-        public decimal SumKosoratOfAllUser(char _InvoiceType)
+        public decimal SumKosoratOfAllUser(char _InvoiceType, string _MiladiFromDate = "", string _MiladiToDate = "")
         {
             decimal Sum;
             Sum = 0;
@@ -636,8 +677,17 @@ namespace Welvevik.MODEL.DA
                     myCommand.Connection = myCon;
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText = " SELECT  SUM(TotalDiscount) AS mySum  FROM         dbo.SpeedInvoice  WHERE   (StatusId=1) AND (InvoiceType=@InvoiceType )";
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        myCommand.CommandText += " AND (dbo.SpeedInvoice.StartDate>=@FromDate) AND (dbo.SpeedInvoice.StartDate<=@ToDate)";
+                    }
                     myCommand.Parameters.Clear();
                     myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        myCommand.Parameters.AddWithValue("@FromDate", _MiladiFromDate ?? "");
+                        myCommand.Parameters.AddWithValue("@ToDate", _MiladiToDate ?? "");
+                    }
 
 
                     try
@@ -662,7 +712,7 @@ namespace Welvevik.MODEL.DA
 
             return Sum;
         }
-        public decimal SumGerdShodehOfAllUser(char _InvoiceType)
+        public decimal SumGerdShodehOfAllUser(char _InvoiceType, string _MiladiFromDate = "", string _MiladiToDate = "")
         {
             decimal Sum;
             Sum = 0;
@@ -674,8 +724,17 @@ namespace Welvevik.MODEL.DA
                     myCommand.Connection = myCon;
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText = " SELECT  SUM(GerdShodeh) AS mySum  FROM         dbo.SpeedInvoice  WHERE   (StatusId=1) AND (InvoiceType=@InvoiceType )";
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        myCommand.CommandText += " AND (dbo.SpeedInvoice.StartDate>=@FromDate) AND (dbo.SpeedInvoice.StartDate<=@ToDate)";
+                    }
                     myCommand.Parameters.Clear();
                     myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        myCommand.Parameters.AddWithValue("@FromDate", _MiladiFromDate ?? "");
+                        myCommand.Parameters.AddWithValue("@ToDate", _MiladiToDate ?? "");
+                    }
 
 
                     try
@@ -749,7 +808,7 @@ namespace Welvevik.MODEL.DA
 
             return Sum;
         }
-        public decimal SumChargeOfAllUser(char _InvoiceType)
+        public decimal SumChargeOfAllUser(char _InvoiceType, string _MiladiFromDate = "", string _MiladiToDate = "")
         {
             decimal Sum;
             Sum = 0;
@@ -761,8 +820,17 @@ namespace Welvevik.MODEL.DA
                     myCommand.Connection = myCon;
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText = " SELECT  SUM(TotalCharge) AS mySum  FROM         dbo.SpeedInvoice  WHERE     (StatusId=1) AND (InvoiceType=@InvoiceType )";
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        myCommand.CommandText += " AND (dbo.SpeedInvoice.StartDate>=@FromDate) AND (dbo.SpeedInvoice.StartDate<=@ToDate)";
+                    }
                     myCommand.Parameters.Clear();
                     myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        myCommand.Parameters.AddWithValue("@FromDate", _MiladiFromDate ?? "");
+                        myCommand.Parameters.AddWithValue("@ToDate", _MiladiToDate ?? "");
+                    }
 
 
                     try
@@ -836,7 +904,7 @@ namespace Welvevik.MODEL.DA
 
             return Sum;
         }
-        public decimal SumSubTotalPriceOfAllUser(char _InvoiceType)
+        public decimal SumSubTotalPriceOfAllUser(char _InvoiceType, string _MiladiFromDate = "", string _MiladiToDate = "")
         {
             decimal Sum;
             Sum = 0;
@@ -848,8 +916,17 @@ namespace Welvevik.MODEL.DA
                     myCommand.Connection = myCon;
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText = " SELECT  SUM(SubTotalPrice) AS mySum  FROM         dbo.SpeedInvoice  WHERE     (StatusId=1) AND (InvoiceType=@InvoiceType )";
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        myCommand.CommandText += " AND (dbo.SpeedInvoice.StartDate>=@FromDate) AND (dbo.SpeedInvoice.StartDate<=@ToDate)";
+                    }
                     myCommand.Parameters.Clear();
                     myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
+                    if (_MiladiFromDate != "" && _MiladiToDate != "")
+                    {
+                        myCommand.Parameters.AddWithValue("@FromDate", _MiladiFromDate ?? "");
+                        myCommand.Parameters.AddWithValue("@ToDate", _MiladiToDate ?? "");
+                    }
 
 
                     try
